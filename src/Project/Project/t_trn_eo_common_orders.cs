@@ -1,0 +1,25 @@
+using System;
+using Newtonsoft.Json;
+
+namespace mitaVo
+{
+    public class t_trn_eo_common_orders
+    {
+        public string id;
+        public string restID;
+        public string restName;
+        public string restEmail;
+        public string restAltEmail;
+        public string cusFirstName;
+        public string cusLastName;
+        public string cusEmail;
+        public string cusPhone;
+        public string resDate;
+        public string comments;
+        public string resTime;
+        public DateTime postedDate;
+        public bool fromMobile;
+        public string ordertotal;
+        public string resType;
+    }
+}

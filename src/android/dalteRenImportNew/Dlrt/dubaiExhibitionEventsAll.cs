@@ -1,0 +1,406 @@
+namespace mitaVo
+{
+	using System;
+	using System.Collections.Generic;
+	using System.Linq;
+	using System.Net.Http;
+
+	using Android.App;
+	using Android.Content;
+	using Android.OS;
+	using Android.Runtime;
+	using Android.Views;
+	using Android.Graphics;
+	using Android.Widget;
+	using Android.Text;
+	using Android.Util;
+
+	using Microsoft.WindowsAzure.MobileServices;
+	using UrlImageViewHelper;
+
+	[Activity(Label = "Dubai Exhibition", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
+	public class dubaiExhibitionEventsAll : Activity
+	{
+		public string mm, mn, tmonth;
+		ProgressDialog _progDialog;
+		List<Dubai_Exhibition> _showsList;
+		public static List<Dubai_Exhibition> _azureList;
+
+		protected override void OnCreate(Android.OS.Bundle bundle)
+		{
+			base.OnCreate(bundle);
+			// Create your application here
+			CurrentPlatform.Init();
+			new actionBarHandler(this);
+			SetContentView(Resource.Layout.MonthlyEventTemplate);
+
+			mm = Intent.GetStringExtra("mm");
+			mn = Intent.GetStringExtra("mn");
+			tmonth = Intent.GetStringExtra("txtMonth");
+			_progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
+
+			new resumeService(this).onCreate();
+
+			var alert = new checkInternet();
+			if (alert.isInetPerfect(this, ConnectivityService))
+			{
+				getAllList();
+			}
+			else
+			{
+				_progDialog.Hide();
+				alert.showMsgInternet(this);
+			}
+		}
+
+		private async void getAllList()
+		{
+			Dictionary<string, string> paramet = new Dictionary<string, string>();
+			paramet.Add("mm", mm.Replace("'", "''"));
+			paramet.Add("mn", mn.Replace("'", "''"));
+
+			var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_json>>("exhibitionapi", System.Net.Http.HttpMethod.Post, paramet);
+			IEnumerable<Dubai_Exhibition_json> parsedData = result;
+
+			_showsList = new List<Dubai_Exhibition>();
+
+			for (int i = 0; i < parsedData.Count(); i++)
+			{
+				try
+				{
+					Dubai_Exhibition list = new Dubai_Exhibition();
+					list.id = parsedData.ElementAt(i).id;
+					list.ContentId = parsedData.ElementAt(i).ContentId;
+					list.ContentName = parsedData.ElementAt(i).ContentName;
+					list.ContentVenue = parsedData.ElementAt(i).ContentVenue;
+					list.contentArea = parsedData.ElementAt(i).contentArea;
+					list.contentLocation = parsedData.ElementAt(i).contentLocation;
+					list.contentShortDesc = parsedData.ElementAt(i).contentShortDesc;
+					list.ContentDescription = parsedData.ElementAt(i).ContentDescription;
+					list.ContentStart_Date = parsedData.ElementAt(i).ContentStart_Date;
+					list.ContentEnd_Date = parsedData.ElementAt(i).ContentEnd_Date;
+					list.contentMonth = parsedData.ElementAt(i).contentMonth;
+					list.ContentTime = parsedData.ElementAt(i).ContentTime;
+					list.ContentType = parsedData.ElementAt(i).ContentType;
+					list.ContentCategory = parsedData.ElementAt(i).ContentCategory;
+					list.ContentEntry = parsedData.ElementAt(i).ContentEntry;
+					list.ContentContact = parsedData.ElementAt(i).ContentContact;
+					list.contentTelNo = parsedData.ElementAt(i).contentTelNo;
+					list.contentFaxNo = parsedData.ElementAt(i).contentFaxNo;
+					list.contact_email = parsedData.ElementAt(i).contact_email;
+					list.contact_alt_email = parsedData.ElementAt(i).contact_alt_email;
+					list.gmapIframe = parsedData.ElementAt(i).gmapIframe;
+					list.ContentWebsite = parsedData.ElementAt(i).ContentWebsite;
+					list.contentLogoImageURL = parsedData.ElementAt(i).contentLogoImageURL;
+					list.ContentImageUrl = parsedData.ElementAt(i).ContentImageUrl;
+					list.menu = parsedData.ElementAt(i).menu;
+					list.deals = parsedData.ElementAt(i).deals;
+					list.Flag = parsedData.ElementAt(i).Flag;
+					list.isVerified = parsedData.ElementAt(i).isVerified;
+					list.isClient = parsedData.ElementAt(i).isClient;
+					list.Venue = parsedData.ElementAt(i).Venue;
+					list.Duration = parsedData.ElementAt(i).Duration;
+					list.Audience = parsedData.ElementAt(i).Audience;
+					list.Admission = parsedData.ElementAt(i).Admission;
+					list.showDate = parsedData.ElementAt(i).showDate;
+					list.OrganizerName = parsedData.ElementAt(i).OrganizerName;
+					list.locLat = parsedData.ElementAt(i).locLat;
+					list.loclong = parsedData.ElementAt(i).loclong;
+					list.contentbookingurl = parsedData.ElementAt(i).contentbookingurl;
+					list.contenttraileriframe = parsedData.ElementAt(i).contenttraileriframe;
+					list.contentrating = parsedData.ElementAt(i).contentrating;
+					list.contentreviewrating = parsedData.ElementAt(i).contentreviewrating;
+					list.bookingURL = parsedData.ElementAt(i).bookingURL;
+
+					_showsList.Add(list);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					break;
+				}
+			}
+			_azureList = _showsList;
+			getList();
+		}
+
+		private async void getList()
+		{
+			Dictionary<string, string> paramet = new Dictionary<string, string>();
+			paramet.Add("mm", mm.Replace("'", "''"));
+			paramet.Add("mn", mn.Replace("'", "''"));
+
+			var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_small_json>>("exhibitionlistapi", System.Net.Http.HttpMethod.Post, paramet);
+			IEnumerable<Dubai_Exhibition_small_json> parsedData = result;
+
+			_showsList = new List<Dubai_Exhibition>();
+
+			for (int i = 0; i < parsedData.Count(); i++)
+			{
+				try
+				{
+					Dubai_Exhibition list = new Dubai_Exhibition();
+					list.id = parsedData.ElementAt(i).id;
+					list.ContentName = parsedData.ElementAt(i).ContentName;
+					list.ContentImageUrl = parsedData.ElementAt(i).ContentImageUrl;
+					list.ContentStart_Date = parsedData.ElementAt(i).ContentStart_Date;
+
+					_showsList.Add(list);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					break;
+				}
+			}
+			displayList();
+		}
+
+		private void displayList()
+		{
+			LinearLayout ll = FindViewById<LinearLayout>(Resource.Id.linListEvent1);
+			ImageView imgNoEvent = FindViewById<ImageView>(Resource.Id.imgNoEvent);
+
+			DisplayMetrics dm = Resources.DisplayMetrics;
+			int width = dm.WidthPixels;
+			int height = dm.HeightPixels;
+			float paddingDip = Resources.DisplayMetrics.Density;
+
+			string imgurl = "";
+			if (_azureList.Count() == 0)
+			{
+				imgNoEvent.SetUrlDrawable(splashActivity.fileServerURL + "/images/exhibition/COMING_SOON_LOGO.png");
+				imgNoEvent.LayoutParameters.Width = width;
+				imgNoEvent.LayoutParameters.Height = Convert.ToInt32((width / 100) * 66.45);
+				imgNoEvent.SetScaleType(ImageView.ScaleType.FitXy);
+			}
+			else
+			{
+				foreach (var show in _showsList)
+				{
+					View p = new View(this);
+					p = LayoutInflater.Inflate(Resource.Layout.ListFreeExhibition, null);
+					ImageView logoImg = p.FindViewById<ImageView>(Resource.Id.imgFreeExhibition);
+					TextView txtShow = p.FindViewById<TextView>(Resource.Id.txtFreeExhibitionDesc);
+					TextView txtShowDate = p.FindViewById<TextView>(Resource.Id.txtFreeExhibitionDate);
+					TextView txtEvntID = p.FindViewById<TextView>(Resource.Id.EventFreeExhibitionID);
+					String start_Date = show.ContentStart_Date.ToString("dd/MM/yyyy");
+					txtShowDate.Text = show.ContentStart_Date.ToString("MMMM") + " (" + start_Date + ")";
+					txtEvntID.Text = show.id;
+
+					logoImg.LayoutParameters.Width = width;
+					logoImg.LayoutParameters.Height = Convert.ToInt32(((width / 100) * 66.45));
+					logoImg.SetScaleType(ImageView.ScaleType.FitXy);
+
+					imgurl = show.ContentImageUrl;
+					if (imgurl == "")
+					{
+						logoImg.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
+					}
+					else
+					{
+						logoImg.SetUrlDrawable(splashActivity.fileServerURL + "/images/exhibition/" + imgurl);
+					}
+
+					//Validation for Asus Zen Fonepad and Samsung Galaxy Tab2 10.1
+					if ((paddingDip < 1.5) && (width >= 700) && (height >= 950))
+					{
+						logoImg.LayoutParameters.Height = 400;
+						logoImg.SetScaleType(ImageView.ScaleType.CenterCrop);
+					}
+					else
+					{
+						logoImg.SetMaxHeight(200);
+						logoImg.SetScaleType(ImageView.ScaleType.CenterCrop);
+					}
+
+					txtShow.SetText(show.ContentName, Android.Widget.TextView.BufferType.Normal);
+					p.Click += delegate
+					{
+						Intent planDetail = new Intent();
+						new loadingAsyncClass(this, "Loading..").Execute();
+
+						planDetail.SetClass(this, typeof(dubaiExhibitionEventsView));
+						planDetail.AddFlags(ActivityFlags.NewTask);
+						planDetail.PutExtra("eventID", txtEvntID.Text);
+						StartActivity(planDetail);
+					};
+					ll.AddView(p);
+				}
+			}
+			_progDialog.Hide();
+		}
+
+		public override void OnBackPressed()
+		{
+			base.OnBackPressed();
+			new resumeService(this).onBack();
+		}
+
+		protected override void OnResume()
+		{
+			base.OnResume();
+			new resumeService(this).onResume();
+		}
+
+		protected override void OnPause()
+		{
+			base.OnPause();
+			new resumeService(this).onPause();
+		}
+
+		protected override void OnStop()
+		{
+			base.OnStop();
+			new resumeService(this).onStop();
+		}
+	}
+
+	public class Dubai_Exhibition
+	{
+		public string id { get; set; }
+		public int ContentId { get; set; }
+		public string ContentName { get; set; }
+		public string ContentVenue { get; set; }
+		public string contentArea { get; set; }
+		public string contentLocation { get; set; }
+		public string contentShortDesc { get; set; }
+		public string ContentDescription { get; set; }
+		public DateTime ContentStart_Date { get; set; }
+		public DateTime ContentEnd_Date { get; set; }
+		public string contentMonth { get; set; }
+		public string ContentTime { get; set; }
+		public string ContentType { get; set; }
+		public string ContentCategory { get; set; }
+		public string ContentEntry { get; set; }
+		public string ContentContact { get; set; }
+		public string contentTelNo { get; set; }
+		public string contentFaxNo { get; set; }
+		public string contact_email { get; set; }
+		public string contact_alt_email { get; set; }
+		public string gmapIframe { get; set; }
+		public string ContentWebsite { get; set; }
+		public string contentLogoImageURL { get; set; }
+		public string ContentImageUrl { get; set; }
+		public string menu { get; set; }
+		public string deals { get; set; }
+		public string Flag { get; set; }
+		public bool isVerified { get; set; }
+		public bool isClient { get; set; }
+		public string Venue { get; set; }
+		public string Duration { get; set; }
+		public string Audience { get; set; }
+		public string Admission { get; set; }
+		public string showDate { get; set; }
+		public string OrganizerName { get; set; }
+		public double locLat { get; set; }
+		public double loclong { get; set; }
+		public string contentbookingurl { get; set; }
+		public string contenttraileriframe { get; set; }
+		public string contentrating { get; set; }
+		public string contentreviewrating { get; set; }
+		public string bookingURL { get; set; }
+	}
+
+	[System.Runtime.Serialization.DataContract(Name = "exhibitionapi")]
+	public class Dubai_Exhibition_json
+	{
+		[System.Runtime.Serialization.DataMember(Name = "id")]
+		public string id { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentId")]
+		public int ContentId { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentName")]
+		public string ContentName { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentVenue")]
+		public string ContentVenue { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentArea")]
+		public string contentArea { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentLocation")]
+		public string contentLocation { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentShortDesc")]
+		public string contentShortDesc { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentDescription")]
+		public string ContentDescription { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentStart_Date")]
+		public DateTime ContentStart_Date { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentEnd_Date")]
+		public DateTime ContentEnd_Date { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentMonth")]
+		public string contentMonth { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentTime")]
+		public string ContentTime { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentType")]
+		public string ContentType { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentCategory")]
+		public string ContentCategory { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentEntry")]
+		public string ContentEntry { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentContact")]
+		public string ContentContact { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentTelNo")]
+		public string contentTelNo { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentFaxNo")]
+		public string contentFaxNo { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contact_email")]
+		public string contact_email { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contact_alt_email")]
+		public string contact_alt_email { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "gmapIframe")]
+		public string gmapIframe { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentWebsite")]
+		public string ContentWebsite { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentLogoImageURL")]
+		public string contentLogoImageURL { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentImageUrl")]
+		public string ContentImageUrl { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "menu")]
+		public string menu { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "deals")]
+		public string deals { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "Flag")]
+		public string Flag { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "isVerified")]
+		public bool isVerified { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "isClient")]
+		public bool isClient { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "Venue")]
+		public string Venue { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "Duration")]
+		public string Duration { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "Audience")]
+		public string Audience { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "Admission")]
+		public string Admission { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "showDate")]
+		public string showDate { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "OrganizerName")]
+		public string OrganizerName { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "locLat")]
+		public double locLat { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "loclong")]
+		public double loclong { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentbookingurl")]
+		public string contentbookingurl { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contenttraileriframe")]
+		public string contenttraileriframe { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentrating")]
+		public string contentrating { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "contentreviewrating")]
+		public string contentreviewrating { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "bookingURL")]
+		public string bookingURL { get; set; }
+	}
+
+	[System.Runtime.Serialization.DataContract(Name = "exhibitionlistapi")]
+	public class Dubai_Exhibition_small_json
+	{
+		[System.Runtime.Serialization.DataMember(Name = "id")]
+		public string id { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentName")]
+		public string ContentName { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentImageUrl")]
+		public string ContentImageUrl { get; set; }
+		[System.Runtime.Serialization.DataMember(Name = "ContentStart_Date")]
+		public DateTime ContentStart_Date { get; set; }
+	}
+}

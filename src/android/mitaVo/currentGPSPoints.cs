@@ -1,0 +1,9 @@
+namespace mitaVo
+{
+    public class currentGPSPoints
+    {
+
+        public string curlat;
+        public string curlong;
+    }
+}
