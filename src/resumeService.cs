@@ -12,7 +12,6 @@ namespace mitaVo
 	using Android.Views;
 	using Android.Provider;
 	using Android.Telephony;
-	using Android.Database;
 	using Android.Net;
 	using Android.Graphics; 
 	using Android.Graphics.Drawables; 

@@ -15,7 +15,6 @@ using Android.Graphics.Drawables;
 using Android.Provider;
 using Android.Locations;
 using Android.Telephony;
-using Android.Database;
 using Android.Net;
 using Android.Views.InputMethods;
 using Android.Preferences;

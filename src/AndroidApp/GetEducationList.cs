@@ -1,5 +1,4 @@
 using System;
-using System.Web.Services;
 using Microsoft.WindowsAzure.MobileServices;
 using Android.App;
 using Android.Content;

@@ -14,6 +14,7 @@ using Android.Content.PM;
 using Microsoft.WindowsAzure.MobileServices;
 using Android.Net;
 using UrlImageViewHelper;
+using Android.Webkit;
 using Newtonsoft.Json;
 
 namespace mitaVo

@@ -1,6 +1,5 @@
 using System;
 using Microsoft.WindowsAzure.MobileServices;
-using Java.Net;
 using Java.IO;
 using Android.App;
 using Android.Content;

@@ -17,7 +17,6 @@ using Android.Graphics;
 using Java.Lang;
 using Android.Content.PM;
 using Android.Util;
-using Xamarin.Android.Net;
 using System.Text.RegularExpressions;
 using UrlImageViewHelper;
 

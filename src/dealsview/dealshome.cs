@@ -15,7 +15,6 @@ using System.Net.Http;
 using Android.Content.Res;
 using Android.Graphics.Drawables;
 
-using Android.Gestures;
 using Android.Webkit;
 
 using Android.Content.PM;

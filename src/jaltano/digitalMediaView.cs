@@ -13,7 +13,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
 using Android.Util;
-using Java.Net;
 
 using Microsoft.WindowsAzure.MobileServices;
 using UrlImageViewHelper;

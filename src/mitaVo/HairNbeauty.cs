@@ -20,7 +20,6 @@ using Android.Graphics.Drawables;
 // Azure
 using Microsoft.WindowsAzure.MobileServices;
 using Newtonsoft.Json.Linq;
-using Microsoft.WindowsAzure.Messaging;
 
 using Android.Util;
 

@@ -10,9 +10,6 @@ using Android.OS;
 using Android.Text.Method;
 using Android.Graphics.Drawables;
 using System.IO;
-using System.Json;
-using Android.Media;
-using Android.Support.V4.View;
 using Android.Support.V4.App;
 using Android.Telephony;
 using UrlImageViewHelper;
@@ -20,7 +17,6 @@ using Android.Graphics.Drawables.Shapes;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Android.Util;
-using Android.Database;
 using Microsoft.WindowsAzure.MobileServices;
 using Newtonsoft.Json;
 using WindowsAzure.Messaging;
@@ -28,7 +24,6 @@ using Gcm.Client;
 using System.Linq;
 
 using Android.Net;
-using Android.App.Admin;
 using System.Net.Http.Formatting;
    
 

@@ -9,9 +9,6 @@ using Android.Widget;
 using Android.OS;
 using Android.Text.Method;
 using Android.Graphics.Drawables;
-using System.Json;
-using Android.Media;
-using Android.Support.V4.View;
 using Android.Support.V4.App;
 using Android.Telephony;
 using UrlImageViewHelper;
@@ -19,13 +16,11 @@ using Android.Graphics.Drawables.Shapes;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Android.Util;
-using Android.Database;
 using Microsoft.WindowsAzure.MobileServices;
 using Newtonsoft.Json;
 using WindowsAzure.Messaging;
 using Gcm.Client;
 using Android.Net;
-using Android.App.Admin;
 using System.Net.Http.Formatting;
 
 

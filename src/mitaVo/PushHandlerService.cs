@@ -3,7 +3,6 @@ using System;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Media;
 using Android.Net;
 using Android.OS;
 using Android.Util;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Web.Services;
 using System.Xml.Serialization;
 
 using Android.App;
@@ -20,9 +19,7 @@ using Android.Webkit;
 using Android.Widget;
 
 using Java.Util;
-using Java.Net;
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.MobileServices.Sync;
 using UrlImageViewHelper;
 
 

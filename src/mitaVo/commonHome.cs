@@ -13,7 +13,6 @@ using Android.Graphics;
 using Android.Webkit;
 using Android.Provider;
 using mitaVo;
-using Android.Media;
 using Java.IO;
 using Android.Content.PM;
 using Android.Util;

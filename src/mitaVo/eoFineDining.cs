@@ -15,8 +15,6 @@ using Android.Util;
 using Android.Webkit;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Media;
-using Android.Database;
 
 using Microsoft.WindowsAzure.MobileServices;
 using System.Net.Http;

@@ -391,7 +391,7 @@ namespace mitaVo
 
         async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail,string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
-            var cReservation = new General_RESERVATION
+            var cReservation = new GeneralReservation.General_RESERVATION
             {
                 pptyType = pptyType,
                 ContentHead = ContentHead,
@@ -404,7 +404,7 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime,
             };
-            await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(cReservation);
+            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(cReservation);
         }
 
         private async void chkMenu(TableLayout tl, string contentName)

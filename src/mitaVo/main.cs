@@ -13,10 +13,8 @@ using System.IO;
 using System.Runtime.Serialization.Json;
 using Android.Net;
 using Android.Telephony;
-using Android.Database;
 using Android.Text;
 using Microsoft.WindowsAzure.MobileServices;
-using Java.Net;
 using System.Text.RegularExpressions;
 using UrlImageViewHelper;
 

@@ -12,7 +12,6 @@ using Android.Webkit;
 using Android.Graphics;
 using Android.Net;
 using Android.Text;
-using Android.Text.Util;
 using Android.Telephony;
 
 using Newtonsoft.Json;
@@ -21,8 +20,6 @@ using System.Net.Http;
 using Microsoft.WindowsAzure.MobileServices;
 using UrlImageViewHelper;
 
-using Android.Gms.Maps;
-using Android.Gms.Maps.Model;
 
 namespace mitaVo
 {

@@ -8,6 +8,7 @@ using Android.Util;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using UrlImageViewHelper;
 using Android.OS;
 using Android.Graphics;
 using Newtonsoft.Json;

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using System.Collections.Generic;
 using Android.Text;
-using Android.Text.Style;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Runtime.Serialization;
 using System;

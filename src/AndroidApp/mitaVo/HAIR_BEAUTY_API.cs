@@ -2,7 +2,6 @@ using System;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.MobileServices.Sync;
 using System.Runtime.Serialization;
 
 namespace mitaVo

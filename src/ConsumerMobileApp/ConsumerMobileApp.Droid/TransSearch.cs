@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.Messaging;
 using System.Net.NetworkInformation;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;

@@ -15,7 +15,6 @@ using Android.Webkit;
 
 using Microsoft.WindowsAzure.MobileServices;
 
-using dalteRen.Core;
 
 namespace mitaVo
 {

@@ -11,7 +11,6 @@ using Android.Net;
 using Android.Graphics.Drawables;
 using Newtonsoft.Json.Linq;
 using System.Text.RegularExpressions;
-using Java.Text;
 using Java.Util;
 using Java.IO;
 using System.IO;
@@ -174,8 +173,8 @@ namespace mitaVo
                 int shareWidth = ((widthInDp/2) -15);
 
                 gradientBG gbg = new gradientBG();
-                btnShare.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom));
-                btnMap.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom));
+                btnShare.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
+                btnMap.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
                 btnMap.LayoutParameters.Width = shareWidth;
                 btnShare.LayoutParameters.Width = shareWidth;
 

@@ -11,7 +11,6 @@ using Android.Widget;
 using Android.Views;
 using Android.Webkit;
 
-using Microsoft.WindowsAzure.Messaging;
 using Microsoft.WindowsAzure.MobileServices;
 
 using Debug = System.Diagnostics.Debug;

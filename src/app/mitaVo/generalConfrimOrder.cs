@@ -13,7 +13,6 @@ using Android.Content.Res;
 using UrlImageViewHelper;
 using System.Globalization;
 using Android.Provider;
-using Android.Animation;
 using Android.Graphics;
 using System.Net.Mail;
 using System.Data;

@@ -15,16 +15,13 @@ using Android.Widget;
 using Android.OS;
 using Android.Webkit;
 using Android.Graphics;
-using Java.Security;
 using Java.Util.Regex;
 using Android.Views.Animations;
-using Java.Math;
 using Android.Net;
 
 using Newtonsoft.Json;
 
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.Messaging;
 
 using Microsoft.WindowsAzure;
 

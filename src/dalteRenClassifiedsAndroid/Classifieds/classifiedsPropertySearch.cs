@@ -9,14 +9,12 @@ using Android.Net;
 using Android.OS;
 using Android.Runtime;
 using Android.Text;
-using Android.Text.Style;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Util;
-using Android.Text.Format;
 
 namespace mitaVo
 {

@@ -404,9 +404,9 @@ namespace mitaVo
         }
         private async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
-            var reservationTable = splashActivity.MobileService.GetTable<General_RESERVATION>();
+            var reservationTable = splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>();
 
-            var td = new General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
+            var td = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
             await reservationTable.InsertAsync(td);
 
         }

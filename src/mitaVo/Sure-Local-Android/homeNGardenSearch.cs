@@ -13,9 +13,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.Util;
-using Microsoft.WindowsAzure.Messaging;
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.MobileServices.Sync;
 using Android.Webkit;
 using UrlImageViewHelper;
 namespace mitaVo

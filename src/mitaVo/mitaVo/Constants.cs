@@ -30,5 +30,13 @@ namespace mitaVo
 		  public static Color samenutypetitleBackColor =Color.Rgb( 194, 215, 98);
 		  public static Color samenutypetitletextColor =Color.Rgb( 37, 74, 119);
 
+		  public const string mapNotAvail = "Sorry! Map currently not available.";
+		  public static string noImageEQ { get { return splashActivity.fileServerURL + "/images/noCarImage.png"; } }
+		  public static string noAdvertisementEQ { get { return splashActivity.fileServerURL + "/images/applisticon.png"; } }
+		  public static class activitySpinner
+		  {
+			  public static string _loadingText { get { return mitaVo.activitySpinner._loadingText; } }
+		  }
+
       }
 }

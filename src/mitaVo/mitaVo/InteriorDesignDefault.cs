@@ -11,9 +11,7 @@ using Android.Widget;
 
 using Android.Webkit;
 using Java.Lang;
-using Java.Net;
 using Android.Text;
-using Android.Text.Util;
 using UrlImageViewHelper;
 
 namespace mitaVo

@@ -19,10 +19,7 @@ using Microsoft.WindowsAzure.MobileServices;
 using System.Security.Cryptography;
 using Android.Graphics;
 using Android.Util;
-using Android.Gms.Maps;
 using Android.Gms.Common;
-using Android.Gms.Maps.Model;
-using Java.Net;
 
 namespace mitaVo
 {

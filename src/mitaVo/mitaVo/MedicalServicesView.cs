@@ -11,6 +11,7 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
+using UrlImageViewHelper;
 using Android.Graphics;
 using Microsoft.WindowsAzure.MobileServices;
 using Newtonsoft.Json;
@@ -333,8 +334,8 @@ namespace mitaVo
                     if (cd.availMap())
                     {
                         string name = FindViewById<Android.Widget.TextView>(Resource.Id.restName).Text;
-                        string lat = tmr.loclat;
-                        string lon = tmr.loclong;
+                        double lat = tmr.loclat;
+                        double lon = tmr.loclong;
                         Intent cnt = new Intent();
                         cnt.SetClass(this, typeof(mapView));
                         cnt.AddFlags(ActivityFlags.NewTask);
@@ -362,7 +363,7 @@ namespace mitaVo
         #region online reservation
         private async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
-            var rest = new General_RESERVATION()
+            var rest = new GeneralReservation.General_RESERVATION()
             {
                 pptyType = pptyType,
                 ContentHead = ContentHead,
@@ -375,7 +376,7 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(rest);
+            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(rest);
         }
         #endregion
 

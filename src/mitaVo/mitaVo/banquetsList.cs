@@ -11,7 +11,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Android.Webkit;
-using Android.Hardware;
 using Android.Locations;
 using Android.Graphics;
 

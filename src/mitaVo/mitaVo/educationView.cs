@@ -20,9 +20,6 @@ using Android.Net;
 using Android.Util;
 using Android.Text;
 using Android.Views;
-using Android.Animation;
-using Android.Media;
-using Android.Hardware;
 using Android.Runtime;
 using System.Runtime;
 using System.Runtime.Serialization;
@@ -430,8 +427,8 @@ namespace mitaVo
         private async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
 
-            General_RESERVATION res = new General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(res);
+            GeneralReservation.General_RESERVATION res = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
+            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(res);
         }
 
         private async void chkMenu(TableLayout tl, string contentName)

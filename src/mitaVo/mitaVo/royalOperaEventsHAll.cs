@@ -14,11 +14,9 @@ using Java.IO;
 using Android.Util;
 using Android.Graphics;
 using UrlImageViewHelper;
-using Android.Text.Style;
 using Android.Content.Res;
 using Android.Provider;
 using Android.Net;
-using Android.Database;
 using Android.Graphics.Drawables;
 namespace mitaVo
 {

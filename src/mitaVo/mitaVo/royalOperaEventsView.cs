@@ -8,7 +8,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.Content.PM;
-using System.Json;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Net.Http;
 using Android.Util;

@@ -10,7 +10,6 @@ using UrlImageViewHelper;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.Messaging;
 using Newtonsoft.Json.Linq;
 
 namespace mitaVo

@@ -13,7 +13,6 @@ using Android.Webkit;
 using Android.Widget;
 using Android.Locations;
 using Android.Graphics.Drawables;
-using Android.Animation;
 using Android.Util;
 using Microsoft.WindowsAzure.MobileServices;
 

@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.App;
 using Android.OS;
-using Android.Gms.Maps.Model;
 using Android.Locations;
 using Android.Net;
 using Android.Widget;

@@ -12,7 +12,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Text;
-using Android.Text.Style;
 using UrlImageViewHelper;
 using Java.Util;
 using Microsoft.WindowsAzure.MobileServices;
@@ -333,7 +332,7 @@ namespace mitaVo
         }
         private async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
-            General_RESERVATION r = new General_RESERVATION()
+            GeneralReservation.General_RESERVATION r = new GeneralReservation.General_RESERVATION()
             {
                 pptyType = pptyType,
                 ContentHead = ContentHead,
@@ -346,7 +345,7 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(r);
+            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(r);
         }
         private async void chkMenu(TableLayout tl, string contentName)
         {

@@ -10,7 +10,6 @@ using Android.Widget;
 using Newtonsoft.Json.Linq;
 using Android.Util;
 using Android.Runtime;
-using Android.Hardware;
 using Android.Content.Res;
 using System.Linq;
 using Android.Views;

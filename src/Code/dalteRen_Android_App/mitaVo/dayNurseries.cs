@@ -11,10 +11,8 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
 using Android.Webkit;
-using System.Json;
 using Newtonsoft.Json;
 using Android.Preferences;
-using Microsoft.WindowsAzure.Mobile.Ext;
 using Microsoft.WindowsAzure.MobileServices;
 using Newtonsoft.Json.Linq;
 namespace mitaVo

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
-using System.Web.Services;
 using System.IO.Compression;
 
 using Android.OS;

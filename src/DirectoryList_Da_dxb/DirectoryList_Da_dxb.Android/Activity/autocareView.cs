@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;
-using System.Json;
 using System.IO;
 using Android.Util;
 using Android.Net;
@@ -20,7 +19,6 @@ using UrlImageViewHelper;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using Microsoft.WindowsAzure.Messaging;
 
 namespace mitaVo
 {

@@ -12,7 +12,6 @@ using Android.Graphics;
 using Android.Provider;
 using System.IO;
 using System.Diagnostics;
-using Java.Text;
 using Android.Views;
 using System.Text.RegularExpressions;
 using System.Globalization;

@@ -18,13 +18,10 @@ using Microsoft.WindowsAzure.MobileServices;
 using Newtonsoft.Json;
 using System.Net.Http;
 
-using Android.Media;
 using Android.Content.Res;
 using System.Runtime.Serialization;
 
 
-using Java.Security.Cert;
-using Com.Google.Android.Gms.Gcm;
 
 namespace mitaVo
 {

@@ -18,7 +18,6 @@ using Android.Util;
 using Android.Telephony;
 using Android.Webkit;
 using Android.Content.PM;
-using Android.Media;
 using Android.Net;
 using Android.Text.Method;
 

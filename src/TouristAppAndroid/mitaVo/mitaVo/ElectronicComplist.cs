@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Json;
 using System.Linq;
 using System.Net.Http;
 using System.Runtime.Serialization;

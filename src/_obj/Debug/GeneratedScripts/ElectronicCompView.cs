@@ -21,9 +21,7 @@ namespace mitaVo
 	using Newtonsoft.Json.Linq;
 
 	using Microsoft.WindowsAzure.MobileServices;
-	using Microsoft.WindowsAzure.Mobile.Ext;
 
-	using Java.Text;
 	using Java.Util;
 
 	using UrlImageViewHelper;

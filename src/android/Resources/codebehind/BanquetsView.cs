@@ -375,8 +375,8 @@ namespace mitaVo
         }
         private async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
-            General_RESERVATION ent = new General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(ent);
+            GeneralReservation.General_RESERVATION ent = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
+            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(ent);
         }
 
         private async void chkMenu(TableLayout tl, string contentName)

@@ -15,7 +15,6 @@ using Android.Util;
 using Microsoft.WindowsAzure.MobileServices;
 
 using UrlImageViewHelper;
-using PlatformRelated;
 using System.IO;
 
 namespace mitaVo

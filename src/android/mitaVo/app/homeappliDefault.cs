@@ -53,7 +53,7 @@ namespace mitaVo
             img.SetMaxHeight(60);
             img.SetMaxWidth(60);
 
-            ExtensionMethods.SetUrlDrawable(img, item.restIcon);
+            img.SetUrlDrawable(item.restIcon);
             view.FindViewById<TextView>(Resource.Id.txtKms).SetText(item.contentKms, TextView.BufferType.Normal);
 
             RelativeLayout rw1 = view.FindViewById<RelativeLayout>(Resource.Id.listrowbg);

@@ -10,7 +10,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Provider;
 
-using dalteRen_DBClass;
 using Microsoft.WindowsAzure.MobileServices;
 
 using System.Collections.Generic;

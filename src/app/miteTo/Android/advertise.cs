@@ -12,7 +12,6 @@ using Android.Util;
 using Microsoft.WindowsAzure.MobileServices;
 using Android.Preferences;
 
-using SmartAndroid;
 using Microsoft.WindowsAzure;
 using Java.IO;
 using System.Text.RegularExpressions;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Views.Animations;
-using Android.Media;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Net.Http;
 using System.Runtime.Serialization;

@@ -1,12 +1,8 @@
-using System.Web.Services;
 using Android.App;
-using Android.Support.V4.View;
-using Android.Support.V4.Widget;
 using Android.Support.V4.App;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Media;
 using Android.Net;
 using Android.OS;
 using Android.Util;
@@ -17,7 +13,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Content.Res;
 using Android.Webkit;
-using System.Json;
 using Newtonsoft.Json;
 using SQLite;
 

@@ -2,16 +2,13 @@ using System;
 using System.IO;
 using System.Linq;
 using SQLite;
-using System.Json;
 using System.Text.RegularExpressions;
-using System.Web.Services;
 using System.Collections.Generic;
 using System.Collections;
 using Android.App;
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Media;
 using Android.Net;
 using Android.OS;
 using Android.Util;
@@ -532,7 +529,7 @@ namespace mitaVo
 		// code starts here for reservation
 		async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone,string resDate,string resTime) {
 		
-			General_RESERVATION mrs = new General_RESERVATION
+			GeneralReservation.General_RESERVATION mrs = new GeneralReservation.General_RESERVATION
 			{
    				pptyType = pptyType,
 				ContentHead = ContentHead,
@@ -546,7 +543,7 @@ namespace mitaVo
 				resTime=resTime
 			};
 
-			await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(mrs);
+			await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(mrs);
 
 			
 		}

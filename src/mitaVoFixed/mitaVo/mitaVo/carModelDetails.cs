@@ -17,7 +17,6 @@ using Android.OS;
 using Android.Text;
 using Android.Graphics;
 using Android.Provider;
-using Android.Media;
 using Android.Views.InputMethods;
 using Android.Locations;
 using Android.Graphics.Drawables;

@@ -14,7 +14,6 @@ using Android.OS;
 using Android.Text;
 using Android.Graphics;
 using Android.Provider;
-using Android.Media;
 using Android.Views.InputMethods;
 using Android.Locations;
 using Android.Graphics.Drawables;

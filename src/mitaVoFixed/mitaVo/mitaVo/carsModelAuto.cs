@@ -16,10 +16,8 @@ using Android.OS;
 using Android.Text;
 using Android.Graphics;
 using Android.Provider;
-using Android.Media;
 using Android.Views.InputMethods;
 using Android.Locations;
-using Android.Gestures;
 
 namespace mitaVo
 {

@@ -15,7 +15,6 @@ using Android.Gms.Common;
 using Android.Net;
 using Android.Locations;
 using Microsoft.WindowsAzure.MobileServices;
-using Java.Net;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

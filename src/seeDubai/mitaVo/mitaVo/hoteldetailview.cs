@@ -12,7 +12,6 @@ using Android.Util;
 using Android.Graphics;
 using System.IO;
 using Android.Text;
-using Microsoft.WindowsAzure.MobileServices.Eventing;
 using System.Security.Cryptography.X509Certificates;
 using Microsoft.WindowsAzure.MobileServices;
 using UrlImageViewHelper;

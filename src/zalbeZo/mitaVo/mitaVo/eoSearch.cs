@@ -13,15 +13,10 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Android.Webkit;
-using Android.Hardware;
-using Android.Annotation;
 using Android.Graphics.Drawables.Shapes;
-using Android.Support.V4.View;
 using Android.Text;
-using Android.Text.Style;
 using Android.Telephony;
 using Android.Views.InputMethods;
-using Android.Media;
 
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Http;
@@ -30,7 +25,6 @@ using System.Runtime;
 using Microsoft.WindowsAzure.MobileServices;
 
 using System.Data.SqlClient;
-using Java.Net;
 using Java.IO;
 using System.Runtime.Serialization;
 

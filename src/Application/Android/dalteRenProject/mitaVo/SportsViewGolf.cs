@@ -17,7 +17,6 @@ using Android.Net;
 using System.Net.Http;
 
 using System.Text.RegularExpressions;
-using Java.Text;
 using Newtonsoft.Json;
 using Android.Views.InputMethods;
 

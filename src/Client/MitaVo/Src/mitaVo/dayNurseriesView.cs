@@ -12,11 +12,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Text.RegularExpressions;
-using GeneralReservation;
+using static mitaVo.GeneralReservation;
 using System.IO;
 using UrlImageViewHelper;
 using System.Net.Http;
-using Java.Net;
 using Android.Net;
 
 namespace mitaVo

@@ -20,7 +20,6 @@ using Android.Preferences;
 
 using Android.Telephony;
 using Android.Provider;
-using Android.Database;
 
 using System.Collections;
 using System.Linq;
@@ -30,9 +29,7 @@ using Android.Views.Animations;
 using Android.Content.Res;
 using Java.Lang;
 
-using Android.Media;
 using System.Collections.Generic;
-using Android.Gms.Ads;
 
 
 

@@ -6,8 +6,6 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.MobileServices.Sync;
-using Microsoft.WindowsAzure.Messaging;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Net.Http;

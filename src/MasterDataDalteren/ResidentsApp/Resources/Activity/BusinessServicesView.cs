@@ -11,7 +11,6 @@ using Android.Content.PM;
 using System.Net.Http;
 using Android.Content;
 using Android.Text.Method;
-using Android.Text.Util;
 using Java.Util;
 using Android.Graphics.Drawables;
 using Android.Graphics;
@@ -421,8 +420,8 @@ namespace mitaVo
 
         private async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
-            General_RESERVATION itemResv = new General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(itemResv);
+            GeneralReservation.General_RESERVATION itemResv = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
+            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(itemResv);
         }
 
         private async void chkMenu(TableLayout tl, string contentName)

@@ -16,7 +16,6 @@ using System.Linq;
 
 using Microsoft.WindowsAzure;
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.Messaging;
 
 using System.Runtime.Serialization;
 using System.Net.Http;

@@ -12,7 +12,6 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using Newtonsoft.Json.Linq;
-using Java.Text;
 using Microsoft.WindowsAzure.MobileServices;
 using Newtonsoft.Json;
 using UrlImageViewHelper;

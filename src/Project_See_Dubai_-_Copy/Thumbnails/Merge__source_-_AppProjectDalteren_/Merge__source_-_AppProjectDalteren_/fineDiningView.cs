@@ -10,7 +10,6 @@ using System.Linq;
 using System.IO;
 using UrlImageViewHelper;
 
-using Java.Text;
 using Java.Util;
 using Android.Content.Res;
 using Android.Content.PM;

@@ -16,11 +16,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using mitaVo.Adapters;
-using mitaVo.Data.MobileServices;
-using mitaVo.Helpers;
-using mitaVo.Services;
-using SeeDubaiLibrary;
 
 using mitaVo;
 using Android.Webkit;

@@ -13,7 +13,6 @@ using Android.Graphics;
 using System.Data.SqlClient;
 using Android.Webkit;
 using Android.Text;
-using Android.Support.V4.View;
 using Android.Support.V4.App;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Net.Http;

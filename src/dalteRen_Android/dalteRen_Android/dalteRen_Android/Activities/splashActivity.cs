@@ -12,7 +12,6 @@ using Android.Graphics;
 using System.Data.SqlClient;
 using Android.Webkit;
 using Android.Text;
-using Android.Support.V4.View;
 using Android.Support.V4.App;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Net.Http;
@@ -68,6 +67,7 @@ namespace mitaVo
 
 
 			StartService (new Intent (this, typeof(ccrService)));
+			new splashActivityAsync (this, 4).Execute ();
 			int wait_time = 5000; // time in milliseconds
 
 			DateTime _dt = DateTime.Now.AddMilliseconds (wait_time);

@@ -28,6 +28,7 @@ namespace mitaVo
 
 		protected override Java.Lang.Object DoInBackground(params Java.Lang.Object[] @params)
 		{
+			System.Threading.Thread.Sleep (waitTimeInSeconds);
 			/***20141204-START-Implement Geo fencing  Self Iniciated ***/
 			ConnectionChangeReceiver ccr=new ConnectionChangeReceiver();
 

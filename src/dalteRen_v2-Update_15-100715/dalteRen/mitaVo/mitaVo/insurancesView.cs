@@ -14,7 +14,6 @@ using System.Text.RegularExpressions;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using Android.Telephony;
-using Java.Net;
 using Microsoft.WindowsAzure.MobileServices;
 using System.Runtime.Serialization;
 using UrlImageViewHelper;

@@ -7,8 +7,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Microsoft.WindowsAzure.MobileServices;
-using Microsoft.WindowsAzure.MobileServices.Query;
-using Microsoft.WindowsAzure.MobileServices.Sync;
 using System.Diagnostics;
 using Android.Webkit;
 using Android.Graphics;

@@ -10,8 +10,6 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Runtime;
 using Android.Support.V4.App;
-using Android.Support.V4.View;
-using Android.Support.V4.Widget;
 using Android.Util;
 using Android.Views;
 using Android.Widget;

@@ -12,7 +12,6 @@ using Android.OS;
 using Android.Webkit;
 using Android.Graphics;
 using Android.Util;
-using Android.Media; 
 
 using Android.Graphics.Drawables;
 
@@ -25,7 +24,6 @@ using UrlImageViewHelper;
 using Java.Util;
 using System.Linq.Expressions;
 using System.Net.Http;
-using Microsoft.WindowsAzure.MobileServices.Sync;
  
 
 namespace mitaVo

@@ -13,7 +13,6 @@ using Android.Net.Wifi;
 using Android.App;
 using Android.Telephony;
 using Android.Runtime;
-using Android.Telephony.Cdma;
 using Java.Lang;
 
 namespace mitaVo

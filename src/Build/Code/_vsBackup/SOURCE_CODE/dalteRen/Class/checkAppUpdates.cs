@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Media;
 using Android.Net;
 using Android.OS;
 using Android.Provider;
@@ -27,13 +26,13 @@ namespace mitaVo
 
 		public checkAppUpdates(Context _context)
 		{
+			context = _context;
 			Activity packageName = (Activity)context;
 
             checkInternet ci = new checkInternet();
 
 			if (ci.isInetPerfect(context, "connectivity"))
             {
-				context = _context;
 				PackageInfo pInfo = ((Activity)context).PackageManager.GetPackageInfo(context.PackageName, 0);
 				currentAppVersion = pInfo.VersionName;
 				getData();

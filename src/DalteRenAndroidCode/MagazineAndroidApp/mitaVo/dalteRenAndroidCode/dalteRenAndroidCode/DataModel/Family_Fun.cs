@@ -2,7 +2,7 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Microsoft.WindowsAzure.MobileServices;
 
-namespace dalteRenAndroidCode
+namespace mitaVo
 {
     [DataContract(Name = "familyfunapi")]
     public class Family_Fun

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using Microsoft.WindowsAzure.MobileServices;
 
-namespace dalteRenAndroidCode
+namespace mitaVo
 {
     public class T_MAS_DAY_NURSERIES
     {

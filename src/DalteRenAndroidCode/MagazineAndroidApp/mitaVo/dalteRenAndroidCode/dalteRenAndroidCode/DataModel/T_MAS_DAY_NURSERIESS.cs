@@ -2,7 +2,7 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using Microsoft.WindowsAzure.MobileServices;
 
-namespace dalteRenAndroidCode
+namespace mitaVo
 {
     [DataContract(Name = "daynurseryapi")]
     public class T_MAS_DAY_NURSERIESS

@@ -13,7 +13,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Util;
 using Java.Lang;
-using Javax.Xml.Parsers;
 using Android.Content.Res;
 
 namespace mitaVo

@@ -14,7 +14,6 @@ using System.Net.Http;
 using System.IO;
 using UrlImageViewHelper;
 using Android.Util;
-using System.Json;
 using Android.Graphics.Drawables;
 using Android.Graphics;
 using System.Linq;

@@ -1,0 +1,12 @@
+namespace mitaVo
+{
+    public class TravelcontentList
+    {
+        public string contentName { get; set; }
+        public string contentID { get; set; }
+        public string cuisineName { get; set; }
+        public string restIcon { get; set; }
+        public string contentKms { get; set; }
+        public int contentNoKms { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace mitaVo
+{
+    public class casualDiningList
+    {
+        public string contentName { get; set; }
+        public string contentID { get; set; }
+        public string contentrowID { get; set; }
+        public string cuisineName { get; set; }
+        public string restIcon { get; set; }
+        public string restComment { get; set; }
+        public string price { get; set; }
+        public string eoMainType { get; set; }
+        public string contentKms { get; set; }
+        public int contentNoKms { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace mitaVo
+{
+    public class museumcontentList
+    {
+        public string contentName { get; set; }
+        public string contentID { get; set; }
+        public string restAreas { get; set; }
+        public string restIcon { get; set; }
+        public string restComment { get; set; }
+        public string contentKms { get; set; }
+        public int contentNoKms { get; set; }
+    }
+}

@@ -1,0 +1,644 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using System.IO;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using UrlImageViewHelper;
+using Android.Content.PM;
+
+using Android.Graphics;
+using Android.Graphics.Drawables;
+
+// Azure
+using Microsoft.WindowsAzure.MobileServices;
+using Newtonsoft.Json.Linq;
+
+using Android.Util;
+
+namespace mitaVo
+{
+    [Activity(Label = "Spa & Fitness", ScreenOrientation = ScreenOrientation.Portrait)]
+    public class spaFitView : Activity
+    {
+        ProgressDialog _progDialog;
+
+        List<T_MAS_HAIR_BEAUTY> spaViewList;
+
+        public static List<T_MAS_SPA_MENU> consampleMenuList;
+
+        public AlertDialog dialog;
+
+        public string cID, Heading;
+
+        public string type;
+
+        bool availSampleMenu;
+
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            CurrentPlatform.Init();
+
+            SetContentView(Resource.Layout.HairNbeauty);
+
+            cID = Intent.GetStringExtra("contentID");
+            Heading = Intent.GetStringExtra("Heading");
+            type = Intent.GetStringExtra("Type");
+            Title = Heading;
+
+            new actionBarHandler(this);
+
+            //Initialize the progress dialog
+            _progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
+
+            new resumeService(this).onCreate();
+
+            var ci = new checkInternet();
+            if (ci.isInetPerfect(this, "connectivity"))
+            {
+
+                TextView txtRestName = FindViewById<TextView>(Resource.Id.txtName);
+                TextView TxtLocation = FindViewById<TextView>(Resource.Id.txtLocation);
+                TextView TxtHours = FindViewById<TextView>(Resource.Id.txtHours);
+                TextView txtDesc = FindViewById<TextView>(Resource.Id.restDesc);
+                TextView txtTelNo = FindViewById<TextView>(Resource.Id.txtTelNo);
+                TextView txtArea = FindViewById<TextView>(Resource.Id.txtAreac);
+                TextView txtway = FindViewById<TextView>(Resource.Id.txtway);
+                TextView txtweb = FindViewById<TextView>(Resource.Id.txtweb);
+
+                spaViewList = spaFitList._azureList
+                    .Where(x => x.contentID.ToString() == cID && x.IsVerified == true && x.isMobClient == true).ToList();
+
+                T_MAS_HAIR_BEAUTY tmr = new T_MAS_HAIR_BEAUTY();
+
+                tmr = spaViewList[0];
+
+                adBannerHandler ABh = new adBannerHandler();
+
+                txtRestName.Text = ABh.stripADTxt(tmr.contentName);
+                txtTelNo.Text = txtTelNo.Text + " " + txtRestName.Text;
+                txtTelNo.SetTextColor(Constants.telNoBackColor);
+
+                txtArea.SetTextColor(Constants.telNoBackColor);
+
+                txtway.Text = ABh.stripTags(tmr.contentarea);
+                TxtLocation.Text = ABh.stripTags(tmr.contentLocation);
+
+                string tmrTmings = "";
+
+                tmrTmings = ABh.castconvert(tmr.contentHours);
+                tmrTmings = ABh.stripTags(tmrTmings);
+                TxtHours.Text = tmrTmings;
+                txtDesc.Text = ABh.stripTags(tmr.contentDescription);
+
+                string fimageFullName = System.IO.Path.GetFileName(tmr.contentImageURL);
+
+                string surl = "/images/AppHairBeauty/" + fimageFullName;
+                ImageView RestImg = FindViewById<ImageView>(Resource.Id.imgRestr);
+
+                if (surl != "/images/AppHairBeauty/")
+                {
+                    RestImg.SetUrlDrawable(splashActivity.fileServerURL + surl);
+                }
+                else if (surl == "/images/AppHairBeauty/")
+                {
+                    RestImg.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
+                }
+
+                txtweb.Text = tmr.contentWebsite;
+
+                DisplayMetrics displaymetrics = this.Resources.DisplayMetrics;
+
+                int widthInDp = displaymetrics.WidthPixels;
+                int heightInDp = displaymetrics.HeightPixels;
+                var displayDensity = this.Resources.DisplayMetrics.Density;
+
+                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                {
+                    RestImg.LayoutParameters.Height = 400;
+                    RestImg.SetScaleType(ImageView.ScaleType.CenterCrop);
+                    txtTelNo.Text = ABh.stripTags(tmr.contentTelno);
+                }
+                else
+                {
+                    RestImg.SetMaxHeight(200);
+                    RestImg.SetScaleType(ImageView.ScaleType.CenterCrop);
+                }
+
+                showAdBanner(tmr.bannerImage, tmr.bannerLinkURL);
+
+                TableRow trPhone = FindViewById<TableRow>(Resource.Id.trPhone);
+                trPhone.SetBackgroundColor(Constants.callBackColor);
+                trPhone.Touch += (sender, e) =>
+                {
+                    if (e.Event.Action == MotionEventActions.Down)
+                    {
+                        trPhone.SetBackgroundColor(Android.Graphics.Color.Green);
+                    }
+
+                    else if (e.Event.Action == MotionEventActions.Up)
+                    {
+
+                        trPhone.SetBackgroundColor(Constants.callBackColor);
+                        var uri = Android.Net.Uri.Parse("tel:" + tmr.contentTelno);
+                        var intent = new Intent(Intent.ActionView, uri);
+                        this.StartActivity(intent);
+
+                    }
+                };
+
+
+                TableLayout mt1 = FindViewById<TableLayout>(Resource.Id.tableLayout1);
+                TableRow trwebsite = FindViewById<TableRow>(Resource.Id.trWebsite);
+
+                if ((txtweb.Text == "") || (txtweb.Text == null))
+                {
+
+                    mt1.RemoveView(trwebsite);
+
+                }
+                else
+                {
+                    txtweb.Text = "";
+                    trwebsite.Touch += (sender, e) =>
+                    {
+                        if (e.Event.Action == MotionEventActions.Down)
+                        {
+                            trwebsite.SetBackgroundColor(Android.Graphics.Color.Green);
+                        }
+
+                        else if (e.Event.Action == MotionEventActions.Up)
+                        {
+
+                            trwebsite.SetBackgroundColor(Android.Graphics.Color.Transparent);
+
+                            Intent notifyIntent = new Intent();
+                            notifyIntent.SetClass(this, typeof(advtWebBrowser));
+
+                            notifyIntent.AddFlags(ActivityFlags.NewTask);
+                            notifyIntent.PutExtra("url", tmr.contentWebsite);
+
+                            this.StartActivity(notifyIntent);
+                        }
+                    };
+                }
+
+
+                chkMenu(mt1, txtRestName.Text);
+
+                TableRow trOnlineEnquiry = FindViewById<TableRow>(Resource.Id.trOnlineEnquiry);
+
+                string email = tmr.contentEmail;
+
+                if (string.IsNullOrEmpty(email))
+                {
+                    mt1.RemoveView(trOnlineEnquiry);
+                }
+                else
+                {
+                    trOnlineEnquiry.Touch += (sender, e) =>
+                    {
+                        if (e.Event.Action == MotionEventActions.Down)
+                        {
+                            trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Yellow);
+                        }
+
+                        else if (e.Event.Action == MotionEventActions.Up)
+                        {
+
+                            trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
+
+                            AlertDialog.Builder builder = new AlertDialog.Builder(this);
+                            View v = new View(this);
+
+                            v = this.LayoutInflater.Inflate(Resource.Layout.onlineForm, null);
+
+                            LinearLayout container = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.linearOnlineForm);
+                            container.LayoutParameters.Width = (int)((((widthInDp / 100) * 80) * displayDensity) + 0.5f);
+
+                            EditText txtFirstName = (EditText)v.FindViewById<EditText>(Resource.Id.txtFirstName);
+                            EditText txtPhone = (EditText)v.FindViewById<EditText>(Resource.Id.txtPhone);
+                            EditText txtEmail = (EditText)v.FindViewById<EditText>(Resource.Id.txtEmail);
+                            DatePicker txtdate = (DatePicker)v.FindViewById(Resource.Id.dpResdate);
+                            Spinner ddlday = (Spinner)v.FindViewById(Resource.Id.ddlday);
+                            EditText txtcomments = (EditText)v.FindViewById<EditText>(Resource.Id.txtComments);
+                            Spinner ddlTime = (Spinner)v.FindViewById(Resource.Id.ddlResTime);
+
+                            var TimeList = new string[] { "08:00 AM", "08:30 AM", "09:00 AM", "09:30 AM", "10:00 AM", "10:30 AM", "11:00 AM", "11:30 AM", "12:00 PM", "12:30 PM", "01:00 PM", "01:30PM", "02:00 PM", "02:30 PM", "03:00 PM", "03:30 PM", "04:00 PM", "04:30 PM", "05:00 PM", "05:30 PM", "06:00 PM", "06:30 PM", "07:00 PM", "07:30 PM", "08:00 PM", "08:30 PM", "09:00 PM" };
+                            var timeadapter = new ArrayAdapter<String>(this, Android.Resource.Layout.SimpleSpinnerItem, TimeList);
+                            ddlTime.Adapter = timeadapter;
+                            ddlTime.Prompt = "Time";
+
+                            var Dlist = new string[] { "Sunday", "Monday", "Tuesday", "Wednesday", "Thursday", "Friday", "Saturday" };
+                            var Dadapter = new ArrayAdapter<String>(this, Android.Resource.Layout.SimpleSpinnerItem, Dlist);
+                            ddlday.Adapter = Dadapter;
+                            ddlday.Prompt = "Day";
+
+
+                            bool validFirstName = false;
+                            bool validPhone = false;
+                            bool validEmail = false;
+
+
+                            builder.SetPositiveButton("SUBMIT", (e1, o) =>
+                            {
+                                string message = "<table cellpadding='0' cellspacing='5' border='0'>" +
+                                             "<tr><td colspan='2' align='left'></td></tr>" +
+                                             "<tr><td colspan='2' align='left'>Spa & Fitness Enquiry through dalteren.com.</td></tr>" +
+                                             "<tr><td align='left' style='font-weight:bold;'>" + "Name:" + "&nbsp;</td>" + "<td align='left'>" + Android.Text.TextUtils.HtmlEncode(txtFirstName.Text ?? "") + "</td>" +
+                                             "</tr><tr><td align='left' style='font-weight:bold;'>" + "Email:" + "&nbsp;</td>" + "<td align='left'>" + Android.Text.TextUtils.HtmlEncode(txtEmail.Text ?? "") + "</td>" +
+                                             "</tr><tr><td align='left' style='font-weight:bold;'>" + "Phone:" + "&nbsp;</td>" + "<td align='left'>" + Android.Text.TextUtils.HtmlEncode(txtPhone.Text ?? "") + "</td>" +
+                                             "</tr><tr><td align='left' style='font-weight:bold;'>" + "Time:" + "&nbsp;</td>" + "<td align='left'>" + ddlTime.SelectedItem.ToString() + "</td>" +
+                                             "</tr><tr><td align='left' style='font-weight:bold;'>" + "Day:" + "&nbsp;</td>" + "<td align='left'>" + ddlday.SelectedItem.ToString() + "</td>" +
+                                             "</tr><tr><td align='left' style='font-weight:bold;'>" + "Comments:" + "&nbsp;</td>" + "<td align='left'>" + Android.Text.TextUtils.HtmlEncode(txtcomments.Text ?? "") + "</td></tr></table>";
+
+
+
+
+                                string errors = "";
+                                if (txtFirstName.Text.Length > 0)
+                                {
+                                    validFirstName = true;
+                                }
+                                else
+                                {
+                                    errors += "Name is required\r\n";
+                                }
+                                if (txtPhone.Text.Length > 0)
+                                {
+                                    validPhone = true;
+                                }
+                                else
+                                {
+                                    errors += "Phone is required\r\n";
+                                }
+                                if (txtEmail.Text.Length > 0)
+                                {
+                                    Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                    var email1 = regex.Match(txtEmail.Text);
+
+                                    if (email1.Success == false)
+                                    {
+                                        validEmail = false;
+                                        errors += "Invalid Email Address\r\n";
+                                    }
+                                    else
+                                    {
+                                        validEmail = true;
+                                    }
+                                }
+                                else
+                                {
+                                    errors += "Email is required\r\n";
+                                }
+
+
+                                if (validFirstName && validPhone && validEmail)
+                                {
+                                    new emailAsyncClass(this, email, "Enquiry from " + txtFirstName.Text, message, "Sent!",
+                                        "Sending..", txtEmail.Text, "Your Enquiry", txtFirstName.Text, txtRestName.Text,"","");
+
+
+                                    this.insertReservation(this.cID, txtRestName.Text, email, txtFirstName.Text, txtEmail.Text, txtPhone.Text
+                                                                      , ddlday.SelectedItem.ToString(), ddlTime.SelectedItem.ToString());
+
+                                    dialog.Cancel();
+
+                                }
+                                else
+                                {
+                                    new AlertDialog.Builder(this).SetPositiveButton("OK", delegate { }).SetMessage(errors + "\r\nUnable to send.").Show();
+                                    dialog.Show();
+                                }
+                            });
+
+                            builder.SetNegativeButton("CANCEL", delegate { });
+
+                            builder.SetTitle("ONLINE ENQUIRY");
+                            builder.SetView(v);
+                            this.dialog = builder.Create();
+                            dialog.Show();
+
+                        }
+                    };
+                }
+
+                DisplayMetrics displaymetrics1 = this.Resources.DisplayMetrics;
+
+                int widthInDp4 = displaymetrics1.WidthPixels;
+                int heightInDp4 = displaymetrics1.HeightPixels;
+                var displayDensity4 = this.Resources.DisplayMetrics.Density;
+
+                TableLayout tl = (TableLayout)FindViewById<TableLayout>(Resource.Id.tableLayout1);
+
+                TableRow trMaps = (TableRow)FindViewById<TableRow>(Resource.Id.trMap);
+
+                View btnMap = (View)FindViewById<Button>(Resource.Id.btnMaps);
+                Button btnCheckoutform = (Button)FindViewById<Button>(Resource.Id.btnCheckoutform);
+
+                int resultWidth4 = ((widthInDp4) / 2) - 15;
+
+                //Reference for gradient corner and background
+                gradientBG g1 = new gradientBG();
+
+                // For Map
+                btnMap.SetBackgroundDrawable(g1.getGradienBGCurved("#e5e5e5", "#d4d4d4", g1.ToPBottom, 10));
+
+                // For Share
+                btnCheckoutform.SetBackgroundDrawable(g1.getGradienBGCurved("#e5e5e5", "#d4d4d4", g1.ToPBottom, 10));
+
+
+                btnCheckoutform.LayoutParameters.Width = resultWidth4;
+                btnMap.LayoutParameters.Width = resultWidth4;
+
+                // Calculate distance
+                calculateDistance cd = new calculateDistance(tmr.loclat, tmr.loclong);
+                if (cd.intDistance() == 1111)
+                    tl.RemoveView(trMaps);
+
+                else
+                    FindViewById<TextView>(Resource.Id.txtDist).SetText(cd.strDistance(), TextView.BufferType.Normal);
+
+                // Go to map on click of map button
+                btnMap.Click += (e, o) =>
+                {
+                    if (!cd.availMap())
+                    {
+                        new AlertDialog.Builder(this).SetPositiveButton("OK", delegate { }).SetMessage("Sorry! Map currently not available.").Show();
+                        return;
+                    }
+
+                    string mapName = FindViewById<TextView>(Resource.Id.txtName).Text;
+
+                    Intent intent = new Intent();
+
+                    mapView.nlati = tmr.loclat;
+                    mapView.nlongi = tmr.loclong;
+
+                    mapView.mapName = mapName;
+
+                    StartActivity(typeof(mapView));
+                };
+
+                btnCheckoutform.Click += (e, o) =>
+                {
+                    AlertDialog.Builder builder = new AlertDialog.Builder(this);
+                    View v = new View(this);
+
+                    v = this.LayoutInflater.Inflate(Resource.Layout.checkoutForm, null);
+
+                    LinearLayout container = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.CheckoutLiner);
+
+                    Button fb = (Button)v.FindViewById<Button>(Resource.Id.fbshare);
+                    Button twtr = (Button)v.FindViewById<Button>(Resource.Id.twitshare);
+                    Button mail = (Button)v.FindViewById<Button>(Resource.Id.mailshare);
+                    Button wtsapp = (Button)v.FindViewById<Button>(Resource.Id.wtsappshare);
+
+                    ImageView imgCheckout = FindViewById<ImageView>(Resource.Id.imgRestr);
+                    string nameCheckout = tmr.contentName;
+
+                    shareController sc = new shareController();
+
+                    fb.Click += (e1, o1) =>
+                    {
+                        ci.showMsg(this, "Coming Soon");
+
+                    };
+                    twtr.Click += (e1, o1) =>
+                    {
+                        ci.showMsg(this, "Coming Soon");
+
+                    };
+                    mail.Click += (e1, o1) =>
+                    {
+                        sc.shareinEmail(this, nameCheckout, imgCheckout);
+                    };
+                    wtsapp.Click += (e1, o1) =>
+                    {
+                        sc.shareinWhatssApp(this, nameCheckout);
+
+
+                    };
+                    builder.SetView(v);
+                    builder.Show();
+
+                };
+
+                _progDialog.Hide();
+
+            }
+            else
+            {
+                _progDialog.Hide();
+                //display error     
+                ci.showMsgInternet(this);
+            }
+
+
+        }
+
+        private async void insertReservation(string restid, string restName, string restEmail, string cusFirstName,
+                                            string cusEmail, string cusPhone, string resDate, string resTime)
+        {
+            GeneralReservation.General_RESERVATION newGRES = new GeneralReservation.General_RESERVATION
+            {
+                ContentHead = "Spa and Fitness",
+                pptyType = type,
+                ContentID = restid,
+                ContentName = restName,
+                ContentEmail = restEmail,
+                cusFirstName = cusFirstName,
+                cusEmail = cusEmail,
+                cusPhone = cusPhone,
+                resDate = resDate,
+                resTime = resTime
+            };
+            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newGRES);
+        }
+
+        private async void chkMenu(TableLayout tl, string restrName)
+        {
+            Dictionary<string, string> parameters = new Dictionary<string, string>
+                { { "section", "SPA" }, { "contentid", cID },
+                  { "contype", type.Replace("'", "''") } };
+
+            var restRestrAreasList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> x = restRestrAreasList;
+
+            consampleMenuList = new List<T_MAS_SPA_MENU>();
+
+            for (int i = 0; i < x.Count(); i++)
+            {
+                try
+                {
+
+                    T_MAS_SPA_MENU menu1 = new T_MAS_SPA_MENU();
+                    menu1.contentid = x.ElementAt(i).restrID;
+                    menu1.Type = x.ElementAt(i).menuType;
+                    menu1.serviceTitle = x.ElementAt(i).menuTitle;
+                    menu1.serviceName = x.ElementAt(i).menuName;
+                    menu1.servicePrice = x.ElementAt(i).menuPrice;
+                    menu1.priority = x.ElementAt(i).priority;
+                    menu1.serviceitempriority = x.ElementAt(i).menuItemPriority;
+
+                    consampleMenuList.Add(menu1);
+
+                }
+                catch
+                {
+                    break;
+                }
+            }
+
+            if (consampleMenuList.Count > 0)
+            {
+                availSampleMenu = true;
+            }
+            else
+            {
+                availSampleMenu = false;
+            }
+
+            TableRow trSampleMenu = FindViewById<TableRow>(Resource.Id.trSampleMenu);
+
+            if (availSampleMenu)
+            {
+                trSampleMenu.Touch += (sender, e) =>
+                {
+                    if (e.Event.Action == MotionEventActions.Down)
+                    {
+                        trSampleMenu.SetBackgroundColor(Android.Graphics.Color.Yellow);
+                    }
+
+                    else if (e.Event.Action == MotionEventActions.Up)
+                    {
+
+                        trSampleMenu.SetBackgroundColor(Android.Graphics.Color.Transparent);
+
+                        Intent notifyIntent = new Intent();
+
+                        new loadingAsyncClass(this, "Loading..").Execute();
+
+                        notifyIntent.SetClass(this, typeof(menuProdServices));
+                        notifyIntent.AddFlags(ActivityFlags.NewTask);
+
+                        notifyIntent.PutExtra("restrID", this.cID);
+                        notifyIntent.PutExtra("restrName", restrName);
+                        notifyIntent.PutExtra("eoType", "SPA");
+
+                        this.StartActivity(notifyIntent);
+                    }
+                };
+            }
+            else
+            {
+                tl.RemoveView(trSampleMenu);
+            }
+        }
+
+        private void showAdBanner(string bannerPath, string bannerLinkURL)
+        {
+
+            string fbannerFullName = System.IO.Path.GetFileName(bannerPath);
+
+            string surl = "/images/AppHairBeauty/" + fbannerFullName;
+            ImageView adBanner = FindViewById<ImageView>(Resource.Id.imgAdBanner);
+
+            if (surl != "/images/AppHairBeauty/")
+            {
+                adBanner.SetUrlDrawable(splashActivity.fileServerURL + surl);
+
+                DisplayMetrics displaymetrics3 = this.Resources.DisplayMetrics;
+
+                int widthInDp3 = displaymetrics3.WidthPixels;
+                int heightInDp3 = displaymetrics3.HeightPixels;
+                var displayDensity3 = this.Resources.DisplayMetrics.Density;
+
+                if (displayDensity3 < 1.5 && widthInDp3 >= 700 && heightInDp3 >= 950)
+                {
+                    adBanner.LayoutParameters.Height = 400;
+                    adBanner.SetScaleType(ImageView.ScaleType.CenterCrop);
+                }
+                else
+                {
+                    adBanner.SetMaxHeight(200);
+                    adBanner.SetScaleType(ImageView.ScaleType.CenterCrop);
+                }
+            }
+            else if (surl == "/images/AppHairBeauty/")
+            {
+                adBanner.LayoutParameters.Height = 0;
+                LinearLayout adlin = (LinearLayout)(FindViewById(Resource.Id.adlin));
+                adlin.LayoutParameters.Height = 0;
+            }
+
+
+            if (!string.IsNullOrEmpty(bannerLinkURL))
+            {
+                adBanner.Click += (e, o) =>
+                {
+                    Intent notifyIntent = new Intent();
+                    notifyIntent.SetClass(this, typeof(advtWebBrowser));
+
+                    notifyIntent.AddFlags(ActivityFlags.NewTask);
+                    notifyIntent.PutExtra("url", bannerLinkURL);
+
+                    this.StartActivity(notifyIntent);
+
+                };
+            }
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+
+            new resumeService(this).onPause();
+        }
+
+        protected override void OnStop()
+        {
+            base.OnStop();
+
+            new resumeService(this).onStop();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+
+            new resumeService(this).onResume();
+        }
+
+        public override void OnBackPressed()
+        {
+            base.OnBackPressed();
+
+            new resumeService(this).onBack();
+
+            Intent notifyIntent = new Intent();
+
+            listCount.startCount = 0;
+            listCount.endCount = 0;
+            notifyIntent.SetClass(this, typeof(spaFitList));
+            notifyIntent.AddFlags(ActivityFlags.NewTask);
+
+            notifyIntent.PutExtra("searchArea", "");
+            notifyIntent.PutExtra("searchCuisine", "");
+            notifyIntent.PutExtra("searchAlpha", "");
+            notifyIntent.PutExtra("Type", type);
+            notifyIntent.PutExtra("Heading", Heading);
+
+            StartActivity(notifyIntent);
+        }
+    }
+}
