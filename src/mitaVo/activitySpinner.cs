@@ -341,6 +341,8 @@ namespace mitaVo
 				main.userAppVersion = PackageManager.GetPackageInfo (this.PackageName, 0).VersionName.Replace (" ", "");
 				main.userUID = Settings.Secure.GetString (this.ContentResolver, Android.Provider.Settings.Secure.AndroidId).Replace (" ", "");
 			}
+			PushHandlerService.Initialize (this);
+			PushHandlerService.Register (this);
 
 		}
 

@@ -58,15 +58,16 @@ namespace Android.StandIn
 			if (error != null) throw new TargetInvocationException (error);
 		}
 
-		public bool Idle { get { return _queued == 0 && _running == 0 && _operations <= 0; } }
+		public bool Idle { get { return Calm && Device.Background == 0; } }
+		bool Calm { get { return _queued == 0 && _running == 0 && _operations <= 0; } }
 
 		/// <summary>Waits until nothing is queued or running, or the bounded wait passes.</summary>
-		public void WaitIdle (int maxMs)
+		public void WaitIdle (int maxMs, bool withBackground = true)
 		{
 			var end = DateTime.Now.AddMilliseconds (maxMs);
 			int calm = 0;
 			while (DateTime.Now < end) {
-				if (Idle) { if (++calm >= 3) return; } else calm = 0;
+				if (withBackground ? Idle : Calm) { if (++calm >= 3) return; } else calm = 0;
 				System.Threading.Thread.Sleep (10);
 			}
 		}
@@ -87,6 +88,8 @@ namespace Android.StandIn
 		public static readonly List<Activity> Stack = new List<Activity> ();
 		public static readonly Dictionary<Type, Service> Services = new Dictionary<Type, Service> ();
 		public static readonly List<Dialog> Dialogs = new List<Dialog> ();
+		/// <summary>A dialog shows over the activity whose window it belongs to.</summary>
+		static IEnumerable<Dialog> Shown { get { return Dialogs.Where (d => d.Context == Top || !(d.Context is Activity)).ToList (); } }
 		public static readonly List<string> Toasts = new List<string> ();
 		public static readonly List<ShownNotification> Notifications = new List<ShownNotification> ();
 		public static readonly List<string> Opened = new List<string> ();
@@ -115,7 +118,8 @@ namespace Android.StandIn
 			var launcher = app.GetTypes ().FirstOrDefault (t => t.GetCustomAttributes<ActivityAttribute> ().Any (a => a.MainLauncher));
 			if (launcher == null) throw new InvalidOperationException ("the app has no launcher activity in the build");
 			Ui.Invoke (() => Application.Context.StartActivity (launcher));
-			Ui.WaitIdle (IdleWaitMs);
+			// the first screen shows once the launcher activity is up, while its background work goes on
+			Ui.WaitIdle (IdleWaitMs, false);
 		}
 
 		public static Activity Top { get { lock (Stack) return Stack.LastOrDefault (); } }
@@ -186,6 +190,8 @@ namespace Android.StandIn
 			if (id != null) v.Id = IdOf ("Id", id.Substring (id.IndexOf ('/') + 1));
 			var text = (string)e.Attribute (AndroidNs + "text");
 			if (text != null && v is TextView) ((TextView)v).Text = text;
+			var src = (string)e.Attribute (AndroidNs + "src");
+			if (src != null && v is ImageView) ((ImageView)v).SetImageDrawable (new Android.Graphics.Drawables.Drawable { Source = src });
 			if (v is ViewGroup)
 				foreach (var c in e.Elements ()) ((ViewGroup)v).AddView (Build (context, c));
 			return v;
@@ -220,12 +226,12 @@ namespace Android.StandIn
 				sb.AppendLine ("== " + a.GetType ().Name + (string.IsNullOrEmpty (a.Title) ? "" : " — " + a.Title));
 				if (a.ContentView != null) RenderView (sb, a.ContentView, 0);
 			}
-			foreach (var d in Dialogs.ToList ()) d.Render (sb);
+			foreach (var d in Shown) d.Render (sb);
 			foreach (var t in Toasts) sb.AppendLine ("[toast] " + t);
 			Toasts.Clear ();
 			lock (Opened) { foreach (var o in Opened) sb.AppendLine ("[device] " + o); Opened.Clear (); }
 			for (int i = 0; i < Notifications.Count; i++)
-				sb.AppendLine ("[notification " + i + "] " + Notifications [i].Title + " — " + Notifications [i].Text);
+				sb.AppendLine (("[notification " + i + "] " + Notifications [i].Title + " — " + Notifications [i].Text).TrimEnd ());
 		}
 
 		public static void RenderView (StringBuilder sb, View v, int depth)
@@ -322,7 +328,7 @@ namespace Android.StandIn
 
 		static View Find (string idOrText)
 		{
-			var dialogView = Dialogs.Select (d => d.ContentView).LastOrDefault (x => x != null);
+			var dialogView = Shown.Select (d => d.ContentView).LastOrDefault (x => x != null);
 			var roots = new List<View> ();
 			if (dialogView != null) roots.Add (dialogView);
 			if (Top != null && Top.ContentView != null) roots.Add (Top.ContentView);
@@ -338,6 +344,7 @@ namespace Android.StandIn
 		{
 			var v = Find (idOrText);
 			if (v == null) return "no view '" + idOrText + "' on the screen";
+			while (!v.TakesTap && v.Parent is View) v = (View)v.Parent;
 			v.PerformClick ();
 			return null;
 		}
@@ -370,7 +377,7 @@ namespace Android.StandIn
 
 		static string DialogButton (string text)
 		{
-			var d = Dialogs.LastOrDefault (x => x.HasButton (text));
+			var d = Shown.LastOrDefault (x => x.HasButton (text));
 			if (d == null) return "no dialog button '" + text + "'";
 			d.Press (text);
 			return null;
@@ -434,8 +441,9 @@ namespace Android.StandIn
 		{
 			var type = intent.Component;
 			if (type == null) {
+				// another app (dialer, browser, maps, share sheet) comes to the front; back returns to this one
 				Log ("open " + intent.Describe ());
-				return;
+				type = typeof(OtherApp);
 			}
 			var below = Top;
 			if ((intent.Flags & ActivityFlags.ClearTask) != 0) {
@@ -459,6 +467,7 @@ namespace Android.StandIn
 		static void Remove (Activity a)
 		{
 			lock (Stack) Stack.Remove (a);
+			Dialogs.RemoveAll (d => d.Context == a);
 			a.DoDestroy ();
 		}
 
@@ -474,6 +483,7 @@ namespace Android.StandIn
 			if (below != null) below.DoRestart ();
 			a.DoStop ();
 			a.DoDestroy ();
+			Dialogs.RemoveAll (d => d.Context == a);
 		}
 
 		public static Service GetService (Type type)
@@ -498,6 +508,15 @@ namespace Android.StandIn
 		{
 			Service s;
 			if (Services.TryGetValue (type, out s)) { Services.Remove (type); s.OnDestroy (); }
+		}
+	}
+
+	/// <summary>Another app on the device, opened by an intent the app can't handle itself: its screen says what it shows.</summary>
+	public class OtherApp : Activity
+	{
+		protected override void OnCreate (Android.OS.Bundle savedInstanceState)
+		{
+			Title = Intent.Describe ();
 		}
 	}
 }

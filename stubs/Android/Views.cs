@@ -125,6 +125,8 @@ namespace Android.Views
 		public void SetOnLongClickListener (IOnLongClickListener l) { }
 		public void SetOnFocusChangeListener (IOnFocusChangeListener l) { }
 		public void SetOnKeyListener (IOnKeyListener l) { }
+		/// <summary>Whether a tap on this view is its own (a button, or a view with click or touch handlers); else Android hands it to the parent.</summary>
+		public bool TakesTap { get { return Clickable || this is Android.Widget.Button || this is Android.Widget.ImageButton || Click != null || _clickListener != null || Touch != null || _touchListener != null; } }
 		/// <summary>A tap: the touch handlers see down and up, then the click handlers run, as on a device.</summary>
 		public virtual bool PerformClick ()
 		{

@@ -1,4 +1,3 @@
-using Android.StandIn;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -10,19 +9,14 @@ namespace mitaVo.Tests
 		[Fact]
 		public void SplashThenMessagePageThenHomeScreen ()
 		{
-			Device.Boot (typeof(splashActivity).Assembly);
-			var splash = Device.Screen ();
-			Assert.StartsWith ("== splashActivity", splash);
-			Assert.Contains ("FETCHING DATA PLEASE WAIT", splash);
-
-			var message = Device.Command ("wait 6000");
-			Assert.StartsWith ("== advtWebBrowser", message);
-			Assert.Contains ("downloadmessage.cshtml?city=Dubai", message);
-
-			var home = Device.Command ("back");
-			Assert.StartsWith ("== main", home);
-			Assert.Contains ("[0] EATING OUT", home);
-			Assert.Contains ("[31] ATTRACTIONS", home);
+			Phone.Home ();
+			Assert.StartsWith ("== splashActivity", Phone.Splash);
+			Assert.Contains ("FETCHING DATA PLEASE WAIT", Phone.Splash);
+			Assert.StartsWith ("== advtWebBrowser", Phone.MessagePage);
+			Assert.Contains ("downloadmessage.cshtml?city=Dubai", Phone.MessagePage);
+			Assert.StartsWith ("== main", Phone.StartHome);
+			Assert.Contains ("[0] EATING OUT", Phone.StartHome);
+			Assert.Contains ("[31] ATTRACTIONS", Phone.StartHome);
 		}
 	}
 }
