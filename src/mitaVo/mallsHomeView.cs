@@ -142,9 +142,9 @@ namespace mitaVo
                 IEnumerable<shopcategory> _mallCategoryList = _catData;
 
                 chkapi = _mallCategoryList.Count();
-                _catlist = _azurecategoryList.ToList<shopcategory>();
+                _catlist = _azurecategoryList?.ToList<shopcategory>();
                 _shopMallList = new List<shopcategory> ();
-                for (int i = 0; i < listCount.incCount; i++)
+                for (int i = 0; i < chkapi && i < listCount.incCount; i++)
                 {
 
                     shopcategory _item = new shopcategory();

@@ -1,6 +1,6 @@
 namespace mitaVo
 {
-    public class MScontentList
+    public class MScontentList : System.IComparable<MScontentList>
     {
         public string contentName { get; set; }
         public string contentID { get; set; }
@@ -9,5 +9,6 @@ namespace mitaVo
         public string restComment { get; set; }
         public string contentKms { get; set; }
         public int contentNoKms { get; set; }
+        public int CompareTo(MScontentList other) { return contentNoKms.CompareTo(other.contentNoKms); }
     }
 }

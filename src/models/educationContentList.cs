@@ -1,6 +1,6 @@
 namespace mitaVo
 {
-    public class educationContentList
+    public class educationContentList : System.IComparable<educationContentList>
     {
         public string eduCntID { get; set; }
         public string eduCntName { get; set; }
@@ -8,5 +8,6 @@ namespace mitaVo
         public string eduIcon { get; set; }
         public string contentKms { get; set; }
         public int contentNoKms { get; set; }
+        public int CompareTo(educationContentList other) { return contentNoKms.CompareTo(other.contentNoKms); }
     }
 }

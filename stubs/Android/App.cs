@@ -97,10 +97,11 @@ namespace Android.App
 		public virtual void OnUserInteraction () { }
 		public virtual bool DispatchTouchEvent (MotionEvent e) { return false; }
 
-		internal void DoCreate () { OnCreate (null); OnStart (); OnResume (); }
-		internal void DoPause () { OnPause (); }
-		internal void DoStop () { OnStop (); }
-		internal void DoRestart () { OnRestart (); OnStart (); OnResume (); }
+		bool _started, _resumed;
+		internal void DoCreate () { OnCreate (null); _started = true; OnStart (); _resumed = true; OnResume (); }
+		internal void DoPause () { if (!_resumed) return; _resumed = false; OnPause (); }
+		internal void DoStop () { if (!_started) return; _started = false; OnStop (); }
+		internal void DoRestart () { OnRestart (); _started = true; OnStart (); _resumed = true; OnResume (); }
 		internal void DoDestroy () { IsFinishing = true; OnDestroy (); }
 
 		public virtual void SetContentView (int layoutResId) { SetContentView (Device.Inflate (this, layoutResId)); }
@@ -300,7 +301,8 @@ namespace Android.App
 		public T FindViewById<T> (int id) where T : View { return FindViewById (id) as T; }
 		public void SetTitle (string title) { TitleText = title; }
 		public void SetTitle (int resId) { TitleText = Device.GetString (resId); }
-		public void SetCancelable (bool b) { }
+		public bool Cancelable = true;
+		public void SetCancelable (bool b) { Cancelable = b; }
 		public void SetCanceledOnTouchOutside (bool b) { }
 		public bool RequestWindowFeature (int feature) { return true; }
 		public virtual void Show () { IsShowing = true; if (!Device.Dialogs.Contains (this)) Device.Dialogs.Add (this); }
@@ -362,7 +364,7 @@ namespace Android.App
 			public Builder SetIcon (int resId) { return this; }
 			public Builder SetIcon (Android.Graphics.Drawables.Drawable d) { return this; }
 			public Builder SetView (View v) { _d.ContentView = v; return this; }
-			public Builder SetCancelable (bool b) { return this; }
+			public Builder SetCancelable (bool b) { _d.Cancelable = b; return this; }
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { _d.SetButton ((int)DialogButtonType.Positive, text, handler); return this; }
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { _d.SetButton ((int)DialogButtonType.Negative, text, handler); return this; }
 			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { _d.SetButton ((int)DialogButtonType.Neutral, text, handler); return this; }
@@ -392,7 +394,7 @@ namespace Android.App
 		public static ProgressDialog Show (Context context, string title, string message, bool indeterminate)
 		{
 			var d = new ProgressDialog (context);
-			d.TitleText = title; d.Message = message; d.Show ();
+			d.TitleText = title; d.Message = message; d.Cancelable = false; d.Show ();
 			return d;
 		}
 		public static ProgressDialog Show (Context context, string title, string message, bool indeterminate, bool cancelable) { return Show (context, title, message, indeterminate); }

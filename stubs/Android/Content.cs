@@ -147,7 +147,10 @@ namespace Android.Content
 			var parts = new List<string> ();
 			parts.Add (i.Action ?? "(no action)");
 			if (i.Data != null) parts.Add (i.Data.ToString ());
-			foreach (var k in i.Extras.KeySet ()) parts.Add (k.Replace ("android.intent.extra.", "") + "=" + i.Extras.Get (k));
+			foreach (var k in i.Extras.KeySet ()) {
+				var v = i.Extras.Get (k);
+				parts.Add (k.Replace ("android.intent.extra.", "") + "=" + (v is string[] ? string.Join (",", (string[])v) : v));
+			}
 			return string.Join (" ", parts);
 		}
 	}

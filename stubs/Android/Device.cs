@@ -275,7 +275,7 @@ namespace Android.StandIn
 				case "type": error = OnUi (() => TypeText (words [1], string.Join (" ", words.Skip (2)))); break;
 				case "select": error = OnUi (() => Select (words [1], int.Parse (words [2]))); break;
 				case "dialog": error = OnUi (() => DialogButton (string.Join (" ", words.Skip (1)))); break;
-				case "back": error = OnUi (() => { if (Top == null) return "no activity"; Top.OnBackPressed (); return null; }); break;
+				case "back": error = OnUi (Back); break;
 				case "location":
 					error = OnUi (() => SetLocation (double.Parse (words [1], System.Globalization.CultureInfo.InvariantCulture), double.Parse (words [2], System.Globalization.CultureInfo.InvariantCulture)));
 					break;
@@ -375,6 +375,16 @@ namespace Android.StandIn
 			return null;
 		}
 
+		/// <summary>The back key closes the open dialog first (a cancelable one), as on a device.</summary>
+		static string Back ()
+		{
+			if (Top == null) return "no activity";
+			var d = Shown.LastOrDefault ();
+			if (d != null) { if (d.Cancelable) d.Cancel (); return null; }
+			Top.OnBackPressed ();
+			return null;
+		}
+
 		static string DialogButton (string text)
 		{
 			var d = Shown.LastOrDefault (x => x.HasButton (text));
@@ -435,7 +445,12 @@ namespace Android.StandIn
 
 		// ---------------- activities and services ----------------
 		/// <summary>As on a device, the new activity starts once the caller's current work on the UI thread is done.</summary>
-		public static void StartActivity (Intent intent) { Ui.Enqueue (() => Launch (intent)); }
+		public static void StartActivity (Intent intent)
+		{
+			Interlocked.Increment (ref _launching);
+			Ui.Enqueue (() => { Interlocked.Decrement (ref _launching); Launch (intent); });
+		}
+		static int _launching;
 
 		static void Launch (Intent intent)
 		{
@@ -480,7 +495,8 @@ namespace Android.StandIn
 			a.DoPause ();
 			lock (Stack) Stack.Remove (a);
 			var below = Top;
-			if (below != null) below.DoRestart ();
+			// an activity that finishes while starting another hands over to it, not to the one below
+			if (below != null && _launching == 0) below.DoRestart ();
 			a.DoStop ();
 			a.DoDestroy ();
 			Dialogs.RemoveAll (d => d.Context == a);

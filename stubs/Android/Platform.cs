@@ -226,10 +226,9 @@ namespace Android.Webkit
 		public void LoadUrl (string url)
 		{
 			_history.Add (url);
-			if (_client != null) {
-				_client.OnPageStarted (this, url, null);
-				Device.Ui.Enqueue (() => _client.OnPageFinished (this, url));
-			}
+			if (_client != null) _client.OnPageStarted (this, url, null);
+			// the page loads after the caller's work, so a client set right after LoadUrl is told too, as on Android
+			Device.Ui.Enqueue (() => { if (_client != null) _client.OnPageFinished (this, url); });
 			if (_chrome != null) Device.Ui.Enqueue (() => _chrome.OnProgressChanged (this, 100));
 		}
 		public void LoadData (string data, string mimeType, string encoding) { LoadUrl ("data:" + mimeType + "," + data); }

@@ -112,5 +112,70 @@ namespace mitaVo.Tests
 			screen = Phone.Run ("dialog OK", "back", "online", "item lvcategoriesCustomHome 0");
 			Assert.Contains ("[0] Fine Dining", screen);
 		}
+		static string IrishVillage ()
+		{
+			Phone.Home ();
+			return Phone.Run ("item lvcategoriesCustomHome 2", "item listView1 0", "item menuCatOutlet 1");
+		}
+
+		static string DepartmentStore ()
+		{
+			Phone.Home ();
+			return Phone.Run ("item lvcategoriesCustomHome 1", "item listView1 0", "item departmentStoreList 0");
+		}
+
+		[Fact]
+		public void CallABusinessOpensTheDialer ()
+		{
+			IrishVillage ();
+			Assert.Contains ("== OtherApp — android.intent.action.VIEW tel:04-2824750", Phone.Run ("tap trPhone"));
+			DepartmentStore ();
+			Assert.Contains ("== OtherApp — android.intent.action.VIEW tel:04 801 5737", Phone.Run ("tap trPhone"));
+		}
+
+		[Fact]
+		public void ShareAListingByEmail ()
+		{
+			IrishVillage ();
+			var screen = Phone.Run ("tap btnMaps", "tap btnShareEmail");
+			Assert.StartsWith ("== OtherApp — android.intent.action.SEND", screen);
+			Assert.Contains ("SUBJECT=The Irish Village - See Dubai", screen);
+			DepartmentStore ();
+			screen = Phone.Run ("tap btnFullDetails", "tap email");
+			Assert.Contains ("SUBJECT=Gulf Galleria Department Store - See Dubai", screen);
+		}
+
+		[Fact]
+		public void ShowAListingOnTheMapAndInStreetView ()
+		{
+			IrishVillage ();
+			var screen = Phone.Run ("tap btnCheckin");
+			Assert.StartsWith ("== mapView", screen);
+			Assert.Contains ("q=loc:25.2416,55.337+(The Irish Village)", screen);
+			Assert.Contains ("googleStreetViewMap.cshtml?loclat=25.2416&loclong=55.337", Phone.Run ("tap btnStreetView"));
+			DepartmentStore ();
+			Assert.Contains ("q=loc:25.1972,55.2744+(Gulf Galleria Department Store)", Phone.Run ("tap btnMap"));
+		}
+
+		[Fact]
+		public void OpenAListingsWebsiteAndItsAdBanner ()
+		{
+			var screen = IrishVillage ();
+			Assert.Contains ("imgDetailAD ImageView: https://cityguideimages.example/cityguide-container/images/AppNightLife/irishvillage-banner.jpg", screen);
+			Assert.StartsWith ("== advtWebBrowser — http://www.irishvillage.example", Phone.Run ("tap trWebsite"));
+			Assert.StartsWith ("== advtWebBrowser — http://www.irishvillage.example/offers", Phone.Run ("back", "tap imgDetailAD"));
+			screen = DepartmentStore ();
+			Assert.Contains ("== advtWebBrowser", Phone.Run ("tap trweb"));
+		}
+
+		[Fact]
+		public void ReturningFromAnotherAppRestartsAtTheSplashButBackDoesNot ()
+		{
+			IrishVillage ();
+			Assert.StartsWith ("== splashActivity", Phone.Run ("tap trPhone", "back"));
+			Assert.StartsWith ("== main", Phone.Run ("wait 6000", "back"));
+			IrishVillage ();
+			Assert.StartsWith ("== nightLifeView", Phone.Run ("tap trWebsite", "back"));
+		}
 	}
 }

@@ -68,7 +68,7 @@ namespace mitaVo
                 if (generalOrderOnline.restrType == "casualdining")
                 {
                     getTownshipMembers();
-                    casualDiningViewList = casualDiningDesign._azureList.Where(x => x.restrID.ToString() == generalOrderOnline.restrID && x.IsVerified && x.IsMobClient).ToList();
+                    casualDiningViewList = new[] { casualDiningDesign._azureList, allRestaurantsList._azureList, commonRestaurantsList._azureList }.Where(l => l != null).SelectMany(l => l).Where(x => x.restrID.ToString() == generalOrderOnline.restrID && (x.IsVerified && x.IsMobClient || x.eoMainType == "CD")).ToList();
                     t_mas_casual_dining restaurant = new t_mas_casual_dining();
                     restaurant = casualDiningViewList[0];
                     statRestrName = restaurant.restrName;

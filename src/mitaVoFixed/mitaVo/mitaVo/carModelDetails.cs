@@ -200,6 +200,7 @@ namespace mitaVo
 												if( (validFirstName == true) && (validPhone == true) && (validEmail == true) )
 												{
 													emailAsyncClass clsEmailAsync = new emailAsyncClass(this,dbEmail,"Book a Test Drive " + enqFirstName.Text,emailBody,"Sent!","Sending..",enqEmail.Text,"Your Enquiry",enqFirstName.Text,txtRestName.Text,"", "");
+													insertReservation("Automotives", contype, contentID, txtRestName.Text, dbEmail, enqFirstName.Text, enqEmail.Text, enqPhone.Text, "", "");
 													
 													dialog.Cancel();
 													

@@ -362,6 +362,11 @@ namespace mitaVo
                 #endregion
             }
             #endregion
+            if (eoType == "Finance")
+            {
+                pageTitle.Text = "Services";
+                allMenuList = FinanceOtherview.sampleMenuList.Select(item => new allMenu { restrid = item.contentID, menuType = item.type, menutitle = item.serviceTitle, priority = item.servicePriority, menuname = item.services, menuprice = "" }).ToList();
+            }
             #region Insurance
             if (eoType == "Insurance Services")
             {

@@ -1,0 +1,17 @@
+// Stand-in for the app's backend: daynurseryapi, the day nurseries (T_MAS_DAY_NURSERIES) by area and A–Z, nearest first, a page at a time.
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+
+namespace MobileServices.Backend.Apis
+{
+	public static class daynurseryapi
+	{
+		[Api("daynurseryapi")]
+		public static JToken Handle(IDictionary<string, string> p)
+		{
+			var rows = Filters.Equal(Store.Rows("T_MAS_DAY_NURSERIES"), "contentarea", Filters.Param(p, "searchArea"));
+			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
+			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "loclat", "loclong"), p));
+		}
+	}
+}

@@ -1,0 +1,17 @@
+// Stand-in for the app's backend: familyfunapi, the family fun places (Family_Fun) by area and A–Z, nearest first, a page at a time.
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+
+namespace MobileServices.Backend.Apis
+{
+	public static class familyfunapi
+	{
+		[Api("familyfunapi")]
+		public static JToken Handle(IDictionary<string, string> p)
+		{
+			var rows = Filters.Equal(Store.Rows("Family_Fun"), "contentArea", Filters.Param(p, "searchArea"));
+			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
+			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "locLat", "locLong"), p));
+		}
+	}
+}

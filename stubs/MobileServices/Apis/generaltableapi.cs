@@ -1,0 +1,19 @@
+// Stand-in for the app's backend: generaltableapi, the places of one category and sub-category (General_Table), by area and A–Z, nearest first, a page at a time.
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+
+namespace MobileServices.Backend.Apis
+{
+	public static class generaltableapi
+	{
+		[Api("generaltableapi")]
+		public static JToken Handle(IDictionary<string, string> p)
+		{
+			var rows = Filters.Equal(Store.Rows("General_Table"), "My_Main_Category", Filters.Param(p, "maincat"));
+			rows = Filters.Equal(rows, "subcategory", Filters.Param(p, "subcat"));
+			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
+			rows = Filters.StartsWith(rows, "company_Name", Filters.Param(p, "searchAlpha"));
+			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "loclat", "loclong"), p));
+		}
+	}
+}
