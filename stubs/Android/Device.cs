@@ -58,16 +58,21 @@ namespace Android.StandIn
 			if (error != null) throw new TargetInvocationException (error);
 		}
 
-		public bool Idle { get { return Calm && Device.Background == 0; } }
 		bool Calm { get { return _queued == 0 && _running == 0 && _operations <= 0; } }
 
 		/// <summary>Waits until nothing is queued or running, or the bounded wait passes.</summary>
+		/// <summary>Waits until nothing is queued or running on the UI thread and no AsyncTask is working, or the bounded wait passes;
+		/// background work that keeps going once the UI thread is calm (a task that sleeps) is waited for one second at most.</summary>
 		public void WaitIdle (int maxMs, bool withBackground = true)
 		{
 			var end = DateTime.Now.AddMilliseconds (maxMs);
+			var calmSince = DateTime.MaxValue;
 			int calm = 0;
 			while (DateTime.Now < end) {
-				if (withBackground ? Idle : Calm) { if (++calm >= 3) return; } else calm = 0;
+				if (Calm && calmSince == DateTime.MaxValue) calmSince = DateTime.Now;
+				if (!Calm) calmSince = DateTime.MaxValue;
+				bool done = Calm && (!withBackground || Device.Background == 0 || DateTime.Now - calmSince > TimeSpan.FromSeconds (1));
+				if (done) { if (++calm >= 3) return; } else calm = 0;
 				System.Threading.Thread.Sleep (10);
 			}
 		}

@@ -271,10 +271,13 @@ namespace mitaVo.Tests
 		public void OfflineClassifiedsSayNoConnectionAndShowNoAds ()
 		{
 			Phone.Home ();
-			var screen = Phone.Run ("item lvcategoriesCustomHome 10", "offline", "item pClassifiedList 0");
-			Assert.Contains ("Cellular Data is Turned Off", screen);
-			Assert.DoesNotContain ("Bedroom(s)", screen);
-			Phone.Run ("dialog OK", "online");
+			try {
+				var screen = Phone.Run ("item lvcategoriesCustomHome 10", "offline", "item pClassifiedList 0");
+				Assert.Contains ("Cellular Data is Turned Off", screen);
+				Assert.DoesNotContain ("Bedroom(s)", screen);
+			} finally {
+				Phone.Run ("online");
+			}
 		}
 	}
 }

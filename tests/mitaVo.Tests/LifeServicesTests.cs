@@ -181,7 +181,7 @@ namespace mitaVo.Tests
 		}
 
 		[Fact]
-		public void GolfTeeTimeIsMailedAndSportsEnquiryIsStored ()
+		public void GolfTeeTimeAndSportsEnquiryAreStored ()
 		{
 			Phone.Home ();
 			var screen = Phone.Run ("item lvcategoriesCustomHome 23", "item listView1 0");
@@ -191,9 +191,12 @@ namespace mitaVo.Tests
 			Assert.StartsWith ("== SportsViewGolf — Golf", screen);
 			Assert.Contains ("txtRestName TextView: Dubai Creek Golf & Yacht Club", screen);
 			int mails = Phone.Mails ().Length;
+			int teeTimes = Store.Rows ("General_RESERVATION").Count;
 			Assert.Contains ("[toast] Sent!", Enquire ("trTeeTime"));
 			Assert.Equal (mails + 2, Phone.Mails ().Length);
 			Assert.Contains (Phone.Mails (), m => m.Contains ("To: info@dubaicreekgolfyachtclub.example") && m.Contains ("Reserve Tee Time from Sara Ahmed"));
+			Assert.Equal (teeTimes + 1, Store.Rows ("General_RESERVATION").Count);
+			Assert.Equal ("info@dubaicreekgolfyachtclub.example", (string)Store.Rows ("General_RESERVATION").Last () ["ContentEmail"]);
 			Assert.Contains ("18 holes", Phone.Run ("tap trSampleMenu"));
 			screen = Phone.Run ("back", "back", "back", "item listView1 2", "item hotels_list 2");
 			Assert.StartsWith ("== Sportsview — TENNIS", screen);

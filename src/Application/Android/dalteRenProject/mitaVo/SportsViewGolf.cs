@@ -327,6 +327,7 @@ namespace mitaVo
                                 if (validFirstName && validPhone && validEmail)
                                 {
                                     new emailAsyncClass(this, dbEmail, "Reserve Tee Time from " + txtFirstName.Text + " ", strMessage, "Sent!", "Sending..", txtEmail.Text, "Your Reservation", txtFirstName.Text, txtRestName.Text, "", "");
+                                    insertReservation("Sports", contype, cID, txtRestName.Text, dbEmail, txtFirstName.Text, txtEmail.Text, txtPhone.Text, ddlTeeTimeDay.SelectedItem.ToString(), ddlTime.SelectedItem.ToString());
 
                                     dialog.Cancel();
 
