@@ -145,6 +145,9 @@ namespace mitaVo.Tests
 			Assert.Equal ("Al Futtaim Motors", (string)row ["ContentName"]);
 			Assert.Equal ("Saturday", (string)row ["resDate"]);
 			Assert.Contains ("http://www.toyota.example.ae", Phone.Run ("tap trWebsite"));
+			screen = Phone.Run ("back", "tap trMenu");
+			Assert.StartsWith ("== GeneralServices — Al Futtaim Motors", screen);
+			Assert.Contains ("TextView: Minor service", screen);
 			screen = Phone.Run ("back", "tap trModel");
 			Assert.Contains ("[0] Land Cruiser 2016", screen);
 			Assert.Contains ("[2] Corolla 2016", screen);
