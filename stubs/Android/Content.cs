@@ -9,11 +9,10 @@ using Android.StandIn;
 namespace Android.Content
 {
 	[Flags]
-	public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, ClearTask = 0x8000, SingleTop = 0x20000000, NoHistory = 0x40000000 }
-	public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2 }
+	public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, ClearTask = 0x8000 }
+	public enum FileCreationMode { Private = 0 }
 
-	public interface IDialogInterface { void Dismiss (); void Cancel (); }
-	public interface IDialogInterfaceOnClickListener { void OnClick (IDialogInterface dialog, int which); }
+	public interface IDialogInterface { }
 	public class DialogClickEventArgs : EventArgs
 	{
 		public DialogClickEventArgs (int which) { Which = which; }
@@ -30,19 +29,11 @@ namespace Android.Content
 		public const string LayoutInflaterService = "layout_inflater";
 		public const string WindowService = "window";
 		public const string WifiService = "wifi";
-		public const string AlarmService = "alarm";
-		public const string AudioService = "audio";
-		public const string VibratorService = "vibrator";
-		public const string ClipboardService = "clipboard";
 
-		public virtual Context ApplicationContext { get { return Application.Context; } }
 		public virtual string PackageName { get { return Device.Manifest ("package") ?? "mitaVo"; } }
 		public virtual Android.Content.PM.PackageManager PackageManager { get { return new Android.Content.PM.PackageManager (); } }
 		public virtual Android.Content.Res.Resources Resources { get { return new Android.Content.Res.Resources (); } }
 		public virtual ContentResolver ContentResolver { get { return new ContentResolver (); } }
-		public virtual Android.Content.Res.AssetManager Assets { get { return new Android.Content.Res.AssetManager (); } }
-		public virtual Java.IO.File FilesDir { get { return new Java.IO.File (System.IO.Path.GetTempPath ()); } }
-		public virtual Java.IO.File CacheDir { get { return new Java.IO.File (System.IO.Path.GetTempPath ()); } }
 
 		public virtual void StartActivity (Intent intent) { Device.StartActivity (intent); }
 		public virtual void StartActivity (Type type) { StartActivity (new Intent (this, type)); }
@@ -60,20 +51,14 @@ namespace Android.Content
 			}
 			return null;
 		}
-		public virtual void UnregisterReceiver (BroadcastReceiver receiver) { BroadcastReceiver.Unregister (receiver); }
 		public virtual object GetSystemService (string name) { return SystemServices.Get (this, name); }
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) { return new SharedPreferences (name); }
-		public virtual string GetString (int resId) { return Device.GetString (resId); }
-		public virtual string GetString (int resId, params object[] args) { return string.Format (Device.GetString (resId), args); }
 	}
 
 	public class ContextWrapper : Context { }
 
 	public class ComponentName : Java.Lang.Object
 	{
-		public ComponentName (Context context, Type type) { ClassName = type.FullName; }
-		public ComponentName (string package, string cls) { ClassName = cls; }
-		public string ClassName { get; private set; }
 	}
 
 	public class ContentResolver : Java.Lang.Object { }
@@ -81,21 +66,13 @@ namespace Android.Content
 	public class Intent : Java.Lang.Object
 	{
 		public const string ActionView = "android.intent.action.VIEW";
-		public const string ActionCall = "android.intent.action.CALL";
-		public const string ActionDial = "android.intent.action.DIAL";
 		public const string ActionSend = "android.intent.action.SEND";
-		public const string ActionSendto = "android.intent.action.SENDTO";
-		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
 		public const string ExtraText = "android.intent.extra.TEXT";
 		public const string ExtraSubject = "android.intent.extra.SUBJECT";
 		public const string ExtraEmail = "android.intent.extra.EMAIL";
 		public const string ExtraCc = "android.intent.extra.CC";
 		public const string ExtraStream = "android.intent.extra.STREAM";
-		public const string ExtraTitle = "android.intent.extra.TITLE";
-		public const string CategoryDefault = "android.intent.category.DEFAULT";
-		public const string CategoryLauncher = "android.intent.category.LAUNCHER";
-		public const string CategoryHome = "android.intent.category.HOME";
 
 		public Bundle Extras { get; private set; }
 		public Type Component { get; private set; }
@@ -111,32 +88,16 @@ namespace Android.Content
 		public Intent (Context context, Type type) : this () { Component = type; }
 
 		public Intent SetClass (Context context, Type type) { Component = type; return this; }
-		public Intent SetAction (string action) { Action = action; return this; }
-		public Intent SetData (Android.Net.Uri uri) { Data = uri; return this; }
 		public Intent SetType (string type) { Type = type; return this; }
-		public Intent SetFlags (ActivityFlags flags) { Flags = flags; return this; }
 		public Intent AddFlags (ActivityFlags flags) { Flags |= flags; return this; }
-		public Intent AddCategory (string category) { return this; }
 		public Intent SetPackage (string package) { return this; }
 		public Intent PutExtra (string key, string value) { Extras.Put (key, value); return this; }
 		public Intent PutExtra (string key, int value) { Extras.Put (key, value); return this; }
-		public Intent PutExtra (string key, long value) { Extras.Put (key, value); return this; }
-		public Intent PutExtra (string key, bool value) { Extras.Put (key, value); return this; }
-		public Intent PutExtra (string key, double value) { Extras.Put (key, value); return this; }
-		public Intent PutExtra (string key, float value) { Extras.Put (key, value); return this; }
 		public Intent PutExtra (string key, string[] value) { Extras.Put (key, value); return this; }
-		public Intent PutExtra (string key, Bundle value) { Extras.Put (key, value); return this; }
 		public Intent PutExtra (string key, IParcelable value) { Extras.Put (key, value); return this; }
 		public Intent PutExtras (Bundle extras) { foreach (var k in extras.KeySet ()) Extras.Put (k, extras.Get (k)); return this; }
-		public Intent PutStringArrayListExtra (string key, IList<string> value) { Extras.Put (key, value); return this; }
 		public string GetStringExtra (string key) { return Extras.GetString (key); }
 		public int GetIntExtra (string key, int def) { return Extras.GetInt (key, def); }
-		public long GetLongExtra (string key, long def) { return Extras.ContainsKey (key) ? Convert.ToInt64 (Extras.Get (key)) : def; }
-		public double GetDoubleExtra (string key, double def) { return Extras.ContainsKey (key) ? Convert.ToDouble (Extras.Get (key)) : def; }
-		public bool GetBooleanExtra (string key, bool def) { return Extras.GetBoolean (key, def); }
-		public string[] GetStringArrayExtra (string key) { return Extras.Get (key) as string[]; }
-		public IList<string> GetStringArrayListExtra (string key) { return Extras.Get (key) as IList<string>; }
-		public Bundle GetBundleExtra (string key) { return Extras.Get (key) as Bundle; }
 		public bool HasExtra (string key) { return Extras.ContainsKey (key); }
 
 		public static Intent CreateChooser (Intent target, string title) { return new Intent ("chooser") { Chosen = target, Type = title }; }
@@ -158,22 +119,15 @@ namespace Android.Content
 	public class IntentFilter : Java.Lang.Object
 	{
 		public readonly List<string> Actions = new List<string> ();
-		public IntentFilter () { }
 		public IntentFilter (string action) { Actions.Add (action); }
-		public void AddAction (string action) { Actions.Add (action); }
-		public void AddCategory (string category) { }
-		public int Priority { get; set; }
 	}
 
 	public abstract class BroadcastReceiver : Java.Lang.Object
 	{
 		static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> _registered = new List<KeyValuePair<BroadcastReceiver, IntentFilter>> ();
 		public abstract void OnReceive (Context context, Intent intent);
-		public void AbortBroadcast () { }
-		public string ResultData { get; set; }
 
 		internal static void Register (BroadcastReceiver r, IntentFilter f) { _registered.Add (new KeyValuePair<BroadcastReceiver, IntentFilter> (r, f)); }
-		internal static void Unregister (BroadcastReceiver r) { _registered.RemoveAll (x => x.Key == r); }
 
 		/// <summary>Delivers a broadcast to registered receivers and to the app's receivers declared for that action.</summary>
 		internal static void Deliver (Context context, Intent intent)
@@ -195,34 +149,21 @@ namespace Android.Content
 		public IntentFilterAttribute (string[] actions) { Actions = actions; }
 		public string[] Actions { get; private set; }
 		public string[] Categories { get; set; }
-		public string DataScheme { get; set; }
-		public string DataHost { get; set; }
-		public int Priority { get; set; }
 	}
 
 	public interface ISharedPreferencesEditor
 	{
 		ISharedPreferencesEditor PutString (string key, string value);
-		ISharedPreferencesEditor PutInt (string key, int value);
 		ISharedPreferencesEditor PutBoolean (string key, bool value);
-		ISharedPreferencesEditor PutLong (string key, long value);
-		ISharedPreferencesEditor PutFloat (string key, float value);
 		ISharedPreferencesEditor Remove (string key);
-		ISharedPreferencesEditor Clear ();
 		bool Commit ();
-		void Apply ();
 	}
 
 	public interface ISharedPreferences
 	{
 		string GetString (string key, string def);
-		int GetInt (string key, int def);
 		bool GetBoolean (string key, bool def);
-		long GetLong (string key, long def);
-		float GetFloat (string key, float def);
-		bool Contains (string key);
 		ISharedPreferencesEditor Edit ();
-		IDictionary<string, object> All { get; }
 	}
 
 	class SharedPreferences : ISharedPreferences, ISharedPreferencesEditor
@@ -236,32 +177,18 @@ namespace Android.Content
 		}
 		object Get (string key) { object v; return _values.TryGetValue (key, out v) ? v : null; }
 		public string GetString (string key, string def) { return Get (key) as string ?? def; }
-		public int GetInt (string key, int def) { var v = Get (key); return v is int ? (int)v : def; }
 		public bool GetBoolean (string key, bool def) { var v = Get (key); return v is bool ? (bool)v : def; }
-		public long GetLong (string key, long def) { var v = Get (key); return v is long ? (long)v : def; }
-		public float GetFloat (string key, float def) { var v = Get (key); return v is float ? (float)v : def; }
-		public bool Contains (string key) { return _values.ContainsKey (key); }
-		public IDictionary<string, object> All { get { return _values; } }
 		public ISharedPreferencesEditor Edit () { return this; }
 		public ISharedPreferencesEditor PutString (string key, string value) { _values [key] = value; return this; }
-		public ISharedPreferencesEditor PutInt (string key, int value) { _values [key] = value; return this; }
 		public ISharedPreferencesEditor PutBoolean (string key, bool value) { _values [key] = value; return this; }
-		public ISharedPreferencesEditor PutLong (string key, long value) { _values [key] = value; return this; }
-		public ISharedPreferencesEditor PutFloat (string key, float value) { _values [key] = value; return this; }
 		public ISharedPreferencesEditor Remove (string key) { _values.Remove (key); return this; }
-		public ISharedPreferencesEditor Clear () { _values.Clear (); return this; }
 		public bool Commit () { return true; }
-		public void Apply () { }
 	}
 }
 
 namespace Android.Content.PM
 {
-	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4, SensorPortrait = 7, SensorLandscape = 6 }
-	[Flags] public enum ConfigChanges { Orientation = 128, ScreenSize = 1024, KeyboardHidden = 32, Keyboard = 16 }
-	public enum LaunchMode { Multiple = 0, SingleTop = 1, SingleTask = 2, SingleInstance = 3 }
-	public enum Protection { Normal = 0, Dangerous = 1, Signature = 2 }
-	[Flags] public enum PackageInfoFlags { Activities = 1, MetaData = 128 }
+	public enum ScreenOrientation { Landscape = 0, Portrait = 1, SensorPortrait = 7 }
 
 	public class PackageInfo : Java.Lang.Object
 	{
@@ -272,7 +199,6 @@ namespace Android.Content.PM
 
 	public class PackageManager : Java.Lang.Object
 	{
-		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags) { return Info (); }
 		public PackageInfo GetPackageInfo (string packageName, int flags) { return Info (); }
 		static PackageInfo Info ()
 		{
@@ -280,7 +206,6 @@ namespace Android.Content.PM
 			int.TryParse (Device.Manifest ("versionCode"), out code);
 			return new PackageInfo { VersionName = Device.Manifest ("versionName"), VersionCode = code, PackageName = Device.Manifest ("package") };
 		}
-		public class NameNotFoundException : Java.Lang.Exception { }
 	}
 }
 
@@ -288,14 +213,7 @@ namespace Android.Content.Res
 {
 	public class Resources : Java.Lang.Object
 	{
-		public string GetString (int id) { return Device.GetString (id); }
 		public Android.Util.DisplayMetrics DisplayMetrics { get { return new Android.Util.DisplayMetrics (); } }
-		public Configuration Configuration { get { return new Configuration (); } }
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id) { return new Android.Graphics.Drawables.Drawable { Source = "@drawable/" + Device.NameOf ("Drawable", id) }; }
-		public Android.Graphics.Color GetColor (int id) { return Android.Graphics.Color.Black; }
 	}
-	public class Configuration : Java.Lang.Object { public Android.Content.Res.Orientation Orientation = Android.Content.Res.Orientation.Portrait; }
-	public enum Orientation { Undefined = 0, Portrait = 1, Landscape = 2 }
-	public class ColorStateList : Java.Lang.Object { }
-	public class AssetManager : Java.Lang.Object { public System.IO.Stream Open (string name) { return System.IO.File.OpenRead (name); } }
 }

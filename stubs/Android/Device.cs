@@ -104,7 +104,6 @@ namespace Android.StandIn
 		public static double Latitude = 25.2048, Longitude = 55.2708;
 		public static int Background;
 		public static int IdleWaitMs = 4000;
-		public static TextWriter Out = Console.Out;
 
 		public static void Log (string line) { lock (Opened) Opened.Add (line); }
 
@@ -135,7 +134,6 @@ namespace Android.StandIn
 		}
 
 		// ---------------- resources ----------------
-		static Dictionary<int, string> _names;
 		public static int IdOf (string kind, string name)
 		{
 			var t = App.GetTypes ().FirstOrDefault (x => x.FullName == "mitaVo.Resource+" + kind) ?? App.GetTypes ().FirstOrDefault (x => x.DeclaringType != null && x.DeclaringType.Name == "Resource" && x.Name == kind);

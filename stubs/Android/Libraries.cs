@@ -12,12 +12,9 @@ namespace Android.Gms.Common
 {
 	public class ConnectionResult : Java.Lang.Object
 	{
-		public const int Success = 0;
 		public int ErrorCode { get; set; }
-		public bool HasResolution { get { return false; } }
 	}
 	public interface IGooglePlayServicesClientOnConnectionFailedListener { void OnConnectionFailed (ConnectionResult result); }
-	public static class GooglePlayServicesUtil { public static int IsGooglePlayServicesAvailable (Context context) { return ConnectionResult.Success; } }
 }
 
 namespace Android.Gms.Common.Apis
@@ -51,7 +48,7 @@ namespace Android.Gms.Location
 	public interface IGeofence { string RequestId { get; } }
 	public static class Geofence
 	{
-		public const int GeofenceTransitionEnter = 1, GeofenceTransitionExit = 2, GeofenceTransitionDwell = 4;
+		public const int GeofenceTransitionEnter = 1;
 		public const long NeverExpire = -1;
 	}
 	public class GeofenceBuilder : Java.Lang.Object
@@ -61,7 +58,6 @@ namespace Android.Gms.Location
 		public GeofenceBuilder SetCircularRegion (double lat, double lng, float radius) { _f.Lat = lat; _f.Lng = lng; _f.Radius = radius; return this; }
 		public GeofenceBuilder SetExpirationDuration (long ms) { return this; }
 		public GeofenceBuilder SetTransitionTypes (int types) { _f.Types = types; return this; }
-		public GeofenceBuilder SetLoiteringDelay (int ms) { return this; }
 		public IGeofence Build () { return _f; }
 	}
 	class Fence : Java.Lang.Object, IGeofence
@@ -79,8 +75,6 @@ namespace Android.Gms.Location
 		{
 			readonly GeofencingRequest _r = new GeofencingRequest ();
 			public Builder AddGeofence (IGeofence g) { _r.Fences.Add (g); return this; }
-			public Builder AddGeofences (IList<IGeofence> g) { _r.Fences.AddRange (g); return this; }
-			public Builder SetInitialTrigger (int t) { return this; }
 			public GeofencingRequest Build () { return _r; }
 		}
 	}
@@ -158,8 +152,6 @@ namespace Gcm.Client
 	/// <summary>Registration hands the app's push service a registration id at once.</summary>
 	public static class GcmClient
 	{
-		public static void CheckDevice (Context context) { }
-		public static void CheckManifest (Context context) { }
 		public static void Register (Context context, params string[] senderIds)
 		{
 			var service = Device.App.GetTypes ().FirstOrDefault (t => typeof(GcmServiceBase).IsAssignableFrom (t) && !t.IsAbstract);
@@ -168,9 +160,6 @@ namespace Gcm.Client
 			var id = "APA91b-" + Guid.NewGuid ().ToString ("N");
 			Device.Ui.Enqueue (() => s.DeliverRegistration (context, id));
 		}
-		public static void UnRegister (Context context) { }
-		public static bool IsRegistered (Context context) { return false; }
-		public static string GetRegistrationId (Context context) { return ""; }
 	}
 }
 
@@ -180,9 +169,6 @@ namespace UrlImageViewHelper
 	public static class ExtensionMethods
 	{
 		public static void SetUrlDrawable (this ImageView view, string url) { if (view != null) view.Url = url; }
-		public static void SetUrlDrawable (this ImageView view, string url, int defaultResource) { SetUrlDrawable (view, url); }
-		public static void SetUrlDrawable (this ImageView view, string url, string defaultUrl) { SetUrlDrawable (view, url); }
-		public static void SetUrlDrawable (this ImageView view, string url, Android.Graphics.Drawables.Drawable defaultDrawable) { SetUrlDrawable (view, url); }
 	}
 }
 
@@ -193,7 +179,6 @@ namespace Android.Support.V4.App
 		Intent _last;
 		public static TaskStackBuilder Create (Context context) { return new TaskStackBuilder (); }
 		public TaskStackBuilder AddParentStack (Java.Lang.Class type) { return this; }
-		public TaskStackBuilder AddParentStack (Type type) { return this; }
 		public TaskStackBuilder AddNextIntent (Intent intent) { _last = intent; return this; }
 		public PendingIntent GetPendingIntent (int requestCode, int flags) { return PendingIntent.GetActivity (Application.Context, requestCode, _last, (PendingIntentFlags)flags); }
 	}
@@ -206,12 +191,10 @@ namespace Android.Support.V4.App
 			public new Builder SetContentIntent (PendingIntent i) { base.SetContentIntent (i); return this; }
 			public new Builder SetContentTitle (string t) { base.SetContentTitle (t); return this; }
 			public new Builder SetContentText (string t) { base.SetContentText (t); return this; }
-			public new Builder SetNumber (int n) { return this; }
-			public new Builder SetSmallIcon (int i) { return this; }
+			public Builder SetNumber (int n) { return this; }
+			public Builder SetSmallIcon (int i) { return this; }
 		}
 	}
-	public class Fragment : Java.Lang.Object { }
-	public class FragmentActivity : Android.App.Activity { }
 }
 
 namespace Java.Lang
@@ -220,7 +203,6 @@ namespace Java.Lang
 	{
 		public Type Type { get; private set; }
 		public static Class FromType (Type type) { return new Class { Type = type }; }
-		public string Name { get { return Type.FullName; } }
 	}
 }
 

@@ -99,19 +99,11 @@ namespace MobileServices.Backend
 		public string Name { get; private set; }
 	}
 
-	// Custom APIs by name (case-insensitive): the [Api] methods of this assembly, plus any registered at run time.
+	// Custom APIs by name (case-insensitive): the [Api] methods of this assembly.
 	public static class ApiRegistry
 	{
 		static readonly object gate = new object();
 		static Dictionary<string, Func<IDictionary<string, string>, JToken>> handlers;
-
-		public static void Register(string name, Func<IDictionary<string, string>, JToken> handler)
-		{
-			lock (gate)
-			{
-				Handlers()[name] = handler;
-			}
-		}
 
 		public static JToken Invoke(string name, IDictionary<string, string> parameters)
 		{
@@ -170,14 +162,6 @@ namespace MobileServices.Backend
 			if (string.IsNullOrEmpty(letter))
 				return rows;
 			return rows.Where(r => Text(r, column).StartsWith(letter, StringComparison.OrdinalIgnoreCase));
-		}
-
-		// Search: rows where any of the columns contains the text.
-		public static IEnumerable<JObject> Contains(IEnumerable<JObject> rows, string text, params string[] columns)
-		{
-			if (string.IsNullOrEmpty(text))
-				return rows;
-			return rows.Where(r => columns.Any(c => Text(r, c).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0));
 		}
 
 		// Paging by the "startno"/"endno" parameters: rows numbered from 1, both ends included (the first page is 0..20).

@@ -17,13 +17,9 @@ namespace Microsoft.WindowsAzure.MobileServices
 	public interface IMobileServiceTableQuery<T>
 	{
 		IMobileServiceTableQuery<T> Where(Expression<Func<T, bool>> predicate);
-		IMobileServiceTableQuery<T> OrderBy<TKey>(Expression<Func<T, TKey>> keySelector);
 		IMobileServiceTableQuery<T> OrderByDescending<TKey>(Expression<Func<T, TKey>> keySelector);
-		IMobileServiceTableQuery<T> ThenBy<TKey>(Expression<Func<T, TKey>> keySelector);
-		IMobileServiceTableQuery<T> ThenByDescending<TKey>(Expression<Func<T, TKey>> keySelector);
 		IMobileServiceTableQuery<T> Skip(int count);
 		IMobileServiceTableQuery<T> Take(int count);
-		IMobileServiceTableQuery<U> Select<U>(Expression<Func<T, U>> selector);
 		IMobileServiceTableQuery<T> IncludeTotalCount();
 		Task<List<T>> ToListAsync();
 		Task<IEnumerable<T>> ToEnumerableAsync();
@@ -32,7 +28,6 @@ namespace Microsoft.WindowsAzure.MobileServices
 	public interface IMobileServiceTable<T> : IMobileServiceTableQuery<T>
 	{
 		Task InsertAsync(T instance);
-		Task UpdateAsync(T instance);
 	}
 
 	public class MobileServiceTableQuery<T> : IMobileServiceTableQuery<T>
@@ -63,28 +58,10 @@ namespace Microsoft.WindowsAzure.MobileServices
 			return new MobileServiceTableQuery<T>(next, paged ? count : null, paged, includeTotalCount);
 		}
 
-		public IMobileServiceTableQuery<T> OrderBy<TKey>(Expression<Func<T, TKey>> keySelector)
-		{
-			var k = keySelector.Compile();
-			return With(() => rows().OrderBy(k));
-		}
-
 		public IMobileServiceTableQuery<T> OrderByDescending<TKey>(Expression<Func<T, TKey>> keySelector)
 		{
 			var k = keySelector.Compile();
 			return With(() => rows().OrderByDescending(k));
-		}
-
-		public IMobileServiceTableQuery<T> ThenBy<TKey>(Expression<Func<T, TKey>> keySelector)
-		{
-			var k = keySelector.Compile();
-			return With(() => ((IOrderedEnumerable<T>)rows()).ThenBy(k));
-		}
-
-		public IMobileServiceTableQuery<T> ThenByDescending<TKey>(Expression<Func<T, TKey>> keySelector)
-		{
-			var k = keySelector.Compile();
-			return With(() => ((IOrderedEnumerable<T>)rows()).ThenByDescending(k));
 		}
 
 		public IMobileServiceTableQuery<T> Skip(int n)
@@ -95,12 +72,6 @@ namespace Microsoft.WindowsAzure.MobileServices
 		public IMobileServiceTableQuery<T> Take(int n)
 		{
 			return new MobileServiceTableQuery<T>(() => rows().Take(n), count, true, includeTotalCount);
-		}
-
-		public IMobileServiceTableQuery<U> Select<U>(Expression<Func<T, U>> selector)
-		{
-			var s = selector.Compile();
-			return new MobileServiceTableQuery<U>(() => rows().Select(s), count, paged, includeTotalCount);
 		}
 
 		public IMobileServiceTableQuery<T> IncludeTotalCount()
@@ -134,11 +105,6 @@ namespace Microsoft.WindowsAzure.MobileServices
 			await Task.Yield();
 			JObject row = Store.Save(typeof(T).Name, JObject.FromObject(instance, Store.Serializer));
 			Store.Serializer.Populate(row.CreateReader(), instance);
-		}
-
-		public Task UpdateAsync(T instance)
-		{
-			return InsertAsync(instance);
 		}
 	}
 
