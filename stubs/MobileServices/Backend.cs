@@ -187,6 +187,17 @@ namespace MobileServices.Backend
 			}).OrderBy(r => (double)r["distance"]).ToList();
 		}
 
+		// The list query the list APIs share: the rows of the type in the type parameter (none when typeColumn is null), of the "searchArea" area,
+		// whose name starts with the "searchAlpha" letter, nearest first, one page.
+		public static JToken Listing(IEnumerable<JObject> rows, IDictionary<string, string> parameters, string typeColumn, string typeParameter, string areaColumn, string nameColumn, string latColumn, string longColumn)
+		{
+			if (typeColumn != null)
+				rows = Equal(rows, typeColumn, Param(parameters, typeParameter));
+			rows = Equal(rows, areaColumn, Param(parameters, "searchArea"));
+			rows = StartsWith(rows, nameColumn, Param(parameters, "searchAlpha"));
+			return new JArray(Page(NearestFirst(rows, parameters, latColumn, longColumn), parameters));
+		}
+
 		// Haversine distance in km.
 		public static double Distance(double lat1, double long1, double lat2, double long2)
 		{

@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("InteriorDesignAPI")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return furnitureapi.Listing("T_MAS_INTERIOR_ARCHITECTURE", p, "contentType");
+			return Filters.Listing(Store.Rows("T_MAS_INTERIOR_ARCHITECTURE"), p, "contentType", "contentType", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

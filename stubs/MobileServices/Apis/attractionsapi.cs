@@ -9,10 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("attractionsapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Store.Rows("T_MAS_ATTRACTIONS"), "contenttype", Filters.Param(p, "contentType"));
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "locLat", "locLong"), p));
+			return Filters.Listing(Store.Rows("T_MAS_ATTRACTIONS"), p, "contenttype", "contentType", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

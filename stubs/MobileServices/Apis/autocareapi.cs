@@ -9,9 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("autocareapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Filters.Equal(Store.Rows("t_mas_auto_care"), "IsMobClient", "True"), "contentType", Filters.Param(p, "contype"));
-			rows = Filters.StartsWith(Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea")), "contentName", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "locLat", "locLong"), p));
+			return Filters.Listing(Filters.Equal(Store.Rows("t_mas_auto_care"), "IsMobClient", "True"), p, "contentType", "contype", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

@@ -9,9 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("automotivesapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Filters.Equal(Store.Rows("car_dealers"), "IsMobClient", "True"), "description", Filters.Param(p, "contype"));
-			rows = Filters.StartsWith(Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea")), "make", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "locLat", "locLong"), p));
+			return Filters.Listing(Filters.Equal(Store.Rows("car_dealers"), "IsMobClient", "True"), p, "description", "contype", "contentArea", "make", "locLat", "locLong");
 		}
 	}
 }

@@ -9,12 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("banksapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			IEnumerable<JObject> rows = Store.Rows("T_MAS_BANKS");
-			rows = Filters.Equal(rows, "Type", Filters.Param(p, "conType"));
-			rows = Filters.Equal(rows, "bankArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "bankName", Filters.Param(p, "searchAlpha"));
-			rows = Filters.NearestFirst(rows, p, "loclat", "loclong");
-			return new JArray(Filters.Page(rows, p));
+			return Filters.Listing(Store.Rows("T_MAS_BANKS"), p, "Type", "conType", "bankArea", "bankName", "loclat", "loclong");
 		}
 	}
 }

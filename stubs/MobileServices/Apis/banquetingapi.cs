@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("banquetingapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return furnitureapi.Listing("T_MAS_BANQUETING_CATERERS", p, "contentType");
+			return Filters.Listing(Store.Rows("T_MAS_BANQUETING_CATERERS"), p, "contentType", "contentType", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

@@ -9,11 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("bookyourflightapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			IEnumerable<JObject> rows = Store.Rows("Airlines");
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "AirLineTitle", Filters.Param(p, "searchAlpha"));
-			rows = Filters.NearestFirst(rows, p, "loclat", "loclong");
-			return new JArray(Filters.Page(rows, p));
+			return Filters.Listing(Store.Rows("Airlines"), p, null, null, "contentArea", "AirLineTitle", "loclat", "loclong");
 		}
 	}
 }

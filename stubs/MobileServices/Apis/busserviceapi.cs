@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("busserviceapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return furnitureapi.Listing("T_MAS_BUSINESS_SERVICES", p, "contentType");
+			return Filters.Listing(Store.Rows("T_MAS_BUSINESS_SERVICES"), p, "contentType", "contentType", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("confectionaryapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return shopdepartmentapi.Listing(Filters.Equal(Store.Rows("T_MAS_CONFECTIONERY"), "contentType", Filters.Param(p, "contype")), p, "contentArea", "contentName");
+			return Filters.Listing(Store.Rows("T_MAS_CONFECTIONERY"), p, "contentType", "contype", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("constructionapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return furnitureapi.Listing("T_MAS_CONSTRUCTION_MAINTENANCE", p, "contentType");
+			return Filters.Listing(Store.Rows("T_MAS_CONSTRUCTION_MAINTENANCE"), p, "contentType", "contentType", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

@@ -9,9 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("daynurseryapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Store.Rows("T_MAS_DAY_NURSERIES"), "contentarea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "loclat", "loclong"), p));
+			return Filters.Listing(Store.Rows("T_MAS_DAY_NURSERIES"), p, null, null, "contentarea", "contentName", "loclat", "loclong");
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("digitalmediaapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return furnitureapi.Listing("T_MAS_DIGITAL_MEDIA_SERVICES", p, "contype");
+			return Filters.Listing(Store.Rows("T_MAS_DIGITAL_MEDIA_SERVICES"), p, "contentType", "contype", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

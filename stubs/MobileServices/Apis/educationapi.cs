@@ -9,10 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("educationapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Store.Rows("Education"), "contentType", Filters.Param(p, "contentType"));
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "locLat", "loclong"), p));
+			return Filters.Listing(Store.Rows("Education"), p, "contentType", "contentType", "contentArea", "contentName", "locLat", "loclong");
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("electronicsphonesapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return shopdepartmentapi.Listing(Filters.Equal(Store.Rows("t_mas_electronicsServices"), "contentType", Filters.Param(p, "contype")), p, "contentArea", "contentName");
+			return Filters.Listing(Store.Rows("t_mas_electronicsServices"), p, "contentType", "contype", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

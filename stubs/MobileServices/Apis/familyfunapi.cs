@@ -9,9 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("familyfunapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Store.Rows("Family_Fun"), "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "locLat", "locLong"), p));
+			return Filters.Listing(Store.Rows("Family_Fun"), p, null, null, "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

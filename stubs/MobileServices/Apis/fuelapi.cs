@@ -9,10 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("fuelapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Store.Rows("t_mas_common_Fuel"), "contentType", Filters.Param(p, "contype"));
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "locLat", "locLong"), p));
+			return Filters.Listing(Store.Rows("t_mas_common_Fuel"), p, "contentType", "contype", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

@@ -9,11 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("generaltableapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Store.Rows("General_Table"), "My_Main_Category", Filters.Param(p, "maincat"));
-			rows = Filters.Equal(rows, "subcategory", Filters.Param(p, "subcat"));
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "company_Name", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "loclat", "loclong"), p));
+			return Filters.Listing(Filters.Equal(Store.Rows("General_Table"), "My_Main_Category", Filters.Param(p, "maincat")), p, "subcategory", "subcat", "contentArea", "company_Name", "loclat", "loclong");
 		}
 	}
 }

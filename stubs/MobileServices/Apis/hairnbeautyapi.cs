@@ -9,10 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("hairnbeautyapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Store.Rows("T_MAS_HAIR_BEAUTY"), "contentType", Filters.Param(p, "conType"));
-			rows = Filters.Equal(rows, "contentarea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "loclat", "loclong"), p));
+			return Filters.Listing(Store.Rows("T_MAS_HAIR_BEAUTY"), p, "contentType", "conType", "contentarea", "contentName", "loclat", "loclong");
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("homeappapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return shopdepartmentapi.Listing(Filters.Equal(Store.Rows("T_MAS_HOME_APPLIANCES"), "contentType", Filters.Param(p, "contentType")), p, "contentArea", "contentName");
+			return Filters.Listing(Store.Rows("T_MAS_HOME_APPLIANCES"), p, "contentType", "contentType", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("homengardenapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return furnitureapi.Listing("T_MAS_HOME_IMPROVEMENT_SERVICES", p, "contentType");
+			return Filters.Listing(Store.Rows("T_MAS_HOME_IMPROVEMENT_SERVICES"), p, "contentType", "contentType", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

@@ -9,12 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("insuranceapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			IEnumerable<JObject> rows = Store.Rows("Insurance_Services");
-			rows = Filters.Equal(rows, "contentType", Filters.Param(p, "conType"));
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "contentName", Filters.Param(p, "searchAlpha"));
-			rows = Filters.NearestFirst(rows, p, "loclat", "loclong");
-			return new JArray(Filters.Page(rows, p));
+			return Filters.Listing(Store.Rows("Insurance_Services"), p, "contentType", "conType", "contentArea", "contentName", "loclat", "loclong");
 		}
 	}
 }

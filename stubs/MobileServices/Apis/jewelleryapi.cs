@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("jewelleryapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return shopdepartmentapi.Listing(Store.Rows("shop_Jewellry"), p, "shoparea", "shopJewelleryTitle");
+			return Filters.Listing(Store.Rows("shop_Jewellry"), p, null, null, "shoparea", "shopJewelleryTitle", "locLat", "locLong");
 		}
 	}
 }

@@ -9,10 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("nightlifeapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			var rows = Filters.Equal(Store.Rows("T_MAS_NIGHTLIFE"), "nltype", Filters.Param(p, "searchType"));
-			rows = Filters.Equal(rows, "nlarea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "nlname", Filters.Param(p, "searchAlpha"));
-			return new JArray(Filters.Page(Filters.NearestFirst(rows, p, "loclat", "loclong"), p));
+			return Filters.Listing(Store.Rows("T_MAS_NIGHTLIFE"), p, "nltype", "searchType", "nlarea", "nlname", "loclat", "loclong");
 		}
 	}
 }

@@ -9,12 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("placestostayapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			IEnumerable<JObject> rows = Store.Rows("places_to_stay");
-			rows = Filters.Equal(rows, "PTSType", Filters.Param(p, "ptstype"));
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "PTSTitle", Filters.Param(p, "searchAlpha"));
-			rows = Filters.NearestFirst(rows, p, "locLat", "locLong");
-			return new JArray(Filters.Page(rows, p));
+			return Filters.Listing(Store.Rows("places_to_stay"), p, "PTSType", "ptstype", "contentArea", "PTSTitle", "locLat", "locLong");
 		}
 	}
 }

@@ -9,11 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("realestateapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			IEnumerable<JObject> rows = Store.Rows("RealEstate");
-			rows = Filters.Equal(rows, "contentarea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "RETitle", Filters.Param(p, "searchAlpha"));
-			rows = Filters.NearestFirst(rows, p, "loclat", "loclong");
-			return new JArray(Filters.Page(rows, p));
+			return Filters.Listing(Store.Rows("RealEstate"), p, null, null, "contentarea", "RETitle", "loclat", "loclong");
 		}
 	}
 }

@@ -9,11 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("rentacarapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			IEnumerable<JObject> rows = Store.Rows("Rent_a_Car");
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "company_name", Filters.Param(p, "searchAlpha"));
-			rows = Filters.NearestFirst(rows, p, "locLat", "locLong");
-			return new JArray(Filters.Page(rows, p));
+			return Filters.Listing(Store.Rows("Rent_a_Car"), p, null, null, "contentArea", "company_name", "locLat", "locLong");
 		}
 	}
 }

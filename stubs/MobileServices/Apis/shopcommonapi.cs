@@ -10,7 +10,7 @@ namespace MobileServices.Backend.Apis
 		public static JToken Handle(IDictionary<string, string> p)
 		{
 			var rows = Filters.Equal(Store.Rows("T_MAS_SHOP_COMMON"), "section", Filters.Param(p, "section"));
-			return shopdepartmentapi.Listing(Filters.Equal(rows, "category", Filters.Param(p, "cid")), p, "shoparea", "ShopTitle");
+			return Filters.Listing(rows, p, "category", "cid", "shoparea", "ShopTitle", "locLat", "locLong");
 		}
 	}
 }

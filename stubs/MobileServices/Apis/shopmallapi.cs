@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("shopmallapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return shopdepartmentapi.Listing(Store.Rows("T_MAS_SHOPPING_MALLS"), p, "shoparea", "shoptitle");
+			return Filters.Listing(Store.Rows("T_MAS_SHOPPING_MALLS"), p, null, null, "shoparea", "shoptitle", "locLat", "locLong");
 		}
 	}
 }

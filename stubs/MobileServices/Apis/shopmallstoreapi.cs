@@ -33,9 +33,9 @@ namespace MobileServices.Backend.Apis
 			else
 			{
 				var malls = Filters.Equal(stores, "storeCatID", cattype).Select(s => Filters.Text(s, "mallID")).ToList();
-				return shopdepartmentapi.Listing(Store.Rows("T_MAS_SHOPPING_MALLS").Where(m => malls.Contains(Filters.Text(m, "compid"))), p, "shoparea", "shoptitle");
+				return Filters.Listing(Store.Rows("T_MAS_SHOPPING_MALLS").Where(m => malls.Contains(Filters.Text(m, "compid"))), p, null, null, "shoparea", "shoptitle", "locLat", "locLong");
 			}
-			return shopdepartmentapi.Listing(found, p, "shoparea", "storeName");
+			return Filters.Listing(found, p, null, null, "shoparea", "storeName", "locLat", "locLong");
 		}
 	}
 }

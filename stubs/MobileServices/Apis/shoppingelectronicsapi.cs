@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("shoppingelectronicsapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return shopdepartmentapi.Listing(Filters.Equal(Store.Rows("T_MAS_SHOPPING_ELECTRONICS"), "contentType", Filters.Param(p, "contentType")), p, "contentArea", "contentName");
+			return Filters.Listing(Store.Rows("T_MAS_SHOPPING_ELECTRONICS"), p, "contentType", "contentType", "contentArea", "contentName", "locLat", "locLong");
 		}
 	}
 }

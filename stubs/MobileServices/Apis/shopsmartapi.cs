@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("shopsmartapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return shopdepartmentapi.Listing(Filters.Equal(Store.Rows("T_MAS_SHOP_COMMON"), "section", Filters.Param(p, "section")), p, "shoparea", "ShopTitle");
+			return Filters.Listing(Store.Rows("T_MAS_SHOP_COMMON"), p, "section", "section", "shoparea", "ShopTitle", "locLat", "locLong");
 		}
 	}
 }

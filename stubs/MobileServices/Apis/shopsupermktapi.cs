@@ -9,7 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("shopsupermktapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return shopdepartmentapi.Listing(Store.Rows("T_MAS_SHOP_SUPERMARKETS"), p, "shoparea", "shopBrandShoptitle");
+			return Filters.Listing(Store.Rows("T_MAS_SHOP_SUPERMARKETS"), p, null, null, "shoparea", "shopBrandShoptitle", "locLat", "locLong");
 		}
 	}
 }

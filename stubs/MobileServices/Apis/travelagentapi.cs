@@ -9,12 +9,7 @@ namespace MobileServices.Backend.Apis
 		[Api("travelagentapi")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			IEnumerable<JObject> rows = Store.Rows("Travel_Agent");
-			rows = Filters.Equal(rows, "subSubCategory", Filters.Param(p, "conType"));
-			rows = Filters.Equal(rows, "contentArea", Filters.Param(p, "searchArea"));
-			rows = Filters.StartsWith(rows, "company_Name", Filters.Param(p, "searchAlpha"));
-			rows = Filters.NearestFirst(rows, p, "loclat", "loclong");
-			return new JArray(Filters.Page(rows, p));
+			return Filters.Listing(Store.Rows("Travel_Agent"), p, "subSubCategory", "conType", "contentArea", "company_Name", "loclat", "loclong");
 		}
 	}
 }
