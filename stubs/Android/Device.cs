@@ -34,7 +34,7 @@ namespace Android.StandIn
 			foreach (var action in _queue.GetConsumingEnumerable ()) {
 				Interlocked.Increment (ref _running);
 				Interlocked.Decrement (ref _queued);
-				try { action (); } catch (System.Exception e) { Device.Log ("error: " + e.GetType ().Name + ": " + e.Message); Device.Errors.Add (e); if (Environment.GetEnvironmentVariable ("DEVICE_TRACE") != null) Console.Error.WriteLine (e); }
+				try { action (); } catch (System.Exception e) { Device.Log ("error: " + e.GetType ().Name + ": " + e.Message); if (Environment.GetEnvironmentVariable ("DEVICE_TRACE") != null) Console.Error.WriteLine (e); }
 				Interlocked.Decrement (ref _running);
 			}
 		}
@@ -98,7 +98,6 @@ namespace Android.StandIn
 		public static readonly List<string> Toasts = new List<string> ();
 		public static readonly List<ShownNotification> Notifications = new List<ShownNotification> ();
 		public static readonly List<string> Opened = new List<string> ();
-		public static readonly List<System.Exception> Errors = new List<System.Exception> ();
 		public static readonly Dictionary<string, Dictionary<string, object>> Preferences = new Dictionary<string, Dictionary<string, object>> ();
 		public static bool Online = true;
 		public static double Latitude = 25.2048, Longitude = 55.2708;
