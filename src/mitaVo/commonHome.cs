@@ -663,8 +663,8 @@ namespace mitaVo
                         con.AddFlags(ActivityFlags.NewTask);
                         con.PutExtra("searchArea", "");
                         con.PutExtra("searchAlpha", "");
-                       shopDeptStore.area = "";
-                       shopDeptStore.alpha = "";
+                       shopSuperMktList.area = "";
+                       shopSuperMktList.alpha = "";
                     StartActivity(con);
                 }
                 else if (t.subsecType == "MORE SHOPPING")

@@ -321,7 +321,8 @@ namespace mitaVo
                     var mallCat = new Intent(this, typeof(mallStoreCategoryList));
                     mallCat.AddFlags(ActivityFlags.NewTask);
                     mallCat.PutExtra("filter", "CINEMA");
-                    mallCat.PutExtra("contentID", cID);
+                    mallCat.PutExtra("cattype", "CINEMA");
+                    mallCat.PutExtra("id", cID);
                     StartActivity(mallCat);
 
                 };

@@ -35,7 +35,7 @@ namespace mitaVo
 
             base.OnCreate(bundle);
             CurrentPlatform.Init();
-            actionBarHandler ah = new actionBarHandler(this);
+            new actionBarHandler(this);
             SetContentView(Resource.Layout.shopSuperMktView);
             cID = Intent.GetStringExtra("contentID");
             filterType = Intent.GetStringExtra("filterType");
@@ -130,7 +130,6 @@ namespace mitaVo
 
 
 
-                TableRow trShopCab = FindViewById<TableRow>(Resource.Id.trShopTaxi);
 
                 TableLayout tlMain = FindViewById<TableLayout>(Resource.Id.groupShopDetail);
                 checkMenu(tlMain, txtRestName.Text);
@@ -268,7 +267,7 @@ namespace mitaVo
 
                                     if (validFirstName && validPhone && validEmail)
                                     {
-                                        emailAsyncClass email1 = new emailAsyncClass(this, email, "Enquiry from " + txtFirstName.Text, body1, "Sent!", "Sending..", txtEmail.Text, "Your Enquiry", txtFirstName.Text, txtRestName.Text, "", "");
+                                        new emailAsyncClass(this, email, "Enquiry from " + txtFirstName.Text, body1, "Sent!", "Sending..", txtEmail.Text, "Your Enquiry", txtFirstName.Text, txtRestName.Text, "", "");
                                         this.dialog.Cancel();
                                     }
                                     else
@@ -347,12 +346,6 @@ namespace mitaVo
                     tl1.RemoveView(trConMail);
                     tl1.RemoveView(trDin);
 
-
-                    DisplayMetrics outMetrics1 = Resources.DisplayMetrics;
-
-                    int widthInDp1 = outMetrics1.WidthPixels;
-                    int heightInDp1 = outMetrics1.HeightPixels;
-                    float displayDensity1 = Resources.DisplayMetrics.Density;
 
                     TableLayout tl = FindViewById<TableLayout>(Resource.Id.groupShopDetail);
                     View vw = FindViewById<Button>(Resource.Id.btnDirections);

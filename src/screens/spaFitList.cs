@@ -229,7 +229,6 @@ namespace mitaVo
 
             adBannerHandler ad = new adBannerHandler();
             ad.getAdbannerlink(bannerId);
-            string link = adBannerHandler.bannerLinkURL;
 
             if (isDevice == true)
             {

@@ -227,7 +227,6 @@ namespace mitaVo
                             EditText txtFirstName = (EditText)v.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = (EditText)v.FindViewById<EditText>(Resource.Id.txtPhone);
                             EditText txtEmail = (EditText)v.FindViewById<EditText>(Resource.Id.txtEmail);
-                            DatePicker txtdate = (DatePicker)v.FindViewById(Resource.Id.dpResdate);
                             Spinner ddlday = (Spinner)v.FindViewById(Resource.Id.ddlday);
                             EditText txtcomments = (EditText)v.FindViewById<EditText>(Resource.Id.txtComments);
                             Spinner ddlTime = (Spinner)v.FindViewById(Resource.Id.ddlResTime);
@@ -334,8 +333,6 @@ namespace mitaVo
                 DisplayMetrics displaymetrics1 = this.Resources.DisplayMetrics;
 
                 int widthInDp4 = displaymetrics1.WidthPixels;
-                int heightInDp4 = displaymetrics1.HeightPixels;
-                var displayDensity4 = this.Resources.DisplayMetrics.Density;
 
                 TableLayout tl = (TableLayout)FindViewById<TableLayout>(Resource.Id.tableLayout1);
 

@@ -288,7 +288,7 @@ namespace mitaVo
 											message, "Sent!", "Sending..", txtEmail.Text, "Your Enquiry", 
 											txtFirstName.Text, txtRestName.Text, "", "");
 
-										insertReservation(conType, cID, txtRestName.Text, email, 
+										insertReservation(conType, cID, txtRestName.Text, dbEmail, 
 											txtFirstName.Text, txtEmail.Text, txtPhone.Text, 
 											ddlday.SelectedItem.ToString(), ddlTime.SelectedItem.ToString());
 

@@ -1,4 +1,4 @@
-// Stand-in for the smaller Android namespaces the app calls (Net, Text, Webkit, Locations, Telephony, Provider, Preferences, Media, Database, Hardware) and the system services; other apps and hardware are plain stand-ins.
+// Stand-in for the smaller Android namespaces the app calls (Net, Text, Webkit, Locations, Telephony, Provider, Preferences) and the system services; other apps and hardware are plain stand-ins.
 using System;
 using System.Collections.Generic;
 using System.Linq;

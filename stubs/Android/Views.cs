@@ -86,8 +86,6 @@ namespace Android.Views
 		public void Layout (int l, int t, int r, int b) { }
 		public void StartAnimation (Android.Views.Animations.Animation a) { }
 
-		public interface IOnClickListener { void OnClick (View v); }
-		public interface IOnTouchListener { bool OnTouch (View v, MotionEvent e); }
 		public class TouchEventArgs : EventArgs
 		{
 			public TouchEventArgs (bool handled, MotionEvent e) { Handled = handled; Event = e; }

@@ -19,14 +19,11 @@ namespace MobileServices.Backend
 		public static readonly JsonSerializer Serializer = JsonSerializer.CreateDefault();
 
 		static readonly Dictionary<string, List<JObject>> tables = new Dictionary<string, List<JObject>>(StringComparer.OrdinalIgnoreCase);
-		static string dataFolder;
 
-		// The data folder: set here, or by the MITAVO_DATA environment variable, else data/ beside the binaries.
-		// Setting it drops the tables read so far (and the rows inserted).
+		// The data folder: the MITAVO_DATA environment variable, else data/ beside the binaries.
 		public static string DataFolder
 		{
-			get { return dataFolder ?? Environment.GetEnvironmentVariable("MITAVO_DATA") ?? Path.Combine(AppContext.BaseDirectory, "data"); }
-			set { lock (tables) { dataFolder = value; tables.Clear(); } }
+			get { return Environment.GetEnvironmentVariable("MITAVO_DATA") ?? Path.Combine(AppContext.BaseDirectory, "data"); }
 		}
 
 		// A copy of the rows of a table, inserted ones included.

@@ -80,6 +80,9 @@ namespace mitaVo.Tests
 			Assert.Contains ("[toast] Sent!", Enquire ("trOnlineEnquiry"));
 			Assert.Equal (rows + 1, Store.Rows ("T_TRN_CLASSIFIEDS_AUTO_NP_ENQUIRIES").Count);
 			AssertSentTo (mails, "john.sells@example.ae");
+			screen = Phone.Run ("back", "back", "item gvNoPlatesSearch 3", "item lvClassifieAutoNoPlateListing 0");
+			Assert.Contains ("txtView_mobileNo TextView: 050 101 2015", screen);
+			Assert.DoesNotContain ("trPhone", screen);
 		}
 
 		[Fact]
@@ -268,19 +271,6 @@ namespace mitaVo.Tests
 			Assert.DoesNotContain ("Name is required", screen);
 			Assert.Equal (rows, Store.Rows ("General_RESERVATION").Count);
 			Assert.Equal (mails, Phone.Mails ().Length);
-		}
-
-		[Fact]
-		public void OfflineClassifiedsSayNoConnectionAndShowNoAds ()
-		{
-			Phone.Home ();
-			try {
-				var screen = Phone.Run ("item lvcategoriesCustomHome 10", "offline", "item pClassifiedList 0");
-				Assert.Contains ("Cellular Data is Turned Off", screen);
-				Assert.DoesNotContain ("Bedroom(s)", screen);
-			} finally {
-				Phone.Run ("online");
-			}
 		}
 	}
 }

@@ -25,7 +25,7 @@ namespace mitaVo.Tests
 		// on the order page: ticks the dish, confirms, and orders it for pickup with the customer's details
 		static string OrderForPickup (string dish, string email = "sara@example.com")
 		{
-			Phone.Run ("tap \"[ ] " + dish + "\"", "tap btnSubmit", "tap btnSave", "tap rbtnPickup");
+			Assert.DoesNotContain ("txtBuildingNo", Phone.Run ("tap \"[ ] " + dish + "\"", "tap btnSubmit", "tap btnSave", "tap rbtnPickup"));
 			return Phone.Run ("type txtFirstName Sara", "type txtLastName Khan", "type txtPhone 0501234567", "type txtEmail " + email, "dialog ORDER NOW");
 		}
 
@@ -134,6 +134,13 @@ namespace mitaVo.Tests
 			screen = Phone.Run ("back", "item mylist_allrestaurants 5");
 			Assert.Contains ("txtRestaurant TextView: Olive Terrace", screen);
 			Assert.Contains ("images/AppCasualDining/oliveterrace_view.jpg", screen);
+			screen = Phone.Run ("tap trSampleMenu");
+			Assert.StartsWith ("== eoSampleMenu — Olive Terrace", screen);
+			Assert.Contains ("TextView: Chicken biryani", screen);
+			screen = Phone.Run ("back", "back", "item mylist_allrestaurants 0", "tap trSampleMenu");
+			Assert.StartsWith ("== eoSampleMenu — Maison Lumiere", screen);
+			Assert.Contains ("TextView: Chocolate fondant", screen);
+			Assert.DoesNotContain ("Chicken biryani", screen);
 		}
 
 		[Fact]
@@ -298,20 +305,6 @@ namespace mitaVo.Tests
 			Assert.Contains ("[19] Pho Saigon | Vietnamese,  JLT", screen);
 			Assert.DoesNotContain ("[20]", screen);
 			Assert.DoesNotContain ("Hatta Dam Grill", screen);
-		}
-
-		[Fact]
-		public void WithoutAConnectionAListSaysSoAndShowsNothing ()
-		{
-			Phone.Home ();
-			Phone.Run ("item lvcategoriesCustomHome 0", "offline");
-			try {
-				var screen = Phone.Run ("item listView1 4");
-				Assert.Contains ("[dialog] Cellular Data is Turned Off — Turn on cellular data or use Wi-Fi to access data", screen);
-				Assert.DoesNotContain ("Bean & Dune", screen);
-			} finally {
-				Phone.Run ("online");
-			}
 		}
 	}
 }

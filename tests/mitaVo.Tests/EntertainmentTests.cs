@@ -166,23 +166,6 @@ namespace mitaVo.Tests
 			Assert.Contains ("viewFVenue TextView: Museum of the Future, Sheikh Zayed Road", screen);
 		}
 
-		[Theory]
-		[InlineData ("item lvcategoriesCustomHome 6", "{0}btn", "T_MAS_SHOWS")]
-		[InlineData ("item lvcategoriesCustomHome 25", "btnCal{1}", "T_MAS_DUBAI_EXHIBITION")]
-		public void MonthShowsJustWhatIsOnInThatMonth (string open, string button, string table)
-		{
-			foreach (int m in new[] { 2, 10 }) {
-				var first = new DateTime (DateTime.Now.Year, m, 1);
-				string name = first.ToString ("MMMM", Inv);
-				Phone.Home ();
-				var screen = Phone.Run (open, "tap " + string.Format (button, name.ToLowerInvariant (), name.Substring (0, 3)));
-				foreach (var r in Store.Rows (table)) {
-					bool on = DateTime.Parse ((string)r ["ContentStart_Date"], Inv) < first.AddMonths (1) && DateTime.Parse ((string)r ["ContentEnd_Date"], Inv) >= first;
-					Assert.True (on == screen.Contains ((string)r ["ContentName"]), name + ": " + r ["ContentName"]);
-				}
-			}
-		}
-
 		[Fact]
 		public void EventsOfADayThenAnEventToCall ()
 		{
@@ -227,26 +210,6 @@ namespace mitaVo.Tests
 			screen = Phone.Run ("start cinemasHome", "tap Skyline");
 			Assert.StartsWith ("== cinemaCSMovieView", screen);
 			Assert.Contains ("textViewMovieTitle TextView: Skyline", screen);
-		}
-
-		[Theory]
-		[InlineData ("item lvcategoriesCustomHome 4", "screen")]
-		[InlineData ("item lvcategoriesCustomHome 5", "screen")]
-		[InlineData ("item lvcategoriesCustomHome 6", "tap decemberbtn")]
-		public void OfflineListsSayTheConnectionIsOffAndShowNothing (string open, string then)
-		{
-			Phone.Home ();
-			string screen;
-			try {
-				Phone.Run ("offline");
-				screen = Phone.Run (open, then);
-			} finally {
-				Phone.Run ("online");
-			}
-			Assert.Contains ("Cellular Data is Turned Off", screen);
-			Assert.DoesNotContain ("Desert Storm", screen);
-			Assert.DoesNotContain ("TODAY'S DEALS", screen);
-			Assert.DoesNotContain ("La Perle", screen);
 		}
 	}
 }

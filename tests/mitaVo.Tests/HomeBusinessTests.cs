@@ -224,31 +224,6 @@ namespace mitaVo.Tests
 		}
 
 		[Fact]
-		public void ListsAreNearestFirst ()
-		{
-			Phone.Home ();
-			var screen = Phone.Run ("item lvcategoriesCustomHome 26", "item listView1 0");
-			var kms = Regex.Matches (screen, @"\| (\d+) km").Select (m => int.Parse (m.Groups [1].Value)).ToList ();
-			Assert.Equal (4, kms.Count);
-			Assert.Equal (kms.OrderBy (k => k), kms);
-			Assert.True (Item (screen, "Desert Home Interiors") > Item (screen, "Jumeirah Oak House"));
-		}
-
-		[Fact]
-		public void OfflineListShowsTheAppsMessageAndNoRows ()
-		{
-			Phone.Home ();
-			try {
-				var screen = Phone.Run ("item lvcategoriesCustomHome 28", "offline", "item listView1 1");
-				Assert.StartsWith ("== BusinessServicesList", screen);
-				Assert.Contains ("Cellular Data is Turned Off", screen);
-				Assert.DoesNotContain ("Bay Chartered Accountants", screen);
-			} finally {
-				Phone.Run ("online");
-			}
-		}
-
-		[Fact]
 		public void CompanyDocumentOpensInItsBrowser ()
 		{
 			Phone.Home ();

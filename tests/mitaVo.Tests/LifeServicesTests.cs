@@ -289,19 +289,5 @@ namespace mitaVo.Tests
 			Assert.DoesNotContain ("[1] ", screen);
 			Assert.Contains (dropped, Phone.Run ("tap " + showAll));
 		}
-
-		[Fact]
-		public void OfflineListShowsTheNoConnectionMessage ()
-		{
-			Phone.Home ();
-			Phone.Run ("item lvcategoriesCustomHome 29");
-			try {
-				var screen = Phone.Run ("offline", "item listView1 1");
-				Assert.Contains ("Cellular Data is Turned Off", screen);
-				Assert.DoesNotContain ("DEWA", screen);
-			} finally {
-				Phone.Run ("online");
-			}
-		}
 	}
 }

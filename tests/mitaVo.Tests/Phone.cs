@@ -18,22 +18,26 @@ namespace mitaVo.Tests
 			if (!_booted) {
 				Environment.SetEnvironmentVariable ("MITAVO_MAIL_PICKUP", MailFolder);
 				Device.Boot (typeof(splashActivity).Assembly);
-				Splash = Device.Screen ();
-				MessagePage = Device.Command ("wait 6000");
+				Splash = Checked ("boot", Device.Screen ());
+				MessagePage = Run ("wait 6000");
 				_booted = true;
-				return StartHome = Device.Command ("back");
+				return StartHome = Run ("back");
 			}
-			return Device.Command ("start main");
+			return Run ("start main");
 		}
 
 		/// <summary>Runs the commands in turn and returns the screen after the last one.</summary>
 		public static string Run (params string[] commands)
 		{
 			string screen = null;
-			foreach (var c in commands) {
-				screen = Device.Command (c);
-				if (screen.StartsWith ("error:")) throw new InvalidOperationException (c + " -> " + screen);
-			}
+			foreach (var c in commands) screen = Checked (c, Device.Command (c));
+			return screen;
+		}
+
+		/// <summary>The screen, or an exception where the command was refused or the app threw.</summary>
+		static string Checked (string command, string screen)
+		{
+			if (screen.StartsWith ("error:") || screen.Contains ("[device] error:")) throw new InvalidOperationException (command + " -> " + screen);
 			return screen;
 		}
 

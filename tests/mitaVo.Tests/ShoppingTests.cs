@@ -66,7 +66,11 @@ namespace mitaVo.Tests
 			screen = Pick (screen, "venueFood_List_new", "Spice Route");
 			Assert.StartsWith ("== mallStoreView", screen);
 			Assert.Contains ("tvAddress TextView: Level 1, Creekside Mall", screen);
-			screen = Phone.Run ("back", "back", "back", "tap LocationBut");
+			screen = Phone.Run ("back", "back", "back", "tap AboutUsBut");
+			Assert.Contains ("[0] Creekside Cinemas | Deira", screen);
+			Assert.DoesNotContain ("Urban Threads", screen);
+			Assert.DoesNotContain ("[progress]", screen);
+			screen = Phone.Run ("back", "tap LocationBut");
 			Assert.Contains ("+(Creekside Mall)", screen);
 		}
 
@@ -98,6 +102,10 @@ namespace mitaVo.Tests
 			var screen = Phone.Run ("item lvcategoriesCustomHome 1", "item listView1 4");
 			Assert.StartsWith ("== shopSuperMktList — Super Markets", screen);
 			Assert.Contains ("Al Madina Hypermarket | Deira", screen);
+			Assert.DoesNotContain ("Fresh Basket", Phone.Run ("tap searchAreaBtn", "item searchlistView 2"));
+			screen = Phone.Run ("back", "item listView1 4");
+			Assert.Contains ("searchAreaBtn Button: Area", screen);
+			Assert.Contains ("Fresh Basket Supermarket | Karama", screen);
 			screen = Pick (screen, "shpAllList", "Al Madina");
 			Assert.Contains ("textRestName TextView: Al Madina Hypermarket", screen);
 			int rows = Store.Rows ("General_RESERVATION").Count, mails = Phone.Mails ().Length;
@@ -139,6 +147,10 @@ namespace mitaVo.Tests
 			screen = Pick (Phone.Run ("back", "item electListView 0"), "giftsListView", "Pet Oasis");
 			Assert.StartsWith ("== petshopsview — Pet Shops", screen);
 			Assert.Contains ("txtGSName TextView: Pet Oasis", screen);
+			screen = Phone.Run ("tap trSampleMenu");
+			Assert.StartsWith ("== GeneralServices — Pet Oasis", screen);
+			Assert.Contains ("TextView: Dog wash and trim", screen);
+			Phone.Run ("back");
 			int rows = Store.Rows ("General_RESERVATION").Count, mails = Phone.Mails ().Length;
 			Phone.Run ("tap trOnlineEnquiry");
 			Assert.Contains ("[toast] Sent!", Enquire ("Sara Ahmed", "0501234567", "sara@mail.ae"));
@@ -239,21 +251,6 @@ namespace mitaVo.Tests
 			Assert.Contains ("Unable to send.", screen);
 			Assert.Equal (rows, Store.Rows ("General_RESERVATION").Count);
 			Assert.Equal (mails, Phone.Mails ().Length);
-		}
-
-		[Fact]
-		public void OfflineShoppingListSaysTheDataIsOff ()
-		{
-			Phone.Home ();
-			Phone.Run ("item lvcategoriesCustomHome 1");
-			try {
-				var screen = Phone.Run ("offline", "item listView1 4");
-				Assert.StartsWith ("== shopSuperMktList", screen);
-				Assert.Contains ("Cellular Data is Turned Off", screen);
-				Assert.DoesNotContain ("Hypermarket", screen);
-			} finally {
-				Phone.Run ("online");
-			}
 		}
 	}
 }

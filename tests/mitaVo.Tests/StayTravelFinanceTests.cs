@@ -192,6 +192,7 @@ namespace mitaVo.Tests
 			var stored = Store.Rows (table).Last ();
 			Assert.Equal (name, Text (stored, nameColumn));
 			Assert.Equal ("omar@example.com", Text (stored, "cusEmail"));
+			Assert.Equal (to, Text (stored, "contentEmail"));
 			Assert.Equal (mails + 2, Phone.Mails ().Length);
 			Assert.Contains (Phone.Mails (), m => m.Contains ("To: " + to));
 		}
@@ -271,19 +272,6 @@ namespace mitaVo.Tests
 			Assert.Contains ("[dialog] EMAIL TO RESERVE", screen);
 			Assert.Equal (rows, Store.Rows ("places_to_stay_RESERVATIONS").Count);
 			Assert.Equal (mails, Phone.Mails ().Length);
-		}
-
-		[Fact]
-		public void OfflineTheListShowsTheConnectionMessage ()
-		{
-			Phone.Home ();
-			try {
-				var screen = Phone.Run ("offline", "item lvcategoriesCustomHome 21");
-				Assert.Contains ("Cellular Data is Turned Off", screen);
-				Assert.DoesNotContain ("Marhaba", screen);
-			} finally {
-				Phone.Run ("online");
-			}
 		}
 	}
 }

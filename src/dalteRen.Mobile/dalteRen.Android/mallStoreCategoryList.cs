@@ -180,7 +180,7 @@ namespace mitaVo
             }
             else
             {
-                if (filtertype == "DINING" || filtertype == "DININGSTORES" || filtertype == "SALES" || filtertype == "STORES")
+                if (filtertype == "DINING" || filtertype == "DININGSTORES" || filtertype == "SALES" || filtertype == "STORES" || filtertype == "CINEMA")
                 {
                     Dictionary<string, string> _axparam = new Dictionary<string, string>();
                     _axparam.Add("curlat", main._currentLatitude.ToString());

@@ -1,4 +1,4 @@
-// Stand-in for the app's backend: cfgettelno, the classified seller (tblConfig) with the e-mail of an ad, for its phone and mobile numbers.
+// Stand-in for the app's backend: cfgettelno, the classified seller (tblConfig) with the e-mail of an ad, for its phone and mobile numbers; an ad with no e-mail has no seller.
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 
@@ -9,7 +9,8 @@ namespace MobileServices.Backend.Apis
 		[Api("cfgettelno")]
 		public static JToken Handle(IDictionary<string, string> p)
 		{
-			return new JArray(Filters.Equal(Store.Rows("tblConfig"), "email", Filters.Param(p, "email")));
+			string email = Filters.Param(p, "email");
+			return email == "" ? new JArray() : new JArray(Filters.Equal(Store.Rows("tblConfig"), "email", email));
 		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the app's backend: cfpropertiesspinnerapi, the property search choices: price steps (cf_price_ranges), or the bedrooms and locations of the ads (seller_accom_details).
+// Stand-in for the app's backend: cfpropertiesspinnerapi, the property search choices: price steps (cf_price_ranges), or the bedrooms (after the "any" row of cf_bedrooms) and locations of the ads (seller_accom_details).
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json.Linq;
@@ -19,9 +19,7 @@ namespace MobileServices.Backend.Apis
 				return new JArray(own.Count > 0 ? own : steps.Where(r => Filters.Text(r, "propType") == ""));
 			}
 			var ads = Filters.Equal(Filters.Equal(Store.Rows("seller_accom_details"), "accom_type", propType), "isSale", Filters.Param(p, "isSale"));
-			var items = new JArray();
-			if (type == "bedroom")
-				items.Add(new JObject { { "listCode", "" }, { "listDesc", "Bedrooms - Any" } });
+			var items = type == "bedroom" ? new JArray(Store.Rows("cf_bedrooms")) : new JArray();
 			string column = type == "bedroom" ? "bedroom" : "location";
 			foreach (string v in ads.Select(r => Filters.Text(r, column)).Where(v => v != "").Distinct().OrderBy(v => v))
 				items.Add(new JObject { { "listCode", v }, { "listDesc", v } });

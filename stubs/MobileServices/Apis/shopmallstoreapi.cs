@@ -1,5 +1,5 @@
 // Stand-in for the app's backend: shopmallstoreapi, what a mall holds (t_trn_shopping_mall_stores, t_mas_shopping_category) by "cattype":
-// CAT its store categories; STORES, DINING (dining categories), SALES (stores on sale) or CATSTORES (category "catid") its stores;
+// CAT its store categories; STORES, DINING (dining categories), CINEMA (entertainment categories), SALES (stores on sale) or CATSTORES (category "catid") its stores;
 // any other cattype the malls (T_MAS_SHOPPING_MALLS) having stores of that category. Then area, A–Z, nearest first, one page.
 using System.Collections.Generic;
 using System.Linq;
@@ -24,8 +24,8 @@ namespace MobileServices.Backend.Apis
 			IEnumerable<JObject> found;
 			if (cattype == "STORES")
 				found = stores;
-			else if (cattype == "DINING")
-				found = stores.Where(s => categories.Any(c => Filters.Text(c, "CatId") == Filters.Text(s, "storeCatID") && (bool?)Filters.Value(c, "isDine") == true));
+			else if (cattype == "DINING" || cattype == "CINEMA")
+				found = stores.Where(s => categories.Any(c => Filters.Text(c, "CatId") == Filters.Text(s, "storeCatID") && (bool?)Filters.Value(c, cattype == "DINING" ? "isDine" : "isEntertain") == true));
 			else if (cattype == "SALES")
 				found = stores.Where(s => (bool?)Filters.Value(s, "isSale") == true);
 			else if (cattype == "CATSTORES")

@@ -82,6 +82,22 @@ namespace mitaVo
 					objMenu.menuItemPriority = item.serviceitempriority;
 					allMenuList.Add (objMenu);
 				}
+			} else if (eoSubType == "Pets") {
+				txtV.Text = "Services";
+				allMenuList = new List<GeneralallMenu> ();
+				foreach (var item in petshopsview.petsampleMenuList) {
+					GeneralallMenu objMenu = new GeneralallMenu ();
+					objMenu.restrid = Convert.ToString (item.contentid);
+					objMenu.contype = eoType;
+					objMenu.menuType = item.serviceType;
+					objMenu.menutypepriority = item.serviceTypePriority;
+					objMenu.menutitle = item.serviceTitle;
+					objMenu.priority = item.priority;
+					objMenu.menuname = item.serviceName;
+					objMenu.menuprice = item.servicePrice;
+					objMenu.menuItemPriority = item.serviceitempriority;
+					allMenuList.Add (objMenu);
+				}
 			} else if (eoSubType == "Sports")
 			{
 				txtV.Text = "Services";

@@ -365,7 +365,18 @@ namespace mitaVo
             if (eoType == "Finance")
             {
                 pageTitle.Text = "Services";
-                allMenuList = FinanceOtherview.sampleMenuList.Select(item => new allMenu { restrid = item.contentID, menuType = item.type, menutitle = item.serviceTitle, priority = item.servicePriority, menuname = item.services, menuprice = "" }).ToList();
+                allMenuList = new List<allMenu>();
+                foreach (T_MAS_BANKS_MENU item in FinanceOtherview.sampleMenuList)
+                {
+                    allMenu AM = new allMenu();
+                    AM.restrid = Convert.ToString(item.contentID);
+                    AM.menuType = item.type;
+                    AM.menutitle = item.serviceTitle;
+                    AM.priority = item.servicePriority;
+                    AM.menuname = item.services;
+                    AM.menuprice = "";
+                    allMenuList.Add(AM);
+                }
             }
             #region Insurance
             if (eoType == "Insurance Services")

@@ -838,6 +838,7 @@ namespace mitaVo
                         intent.PutExtra("restrID", cID);
                         intent.PutExtra("restrName", restrName);
                         intent.PutExtra("eoType", "casualdining");
+                        casualDiningView.sampleMenuList = sampleMenuList;
                         StartActivity(intent);
 
                     }
