@@ -183,6 +183,9 @@ namespace mitaVo.Tests
 			screen = Phone.Run ("start main", "item lvcategoriesCustomHome 1", "item listView1 13", "item eshoppingItemList 1");
 			Assert.StartsWith ("== homeappliList — Air Conditioners", screen);
 			Assert.Contains ("Polar Air Systems | Business Bay", screen);
+			screen = Phone.Run ("back", "item eshoppingItemList 3");
+			Assert.StartsWith ("== BusinessServicesList — Computers", screen);
+			Assert.Contains ("Byte Computer Supplies | Bur Dubai", screen);
 		}
 
 		[Fact]

@@ -107,6 +107,7 @@ namespace mitaVo.Tests
 			Assert.Contains ("txtRestAddress TextView: Emirates Holidays Building, Deira", screen);
 			Assert.Contains ("Dubai - London Heathrow, daily", Phone.Run ("tap trsamplemenu"));
 			Assert.StartsWith ("== advtWebBrowser — http://www.emirates.example", Phone.Run ("back", "tap trwebsite"));
+			Assert.StartsWith ("== advtWebBrowser — http://www.emirates.example/offers", Phone.Run ("back", "tap troffers"));
 		}
 
 		[Fact]
