@@ -36,6 +36,7 @@ namespace mitaVo
         public List<museumcontentList> _contentName;
         string btnAreaText;
         string btnAlphaText;
+        private bool _btnHandlersSet;
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -119,7 +120,17 @@ namespace mitaVo
                 { "maincat", maincat.Replace("'","''")},
                 { "subcat", subcat.Replace("'","''")}
             };
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<General_TableS>>("generaltableapi", HttpMethod.Post, parameters);
+            IEnumerable<General_TableS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<General_TableS>>("generaltableapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if (dr.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;
@@ -210,7 +221,9 @@ namespace mitaVo
             listAdapter = new MuseumsDefault(this, _contentName);
             var listView = FindViewById<ListView>(Resource.Id.lvCommon);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
             if (listCount.enableAutoScrollLoad)
             {
@@ -249,7 +262,7 @@ namespace mitaVo
             var btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.Text = btnAreaText;
             btnArea.LayoutParameters.Width = (widthInPixels / 100) * 28;
-            btnArea.Click += (object e, EventArgs o) =>
+            if (!_btnHandlersSet) btnArea.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 seacrhRentAirlinesTravel.searchType = "Ammusment";
@@ -259,7 +272,7 @@ namespace mitaVo
             };
             var btnSAll = FindViewById<Button>(Resource.Id.btnSAll);
             btnSAll.LayoutParameters.Width = (widthInPixels / 100) * 28;
-            btnSAll.Click += (object e, EventArgs o) =>
+            if (!_btnHandlersSet) btnSAll.Click += (object e, EventArgs o) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -271,7 +284,7 @@ namespace mitaVo
             var btnzTrips = FindViewById<Button>(Resource.Id.btnzTrips);
             btnzTrips.Text = btnAlphaText;
             btnzTrips.LayoutParameters.Width = (widthInPixels / 100) * 28;
-            btnzTrips.Click += (object e, EventArgs o) =>
+            if (!_btnHandlersSet) btnzTrips.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 seacrhRentAirlinesTravel.searchType = "Ammusment";
@@ -279,6 +292,7 @@ namespace mitaVo
                 seacrhRentAirlinesTravel.searchField = "alpha";
                 StartActivity(typeof(seacrhRentAirlinesTravel));
             };
+            _btnHandlersSet = true;
             _progDialog.Hide();
         }
         void listView_Scroll(Object sender, ListView.ScrollEventArgs e)
