@@ -205,7 +205,7 @@ namespace mitaVo
                             select y;
             var _menuTitle = from y in
                 (from x in allMenuList
-                 group x by x.menutitle into g
+                 group x by new { x.menuType, x.menutitle } into g
                  select g.First())
                              orderby y.priority
                              select y;
@@ -228,6 +228,7 @@ namespace mitaVo
                 {
                     TextView menu = new TextView(this);
                     { 
+                        menu.Text = l.menuType;
                         menu.SetTextColor(Color.Black);
                         menu.SetTypeface(Typeface.Default, TypefaceStyle.Bold);
                         menu.Gravity = GravityFlags.CenterHorizontal;//GET CENTER
