@@ -75,7 +75,17 @@ namespace mitaVo
                 {"searchArea", area.Replace("'", "''")},
                 {"searchAlpha", alpha.Replace("'", "''")},
             };
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_brandS>>("shopsupermktapi", System.Net.Http.HttpMethod.Post, apiLifeParams);
+            IEnumerable<shop_brandS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_brandS>>("shopsupermktapi", System.Net.Http.HttpMethod.Post, apiLifeParams);
+            }
+            catch (Exception err)
+            {
+                Console.WriteLine(err.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             var IquerytableResults = dr;
             if (IquerytableResults.Count() == 0)
@@ -207,44 +217,50 @@ namespace mitaVo
             Button areaSearch = FindViewById<Button>(Resource.Id.searchAreaBtn);
             areaSearch.SetText(btnAreaText, TextView.BufferType.Normal);
             areaSearch.LayoutParameters.Width = ((width / 100) * 33);
-            areaSearch.Click += (e, o) =>
-            {
-                listCount.enableAutoScrollLoad = false;
-                comnsearch.searchType = "SHOP";
-                comnsearch.searchsubType = "Super Markets";
-                comnsearch.searchField = "area";
-                StartActivity(typeof(comnsearch));
-            };
+            areaSearch.Click -= areaSearch_Click;
+            areaSearch.Click += areaSearch_Click;
             
             Button viewAll = FindViewById<Button>(Resource.Id.viewAllBtn);
             viewAll.LayoutParameters.Width = ((width / 100) * 33);
-            viewAll.Click += (e, o) =>
-            {
-                listCount.startCount = 0;
-                listCount.endCount = 0;
-                listCount.enableAutoScrollLoad = true;
-                Intent intent = new Intent();
-                intent.SetClass(this, typeof(shopSuperMktList));
-                intent.AddFlags(ActivityFlags.NewTask);
-                intent.PutExtra("searchArea", "");
-                intent.PutExtra("searchAlpha", "");
-                area = "";
-                alpha = "";
-                this.StartActivity(intent);
-            };
+            viewAll.Click -= viewAll_Click;
+            viewAll.Click += viewAll_Click;
             
             Button alphaSearch = FindViewById<Button>(Resource.Id.alphaSearchBtn);
             alphaSearch.SetText(btnAlphaText, TextView.BufferType.Normal);
             alphaSearch.LayoutParameters.Width = ((width / 100) * 28);
-            alphaSearch.Click += (e, o) =>
-            {
-                listCount.enableAutoScrollLoad = false;
-                comnsearch.searchType = "SHOP";
-                comnsearch.searchsubType = "Super Markets";
-                comnsearch.searchField = "alpha";
-                StartActivity(typeof(comnsearch));
-            };
+            alphaSearch.Click -= alphaSearch_Click;
+            alphaSearch.Click += alphaSearch_Click;
             _progDialog.Hide();
+        }
+        private void areaSearch_Click(object sender, EventArgs e)
+        {
+            listCount.enableAutoScrollLoad = false;
+            comnsearch.searchType = "SHOP";
+            comnsearch.searchsubType = "Super Markets";
+            comnsearch.searchField = "area";
+            StartActivity(typeof(comnsearch));
+        }
+        private void viewAll_Click(object sender, EventArgs e)
+        {
+            listCount.startCount = 0;
+            listCount.endCount = 0;
+            listCount.enableAutoScrollLoad = true;
+            Intent intent = new Intent();
+            intent.SetClass(this, typeof(shopSuperMktList));
+            intent.AddFlags(ActivityFlags.NewTask);
+            intent.PutExtra("searchArea", "");
+            intent.PutExtra("searchAlpha", "");
+            area = "";
+            alpha = "";
+            this.StartActivity(intent);
+        }
+        private void alphaSearch_Click(object sender, EventArgs e)
+        {
+            listCount.enableAutoScrollLoad = false;
+            comnsearch.searchType = "SHOP";
+            comnsearch.searchsubType = "Super Markets";
+            comnsearch.searchField = "alpha";
+            StartActivity(typeof(comnsearch));
         }
         private void listView_Scroll(object sender, Android.Widget.AbsListView.ScrollEventArgs e)
         {
