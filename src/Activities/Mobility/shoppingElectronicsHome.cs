@@ -53,7 +53,16 @@ namespace mitaVo
                 {"section", "Shopping Electronics"}
             };
 
-            var dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, apiHomeParams);
+            IEnumerable<T_MAS_SUB_SECTIONS> dt;
+            try
+            {
+                dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, apiHomeParams);
+            }
+            catch (System.Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
 
             var IquerytableResultsHome = dt;
 
@@ -85,6 +94,11 @@ namespace mitaVo
             ListView listView = this.FindViewById<ListView>(Resource.Id.shoppingElectronicsHome);
             listView.Adapter = listAdapter;
             listView.ItemClick += new System.EventHandler<Android.Widget.AdapterView.ItemClickEventArgs>(listView_ItemClick);
+            if (!IquerytableResultsHome.Any())
+            {
+                _progDialog.Hide();
+                return;
+            }
             bannerID = IquerytableResultsHome.ElementAt(0).topbannerid;
             bool isTablet = false;
             webviewImage = FindViewById<WebView>(Resource.Id.webViewAd);
