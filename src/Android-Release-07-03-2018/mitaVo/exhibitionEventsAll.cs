@@ -69,7 +69,17 @@ namespace mitaVo
             };
 
 
-            var _osList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_shows_json>>("showsapi", System.Net.Http.HttpMethod.Post, _objContentDetails);
+            IEnumerable<t_mas_shows_json> _osList;
+            try
+            {
+                _osList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_shows_json>>("showsapi", System.Net.Http.HttpMethod.Post, _objContentDetails);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             var _olst = _osList;
 			_showsList = new List<t_mas_shows>();
@@ -146,7 +156,17 @@ namespace mitaVo
                 {"mn",mn.Replace("'","''") }
             };
 
-            var _osList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_shows_small_json>>("showslistapi", System.Net.Http.HttpMethod.Post, _objContentDetails);
+            IEnumerable<t_mas_shows_small_json> _osList;
+            try
+            {
+                _osList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_shows_small_json>>("showslistapi", System.Net.Http.HttpMethod.Post, _objContentDetails);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             var _olst = _osList;
 			_showsList = new List<t_mas_shows>();
