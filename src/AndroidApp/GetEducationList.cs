@@ -396,7 +396,7 @@ namespace mitaVo
 		public string postalcode {
 			get {
 				if (string.IsNullOrEmpty (_postalcode))
-					return "/images/applisticon.png";
+					return "";
 				else
 					return _postalcode;
 			}
