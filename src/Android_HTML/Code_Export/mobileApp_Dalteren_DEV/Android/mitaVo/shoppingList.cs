@@ -44,6 +44,7 @@ namespace mitaVo
 		
 		private string btnAreaText;
 		private string btnAlphaText;
+		private bool filterHandlersAdded;
 		
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -145,6 +146,8 @@ namespace mitaVo
 		*/
 		async void getList()
 		{
+			try
+			{
 			if(filterType == "SMARTPHONE" || filterType == "Books" || filterType == "Top-Shopping")
 			{
 				Dictionary<string, string> parameters = new Dictionary<string, string>();
@@ -315,6 +318,12 @@ namespace mitaVo
 				displayList();
 
 			}
+			}
+			catch(Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+			}
 		}//end getList()
 	
 		
@@ -398,6 +407,7 @@ namespace mitaVo
 			Button btnArea = FindViewById<Button>(Resource.Id.btnAreaFilter);
 			btnArea.SetText(btnAreaText, Android.Widget.TextView.BufferType.Normal);
 			btnArea.LayoutParameters.Width = (wdth / 100) * 33 ;
+			if (!filterHandlersAdded)
 			btnArea.Click += delegate {
 				
 				//Added to modified for loading search page faster - 2/13/2015
@@ -411,6 +421,7 @@ namespace mitaVo
 			
 			View btnAll = FindViewById<Button>(Resource.Id.btnAll);
 			btnAll.LayoutParameters.Width = (wdth / 100) * 33;
+			if (!filterHandlersAdded)
 			btnAll.Click += delegate 
 			{
 				listCount.startCount = 0;
@@ -432,6 +443,7 @@ namespace mitaVo
 			Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlphaFilter);
 			btnAlpha.SetText(btnAlphaText, Android.Widget.TextView.BufferType.Normal);			
 			btnAlpha.LayoutParameters.Width = (wdth / 100) * 28; //(11/2/2014)
+			if (!filterHandlersAdded)
 			btnAlpha.Click += delegate {
 				
 				//Added to modified for loading search page faster - 2/13/2015
@@ -442,6 +454,8 @@ namespace mitaVo
 				comnsearch.searchField = "alpha";
 				StartActivity (typeof (comnsearch));
 			};	
+			
+			filterHandlersAdded = true;
 			
 			//hide loading progress bar
 			_progDialog.Hide ();
