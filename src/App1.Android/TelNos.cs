@@ -40,6 +40,8 @@ namespace mitaVo
 
         TelNosDefault listAdapter;
 
+        private bool _buttonsBound;
+
         protected override void OnCreate(Android.OS.Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -70,7 +72,9 @@ namespace mitaVo
             param.Add("endno", listCount.endCount.ToString());
             param.Add("contentType", conType.Replace("'", "''"));
             param.Add("searchAlpha", alpha.Replace("'", "''"));
-            IEnumerable<Tel_Numbers> dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Tel_Numbers>>("impnumberapi", System.Net.Http.HttpMethod.Post, param);
+            IEnumerable<Tel_Numbers> dt;
+            try { dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Tel_Numbers>>("impnumberapi", System.Net.Http.HttpMethod.Post, param); }
+            catch (Exception ex) { Console.WriteLine(ex.ToString()); _progDialog.Hide(); return; }
             if (dt.Count() == 0) { listCount.enableAutoScrollLoad = false; } else { listCount.enableAutoScrollLoad = true; }
             _impNoList = new List<Tel_Numbers>();
             int totalcount = 0;
@@ -120,7 +124,9 @@ namespace mitaVo
             listAdapter = new TelNosDefault(this, _contentName);
             var listView= FindViewById<ListView>(Resource.Id.telNumberList);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
             if(listCount.enableAutoScrollLoad){listView.SetSelection(listCount.startCount-1);}
             //Header define
@@ -145,6 +151,7 @@ namespace mitaVo
             //Define Back Button
             var btnBack = (View)FindViewById<Button>(Resource.Id.btnBackContentType);
             btnBack.LayoutParameters.Width = (width1 / 100) * 40;
+            if (!_buttonsBound)
             btnBack.Click += (sender, args) =>
             {
                 listCount.startCount = 0;
@@ -163,6 +170,7 @@ namespace mitaVo
             var alphaBtn = FindViewById<Button>(Resource.Id.alphaBtn);
             alphaBtn.SetText(btnAlphaText, TextView.BufferType.Normal);
             alphaBtn.LayoutParameters.Width = (width1 / 100) * 40;
+            if (!_buttonsBound)
             alphaBtn.Click += (sender, args) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -170,6 +178,7 @@ namespace mitaVo
                 homeNGardenSearch.searchField = "alpha";
                 StartActivity(typeof(homeNGardenSearch));
             };
+            _buttonsBound = true;
             _progDialog.Hide();
         }
         private void listView_Scroll(object sender, ListView.ScrollEventArgs e)
