@@ -284,7 +284,7 @@ namespace mitaVo
                                                               "<tr><td align='left' style='font-weight:bold;'>Phone:&nbsp;</td><td align='left'>" + txtPhone.Text + "</td></tr>" +
                                                               "<tr><td align='left' style='font-weight:bold;'>Time:&nbsp;</td><td align='left'>" + ddlTime.SelectedItem.ToString() + "</td></tr>" +
                                                               "<tr><td align='left' style='font-weight:bold;'>Day:&nbsp;</td><td align='left'>" + ddlTeeTimeDay.SelectedItem.ToString() + "</td></tr>" +
-                                                              "<tr><td align='left' style='font-weight:bold;'>Date:&nbsp;</td><td align='left'>" + dptee.DayOfMonth.ToString() + "/" + dptee.Month.ToString() + "/" + dptee.Year.ToString() + "</td></tr>" +
+                                                              "<tr><td align='left' style='font-weight:bold;'>Date:&nbsp;</td><td align='left'>" + dptee.DayOfMonth.ToString() + "/" + (dptee.Month + 1).ToString() + "/" + dptee.Year.ToString() + "</td></tr>" +
                                                               "</table>";
 
                                 string validationmessage = "";
@@ -477,7 +477,14 @@ namespace mitaVo
         {
             var resInsert = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
 
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(resInsert);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(resInsert);
+            }
+            catch (Exception)
+            {
+                Toast.MakeText(this, "Unable to save reservation.", ToastLength.Long).Show();
+            }
         }
 
         /***************************************************************/
@@ -486,7 +493,15 @@ namespace mitaVo
         {
             Dictionary<string, string> jsonval = new Dictionary<string, string>() { { "section", "Sports" }, { "contentid", cID }, { "contype", contype.Replace("'","''") } };
 
-            var listMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post,jsonval);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> listMenu;
+            try
+            {
+                listMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post,jsonval);
+            }
+            catch (Exception)
+            {
+                listMenu = new List<T_MAS_FURNITURES_MENU_JSON>();
+            }
 
             sampleMenuList = new List<t_mas_sports_SERVICES_MENU>();
             for (int i = 0; i < listMenu.Count(); i++)
