@@ -227,7 +227,7 @@ namespace mitaVo
                             dialogViewEmail = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
 
                             LinearLayout llDialog = dialogViewEmail.FindViewById<LinearLayout>(Resource.Id.llEnquiry);
-                            llDialog.LayoutParameters.Width = (int)((widthInDp / 100 * 80) * displayDensity + 0.5f);
+                            llDialog.LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
 
                             EditText txtFirstName = dialogViewEmail.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = dialogViewEmail.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -491,8 +491,15 @@ namespace mitaVo
             };
 
 
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>()
-               .InsertAsync(restaurantsResList);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>()
+                   .InsertAsync(restaurantsResList);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("Sportsview", ex.Message);
+            }
 
 
 
@@ -509,8 +516,17 @@ namespace mitaVo
 		    };
 
 
-            var resTables = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>
-                ("generalservicesapi", HttpMethod.Post, values);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> resTables;
+            try
+            {
+                resTables = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>
+                    ("generalservicesapi", HttpMethod.Post, values);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("Sportsview", ex.Message);
+                resTables = new List<T_MAS_FURNITURES_MENU_JSON>();
+            }
 
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> result = resTables;
 
