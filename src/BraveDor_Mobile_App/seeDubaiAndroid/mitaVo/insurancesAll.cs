@@ -30,6 +30,7 @@ namespace mitaVo
 
         string btnAreaText = "";
         string btnAlphaText = "";
+        bool clicksBound = false;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -92,7 +93,17 @@ namespace mitaVo
             parameters.Add("conType", conType.Replace("'", "''"));
 
             //Call API Service
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Insurance_ServicesS>>("insuranceapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<Insurance_ServicesS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Insurance_ServicesS>>("insuranceapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
@@ -184,7 +195,9 @@ namespace mitaVo
             listAdapter = new insuranceServicesList(this, this._contentName);
             var listView = FindViewById<ListView>(Resource.Id.insurancesListView);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
             if (listCount.enableAutoScrollLoad)
             {
@@ -223,6 +236,9 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.insurancesBtnArea);
             btnArea.Text = btnAreaText;
             btnArea.LayoutParameters.Width = (NowidthPixels / 100) * 28;
+            bool bindClicks = !clicksBound;
+            clicksBound = true;
+            if (bindClicks)
             btnArea.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -235,6 +251,7 @@ namespace mitaVo
             View btnViewAll = FindViewById<Button>(Resource.Id.insurancesBtnViewAll);
             btnViewAll.LayoutParameters.Width = (NowidthPixels / 100) * 28;
 
+            if (bindClicks)
             btnViewAll.Click += (e, o) =>
             {
                 listCount.startCount = 0;
@@ -249,6 +266,7 @@ namespace mitaVo
             btnAlpha.Text = btnAlphaText;
             btnAlpha.LayoutParameters.Width = (NowidthPixels / 100) * 28;
 
+            if (bindClicks)
             btnAlpha.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
