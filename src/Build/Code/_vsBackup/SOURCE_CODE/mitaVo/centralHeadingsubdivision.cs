@@ -84,7 +84,16 @@ namespace mitaVo
 		{
 			Dictionary<string, string> parameters = new Dictionary<string, string>();
 			parameters.Add("section", sectionType.Replace("'", "''"));
-			var dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", HttpMethod.Post, parameters);
+			IEnumerable<T_MAS_SUB_SECTIONS> dt;
+			try
+			{
+				dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", HttpMethod.Post, parameters);
+			}
+			catch (Exception)
+			{
+				_progDialog.Hide();
+				return;
+			}
 			var _azureList1 = dt;
 			_contentName = new List<ElectcontentList>();
 			for (int i = 0; i < _azureList1.Count(); i++)
@@ -119,6 +128,11 @@ namespace mitaVo
 			_resfList.Adapter = listAdapter;
 			_resfList.ItemClick += listView_ItemClick;
 
+			if (!_azureList1.Any())
+			{
+				_progDialog.Hide();
+				return;
+			}
 			bannerID = _azureList1.ElementAt(0).topbannerid;
 			bool isDevice = false;
 
