@@ -115,7 +115,16 @@ namespace mitaVo
 			param.Add("autoType", autoType.Replace("'", "''"));
 			param.Add("searchMake", searchMake.Replace("'", "''"));	
 
-			var dr = (await splashActivity.MobileService.InvokeApiAsync<IEnumerable<preOwned_class_list_json>>("preownedallcarsapi", HttpMethod.Post, param));
+			IEnumerable<preOwned_class_list_json> dr;
+			try
+			{
+				dr = (await splashActivity.MobileService.InvokeApiAsync<IEnumerable<preOwned_class_list_json>>("preownedallcarsapi", HttpMethod.Post, param));
+			}
+			catch (Exception)
+			{
+				_progDialog.Hide();
+				return;
+			}
 			
 			var socData = dr;
 
@@ -250,7 +259,8 @@ namespace mitaVo
 				}
 				else
 				{
-					if(chkValidURL(item.car_photo) == true)
+					Uri photoUri;
+					if(Uri.TryCreate(item.car_photo, UriKind.Absolute, out photoUri) == true)
 					{
 						car.AutoImage = item.car_photo;
 					}
