@@ -416,7 +416,13 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(reserv);
+            try
+            {
+                await splashActivity.MobileService.GetTable<General_RESERVATION>().InsertAsync(reserv);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         async void chkMenu(TableLayout tl, string restrName)
@@ -424,7 +430,15 @@ namespace mitaVo
             var parameters = new Dictionary<string, string>();
             parameters.Add("section", "DAY NURSERIES");
             parameters.Add("compid", cID);
-            var menu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON> menu;
+            try
+            {
+                menu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+            }
+            catch (Exception)
+            {
+                menu = new List<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON>();
+            }
             var results = menu;
             sampleMenuList = new List<T_MAS_DAY_NURSERIES_SERVICES_MENU>();
             for (int i = 0; i < results.Count(); i++)
