@@ -128,7 +128,17 @@ namespace mitaVo
             dc.Add("searchArea", area.Replace("'", "''"));
             dc.Add("searchAlpha", alpha.Replace("'", "''"));
 
-            var items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_common_Fuel_SS>>("fuelapi", HttpMethod.Post,dc);
+            IEnumerable<t_mas_common_Fuel_SS> items;
+            try
+            {
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_common_Fuel_SS>>("fuelapi", HttpMethod.Post,dc);
+            }
+            catch (System.Exception ex)
+            {
+                System.Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if (items.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;
@@ -234,7 +244,9 @@ namespace mitaVo
             listView.Adapter = listAdapter;
 
            
+             listView.ItemClick -= listView_ItemClick;
              listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
             if (listCount.enableAutoScrollLoad)
             {
