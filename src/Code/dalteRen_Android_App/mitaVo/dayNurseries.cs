@@ -32,6 +32,7 @@ namespace mitaVo
         public List<dayNurseryContentList> _contentName;
         private string btnAreaText;
         private string btnAlphaText;
+        private bool buttonHandlersAdded;
 
         protected override void OnCreate(Bundle bundle) {
             base.OnCreate(bundle);
@@ -199,6 +200,7 @@ namespace mitaVo
             Button btnArea = this.FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (widthInDp / 100) * 28;
+            if(!buttonHandlersAdded)
             btnArea.Click += delegate {
                 listCount.enableAutoScrollLoad = false;
                 seacrhRentAirlinesTravel.searchType = "Day Nursery";
@@ -208,6 +210,7 @@ namespace mitaVo
             };
             View btnAll = (View)FindViewById<Button>(Resource.Id.btnAll);
             btnAll.LayoutParameters.Width = (widthInDp / 100) * 28;
+            if(!buttonHandlersAdded)
             btnAll.Click += delegate {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -219,6 +222,7 @@ namespace mitaVo
             Button btnAlpha = this.FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (widthInDp / 100) * 28;
+            if(!buttonHandlersAdded)
             btnAlpha.Click += delegate {
                 listCount.enableAutoScrollLoad = false;
                 seacrhRentAirlinesTravel.searchType = "Day Nursery";
@@ -226,6 +230,7 @@ namespace mitaVo
                 seacrhRentAirlinesTravel.searchField = "alpha";
                 this.StartActivity(typeof(seacrhRentAirlinesTravel));
             };
+            buttonHandlersAdded = true;
             _progDialog.Hide();
         }
         private void listView_Scroll(object sender, AbsListView.ScrollEventArgs e) {
