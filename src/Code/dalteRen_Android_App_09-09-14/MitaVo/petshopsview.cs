@@ -253,7 +253,7 @@ namespace mitaVo
                             promptView2 = this.LayoutInflater.Inflate(Resource.Layout.smallformdialog, null);
 
                             LinearLayout llphotosOf = (LinearLayout)promptView2.FindViewById(Resource.Id.llphotosOf);
-                            llphotosOf.LayoutParameters.Width = (int)((((widthInDp / 100) * 80) * displayDensity) + 0.5f);
+                            llphotosOf.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = promptView2.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = promptView2.FindViewById<EditText>(Resource.Id.txtPhone);
