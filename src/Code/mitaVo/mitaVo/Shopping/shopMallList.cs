@@ -48,6 +48,7 @@ namespace mitaVo
         
         String btnAreaText = "";
         String btnAlphaText = "";
+        private bool _filterClicksAttached = false;
         protected override void OnCreate(Bundle bundle)
         {
 
@@ -103,6 +104,8 @@ namespace mitaVo
 
         private async void getList()
         {
+            try
+            {
             if (filtertype == "Category")
             {
                 Dictionary<string, string> param = new Dictionary<string, string>();
@@ -279,12 +282,20 @@ namespace mitaVo
                 //Get Count
                 getMallCatCount();
             }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.ToString());
+                _progDialog.Hide();
+            }
 
 
         }
 
         private async void getMallCatCount()
         {
+            try
+            {
             mallsCatCountList = new List<mallsCategoriesCount>();
 
             var countItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<mallsCategoriesCount>>("shopmallscatcountapi");
@@ -299,6 +310,12 @@ namespace mitaVo
 
             //Load Page
             displayList();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.ToString());
+                _progDialog.Hide();
+            }
         }
 
 
@@ -379,6 +396,7 @@ namespace mitaVo
             Button btnSearchAlpha = FindViewById<Button>(Resource.Id.btnSearchFilterAlpha);
             btnSearchAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnSearchAlpha.LayoutParameters.Width = no_of_width_pixels / 100 * 28;
+            if (!_filterClicksAttached)
             btnSearchAlpha.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -392,6 +410,7 @@ namespace mitaVo
             Button btnSearchArea = FindViewById<Button>(Resource.Id.btnSearchFilterArea);
             btnSearchArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnSearchArea.LayoutParameters.Width = no_of_width_pixels / 100 * 28;
+            if (!_filterClicksAttached)
             btnSearchArea.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -404,6 +423,7 @@ namespace mitaVo
             //Reset Filter
             Button btnSearchReset = FindViewById<Button>(Resource.Id.btnSearchFilterReset);
             btnSearchReset.LayoutParameters.Width = no_of_width_pixels / 100 * 28;
+            if (!_filterClicksAttached)
             btnSearchReset.Click += (object e, EventArgs o) =>
             {
                 listCount.startCount = 0;
@@ -422,6 +442,7 @@ namespace mitaVo
                 i.PutExtra("searchAlpha", "");
                 StartActivity(i);
             };
+            _filterClicksAttached = true;
 
             _progDialog.Hide();
         }
