@@ -41,6 +41,7 @@ namespace mitaVo
 
 
         string btnCuisineText, btnAreaText, btnAlphaText;
+        private bool _buttonHandlersSet;
 
 
         // to find distance from branch using latitude & longitude
@@ -109,8 +110,17 @@ namespace mitaVo
             parameters.Add("searchCuisine", casualDiningDesign.cuisine.Replace("'", "''"));
             parameters.Add("searchAlpha", casualDiningDesign.alpha.Replace("'", "''"));
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_casual_dining_json>>("casualdiningapi", HttpMethod.Post, parameters);
-            IEnumerable<t_mas_casual_dining_json> dR = dr;
+            IEnumerable<t_mas_casual_dining_json> dR;
+            try
+            {
+                dR = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_casual_dining_json>>("casualdiningapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
 
             if (dR.Count() == 0)
@@ -262,7 +272,7 @@ namespace mitaVo
             // Event for each Button..............
             Button btnCuisine = FindViewById<Button>(Resource.Id.btnCuisine);
             btnCuisine.SetText(btnCuisineText, TextView.BufferType.Normal); btnCuisine.LayoutParameters.Width = ((widthInDp / 100) * 28);
-            btnCuisine.Click += delegate
+            if (!_buttonHandlersSet) btnCuisine.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -274,7 +284,7 @@ namespace mitaVo
 
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal); btnArea.LayoutParameters.Width = ((widthInDp / 100) * 28);
-            btnArea.Click += delegate
+            if (!_buttonHandlersSet) btnArea.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -286,7 +296,7 @@ namespace mitaVo
 
             View btnFilter = FindViewById<Button>(Resource.Id.btnFilter);
             btnFilter.LayoutParameters.Width = ((widthInDp / 100) * 28);
-            btnFilter.Click += delegate
+            if (!_buttonHandlersSet) btnFilter.Click += delegate
             {
                 listCount.startCount = 0; listCount.endCount = 0; listCount.enableAutoScrollLoad = true;
                 casualDiningDesign.area = ""; casualDiningDesign.alpha = ""; casualDiningDesign.cuisine = "";
@@ -295,7 +305,7 @@ namespace mitaVo
 
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal); btnAlpha.LayoutParameters.Width = ((widthInDp / 100) * 28);
-            btnAlpha.Click += delegate
+            if (!_buttonHandlersSet) btnAlpha.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -303,6 +313,7 @@ namespace mitaVo
                 eoSearch.searchField = "alpha";
                 StartActivity(typeof(eoSearch));
             };
+            _buttonHandlersSet = true;
 
             _progDialog.Hide();
         }
