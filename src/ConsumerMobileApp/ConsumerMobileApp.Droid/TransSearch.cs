@@ -176,7 +176,16 @@ namespace mitaVo
 
             };
 
-            var searchResult = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<TransSerSearch_json>>("generalsearch", HttpMethod.Post, parameters);
+            IEnumerable<TransSerSearch_json> searchResult;
+            try
+            {
+                searchResult = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<TransSerSearch_json>>("generalsearch", HttpMethod.Post, parameters);
+            }
+            catch (Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
 
             IEnumerable<TransSerSearch_json> searchResult1 = searchResult;
 
