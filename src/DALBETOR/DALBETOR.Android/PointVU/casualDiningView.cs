@@ -476,7 +476,14 @@ namespace mitaVo
                 resNOP=resNOPL,
                 resTime=resTime
             };
-            await splashActivity.MobileService.GetTable<T_MAS_CASUAL_DINING_RESERVATIONS>().InsertAsync(item);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_MAS_CASUAL_DINING_RESERVATIONS>().InsertAsync(item);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("casualDiningView", ex.Message);
+            }
         }
 
 		private async void chkMenu(TableLayout tl,string restrName)
@@ -486,7 +493,16 @@ namespace mitaVo
 			AppParameters.Add("section", "casualdining");
 			AppParameters.Add("compid", cID);
 
-			var response = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_casual_dining_sample_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
+			IEnumerable<t_mas_casual_dining_sample_menu_json> response;
+			try
+			{
+				response = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_casual_dining_sample_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
+			}
+			catch (Exception ex)
+			{
+				Log.Error("casualDiningView", ex.Message);
+				response = new List<t_mas_casual_dining_sample_menu_json>();
+			}
 			IEnumerable<t_mas_casual_dining_sample_menu_json> tmr = response;
             sampleMenuList = new List<t_mas_casual_dining_sample_menu>();
             for (int j = 0; j < tmr.Count(); j++)
@@ -635,7 +651,7 @@ namespace mitaVo
                 view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
 
                 LinearLayout layout = view.FindViewById<LinearLayout>(Resource.Id.dlgreslayout);
-                layout.LayoutParameters.Width = (int)((((int)widthInDp/100)*80) * displayDensity + 0.5f);
+                layout.LayoutParameters.Width = (int)(((int)widthInDp/100)*80);
 
                 EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtRestFirstName);
                 EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtRestLastName);
