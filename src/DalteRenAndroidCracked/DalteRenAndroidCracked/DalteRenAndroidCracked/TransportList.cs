@@ -92,7 +92,17 @@ namespace mitaVo
                                { "searchAlpha", alpha.Replace("'", "''")}
                             };
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_transportServicesS>>("transservicesapi", System.Net.Http.HttpMethod.Post, urlparams);
+            IEnumerable<t_mas_transportServicesS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_transportServicesS>>("transservicesapi", System.Net.Http.HttpMethod.Post, urlparams);
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
@@ -194,7 +204,9 @@ namespace mitaVo
             listAdapter = new Banquetsdefault(this, _contentName);
             ListView listView = FindViewById<ListView>(Resource.Id.listResults);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
 
             //Scrolling
