@@ -35,6 +35,7 @@ namespace mitaVo
         String btnAreaText, btnAlphaText;
 
         private Furniture_default listAdapter;
+        private bool _buttonsBound;
         public List<furcontentList> _contentName;
   
         protected override void OnCreate(Bundle bundle)
@@ -120,10 +121,20 @@ namespace mitaVo
             queryParameters.Add("searchArea", area.Replace("'", "''"));
             queryParameters.Add("searchAlpha", alpha.Replace("'", "''"));
 
-            var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Home_Improvement_Service>>
+            IEnumerable<Home_Improvement_Service> result;
+            try
+            {
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Home_Improvement_Service>>
                                                                                                     ("homengardenapi",
                                                                                                      System.Net.Http.HttpMethod.Post,
                                                                                                      queryParameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (result.Count() == 0)
             {
@@ -254,6 +265,8 @@ namespace mitaVo
             ListView listView = FindViewById<ListView>(Resource.Id.furnitureList);
 
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.ItemClick += listView_ItemClick;
             listView.Scroll += listView_Scroll;
 
@@ -304,7 +317,7 @@ namespace mitaVo
             buttonSearch.Text = btnAreaText;
             buttonSearch.LayoutParameters.Width = (width / 100) * 28;
           
-            buttonSearch.Click += (object e, EventArgs o) =>
+            if (!_buttonsBound) buttonSearch.Click += (object e, EventArgs o) =>
             {
 
 
@@ -325,7 +338,7 @@ namespace mitaVo
             View btnRefresh = (View)FindViewById<Button>(Resource.Id.refreshButtonFurniture);
             btnRefresh.LayoutParameters.Width = (width / 100) * 28;
 
-            btnRefresh.Click += (object e, EventArgs o) =>
+            if (!_buttonsBound) btnRefresh.Click += (object e, EventArgs o) =>
             {
 
 
@@ -351,7 +364,7 @@ namespace mitaVo
             buttonAlphaSearch.Text = btnAlphaText;
             buttonAlphaSearch.LayoutParameters.Width = (width / 100) * 28;
            
-            buttonAlphaSearch.Click += (object e, EventArgs o) =>
+            if (!_buttonsBound) buttonAlphaSearch.Click += (object e, EventArgs o) =>
             {
 
 
@@ -366,6 +379,7 @@ namespace mitaVo
 
             };
 
+            _buttonsBound = true;
             _progDialog.Hide();
 
         }
