@@ -103,7 +103,17 @@ namespace mitaVo
             parameters.Add("searchAlpha", alpha.Replace("'", "''"));
             parameters.Add("themeday", dayname.Replace("'", "''"));
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_THEME_NIGHTS_json>>("themenightdesignapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_THEME_NIGHTS_json> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_THEME_NIGHTS_json>>("themenightdesignapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             //to enable or disable incremntal loading
             if (dr.Count() == 0)
@@ -248,14 +258,8 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (int)((width / 100) * 33.3);
-            btnArea.Click += (object sender, EventArgs e) =>
-            {
-                listCount.enableAutoScrollLoad = false;
-                eoSearch.searchType = "EO";
-                eoSearch.searchsubType = "Theme Nights";
-                eoSearch.searchField = "area";
-                StartActivity(typeof(eoSearch));
-            };
+            btnArea.Click -= btnArea_Click;
+            btnArea.Click += btnArea_Click;
 
             //button for refreshing method
             Button btnRefresh = FindViewById<Button>(Resource.Id.btnRefresh);
@@ -283,6 +287,16 @@ namespace mitaVo
                 StartActivity(typeof(eoSearch));
             };
             _progDialog.Hide(); //hide progress dialog	
+        }
+
+        //click event for area search button
+        private void btnArea_Click(object sender, EventArgs e)
+        {
+            listCount.enableAutoScrollLoad = false;
+            eoSearch.searchType = "EO";
+            eoSearch.searchsubType = "Theme Nights";
+            eoSearch.searchField = "area";
+            StartActivity(typeof(eoSearch));
         }
 
         //method for handling scroll down list load
