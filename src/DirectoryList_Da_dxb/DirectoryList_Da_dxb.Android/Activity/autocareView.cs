@@ -408,7 +408,11 @@ namespace mitaVo
 				resTime = resTime
 			};
 
-			await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION> ().InsertAsync (item);
+			try {
+				await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION> ().InsertAsync (item);
+			} catch (Exception ex) {
+				Log.Error ("autocareView", ex.Message);
+			}
 		}
 
 		async void chkMenu (TableLayout tl, String restrName)
@@ -418,7 +422,14 @@ namespace mitaVo
 			parameters.Add ("contentid", cID);
 			parameters.Add ("contype", contype.Replace ("'", "''"));
 
-			var menulist = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi",HttpMethod.Post,parameters);
+			IEnumerable<T_MAS_FURNITURES_MENU_JSON> menulist;
+			try {
+				menulist = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi",HttpMethod.Post,parameters);
+			} catch (Exception ex) {
+				Log.Error ("autocareView", ex.Message);
+				tl.RemoveView (FindViewById<TableRow> (Resource.Id.ad_sampleService));
+				return;
+			}
 
 			sampleMenuList = new List<T_MAS_AUTOCARE_SERVICES>();
 
