@@ -66,7 +66,16 @@ namespace mitaVo
             Dictionary<string, string> myValues = new Dictionary<string, string>();
             myValues.Add("curlat", main._currentLatitude.ToString());
             myValues.Add("curlong", main._currentLongitude.ToString());
-            var operahomeListAzure = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<OperaHouse>>("royaloperahouseapi",HttpMethod.Post, myValues);
+            IEnumerable<OperaHouse> operahomeListAzure;
+            try
+            {
+                operahomeListAzure = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<OperaHouse>>("royaloperahouseapi",HttpMethod.Post, myValues);
+            }
+            catch (Exception er)
+            {
+                Console.WriteLine(er.ToString());
+                return;
+            }
 
 
            if (operahomeListAzure.Count() == 0)
@@ -131,7 +140,7 @@ namespace mitaVo
             checkInternet ci = new checkInternet();
                 _operahomeList = _azureList;
                 
-                foreach (OperaHouse dr in _operahomeList)
+                foreach (OperaHouse dr in _operahomeList.Skip(_operahomeList.Count - 1))
                 {
 
                     TextView txtCatName = FindViewById<TextView>(Resource.Id.txtCatName);
