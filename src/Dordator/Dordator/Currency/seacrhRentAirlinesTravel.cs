@@ -137,7 +137,16 @@ namespace mitaVo
             myValues.Add("section", searchType.Replace("'", "''"));
             myValues.Add("searchtype", searchField.Replace("'", "''"));
             myValues.Add("subsection", searchsubType.Replace("'", "''"));
-            var searchListAzure = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<RentAirlinesTravelseacrhS>>("seacrhrentairlinestravelapi",HttpMethod.Post,myValues);
+            IEnumerable<RentAirlinesTravelseacrhS> searchListAzure;
+            try
+            {
+                searchListAzure = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<RentAirlinesTravelseacrhS>>("seacrhrentairlinestravelapi",HttpMethod.Post,myValues);
+            }
+            catch (Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
             searchList = new List<RentAirlinesTravelseacrh>();
             for (int s = 0; s < searchListAzure.Count(); s++)
             {
