@@ -142,7 +142,15 @@ namespace mitaVo
 
             xparameters.Add("email", email.Replace("'", "''"));
 
-            var jsonO = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno", System.Net.Http.HttpMethod.Post, xparameters);
+            IEnumerable<tblConfig_json> jsonO;
+            try
+            {
+                jsonO = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno", System.Net.Http.HttpMethod.Post, xparameters);
+            }
+            catch (Exception)
+            {
+                jsonO = new List<tblConfig_json>();
+            }
 
             tblConfigList = new List<tblConfig>();
 
@@ -226,7 +234,7 @@ namespace mitaVo
             View line_trOnlineEnquiryLine = (View)FindViewById<View>(Resource.Id.trOnlineEnquiryLine);
 
             DisplayMetrics metrics = Resources.DisplayMetrics;
-            int widthInDp = metrics.WidthPixels;
+            int widthInDp = (int)(metrics.WidthPixels / metrics.Density);
             int heightInDp = metrics.HeightPixels;
 
             float displayDensity = Resources.DisplayMetrics.Density;
