@@ -452,7 +452,11 @@ namespace mitaVo
 				resTime=resTime
 			};
 
-			await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION> ().InsertAsync (itemRes);
+			try {
+				await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION> ().InsertAsync (itemRes);
+			} catch (Exception ex) {
+				Log.Error ("rentacarView", ex.Message);
+			}
 		}
 			
 		private async void chkMenu (TableLayout tl, String restrName)
@@ -464,7 +468,13 @@ namespace mitaVo
 
 
 
-			var items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_RentACar_SERVICES_MENU_json>> ("samplemenuapiairlinetravelrent", System.Net.Http.HttpMethod.Post, parameters);
+			IEnumerable<t_mas_RentACar_SERVICES_MENU_json> items;
+			try {
+				items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_RentACar_SERVICES_MENU_json>> ("samplemenuapiairlinetravelrent", System.Net.Http.HttpMethod.Post, parameters);
+			} catch (Exception ex) {
+				Log.Error ("rentacarView", ex.Message);
+				items = Enumerable.Empty<t_mas_RentACar_SERVICES_MENU_json> ();
+			}
 
 			RentaCarsampleMenuList = new List<t_mas_RentACar_SERVICES_MENU> ();
 			for (int i = 0; i < items.Count (); i++) {
