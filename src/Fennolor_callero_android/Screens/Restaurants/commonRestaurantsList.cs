@@ -46,6 +46,7 @@ namespace mitaVo
         string btnCuisineText;
         string btnAreaText;
         string btnAlphaText;
+        bool _buttonsHooked;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -251,7 +252,7 @@ namespace mitaVo
             Button buttonCuisine = FindViewById<Button>(Resource.Id.btnCommonCuisine);
             buttonCuisine.Text = btnCuisineText;
             buttonCuisine.LayoutParameters.Width = (pixelWidth / 100) * 28;//change the width
-            buttonCuisine.Click += (object e, EventArgs o) =>
+            if (!_buttonsHooked) buttonCuisine.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
 
@@ -265,7 +266,7 @@ namespace mitaVo
             Button buttonArea = FindViewById<Button>(Resource.Id.btnCommonArea);
             buttonArea.Text = btnAreaText;
             buttonArea.LayoutParameters.Width = (pixelWidth / 100) * 28;//change the width
-            buttonArea.Click += (object e, EventArgs o) =>
+            if (!_buttonsHooked) buttonArea.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
 
@@ -277,7 +278,7 @@ namespace mitaVo
 
             Button buttonClear = FindViewById<Button>(Resource.Id.btnCommonClear);
             buttonClear.LayoutParameters.Width = (pixelWidth / 100) * 28;//change the width
-            buttonClear.Click += (object e, EventArgs o) =>
+            if (!_buttonsHooked) buttonClear.Click += (object e, EventArgs o) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -293,7 +294,7 @@ namespace mitaVo
             Button buttonAlpha = FindViewById<Button>(Resource.Id.btnCommonAlpha);
             buttonAlpha.Text = btnAlphaText;
             buttonAlpha.LayoutParameters.Width = (pixelWidth / 100) * 28;//change the width
-            buttonAlpha.Click += (object e, EventArgs o) =>
+            if (!_buttonsHooked) buttonAlpha.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
 
@@ -302,6 +303,7 @@ namespace mitaVo
                 eoSearch.searchField = "alpha";
                 StartActivity(typeof(eoSearch));
             };
+            _buttonsHooked = true;
             _progDialog.Hide();
         }
 
@@ -473,6 +475,7 @@ namespace mitaVo
             catch (Exception e)
             {
                 Console.WriteLine("/////////////Error:" + e.Message.ToString());
+                _progDialog.Hide();
             }
 
         }
