@@ -159,7 +159,17 @@ namespace mitaVo
             parameters.Add("searchArea", area.Replace("'","''"));
             parameters.Add("searchAlpha", alpha.Replace("'", "''"));
             parameters.Add("conType", conType.Replace("'", "''"));
-            IEnumerable<Financial_Legal_ServicesS> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Financial_Legal_ServicesS>>("financiallegalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<Financial_Legal_ServicesS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Financial_Legal_ServicesS>>("financiallegalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
                     //Method for End of Listing calculations
                     Array arrcheck = dr.ToArray();
@@ -264,9 +274,11 @@ namespace mitaVo
 
             ListView listView = FindViewById<ListView>(Resource.Id.noContent);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
 
             //source: http://developer.xamarin.com/recipes/android/controls/listview/add_infinite_scroll_to_a_listview/
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
             if (listCount.enableAutoScrollLoad == true)
             { listView.SetSelection(listCount.startCount - 1); }
