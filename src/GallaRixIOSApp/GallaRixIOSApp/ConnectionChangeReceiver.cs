@@ -35,7 +35,7 @@ namespace mitaVo
 	        }else if (netInfo.IsConnectedOrConnecting){
 
 			    if (netInfo.IsConnected){
-			        checkInternetSimple.bgNetStatus = checkWebConnectivity();
+			        new webCheckTask(this).Execute();
 			    }else{
                     checkInternetSimple.bgNetStatus= false;
 			    }
@@ -70,6 +70,18 @@ namespace mitaVo
                 return false;
             }
         }/// End: CheckConnectivity
+
+        /// Runs the web check off the main thread, as an AsyncTask
+        class webCheckTask : AsyncTask
+        {
+            readonly ConnectionChangeReceiver _receiver;
+            public webCheckTask(ConnectionChangeReceiver receiver) { _receiver = receiver; }
+            protected override Java.Lang.Object DoInBackground(params Java.Lang.Object[] @params)
+            {
+                checkInternetSimple.bgNetStatus = _receiver.checkWebConnectivity();
+                return null;
+            }
+        }
 
 	} /// End:Class ConnectionChangeReceiver
 
