@@ -114,7 +114,12 @@ namespace mitaVo
 		{
 			//opening the dialog
 			this._progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
-			_cinemasList = await splashActivity.MobileService.GetTable<T_MAS_CINEMAS>().ToListAsync();
+			try {
+				_cinemasList = await splashActivity.MobileService.GetTable<T_MAS_CINEMAS>().ToListAsync();
+			} catch (Exception) {
+				_progDialog.Hide();
+				return;
+			}
 			getNowShowingMoviesList();
 		}
 
