@@ -80,6 +80,7 @@ namespace Android.Util
 		public static int Debug (string tag, string msg) { return 0; }
 		public static int Info (string tag, string msg) { return 0; }
 		public static int Error (string tag, string msg) { return 0; }
+		public static int Warn (string tag, string msg) { return 0; }
 		public static int Info (string tag, string format, params object[] args) { return 0; }
 	}
 	public enum ComplexUnitType { Dip = 1, Sp = 2 }

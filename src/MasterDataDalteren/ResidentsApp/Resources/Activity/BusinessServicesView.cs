@@ -187,7 +187,7 @@ namespace mitaVo
                             view = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
 
                             LinearLayout popUpTable = view.FindViewById<LinearLayout>(Resource.Id.popUpTable);
-                            popUpTable.LayoutParameters.Width = (int)((((widthInDp / 100) * 80) * displayDensity) + 0.5f);
+                            popUpTable.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = view.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -421,7 +421,14 @@ namespace mitaVo
         private async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
             GeneralReservation.General_RESERVATION itemResv = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(itemResv);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(itemResv);
+            }
+            catch (Exception ex)
+            {
+                Log.Warn("BusinessServicesView", ex.Message);
+            }
         }
 
         private async void chkMenu(TableLayout tl, string contentName)
@@ -432,7 +439,16 @@ namespace mitaVo
             parameter.Add("contentType", conType.Replace("'", "''").ToString());
             parameter.Add("contentID", cID);
 
-            var resultantTable1 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_business_services_SERVICES_MENU>>("busmenuapi", HttpMethod.Post, parameter); //the api file name is the first parameter, the method type = POST, parameter pass the liquery
+            IEnumerable<t_mas_business_services_SERVICES_MENU> resultantTable1;
+            try
+            {
+                resultantTable1 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_business_services_SERVICES_MENU>>("busmenuapi", HttpMethod.Post, parameter); //the api file name is the first parameter, the method type = POST, parameter pass the liquery
+            }
+            catch (Exception ex)
+            {
+                Log.Warn("BusinessServicesView", ex.Message);
+                resultantTable1 = Enumerable.Empty<t_mas_business_services_SERVICES_MENU>();
+            }
             IEnumerable<t_mas_business_services_SERVICES_MENU> kloutlets = resultantTable1; //var kloutlets now holds the table stream of data
 
 
