@@ -38,6 +38,7 @@ namespace mitaVo
 		private String btnAreaText;
 		private String btnAlphaText;
 		private BusinessServicesDefault listAdapter;
+		private bool _clicksBound;
 
 		public List<BScontentList> _contentName;
 
@@ -91,7 +92,14 @@ namespace mitaVo
 				{ "searchAlpha", alpha.Replace("'", "''")}
 			};
 
-			IEnumerable<business_services> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<business_services>>("busserviceapi",  HttpMethod.Post, args);
+			IEnumerable<business_services> dr;
+			try {
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<business_services>>("busserviceapi",  HttpMethod.Post, args);
+			} catch (Exception ex) {
+				Console.WriteLine (ex.ToString ());
+				_progDialog.Hide ();
+				return;
+			}
 			if (dr.Count () == 0) {
 				listCount.enableAutoScrollLoad = false;
 			} else {
@@ -197,7 +205,7 @@ namespace mitaVo
 			Button btnArea = FindViewById<Button> (Resource.Id.BSbtnArea);
 			btnArea.SetText (btnAreaText, TextView.BufferType.Normal);
 			btnArea.LayoutParameters.Width = width / 100 * 28;
-			btnArea.Click += (e, o) => {
+			if (!_clicksBound) btnArea.Click += (e, o) => {
 				listCount.enableAutoScrollLoad = false;
 				homeNGardenSearch.searchType = "BusinessServices";
 				homeNGardenSearch.searchsubType = "BusinessServices";
@@ -206,7 +214,7 @@ namespace mitaVo
 			};
 			Button btnReset = FindViewById<Button> (Resource.Id.BSbtnReset);
 			btnReset.LayoutParameters.Width = width / 100 * 28;
-			btnReset.Click += (e, o) => {
+			if (!_clicksBound) btnReset.Click += (e, o) => {
 				listCount.startCount = 0;
 				listCount.endCount = 0;
 				listCount.enableAutoScrollLoad = true;
@@ -222,7 +230,7 @@ namespace mitaVo
 			Button btnAlpha = FindViewById<Button> (Resource.Id.BSbtnDummy);
 			btnAlpha.SetText (btnAlphaText, TextView.BufferType.Normal);
 			btnAlpha.LayoutParameters.Width = width / 100 * 28;
-			btnAlpha.Click += (e, o) =>
+			if (!_clicksBound) btnAlpha.Click += (e, o) =>
 			{
 				listCount.enableAutoScrollLoad = false;
 				homeNGardenSearch.searchType = "BusinessServices";
@@ -230,6 +238,7 @@ namespace mitaVo
 				homeNGardenSearch.searchField = "alpha";
 				StartActivity (typeof(homeNGardenSearch));
 			};
+			_clicksBound = true;
 			_progDialog.Hide ();
 		}
 
