@@ -114,7 +114,7 @@ namespace mitaVo
             {
                 selDate = Convert.ToDateTime(getDateE(whattodo.MyState));
                 inputDateNote = selDate.ToShortDateString();
-                inputDateNote = selDate.ToString("MM/dd/yyyy");
+                inputDateNote = selDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
             }
 
 
@@ -125,7 +125,17 @@ namespace mitaVo
                             {"inputdate", inputDateNote.Replace("'","''") }
                        };
 
-            IEnumerable<tEvents_json> tEventsS = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tEvents_json>>("eventsapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<tEvents_json> tEventsS;
+            try
+            {
+                tEventsS = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tEvents_json>>("eventsapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
 
             if (tEventsS.Count() == 0)
