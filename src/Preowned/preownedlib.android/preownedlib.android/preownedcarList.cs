@@ -62,7 +62,17 @@ namespace mitaVo
         {
             Dictionary<string, string> parameters = new Dictionary<string, string>();
 
-            IEnumerable<preowned_car_json> _contentGList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<preowned_car_json>>("preownedcarapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<preowned_car_json> _contentGList;
+            try
+            {
+                _contentGList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<preowned_car_json>>("preownedcarapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception _exApi)
+            {
+                System.Console.WriteLine(_exApi.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (_contentGList.Count() == 0)
             {
