@@ -213,7 +213,7 @@ namespace mitaVo
                             View layout = new View(this);
                             layout = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiryDialog, null);
                             LinearLayout ll11 = layout.FindViewById<LinearLayout>(Resource.Id.onlineEnquiryLayout);
-                            ll11.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                            ll11.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
                             EditText firstName = layout.FindViewById<EditText>(Resource.Id.firstName);
                             EditText txtPhone = layout.FindViewById<EditText>(Resource.Id.txtPhone);
                             EditText txtEmail = layout.FindViewById<EditText>(Resource.Id.txtEmail);
@@ -427,7 +427,13 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(reservation);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(reservation);
+            }
+            catch
+            {
+            }
         }
 
 
@@ -441,7 +447,16 @@ namespace mitaVo
 
 
             // Get menu records
-            var menuServiceTable = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> menuServiceTable;
+            try
+            {
+                menuServiceTable = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch
+            {
+                tl.RemoveView(FindViewById<TableRow>(Resource.Id.tblrow_restSampleMenu));
+                return;
+            }
             var menuServiceTableItems = menuServiceTable as IEnumerable<T_MAS_FURNITURES_MENU_JSON>;
 
             sampleMenuList = new List<T_MAS_FURNITURES_MENU>();
