@@ -61,7 +61,17 @@ namespace mitaVo
             parameters.Add("compid", restrID);
             parameters.Add("eoResType", restrType1.Replace("'", "''"));
 
-            var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<generalOrderItems_json>>("eomenuapi", HttpMethod.Post, parameters);
+            IEnumerable<generalOrderItems_json> result;
+            try
+            {
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<generalOrderItems_json>>("eomenuapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                this._progDialog.Hide();
+                Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
+                return;
+            }
             IEnumerable<generalOrderItems_json> restrList = result;
             orderItemsList = new List<generalOrderItems>();
             for (int i = 0; i < restrList.Count(); i++)
@@ -87,6 +97,10 @@ namespace mitaVo
             if(restrList.Count() > 0)
             {
                 displayMenu();
+            }
+            else
+            {
+                this._progDialog.Hide();
             }
         }
         private void displayMenu()
