@@ -724,7 +724,14 @@ namespace mitaVo
                 resNOPL = resNOPL,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<T_MAS_RESTAURANTS_RESERVATIONS>().InsertAsync(insertReservation);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_MAS_RESTAURANTS_RESERVATIONS>().InsertAsync(insertReservation);
+            }
+            catch (Exception)
+            {
+                Toast.MakeText(this, "Unable to save reservation.", ToastLength.Short).Show();
+            }
         }
 
 
@@ -734,7 +741,15 @@ namespace mitaVo
             parms.Add("section", "finedining");
             parms.Add("compid", cID);
             
-            IEnumerable<T_MAS_RESTAURANT_SAMPLE_MENU_JSON> _sampleMenus = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_RESTAURANT_SAMPLE_MENU_JSON>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, parms);
+            IEnumerable<T_MAS_RESTAURANT_SAMPLE_MENU_JSON> _sampleMenus;
+            try
+            {
+                _sampleMenus = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_RESTAURANT_SAMPLE_MENU_JSON>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, parms);
+            }
+            catch (Exception)
+            {
+                _sampleMenus = Enumerable.Empty<T_MAS_RESTAURANT_SAMPLE_MENU_JSON>();
+            }
             var sampleMenus = _sampleMenus;
 
 
