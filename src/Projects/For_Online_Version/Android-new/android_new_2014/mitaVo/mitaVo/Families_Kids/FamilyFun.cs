@@ -226,7 +226,7 @@ namespace mitaVo
                                 View alertView = new View(this);
                                 alertView = LayoutInflater.Inflate(Resource.Layout.customOnlineEnquiry, null);
                                 LinearLayout innerLayout = alertView.FindViewById<LinearLayout>(Resource.Id.lin11);
-                                innerLayout.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                                innerLayout.LayoutParameters.Width = (widthInDp / 100) * 80;
                                 EditText txtFirstName = alertView.FindViewById<EditText>(Resource.Id.txtReservationFirstName);
                                 EditText txtLastName = alertView.FindViewById<EditText>(Resource.Id.txtReservationLastName);
                                 EditText txtPhone = alertView.FindViewById<EditText>(Resource.Id.txtReservationPhone);
@@ -519,7 +519,14 @@ namespace mitaVo
 
         private async void insertReservation(String restid, String restName, String restEmail, String cusFirstName, String cusLastName, String cusEmail, String cusPhone, String resDate, String resNOPL, String resTime) {
             var row = new T_MAS_RESTAURANTS_RESERVATIONS() { restID=restid,restName = restName, restEmail = restEmail, cusFirstName = cusFirstName, cusLastName = cusLastName, cusEmail = cusEmail, cusPhoneL = cusPhone, resDate = resDate, resNOPL = resNOPL, resTime = resTime };
-            await splashActivity.MobileService.GetTable<T_MAS_RESTAURANTS_RESERVATIONS>().InsertAsync(row);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_MAS_RESTAURANTS_RESERVATIONS>().InsertAsync(row);
+            }
+            catch (Exception)
+            {
+                Toast.MakeText(this, "Unable to save reservation.", ToastLength.Short).Show();
+            }
         }
 
 
