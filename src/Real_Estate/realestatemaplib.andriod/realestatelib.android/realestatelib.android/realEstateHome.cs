@@ -92,7 +92,17 @@ namespace mitaVo
             parameters.Add("endno", listCount.endCount.ToString());
             parameters.Add("searchArea", area.Replace("'", "''"));
             parameters.Add("searchAlpha", alpha.Replace("'", "''"));
-            IEnumerable<RealEstate_json> _contentGList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<RealEstate_json>>("realestateapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<RealEstate_json> _contentGList;
+            try
+            {
+                _contentGList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<RealEstate_json>>("realestateapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception _exApi)
+            {
+                System.Console.WriteLine(_exApi.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (_contentGList.Count() == 0)
             {
@@ -186,7 +196,9 @@ namespace mitaVo
 
             ListView _reListView = FindViewById<ListView>(Resource.Id.listView1);
             _reListView.Adapter = listAdapter;
+            _reListView.ItemClick -= listView_ItemClick;
             _reListView.ItemClick += listView_ItemClick;
+            _reListView.Scroll -= listView_Scroll;
             _reListView.Scroll += listView_Scroll;
             if (listCount.enableAutoScrollLoad)
             {
