@@ -84,7 +84,14 @@ namespace mitaVo
 			Dictionary <String,String> queryString = new Dictionary<string, string>() {
 				{"category", "countnoofdeals"}
 			};
-			var resulttwo = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_deals_json>>("dealsapi", HttpMethod.Post, queryString );
+			IEnumerable<t_mas_deals_json> resulttwo;
+			try {
+				resulttwo = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_deals_json>>("dealsapi", HttpMethod.Post, queryString );
+			} catch (Exception) {
+				_progDialog.Hide ();
+				new checkInternet ().showMsgInternet (this);
+				return;
+			}
 			var resultone = resulttwo;
 			totalNoOfDeals = resultone.Count ().ToString ();
 
