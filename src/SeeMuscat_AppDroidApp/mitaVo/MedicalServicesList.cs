@@ -61,6 +61,7 @@ namespace mitaVo
         private string btnAreaText;
         private string btnAlphaText;
         private MedicalServicesDefault listAdapter;
+        private bool buttonHandlersAdded;
         #endregion
 
         /// <summary>
@@ -145,7 +146,17 @@ namespace mitaVo
                 { "searchAlpha" , alpha.Replace("'","''") }
             };
 
-            var medicalCont = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Medical_Services>>("medicalapi", HttpMethod.Post, parameters);
+            IEnumerable<Medical_Services> medicalCont;
+            try
+            {
+                medicalCont = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Medical_Services>>("medicalapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (medicalCont.Count() == 0)
             {
@@ -254,7 +265,9 @@ namespace mitaVo
 
             ListView listView = FindViewById<ListView>(Resource.Id.medServicesView);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
             if (listCount.enableAutoScrollLoad)
             {
@@ -295,6 +308,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btn_Area);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (dpWidth / 100) * 28;
+            if (!buttonHandlersAdded)
             btnArea.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -305,6 +319,7 @@ namespace mitaVo
             };
             View btnHome = FindViewById<Button>(Resource.Id.btn_Home);
             btnHome.LayoutParameters.Width = (dpWidth / 100) * 28; ;
+            if (!buttonHandlersAdded)
             btnHome.Click += (object sender, EventArgs e) =>
             {
                 listCount.startCount = 0;
@@ -322,6 +337,7 @@ namespace mitaVo
             Button btnSearch = FindViewById<Button>(Resource.Id.btn_Search);
             btnSearch.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnSearch.LayoutParameters.Width = (dpWidth / 100) * 28; ;
+            if (!buttonHandlersAdded)
             btnSearch.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -330,6 +346,7 @@ namespace mitaVo
                 homeNGardenSearch.searchField = "alpha";
                 StartActivity(typeof(homeNGardenSearch));
             };
+            buttonHandlersAdded = true;
             _progDialog.Hide();
         }
 
