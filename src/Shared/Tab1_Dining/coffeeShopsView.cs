@@ -287,9 +287,14 @@ namespace mitaVo
 
 
 
-			var obj = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_COFFEE_SHOPS_MENU_JSON>>
+			IEnumerable<T_MAS_COFFEE_SHOPS_MENU_JSON> obj;
+			try {
+			obj = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_COFFEE_SHOPS_MENU_JSON>>
 			("eosamplemenuapi",
 					HttpMethod.Post, dictSampleMenu);
+			} catch (Exception) {
+				obj = new List<T_MAS_COFFEE_SHOPS_MENU_JSON> ();
+			}
 			
 			
 			var temp = obj;
