@@ -132,7 +132,17 @@ namespace mitaVo
             parameters.Add("searchArea", area.Replace("'", "''"));
             parameters.Add("searchAlpha", alpha.Replace("'", "''"));
 	
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<AirLinesS>>("bookyourflightapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<AirLinesS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<AirLinesS>>("bookyourflightapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception exc)
+            {
+                Console.WriteLine(exc.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if (dr.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;
@@ -221,7 +231,9 @@ namespace mitaVo
 			listAdapter = new boyoflightDefault(this, _contentName);		
             ListView listView = FindViewById<ListView>(Resource.Id.list);			
             listView.Adapter = listAdapter;
+            listView.ItemClick -= new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
             listView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
+            listView.Scroll -= new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
             listView.Scroll += new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
             if (listCount.enableAutoScrollLoad)
             {
