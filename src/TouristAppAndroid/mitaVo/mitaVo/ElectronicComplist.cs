@@ -87,7 +87,14 @@ namespace mitaVo
 			param.Add ("searchArea", area.Replace ("'", "''"));
 			param.Add ("searchAlpha", alpha.Replace ("'", "''"));
 
-			var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_electronicsServices_SS>> ("electronicsphonesapi", HttpMethod.Post, param);
+			IEnumerable<t_mas_electronicsServices_SS> dr;
+			try {
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_electronicsServices_SS>> ("electronicsphonesapi", HttpMethod.Post, param);
+			} catch (Exception ex) {
+				Console.WriteLine (ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 
 			int totalList = dr.Count();
 			if (totalList == 0) {
@@ -181,7 +188,9 @@ namespace mitaVo
 			listAdapter = new HairNbeautyDefault (this, _contentName);
 			var listView = FindViewById<ListView>(Resource.Id.list);
 			listView.Adapter = listAdapter;
+			listView.ItemClick -= listView_ItemClick;
 			listView.ItemClick += listView_ItemClick;
+			listView.Scroll -= listView_Scroll;
 			listView.Scroll += listView_Scroll;
 
 
