@@ -122,7 +122,16 @@ namespace mitaVo{
     		parameters.Add("contype",contype.ToString().Replace("'","''"));
     		parameters.Add("searchArea",area.Replace("'","''"));
     		parameters.Add("searchAlpha",alpha.Replace("'","''"));
-        	var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<car_dealersSS>>("automotivesapi", HttpMethod.Post, parameters);
+			IEnumerable<car_dealersSS> dr;
+			try
+			{
+        		dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<car_dealersSS>>("automotivesapi", HttpMethod.Post, parameters);
+			} catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			if(dr.Count() == 0)
 			{
 				listCount.enableAutoScrollLoad = false;
@@ -251,38 +260,47 @@ namespace mitaVo{
 		    Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
 		    btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
 		    btnArea.LayoutParameters.Width = ((dpWidth / 100)*28);
-		    btnArea.Click += (object e,EventArgs o) =>
-			{
-				listCount.enableAutoScrollLoad = false;
-				TransSearch.searchType = "Automotives";
-				TransSearch.searchsubType = contype;
-				TransSearch.searchField = "area";
-				StartActivity(typeof(TransSearch));
-			};
+		    btnArea.Click -= btnArea_Click;
+		    btnArea.Click += btnArea_Click;
 		    View btnBC = FindViewById<Button>(Resource.Id.btnBC);
 		    btnBC.LayoutParameters.Width = ((dpWidth / 100)*28);
-		    btnBC.Click += (object e,EventArgs o) =>
-			{
-				listCount.startCount = 0;
-				listCount.endCount = 0;
-				listCount.enableAutoScrollLoad = true;
-				area = "";
-				alpha = "";
-				StartActivity(typeof(newcarview));
-			};
+		    btnBC.Click -= btnBC_Click;
+		    btnBC.Click += btnBC_Click;
 		    Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
 		    btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
 		    btnAlpha.LayoutParameters.Width = ((dpWidth / 100)*28);
-		    btnAlpha.Click += (object e,EventArgs o) =>
-			{
-				listCount.enableAutoScrollLoad = false;
-				TransSearch.searchType = "Automotives";
-				TransSearch.searchsubType = contype;
-				TransSearch.searchField = "alpha";
-				StartActivity(typeof(TransSearch));
-			};
+		    btnAlpha.Click -= btnAlpha_Click;
+		    btnAlpha.Click += btnAlpha_Click;
 			_progDialog.Hide();
     	}
+
+		private void btnArea_Click(object e, EventArgs o)
+		{
+			listCount.enableAutoScrollLoad = false;
+			TransSearch.searchType = "Automotives";
+			TransSearch.searchsubType = contype;
+			TransSearch.searchField = "area";
+			StartActivity(typeof(TransSearch));
+		}
+
+		private void btnBC_Click(object e, EventArgs o)
+		{
+			listCount.startCount = 0;
+			listCount.endCount = 0;
+			listCount.enableAutoScrollLoad = true;
+			area = "";
+			alpha = "";
+			StartActivity(typeof(newcarview));
+		}
+
+		private void btnAlpha_Click(object e, EventArgs o)
+		{
+			listCount.enableAutoScrollLoad = false;
+			TransSearch.searchType = "Automotives";
+			TransSearch.searchsubType = contype;
+			TransSearch.searchField = "alpha";
+			StartActivity(typeof(TransSearch));
+		}
 
 		void listView_Scroll(object sender, AbsListView.ScrollEventArgs e)
 		{
