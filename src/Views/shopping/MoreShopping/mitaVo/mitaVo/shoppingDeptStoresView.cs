@@ -223,7 +223,7 @@ namespace mitaVo
                             View alertView = new View(this);
                             alertView = LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
                             var linearLayout1 = alertView.FindViewById<LinearLayout>(Resource.Id.linearLayout1);
-                            linearLayout1.LayoutParameters.Width = (int)(((widthInDp / 100) * 80 * displayDensity) + 0.5f);
+                            linearLayout1.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
 
                             var txtFirstName = alertView.FindViewById<EditText>(Resource.Id.txtFirstName);
                             var txtCusPhone = alertView.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -445,7 +445,16 @@ namespace mitaVo
 
             param.Add("contentid", cID);
             param.Add("contype", "DeptStore");
-            var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_MoreShopping_SERVICES_MENU>>("shopmenuapi", HttpMethod.Post, param);
+            IEnumerable<T_MAS_MoreShopping_SERVICES_MENU> results;
+            try
+            {
+                results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_MoreShopping_SERVICES_MENU>>("shopmenuapi", HttpMethod.Post, param);
+            }
+            catch (Exception ex)
+            {
+                Log.Warn("shoppingDeptStoresView", ex.Message);
+                results = Enumerable.Empty<T_MAS_MoreShopping_SERVICES_MENU>();
+            }
             var query = results;
             consampleMenuList = new List<T_MAS_MoreShopping_SERVICES_MENU>();
             for (int i = 0; i < query.Count(); i++)
@@ -538,7 +547,14 @@ namespace mitaVo
                 resTime = resTime
             };
 
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(gen);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(gen);
+            }
+            catch (Exception ex)
+            {
+                Log.Warn("shoppingDeptStoresView", ex.Message);
+            }
 
 
         }
