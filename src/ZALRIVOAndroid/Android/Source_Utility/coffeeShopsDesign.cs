@@ -91,7 +91,17 @@ namespace mitaVo
             parameters.Add("searchArea", area.Replace("'", "''"));
             parameters.Add("searchAlpha", alpha.Replace("'","''"));
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_cofee_shops_json>>("coffeeshopssearchapi", HttpMethod.Post, parameters);
+            IEnumerable<t_mas_cofee_shops_json> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_cofee_shops_json>>("coffeeshopssearchapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e);
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
@@ -224,39 +234,48 @@ namespace mitaVo
 			var btnArea = FindViewById<Button>(Resource.Id.btnArea);
 			btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
 			btnArea.LayoutParameters.Width = (int)(width / 100 * 33.3);
-			btnArea.Click += delegate
-			{
-				listCount.enableAutoScrollLoad = false;
-				eoSearch.searchType = "EO";
-				eoSearch.searchsubType = "Coffee Shops";
-				eoSearch.searchField = "area";
-				this.StartActivity(typeof(eoSearch));
-			};
+			btnArea.Click -= btnArea_Click;
+			btnArea.Click += btnArea_Click;
 
 			var btnClear = FindViewById<Button>(Resource.Id.btnClear);
 			btnClear.LayoutParameters.Width = (int)(width / 100 * 33.3);
-			btnClear.Click += delegate
-			{
-				listCount.startCount = 0;
-				listCount.endCount = 0;
-				listCount.enableAutoScrollLoad = true;
-				area = "";
-				alpha = "";
-				this.StartActivity(typeof(coffeeShopsDesign));
-			};
+			btnClear.Click -= btnClear_Click;
+			btnClear.Click += btnClear_Click;
 
 			var btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
 			btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
 			btnAlpha.LayoutParameters.Width = (int)(width / 100 * 33.3);
-			btnAlpha.Click += delegate
-			{
-				listCount.enableAutoScrollLoad = false;
-				eoSearch.searchType = "EO";
-				eoSearch.searchsubType = "Coffee Shops";
-				eoSearch.searchField = "alpha";
-				this.StartActivity(typeof(eoSearch));
-			};
+			btnAlpha.Click -= btnAlpha_Click;
+			btnAlpha.Click += btnAlpha_Click;
 			_progDialog.Hide();
+		}
+
+		private void btnArea_Click(object sender, EventArgs e)
+		{
+			listCount.enableAutoScrollLoad = false;
+			eoSearch.searchType = "EO";
+			eoSearch.searchsubType = "Coffee Shops";
+			eoSearch.searchField = "area";
+			this.StartActivity(typeof(eoSearch));
+		}
+
+		private void btnClear_Click(object sender, EventArgs e)
+		{
+			listCount.startCount = 0;
+			listCount.endCount = 0;
+			listCount.enableAutoScrollLoad = true;
+			area = "";
+			alpha = "";
+			this.StartActivity(typeof(coffeeShopsDesign));
+		}
+
+		private void btnAlpha_Click(object sender, EventArgs e)
+		{
+			listCount.enableAutoScrollLoad = false;
+			eoSearch.searchType = "EO";
+			eoSearch.searchsubType = "Coffee Shops";
+			eoSearch.searchField = "alpha";
+			this.StartActivity(typeof(eoSearch));
 		}
 
 		void listView_Scroll(object sender, AbsListView.ScrollEventArgs e)
