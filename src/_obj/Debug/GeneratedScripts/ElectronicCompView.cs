@@ -393,7 +393,11 @@ namespace mitaVo
 					resTime=resTime
 				};
 			
-				await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(resObj);
+				try {
+					await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(resObj);
+				} catch (Exception ex) {
+					Log.Error("ElectronicCompView", ex.ToString());
+				}
 			}
 		
 		/******************************************/
@@ -403,7 +407,13 @@ namespace mitaVo
 			prms.Add("section","Electronics");
 			prms.Add("contentid",cID);
 			prms.Add("contype",contype.Replace("'", "''"));
-			IEnumerable<T_MAS_FURNITURES_MENU_JSON> mwlist = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi",HttpMethod.Post,prms);
+			IEnumerable<T_MAS_FURNITURES_MENU_JSON> mwlist;
+			try {
+				mwlist = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi",HttpMethod.Post,prms);
+			} catch (Exception ex) {
+				Log.Error("ElectronicCompView", ex.ToString());
+				mwlist = Enumerable.Empty<T_MAS_FURNITURES_MENU_JSON>();
+			}
 			
 			var v = mwlist;
 		
