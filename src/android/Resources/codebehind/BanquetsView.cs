@@ -228,7 +228,7 @@ namespace mitaVo
 
                                 if (txtEmail.Text.Length != 0)
                                 {
-                                    Regex rEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                                    Regex rEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                                     if (rEmail.Match(txtEmail.Text).Success)
                                     {
                                         validEmail = true;
