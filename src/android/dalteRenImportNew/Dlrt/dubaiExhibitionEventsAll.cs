@@ -59,7 +59,17 @@ namespace mitaVo
 			paramet.Add("mm", mm.Replace("'", "''"));
 			paramet.Add("mn", mn.Replace("'", "''"));
 
-			var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_json>>("exhibitionapi", System.Net.Http.HttpMethod.Post, paramet);
+			IEnumerable<Dubai_Exhibition_json> result;
+			try
+			{
+				result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_json>>("exhibitionapi", System.Net.Http.HttpMethod.Post, paramet);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			IEnumerable<Dubai_Exhibition_json> parsedData = result;
 
 			_showsList = new List<Dubai_Exhibition>();
@@ -130,7 +140,17 @@ namespace mitaVo
 			paramet.Add("mm", mm.Replace("'", "''"));
 			paramet.Add("mn", mn.Replace("'", "''"));
 
-			var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_small_json>>("exhibitionlistapi", System.Net.Http.HttpMethod.Post, paramet);
+			IEnumerable<Dubai_Exhibition_small_json> result;
+			try
+			{
+				result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_small_json>>("exhibitionlistapi", System.Net.Http.HttpMethod.Post, paramet);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			IEnumerable<Dubai_Exhibition_small_json> parsedData = result;
 
 			_showsList = new List<Dubai_Exhibition>();
