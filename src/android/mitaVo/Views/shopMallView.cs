@@ -345,8 +345,10 @@ namespace mitaVo
 			resumeService rs = new resumeService(this);
 			rs.onCreate ();
 			checkInternet ci = new checkInternet();
-			if (!ci.isInetPerfect (this, Context.ConnectivityService))
+			if (!ci.isInetPerfect (this, Context.ConnectivityService)) {
+				_progDialog.Hide();  // closing spinning circle
 				return;
+			}
 
 			TextView shopname = FindViewById<TextView>(Resource.Id.shopname);
 			TextView shoplocation = FindViewById<TextView>(Resource.Id.shoplocation);
