@@ -92,7 +92,17 @@ namespace mitaVo
                 { "conType", conType.Replace("'","''") }
             };
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTYS>>("hairnbeautyapi", System.Net.Http.HttpMethod.Post, data);
+            IEnumerable<T_MAS_HAIR_BEAUTYS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTYS>>("hairnbeautyapi", System.Net.Http.HttpMethod.Post, data);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
@@ -243,47 +253,53 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = height / 100 * 33;
-            btnArea.Click += (object sender, EventArgs e) =>
-            {
-                listCount.enableAutoScrollLoad = false;
-                seacrhRentAirlinesTravel.searchType = "HairNBeauty";
-                seacrhRentAirlinesTravel.searchsubType = conType;
-                seacrhRentAirlinesTravel.searchField = "area";
-                seacrhRentAirlinesTravel.TravelHeading = Heading;
-                StartActivity(typeof(seacrhRentAirlinesTravel));
-
-            };
+            btnArea.Click -= btnArea_Click;
+            btnArea.Click += btnArea_Click;
 
             Button btnShow = FindViewById<Button>(Resource.Id.btnTotal);
             btnShow.LayoutParameters.Width = height / 100 * 33;
-            btnShow.Click += (object sender, EventArgs e) =>
-            {
-                listCount.startCount = 0;
-                listCount.endCount = 0;
-                listCount.enableAutoScrollLoad = true;
-
-                area = "";
-                alpha = "";
-                StartActivity(typeof(HairNbeauty_List));
-
-            };
+            btnShow.Click -= btnShow_Click;
+            btnShow.Click += btnShow_Click;
 
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = height / 100 * 28;
-            btnAlpha.Click += (object sender, EventArgs e) =>
-            {
-                listCount.enableAutoScrollLoad = false;
-                seacrhRentAirlinesTravel.searchType = "HairNBeauty";
-                seacrhRentAirlinesTravel.searchsubType = conType;
-                seacrhRentAirlinesTravel.searchField = "alpha";
-                seacrhRentAirlinesTravel.TravelHeading = Heading;
-                StartActivity(typeof(seacrhRentAirlinesTravel));
-
-            };
+            btnAlpha.Click -= btnAlpha_Click;
+            btnAlpha.Click += btnAlpha_Click;
 
             _progDialog.Hide();
 
+        }
+
+        void btnArea_Click(object sender, EventArgs e)
+        {
+            listCount.enableAutoScrollLoad = false;
+            seacrhRentAirlinesTravel.searchType = "HairNBeauty";
+            seacrhRentAirlinesTravel.searchsubType = conType;
+            seacrhRentAirlinesTravel.searchField = "area";
+            seacrhRentAirlinesTravel.TravelHeading = Heading;
+            StartActivity(typeof(seacrhRentAirlinesTravel));
+        }
+
+        void btnShow_Click(object sender, EventArgs e)
+        {
+            listCount.startCount = 0;
+            listCount.endCount = 0;
+            listCount.enableAutoScrollLoad = true;
+
+            area = "";
+            alpha = "";
+            StartActivity(typeof(HairNbeauty_List));
+        }
+
+        void btnAlpha_Click(object sender, EventArgs e)
+        {
+            listCount.enableAutoScrollLoad = false;
+            seacrhRentAirlinesTravel.searchType = "HairNBeauty";
+            seacrhRentAirlinesTravel.searchsubType = conType;
+            seacrhRentAirlinesTravel.searchField = "alpha";
+            seacrhRentAirlinesTravel.TravelHeading = Heading;
+            StartActivity(typeof(seacrhRentAirlinesTravel));
         }
 
         void listView_Scroll(object sender, AbsListView.ScrollEventArgs e)
