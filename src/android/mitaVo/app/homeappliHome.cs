@@ -61,7 +61,16 @@ namespace mitaVo
 
 			};
 
-			var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, data);
+			IEnumerable<T_MAS_SUB_SECTIONS> dr;
+			try
+			{
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, data);
+			}
+			catch (Exception)
+			{
+				_progDialog.Hide ();
+				return;
+			}
 
 			IEnumerable<T_MAS_SUB_SECTIONS> info = dr;
 
@@ -95,6 +104,12 @@ namespace mitaVo
 			ListView listView = FindViewById<ListView> (Resource.Id.eshoppingItemList);
 			listView.Adapter = listAdapter;
 			listView.ItemClick += listView_ItemClick;
+
+			if (!info.Any ())
+			{
+				_progDialog.Hide ();
+				return;
+			}
 
 			bannerID = info.ElementAt (0).topbannerid;
 
