@@ -408,7 +408,7 @@ namespace mitaVo
 				select x;
 
 			var actualMenutitleCollection = from x in allMenuList
-								   group x by x.menutitle into y
+								   group x by new { x.menuType, x.menutitle } into y
 												  select y.First();
 
 
