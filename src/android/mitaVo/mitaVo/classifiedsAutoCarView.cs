@@ -306,7 +306,7 @@ namespace mitaVo
 
 
             ImageView carImageView = (ImageView)FindViewById(Resource.Id.ImgView);
-            carImageView.LayoutParameters.Height = (int)((hightInDp / 100 * 20) * displayDensity + 0.5f);
+            carImageView.LayoutParameters.Height = (int)((hightInDp / 100 * 20) + 0.5f);
             carImageView.SetScaleType(ImageView.ScaleType.FitXy);
 
             if (carImage == "")
@@ -499,7 +499,7 @@ namespace mitaVo
 
                         LinearLayout ll = (LinearLayout)view.FindViewById(Resource.Id.linearlayoutinquiry);
 
-                        ll.LayoutParameters.Width = (int)(((widthInDp / 100 * 80)) * displayDensity + 0.5f);
+                        ll.LayoutParameters.Width = (int)(((widthInDp / 100 * 80)) + 0.5f);
 
                         EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                         EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -507,11 +507,11 @@ namespace mitaVo
                         EditText txtEmail = view.FindViewById<EditText>(Resource.Id.txtEmail);
                         EditText txtDetails = view.FindViewById<EditText>(Resource.Id.txtDetails);
 
-                        txtFirstName.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) * displayDensity + 0.5f);
-                        txtLastName.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) * displayDensity + 0.5f);
-                        txtPhone.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) * displayDensity + 0.5f);
-                        txtEmail.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) * displayDensity + 0.5f);
-                        txtDetails.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) * displayDensity + 0.5f);
+                        txtFirstName.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
+                        txtLastName.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
+                        txtPhone.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
+                        txtEmail.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
+                        txtDetails.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
 
                         bool validFirstName = false;
                         bool validLastName = false;
