@@ -547,7 +547,19 @@ namespace mitaVo
                     { "endno" , listCount.endCount.ToString()}
                 };
             //Get data
-            var dataValues = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<seller_accom_details_jsonGeneral>>("cfgenerallistapi", System.Net.Http.HttpMethod.Post, values);
+            IEnumerable<seller_accom_details_jsonGeneral> dataValues;
+            try
+            {
+                dataValues = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<seller_accom_details_jsonGeneral>>("cfgenerallistapi", System.Net.Http.HttpMethod.Post, values);
+            }
+            catch (Exception ex)
+            {
+                Debug.WriteLine(ex.Message);
+
+                //Close progress dialog
+                _progDialog.Hide();
+                return;
+            }
 
             //Handle more data loading
             var castedResult = dataValues;
