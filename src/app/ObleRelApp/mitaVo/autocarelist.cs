@@ -43,6 +43,7 @@ namespace mitaVo
 
         private string btnAreaText;
         private string btnAlphaText;
+        private bool _handlersAttached;
 
         protected override void OnCreate(Bundle bundle)
         {            
@@ -113,7 +114,17 @@ namespace mitaVo
                 { "searchAlpha" , autocarelist.alpha.Replace("'","''") }
             };
 
-            IEnumerable<t_mas_auto_care_SS> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_auto_care_SS>>("autocareapi", HttpMethod.Post, queryParams);
+            IEnumerable<t_mas_auto_care_SS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_auto_care_SS>>("autocareapi", HttpMethod.Post, queryParams);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
@@ -212,7 +223,9 @@ namespace mitaVo
             listAdapter = new HairNbeautyDefault(this, _contentName);
             var listView = FindViewById<ListView>(Resource.Id.storesListView);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
             if (listCount.enableAutoScrollLoad)
             {
@@ -256,6 +269,7 @@ namespace mitaVo
             var btnArea = FindViewById<Button>(Resource.Id.button2);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (int)(ddWidth / 100) * 28;
+            if (!_handlersAttached)
             btnArea.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -267,6 +281,7 @@ namespace mitaVo
 
             var btnView = FindViewById<Button>(Resource.Id.button3);
             btnView.LayoutParameters.Width = (int)(ddWidth / 100) * 28;
+            if (!_handlersAttached)
             btnView.Click += (object e, EventArgs o) =>
             {
                 listCount.startCount = 0;
@@ -281,6 +296,7 @@ namespace mitaVo
             var btnAlpha = FindViewById<Button>(Resource.Id.button1);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (int)(ddWidth / 100) * 28;
+            if (!_handlersAttached)
             btnAlpha.Click += (object e, EventArgs o) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -290,6 +306,7 @@ namespace mitaVo
                 StartActivity(typeof(TransSearch));
             };
 
+            _handlersAttached = true;
             _progDialog.Hide();
         }
 
