@@ -236,6 +236,7 @@ namespace mitaVo
                             TextView itemNumber3 = (TextView)((TableRow)totalTR).GetChildAt(4);
                             generalOrderOnline.staticOrderItemsList.RemoveAt(Convert.ToInt16(itemNumber3.Text));
                             StartActivity(typeof(generalConfrimOrder));
+                            Finish();
                         }
 
                     };
@@ -280,8 +281,14 @@ namespace mitaVo
 
                             alert.SetPositiveButton("UPDATE", (senderAlert, args) =>
                             {
+                                short parsedQuantity;
+                                if (!short.TryParse(editQuantity.Text, out parsedQuantity))
+                                {
+                                    return;
+                                }
                                 generalOrderOnline.staticOrderItemsList.ElementAt(Convert.ToInt16(txtDtRowItem.Text)).quantity = editQuantity.Text;
                                 StartActivity(typeof(generalConfrimOrder));
+                                Finish();
                             });
 
                             alert.SetNegativeButton("CANCEL", (senderAlert, args) =>
@@ -409,7 +416,7 @@ namespace mitaVo
 
                                 if (validUserName && validPassword)
                                 {
-                                    if (townshipMemberList.Count() > 0)
+                                    if (townshipMemberList != null && townshipMemberList.Count() > 0)
                                     {
                                         foreach (t_mas_township_member_details item in townshipMemberList)
                                         {
