@@ -647,7 +647,7 @@ namespace mitaVo
             #endregion
 
             var allTypes = allMenuList.GroupBy(x => x.menuType).Select(y => y.First()).OrderBy(x => x.menutypepriority);
-            var allMenutitle = allMenuList.GroupBy(x => x.menutitle).Select(y => y.First()).OrderBy(x => x.priority);
+            var allMenutitle = allMenuList.GroupBy(x => new { x.menuType, x.menutitle }).Select(y => y.First()).OrderBy(x => x.priority);
 
 
 
