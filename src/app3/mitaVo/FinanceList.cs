@@ -48,6 +48,7 @@ namespace mitaVo
 
 		string btnAreaText; 
 		string btnAlphaText;
+		bool _buttonsBound;
 
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -104,8 +105,15 @@ namespace mitaVo
 			};
 
 			//Call Remote API
-			IEnumerable<T_MAS_BANKSS> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_BANKSS>>(
-				"banksapi", HttpMethod.Post, requestParams);
+			IEnumerable<T_MAS_BANKSS> dr;
+			try {
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_BANKSS>>(
+					"banksapi", HttpMethod.Post, requestParams);
+			} catch (Exception ex) {
+				Console.WriteLine (ex.ToString ());
+				_progDialog.Hide();
+				return;
+			}
 
 			if (dr.Count () == 0) {
 				listCount.enableAutoScrollLoad = false;
@@ -242,9 +250,12 @@ namespace mitaVo
 			
 
 			//Bottom Buttons
+			bool bindButtons = !_buttonsBound;
+			_buttonsBound = true;
 			Button BtnFilterArea = FindViewById<Button> (Resource.Id.btnLoadFilterArea);
 			BtnFilterArea.SetText(btnAreaText, TextView.BufferType.Normal);
 			BtnFilterArea.LayoutParameters.Width = (_devicewidth/100 )* 28;
+			if (bindButtons)
 			
 			BtnFilterArea.Click += delegate { 
 				
@@ -261,6 +272,7 @@ namespace mitaVo
 			
 			Button BtnFilterReset = FindViewById<Button> (Resource.Id.btnLoadFilterReset);
 			BtnFilterReset.LayoutParameters.Width = (_devicewidth/100 )* 28;
+			if (bindButtons)
 
 			BtnFilterReset.Click += delegate { 
 				
@@ -278,6 +290,7 @@ namespace mitaVo
 			Button BtnLoadFilterAlpha = FindViewById<Button> (Resource.Id.btnLoadFilterAlpha);
 			BtnLoadFilterAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
 			BtnLoadFilterAlpha.LayoutParameters.Width = (_devicewidth/100 )* 28;
+			if (bindButtons)
 
 			BtnLoadFilterAlpha.Click += delegate { 
 				
