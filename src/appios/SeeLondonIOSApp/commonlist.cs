@@ -90,7 +90,17 @@ namespace mitaVo
                 {"searchAlpha",alpha.Replace("'", "''") }
             };
 
-            var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Family_FunS>>("familyfunapi", HttpMethod.Post, item);
+            IEnumerable<Family_FunS> result;
+            try
+            {
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Family_FunS>>("familyfunapi", HttpMethod.Post, item);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if (result.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;
