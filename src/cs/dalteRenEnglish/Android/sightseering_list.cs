@@ -36,6 +36,7 @@ namespace mitaVo
 		TravelDefault listAdapter;
 		public List<TravelcontentList> _contentName;
 		string btnAreaText;
+		bool _handlersAttached;
 	    string btnAlphaText;
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -84,7 +85,17 @@ namespace mitaVo
 				{"searchAlpha" ,TravelList.alpha.Replace("'", "''")},
 				{"conType" ,TravelList.conType.Replace("'", "''")},
 			};
-			var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Travel_AgentS>>("travelagentapi", HttpMethod.Post, args);
+			IEnumerable<Travel_AgentS> dr;
+			try
+			{
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Travel_AgentS>>("travelagentapi", HttpMethod.Post, args);
+			}
+			catch (Exception _err)
+			{
+				Console.WriteLine(_err.ToString());
+				_progDialog.Hide();
+				return;
+			}
 
 			if (dr.Count()==0) {
 				listCount.enableAutoScrollLoad = false;
@@ -212,6 +223,9 @@ namespace mitaVo
 			Button btnArea = FindViewById<Button>(Resource.Id.buttonArea);
 			btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
 			btnArea.LayoutParameters.Width = (int)((width/100)*33);
+			bool attachHandlers = !_handlersAttached;
+			_handlersAttached = true;
+			if (attachHandlers)
 			btnArea.Click += delegate {
 				listCount.enableAutoScrollLoad = false;
 				seacrhRentAirlinesTravel.searchType = "Travel";
@@ -223,6 +237,7 @@ namespace mitaVo
 
 			Android.Views.View btnClearVadi = (View)FindViewById <Button>(Resource.Id.buttonClear);
 			btnClearVadi.LayoutParameters.Width = ((int)((width/100)*33));
+			if (attachHandlers)
 			btnClearVadi.Click += delegate { 					
 				listCount.startCount=0;
 				listCount.endCount=0;
@@ -235,6 +250,7 @@ namespace mitaVo
 			Button btnAlpha = FindViewById<Button>(Resource.Id.buttonAlpha);
 			btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
 			btnAlpha.LayoutParameters.Width = ((int)((width/100)*28)) ;
+			if (attachHandlers)
 			btnAlpha.Click += delegate {
 				listCount.enableAutoScrollLoad = false;
 				seacrhRentAirlinesTravel.searchType = "Travel";
