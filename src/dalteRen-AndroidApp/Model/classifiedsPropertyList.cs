@@ -133,7 +133,14 @@ namespace mitaVo
 					{"maxPrice",  maxPrice.Replace("'", "''")}
 			};
 
-			var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<seller_accom_details_json>> ("cfpropertieslistapi", System.Net.Http.HttpMethod.Post, browseClassifiedsProperties);
+			IEnumerable<seller_accom_details_json> dr;
+			try {
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<seller_accom_details_json>> ("cfpropertieslistapi", System.Net.Http.HttpMethod.Post, browseClassifiedsProperties);
+			}
+			catch (Exception) {
+				_progDialog.Hide ();
+				return;
+			}
 
 			int totalRecords = dr.Count();
 			if (totalRecords == 0) {
