@@ -50,6 +50,7 @@ namespace mitaVo
 
         string btnAreaText;
         string btnAlphaText;
+        bool filterClicksSet;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -104,6 +105,10 @@ namespace mitaVo
                 {
                     getList();
                 }
+                else
+                {
+                    getList();
+                }
             }
             else
             {
@@ -114,6 +119,8 @@ namespace mitaVo
 
         async void getList()
         {
+            try
+            {
             if (filtertype == "CAT")
             {
                 Dictionary<string, string> _axparam = new Dictionary<string, string>();
@@ -380,6 +387,12 @@ namespace mitaVo
                     displayStoresList();
                 }
             }
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+            }
         }
 
         private void displayCategoryList()
@@ -528,7 +541,7 @@ namespace mitaVo
             ViewGroup.LayoutParams _axparamsalpha = _axalpha.LayoutParameters;
             _axparamsalpha.Width = (_axwidthPixels / 100) * 28;
 
-            _axalpha.Click += delegate
+            if (!filterClicksSet) _axalpha.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
                 comnsearch.searchType = "SHOP";
@@ -542,7 +555,7 @@ namespace mitaVo
             ViewGroup.LayoutParams _axparamsArea = _axArea.LayoutParameters;
             _axparamsArea.Width = (_axwidthPixels / 100) * 28;
 
-            _axArea.Click += delegate
+            if (!filterClicksSet) _axArea.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
                 comnsearch.searchType = "SHOP";
@@ -555,7 +568,7 @@ namespace mitaVo
             ViewGroup.LayoutParams _axparamsAll = _axlist.LayoutParameters;
             _axparamsAll.Width = (_axwidthPixels / 100) * 28;
 
-            _axlist.Click += delegate
+            if (!filterClicksSet) _axlist.Click += delegate
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -573,6 +586,7 @@ namespace mitaVo
                 StartActivity(_axnext);
             };
 
+            filterClicksSet = true;
             int _axColWidth = _axwidthPixels / 3;
 
             _progDialog.Hide();
