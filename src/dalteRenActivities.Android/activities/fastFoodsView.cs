@@ -273,7 +273,15 @@ namespace mitaVo
             queryParam.Add("section", "fastfood");
             queryParam.Add("compid", cID);
 
-            var values = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FAST_FOODS_MENU_JSON>>("eosamplemenuapi", HttpMethod.Post, queryParam);
+            IEnumerable<T_MAS_FAST_FOODS_MENU_JSON> values;
+            try
+            {
+                values = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FAST_FOODS_MENU_JSON>>("eosamplemenuapi", HttpMethod.Post, queryParam);
+            }
+            catch (Exception)
+            {
+                values = Enumerable.Empty<T_MAS_FAST_FOODS_MENU_JSON>();
+            }
             IEnumerable<T_MAS_FAST_FOODS_MENU_JSON> jdata = values;
 
             sampleMenuList = new List<T_MAS_FAST_FOODS_MENU>();
