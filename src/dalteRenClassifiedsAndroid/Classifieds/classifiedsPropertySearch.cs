@@ -99,7 +99,14 @@ namespace mitaVo
 				{ "isSale", isSale.Replace("'", "''")},
 			};
 
-			var searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSearchItems_json>>("cfpropertiessearchapi", System.Net.Http.HttpMethod.Post, parameters);
+			IEnumerable<cfPropSearchItems_json> searchItems_json;
+			try {
+				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSearchItems_json>>("cfpropertiessearchapi", System.Net.Http.HttpMethod.Post, parameters);
+			} catch (Exception) {
+				_progDialog.Hide();
+				new checkInternet().showMsgInternet(this);
+				return;
+			}
 			var searchItems = searchItems_json as IEnumerable<cfPropSearchItems_json>;
 
 			searchItemsList = new List<cfPropSearchItems>();
@@ -129,7 +136,14 @@ namespace mitaVo
 				{ "propType", searchType.Replace("'", "''")},
 			};
 
-			var searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+			IEnumerable<cfPropSpinnerItems_json> searchItems_json;
+			try {
+				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+			} catch (Exception) {
+				_progDialog.Hide();
+				new checkInternet().showMsgInternet(this);
+				return;
+			}
 			var searchItems = searchItems_json as IEnumerable<cfPropSpinnerItems_json>;
 
 			minPriceList = new List<cfPropSpinnerItems>();
@@ -158,7 +172,14 @@ namespace mitaVo
 				{ "propType", searchType.Replace("'", "''")},
 			};
 
-			var searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+			IEnumerable<cfPropSpinnerItems_json> searchItems_json;
+			try {
+				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+			} catch (Exception) {
+				_progDialog.Hide();
+				new checkInternet().showMsgInternet(this);
+				return;
+			}
 			var searchItems = searchItems_json as IEnumerable<cfPropSpinnerItems_json>;
 
 			maxPriceList = new List<cfPropSpinnerItems>();
@@ -187,7 +208,14 @@ namespace mitaVo
 				{ "propType", searchType.Replace("'", "''")},
 			};
 
-			var searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+			IEnumerable<cfPropSpinnerItems_json> searchItems_json;
+			try {
+				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+			} catch (Exception) {
+				_progDialog.Hide();
+				new checkInternet().showMsgInternet(this);
+				return;
+			}
 			var searchItems = searchItems_json as IEnumerable<cfPropSpinnerItems_json>;
 
 			bedroomsList = new List<cfPropSpinnerItems>();
@@ -216,7 +244,14 @@ namespace mitaVo
 				{ "propType", searchType.Replace("'", "''")},
 			};
 
-			var searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+			IEnumerable<cfPropSpinnerItems_json> searchItems_json;
+			try {
+				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+			} catch (Exception) {
+				_progDialog.Hide();
+				new checkInternet().showMsgInternet(this);
+				return;
+			}
 			var searchItems = searchItems_json as IEnumerable<cfPropSpinnerItems_json>;
 
 			locationList = new List<cfPropSpinnerItems>();
