@@ -98,6 +98,7 @@ namespace mitaVo
 		public  List<ScontentList> _contentName;
 		private string btnAreaText ;
 		private string btnAlphaText ;
+		private bool _filterButtonsBound;
 
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -150,7 +151,14 @@ namespace mitaVo
 			{ "searchAlpha", alpha.Replace ("'", "''") },
 			};
 
-			var getResult = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<sportsS>> ("sportsapi", HttpMethod.Post, parameters);
+			IEnumerable<sportsS> getResult;
+			try {
+				getResult = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<sportsS>> ("sportsapi", HttpMethod.Post, parameters);
+			} catch (System.Exception ex) {
+				System.Console.WriteLine (ex.ToString ());
+				_progDialog.Hide ();
+				return;
+			}
 
 			var result = getResult;
 			if (result.Count () == 0) {
@@ -277,7 +285,7 @@ namespace mitaVo
 			Button _btnArea = FindViewById<Button> (Resource.Id.btn_filterarea);
 			_btnArea.SetText (btnAreaText, TextView.BufferType.Normal);
 			_btnArea.LayoutParameters.Width = width / 100 * 28;
-			_btnArea.Click += delegate {
+			if (!_filterButtonsBound) _btnArea.Click += delegate {
 
 				listCount.enableAutoScrollLoad=false;
 				TransSearch.searchType = "Sports";
@@ -288,7 +296,7 @@ namespace mitaVo
 			 };
 			Button _btnResetSearch = FindViewById<Button> (Resource.Id.btn_reset);
 			_btnResetSearch.LayoutParameters.Width = width / 100 * 28;
-			_btnResetSearch.Click += delegate {	
+			if (!_filterButtonsBound) _btnResetSearch.Click += delegate {	
 
 				listCount.startCount=0;
 				listCount.endCount=0;
@@ -300,13 +308,14 @@ namespace mitaVo
 			Button _btnAlpha = FindViewById<Button> (Resource.Id.btn_filteralpha);
 			_btnAlpha.SetText (btnAlphaText, TextView.BufferType.Normal);
 			_btnAlpha.LayoutParameters.Width = width / 100 * 28;
-			_btnAlpha.Click += delegate {	
+			if (!_filterButtonsBound) _btnAlpha.Click += delegate {	
 				listCount.enableAutoScrollLoad=false;
 				TransSearch.searchType = "Sports";
 				TransSearch.searchsubType = contype;
 				TransSearch.searchField = "alpha";
 				StartActivity(typeof(TransSearch));
 			};
+			_filterButtonsBound = true;
 			_progDialog.Hide ();
 		}
 
