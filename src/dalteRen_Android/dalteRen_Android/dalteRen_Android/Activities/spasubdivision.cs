@@ -105,6 +105,10 @@ namespace mitaVo
 			listView.Adapter = listAdapter;
 			listView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs> (listView_ItemClick);
 
+			if (!result.Any ()) {
+				_progDialog.Hide ();
+				return;
+			}
 			bannerID = result.ElementAt (0).topbannerid;
 			bool isTablet = false;
 			webviewImage = FindViewById<WebView> (Resource.Id.adsbanner);
