@@ -153,7 +153,9 @@ namespace mitaVo {
             listAdapter = new rentACarList(this, _rentcontentName);
             ListView _listView = FindViewById<ListView>(Resource.Id.listViewRentConstnts);
             _listView.Adapter = listAdapter;
+            _listView.ItemClick -= new EventHandler<Android.Widget.AdapterView.ItemClickEventArgs>(listView_ItemClick);
             _listView.ItemClick += new EventHandler<Android.Widget.AdapterView.ItemClickEventArgs>(listView_ItemClick);
+            _listView.Scroll -= new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
             _listView.Scroll += new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
             if (listCount.enableAutoScrollLoad) { _listView.SetSelection(listCount.startCount - 1); }
             string adTypeName = "rentacar1";
