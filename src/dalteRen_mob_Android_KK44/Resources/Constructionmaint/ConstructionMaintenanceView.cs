@@ -258,7 +258,7 @@ namespace mitaVo
 							view = LayoutInflater.Inflate(Resource.Layout.activitylistviewonlinereservation, null);
 							//width of enquiry form
 							LinearLayout myLayout=view.FindViewById<LinearLayout>(Resource.Id.rreservetop);
-							myLayout.LayoutParameters.Width = (int)(widthInDp/100*80*displayDensity+0.5f);
+							myLayout.LayoutParameters.Width = (int)(widthInDp/100*80+0.5f);
 							
 							EditText txtFirstName = view.FindViewById<EditText> (Resource.Id.txtFirstName);
 							EditText txtPhone = view.FindViewById<EditText> (Resource.Id.txtPhone);
@@ -543,7 +543,11 @@ namespace mitaVo
 				resTime=resTime
 			};
 
-			await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(mrs);
+			try{
+				await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(mrs);
+			}catch(Exception ex){
+				Log.Error("ConstructionMaintenanceView", ex.Message);
+			}
 
 			
 		}
@@ -556,8 +560,13 @@ namespace mitaVo
 			jsonParam.Add("contentType", conType.Replace("'","''"));
 			jsonParam.Add("contentID", cID);
 			//call async function					
-			IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> query = await splashActivity.MobileService
+			IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> query;
+			try{
+				query = await splashActivity.MobileService
 					.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", System.Net.Http.HttpMethod.Post, jsonParam);
+			}catch(Exception){
+				query = Enumerable.Empty<t_mas_Home_Improvement_SERVICES_MENU>();
+			}
 			
 			IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> entm = query;
 			
