@@ -192,7 +192,7 @@ namespace mitaVo
                             View v = new View(this);
                             v = LayoutInflater.Inflate(Resource.Layout.onlineenquiry, null);
                             LinearLayout linearLayout = v.FindViewById<LinearLayout>(Resource.Id.linearLayout_Resdialog2);
-                            linearLayout.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                            linearLayout.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = v.FindViewById<EditText>(Resource.Id.inputfirstname);
                             EditText txtPhone = v.FindViewById<EditText>(Resource.Id.inputcontactno);
@@ -492,7 +492,14 @@ namespace mitaVo
         private async void insertReservation(string conType, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, String resDate, String resTime)
         {
             GeneralReservation.General_RESERVATION wa = new GeneralReservation.General_RESERVATION() { ContentHead = conType, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(wa);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(wa);
+            }
+            catch (Exception ex)
+            {
+                Log.Warn("insurancesView", ex.Message);
+            }
         }
         /// sample menu functionality
         private async void chkMenu(TableLayout tl, String restrName)
@@ -502,7 +509,16 @@ namespace mitaVo
             aDictionary.Add("compid", cID);
             aDictionary.Add("contype", conType.Replace("'", "''"));
             //Call the function
-            var res = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Insurance_services_Menu_JSON>>("samplemenuapiairlinetravelrent", System.Net.Http.HttpMethod.Post, aDictionary);
+            IEnumerable<t_mas_Insurance_services_Menu_JSON> res;
+            try
+            {
+                res = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Insurance_services_Menu_JSON>>("samplemenuapiairlinetravelrent", System.Net.Http.HttpMethod.Post, aDictionary);
+            }
+            catch (Exception ex)
+            {
+                Log.Warn("insurancesView", ex.Message);
+                res = Enumerable.Empty<t_mas_Insurance_services_Menu_JSON>();
+            }
 
             sampleMenuList = new List<t_mas_Insurance_services_Menu>();
 
