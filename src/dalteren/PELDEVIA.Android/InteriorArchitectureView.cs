@@ -173,7 +173,7 @@ namespace mitaVo
                             view = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
 
                             LinearLayout layout = (LinearLayout)view.FindViewById(Resource.Id.llOnlineEnquiry);
-                            layout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 * displayDensity + 0.5f);
+                            layout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
 
@@ -418,7 +418,15 @@ namespace mitaVo
             parameters.Add("contentID", cID);
             parameters.Add("contentType", conType.Replace("'", "''"));
 
-            var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_interior_architecture_Menu>>("intdesignmenu", HttpMethod.Post, parameters);
+            IEnumerable<t_mas_interior_architecture_Menu> result;
+            try
+            {
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_interior_architecture_Menu>>("intdesignmenu", HttpMethod.Post, parameters);
+            }
+            catch (Exception)
+            {
+                result = Enumerable.Empty<t_mas_interior_architecture_Menu>();
+            }
 
             IEnumerable<t_mas_interior_architecture_Menu> dataa = result;
 
