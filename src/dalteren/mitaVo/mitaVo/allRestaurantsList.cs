@@ -34,6 +34,7 @@ namespace mitaVo
         string btnCuisineText;
         string btnAreaText;
         string btnAlphaText;
+        bool _menuWired;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -107,7 +108,17 @@ namespace mitaVo
                     { "searchCuisine", cuisine.Replace("'","''") },
                      { "searchAlpha", alpha.Replace("'","''") }
                 };
-            IEnumerable<allRestaurantsListItem> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<allRestaurantsListItem>>("allrestaurantsapi",HttpMethod.Post,inputdetails) ;
+            IEnumerable<allRestaurantsListItem> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<allRestaurantsListItem>>("allrestaurantsapi",HttpMethod.Post,inputdetails) ;
+            }
+            catch (Exception _apiException)
+            {
+                Console.WriteLine(_apiException.ToString());
+                _progDialog.Hide();
+                return;
+            }
             IEnumerable<allRestaurantsListItem>  _azureQuery;
             _azureQuery =  dr;
 
@@ -263,7 +274,7 @@ namespace mitaVo
             Button btnCuisine  = FindViewById<Button>(Resource.Id.btn_Cuisine);
             btnCuisine.Text = btnCuisineText;
             btnCuisine.LayoutParameters.Width = width/100*28;
-            btnCuisine.Click += (Object, e) =>
+            if (!_menuWired) btnCuisine.Click += (Object, e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -276,7 +287,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btn_Area);
             btnArea.Text = btnAreaText ;
             btnArea.LayoutParameters.Width = width / 100 * 28;
-            btnArea.Click += (Object, e) =>
+            if (!_menuWired) btnArea.Click += (Object, e) =>
              {
                 listCount.enableAutoScrollLoad  = false;
                 eoSearch.searchType = "EO";
@@ -287,7 +298,7 @@ namespace mitaVo
 
             Button btnAll =   FindViewById<Button>(Resource.Id.btn_All);
             btnAll.LayoutParameters.Width = width / 100 * 28;
-            btnAll.Click += (Object, e) =>
+            if (!_menuWired) btnAll.Click += (Object, e) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -301,7 +312,7 @@ namespace mitaVo
             Button btnAlpha  = FindViewById<Button>(Resource.Id.btn_Alpha); 
             btnAlpha.Text = btnAlphaText;
             btnAlpha.LayoutParameters.Width = width / 100 * 28;
-            btnAlpha.Click += (Object, e) =>
+            if (!_menuWired) btnAlpha.Click += (Object, e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -310,6 +321,7 @@ namespace mitaVo
                 StartActivity(typeof(eoSearch));
             }; //start new activity
 
+            _menuWired = true;
             _progDialog.Hide();   //close the _progDialog
         }
 
