@@ -205,7 +205,13 @@ namespace mitaVo
 		}
 
 		async void getList(){
-			var resultone = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<dealsCategory_json>>("dealscategorycountapi");
+			IEnumerable<dealsCategory_json> resultone;
+			try {
+				resultone = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<dealsCategory_json>>("dealscategorycountapi");
+			} catch (Exception) {
+				_progDialog.Hide ();
+				return;
+			}
 
 			dealsCategoryList = new List<dealsCategory> ();
 			for (int i = 0; i < resultone.Count (); i++) {
