@@ -762,7 +762,14 @@ namespace mitaVo
 
             };
 
-            await splashActivity.MobileService.GetTable<T_MAS_CASUAL_DINING_RESERVATIONS>().InsertAsync(item);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_MAS_CASUAL_DINING_RESERVATIONS>().InsertAsync(item);
+            }
+            catch (Exception ex)
+            {
+                Log.Warn("allRestaurantsView", ex.Message);
+            }
         }
 
 
@@ -782,7 +789,16 @@ namespace mitaVo
             }
 
             // Get Sample Menu from API Controller - EOSampleMenuApi
-            IEnumerable<t_mas_casual_dining_sample_menu_json> EOSampleMenus = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_casual_dining_sample_menu_json>>("eosamplemenuapi", HttpMethod.Post, apiParams);
+            IEnumerable<t_mas_casual_dining_sample_menu_json> EOSampleMenus;
+            try
+            {
+                EOSampleMenus = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_casual_dining_sample_menu_json>>("eosamplemenuapi", HttpMethod.Post, apiParams);
+            }
+            catch (Exception ex)
+            {
+                Log.Warn("allRestaurantsView", ex.Message);
+                EOSampleMenus = new List<t_mas_casual_dining_sample_menu_json>();
+            }
 
             sampleMenuList = new List<t_mas_casual_dining_sample_menu>();
 
