@@ -438,7 +438,7 @@ namespace mitaVo
                                     emailAsyncClass eac = new emailAsyncClass(this, dbEmail, "Reservation from " + txtFirstName.Text, exportMsg, "Sent!", "Sending..", txtEmail.Text, "Your Reservation", txtFirstName.Text, txtNLName.Text, "", "");
 
 
-                                    insertReservation("Night Life", nightLifeType, cID, txtNLName.Text, dbEmail, txtFirstName.Text, txtEmail.Text, txtPhone.Text, ddlNOP.SelectedItem.ToString(), ddlTime.SelectedItem.ToString());
+                                    insertReservation("Night Life", nightLifeType, cID, txtNLName.Text, dbEmail, txtFirstName.Text, txtEmail.Text, txtPhone.Text, bd, ddlTime.SelectedItem.ToString());
                                     dialog.Cancel();
                                 }
                                 else
@@ -460,8 +460,8 @@ namespace mitaVo
                         }
                     };
                 }
-                _progDialog.Hide();
             }
+            _progDialog.Hide();
         }
 
         protected override void OnResume()
