@@ -42,6 +42,8 @@ namespace mitaVo
         string btnAreaText;
         string btnAlphaText;
 
+        bool navButtonsWired;
+
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -100,10 +102,20 @@ namespace mitaVo
             parameters.Add("ptstype", placesToStayList.ptstype.Replace("'", "''"));
             parameters.Add("searchAlpha", placesToStayList.alpha.Replace("'", "''"));
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<places_to_stay_json>>(
-                "placestostayapi",
-                HttpMethod.Post,
-                parameters);
+            IEnumerable<places_to_stay_json> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<places_to_stay_json>>(
+                    "placestostayapi",
+                    HttpMethod.Post,
+                    parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
@@ -215,7 +227,9 @@ namespace mitaVo
             listAdapter = new customThirdAdapter(this, _contentName);
             var listView = FindViewById<ListView>(Resource.Id.lvContentList);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
 
             if (listCount.enableAutoScrollLoad)
@@ -258,6 +272,9 @@ namespace mitaVo
             }
 
             // custom navigation
+            if (!navButtonsWired)
+            {
+            navButtonsWired = true;
             var btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.Text = btnAreaText;
             btnArea.LayoutParameters.Width = ((width / 100) * 33);
@@ -297,6 +314,7 @@ namespace mitaVo
 
                 StartActivity(typeof(eoSearch));
             };
+            }
             // custom navigation
 
             _progDialog.Hide();
