@@ -34,6 +34,7 @@ namespace mitaVo
 		private string btnAreaText, btnAlphaText;
 		public static string isFrom = null;
 		private homeappliDefault listAdapter;
+		private bool _clickHandlersSet = false;
 		public List<homeappcontentList> _contentName;
 
 		protected override void OnCreate (Bundle bundle)
@@ -104,7 +105,17 @@ namespace mitaVo
 				segmentName = "homeappapi";
 			}
 
-			var list = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<home_appliances>>(segmentName, HttpMethod.Post, contentData);
+			IEnumerable<home_appliances> list;
+			try
+			{
+				list = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<home_appliances>>(segmentName, HttpMethod.Post, contentData);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide ();
+				return;
+			}
 
 			if( list.Count() == 0){
 				listCount.enableAutoScrollLoad = false;
@@ -198,7 +209,9 @@ namespace mitaVo
             listAdapter = new homeappliDefault(this, _contentName);
             var listView = FindViewById<ListView>(Resource.Id.homeapplianceslistView);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll; 
 
 			if (listCount.enableAutoScrollLoad) {
@@ -241,7 +254,7 @@ namespace mitaVo
 			Button areaBtn = FindViewById<Button> (Resource.Id.btnSearchArea);
 			areaBtn.SetText(btnAreaText, TextView.BufferType.Normal);
 			areaBtn.LayoutParameters.Width = width / 100 * 28;
-			areaBtn.Click += (e, o) => 
+			if (!_clickHandlersSet) areaBtn.Click += (e, o) => 
 			{
 				listCount.enableAutoScrollLoad = false;
 				homeNGardenSearch.searchType = "homeNgarden";
@@ -252,7 +265,7 @@ namespace mitaVo
 
 			Button seeAll = FindViewById<Button> (Resource.Id.btnSeeAll);
 			seeAll.LayoutParameters.Width = width / 100 * 28;
-			seeAll.Click += (e, o) => 
+			if (!_clickHandlersSet) seeAll.Click += (e, o) => 
 			{
 				listCount.startCount = 0;
 				listCount.endCount = 0;
@@ -270,7 +283,7 @@ namespace mitaVo
 			Button alphaBtn = FindViewById<Button> (Resource.Id.btnSearchAlpha);
 			alphaBtn.SetText(btnAlphaText, TextView.BufferType.Normal);
 			alphaBtn.LayoutParameters.Width = width / 100 * 28;
-			alphaBtn.Click += (e, o) => 
+			if (!_clickHandlersSet) alphaBtn.Click += (e, o) => 
 			{
 				listCount.enableAutoScrollLoad = false;
 				homeNGardenSearch.searchType = "homeNgarden";
@@ -278,6 +291,7 @@ namespace mitaVo
 				homeNGardenSearch.searchField = "alpha";
 				StartActivity(typeof(homeNGardenSearch));
 			};
+			_clickHandlersSet = true;
 
 			_progDialog.Hide ();
 		}
