@@ -203,7 +203,7 @@ namespace mitaVo
 
                             LinearLayout linOuter = layout.FindViewById<LinearLayout>(Resource.Id.linOuter);
                             ///Use of static dp
-                            linOuter.LayoutParameters.Width = (int)(((widthInDp / 100 * 80) * displayDensity) + 0.5f);
+                            linOuter.LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
                             ///Use of static dp
 
                             EditText txtFirstName = layout.FindViewById<EditText>(Resource.Id.txtFirstName);
@@ -293,7 +293,7 @@ namespace mitaVo
                                 }
                                 else
                                 {
-                                    new AlertDialog.Builder(this).SetPositiveButton("OK", (okSender, okArgs) => { }).SetMessage(msgErr + "\r\nUnable to send.").Show();
+                                    new AlertDialog.Builder(this).SetPositiveButton("OK", (okSender, okArgs) => { dialog.Show(); }).SetMessage(msgErr + "\r\nUnable to send.").Show();
                                     dialog.Show();
                                 }
                                 
@@ -410,7 +410,14 @@ namespace mitaVo
         {
             var item = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
 
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(item);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(item);
+            }
+            catch (Exception)
+            {
+                Toast.MakeText(this, "Unable to save enquiry.", ToastLength.Short).Show();
+            }
         }
 
         private async void chkMenu(TableLayout tl, string restrName)
@@ -420,7 +427,15 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", contype.Replace("'", "''"));
 
-            var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> result;
+            try
+            {
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception)
+            {
+                result = Enumerable.Empty<T_MAS_FURNITURES_MENU_JSON>();
+            }
 
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> tmp = result;
             sampleMenuList = new List<T_MAS_DIGITAL_MEDIA_SERVICES_MENU>();
