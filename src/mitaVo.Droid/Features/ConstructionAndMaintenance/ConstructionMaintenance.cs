@@ -52,7 +52,17 @@ namespace mitaVo
         {            
             Dictionary<string, string> dt_values = new Dictionary<string, string>();
 			dt_values.Add("section", "Construction");
-			var __azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, dt_values);
+			IEnumerable<T_MAS_SUB_SECTIONS> __azureList;
+			try
+			{
+				__azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, dt_values);
+			}
+			catch (System.Exception e)
+			{
+				Console.WriteLine(e.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			var _azureList = __azureList;
 			_contentName = new List<ElectcontentList>();
             for (int cnt = 0; cnt < _azureList.Count(); cnt++)
@@ -294,7 +304,17 @@ namespace mitaVo
             dt_values.Add("contentType", conType.Replace("'", "''"));
             dt_values.Add("searchArea", area.Replace("'", "''"));
             dt_values.Add("searchAlpha", alpha.Replace("'", "''"));
-            var __azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<construction_maintenance>>("constructionapi", System.Net.Http.HttpMethod.Post, dt_values);
+            IEnumerable<construction_maintenance> __azureList;
+            try
+            {
+                __azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<construction_maintenance>>("constructionapi", System.Net.Http.HttpMethod.Post, dt_values);
+            }
+            catch (System.Exception e)
+            {
+                Console.WriteLine(e.ToString());
+                _progDialog.Hide();
+                return;
+            }
             var _azureList = __azureList;
 
             if (_azureList.Count() == 0)
@@ -384,7 +404,9 @@ namespace mitaVo
             listAdapter = new ConstructionMaintenanceDefault(this, _contentName);
             var listView = FindViewById<ListView>(Resource.Id.listView);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
 
             if (listCount.enableAutoScrollLoad)
