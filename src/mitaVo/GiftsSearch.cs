@@ -358,7 +358,16 @@ namespace mitaVo
                 {"giftShopType", shoptype.Replace("'", "''")}
             };
 
-            IEnumerable<giftsearch_json> eosearchdataFromAzure = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<giftsearch_json>>("generalsearchapi", HttpMethod.Post, dict_values);
+            IEnumerable<giftsearch_json> eosearchdataFromAzure;
+            try
+            {
+                eosearchdataFromAzure = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<giftsearch_json>>("generalsearchapi", HttpMethod.Post, dict_values);
+            }
+            catch (Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
 
             var azureTableContentItems = eosearchdataFromAzure;
 
