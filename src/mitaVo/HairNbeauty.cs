@@ -461,7 +461,14 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newGRES);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newGRES);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("HairNbeautyView", ex.Message);
+            }
         }
 
         private async void chkMenu(TableLayout tl, string restrName)
@@ -470,7 +477,16 @@ namespace mitaVo
                 { { "section", "hair and beauty" }, { "compid", cID },
                   { "contype", type } };
 
-            var restRestrAreasList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json> restRestrAreasList;
+            try
+            {
+                restRestrAreasList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("HairNbeautyView", ex.Message);
+                restRestrAreasList = new List<T_MAS_HAIR_BEAUTY_MENU_json>();
+            }
 
             IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json> x = restRestrAreasList;
 
