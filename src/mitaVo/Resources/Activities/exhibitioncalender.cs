@@ -109,7 +109,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 					intent.PutExtra ("mm", "01/01/" + sepsts);
 					intent.PutExtra ("mn", "01/31/" + sepsts);
 				} else {
@@ -126,7 +126,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 					febnys = DateTime.DaysInMonth(Convert.ToInt16(sepsts),2).ToString();
 					intent.PutExtra ("mm", "02/01/" + sepsts);
 					intent.PutExtra ("mn", "02/" + febnys + "/" + sepsts);
@@ -145,7 +145,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 					intent.PutExtra ("mm", "03/01/" + sepsts);
 					intent.PutExtra ("mn", "03/31/" + sepsts);
 				} else {
@@ -162,7 +162,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 					intent.PutExtra ("mm", "04/01/" + sepsts);
 					intent.PutExtra ("mn", "04/30/" + sepsts);
 				} else {
@@ -179,7 +179,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 					intent.PutExtra ("mm", "05/01/" + sepsts);
 					intent.PutExtra ("mn", "05/31/" + sepsts);
 				} else {
@@ -196,7 +196,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 					intent.PutExtra ("mm", "06/01/" + sepsts);
 					intent.PutExtra ("mn", "06/30/" + sepsts);
 				} else {
@@ -213,7 +213,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 					intent.PutExtra ("mm", "07/01/" + sepsts);
 					intent.PutExtra ("mn", "07/31/" + sepsts);
 				} else {
@@ -230,7 +230,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 					intent.PutExtra ("mm", "08/01/" + sepsts);
 					intent.PutExtra ("mn", "08/31/" + sepsts);
 				} else {
@@ -248,7 +248,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				if (sepsts == DateTime.Now.Year.ToString ()) {
+				if (DateTime.Now.Month < 9) {
 				intent.PutExtra ("mm", "01/01/" + sepsts);
 					intent.PutExtra ("mn", "12/31/" + sepsts);
 				} else {
