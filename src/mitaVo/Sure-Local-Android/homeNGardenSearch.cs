@@ -127,7 +127,13 @@ namespace mitaVo
 				{"contenttype", conSearch.Replace("'", "''") }
 			};
 
-			var json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<homegardensearch_json>>("homegardensearchapi", HttpMethod.Post, parameters);
+			IEnumerable<homegardensearch_json> json;
+			try {
+				json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<homegardensearch_json>>("homegardensearchapi", HttpMethod.Post, parameters);
+			} catch (Exception) {
+				_progDialog.Hide ();
+				return;
+			}
 
 			searchList = new List<search> ();
 			var valueList = json.ToList();
