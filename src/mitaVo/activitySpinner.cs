@@ -399,7 +399,8 @@ namespace mitaVo
 		public override void OnDestroy ()
 		{
 			base.OnDestroy ();
-			_locationManager.RemoveUpdates (this);
+			if (_locationManager != null)
+				_locationManager.RemoveUpdates (this);
 
 
 		}
