@@ -132,7 +132,16 @@ namespace mitaVo
                 { "searchMakeYear", searchMakeYear.Replace("'","''")}
             };
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<seller_car_details_json>>("cfautoapi", HttpMethod.Post, parameters);
+            IEnumerable<seller_car_details_json> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<seller_car_details_json>>("cfautoapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
@@ -278,6 +287,8 @@ namespace mitaVo
             ListView lvAutoCars = FindViewById<ListView>(Resource.Id.lvClassifieAutoCarListing);
             lvAutoCars.Adapter = listAdapter;
 
+            lvAutoCars.ItemClick -= new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
+            lvAutoCars.Scroll -= new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
             lvAutoCars.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
             lvAutoCars.Scroll += new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
 
