@@ -101,7 +101,16 @@ namespace mitaVo
                 { "npDigit", npDigit.Replace("'","''")}
             };
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_trn_numberplate_classifieds_json>>("cfnumberplateapi", HttpMethod.Post, parameters);
+            IEnumerable<t_trn_numberplate_classifieds_json> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_trn_numberplate_classifieds_json>>("cfnumberplateapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
 
 
                 _numberPlatesList = new List<t_trn_numberplate_classifieds>();
