@@ -88,7 +88,16 @@ namespace mitaVo
 
         private async void getList()
         {
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<numberPlateSearch_json>>("cfnumberplatesearchapi");
+            IEnumerable<numberPlateSearch_json> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<numberPlateSearch_json>>("cfnumberplatesearchapi");
+            }
+            catch (Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
 
                 _numberPlatesList = new List<numberPlateSearch>();
 
