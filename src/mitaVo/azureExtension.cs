@@ -23,6 +23,8 @@ namespace ExtensionMethods
                     while (updates.Count < qr.TotalCount)
                     {
                         var t = await (query.Skip(updates.Count).Take(bufferSize).ToListAsync());
+                        if (t.Count == 0)
+                            break;
                         updates.AddRange(t);
                     }
                     return updates;
