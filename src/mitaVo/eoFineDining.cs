@@ -98,6 +98,7 @@ namespace mitaVo
         string btnCuisineText;
         string btnAreaText;
         string btnAlphaText;
+        bool filterClicksSet;
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
@@ -172,7 +173,17 @@ namespace mitaVo
                 { "searchAlpha", alpha.Replace("'","''")}
 			};
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_RESTAURANTSS>>("finediningsearchapi", HttpMethod.Post, param);
+            IEnumerable<T_MAS_RESTAURANTSS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_RESTAURANTSS>>("finediningsearchapi", HttpMethod.Post, param);
+            }
+            catch (Exception ae)
+            {
+                Console.WriteLine(ae.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if (dr.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;
@@ -280,7 +291,9 @@ namespace mitaVo
 
             var listView = FindViewById<ListView>(Resource.Id.listView);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
 
             if (listCount.enableAutoScrollLoad)
@@ -320,7 +333,7 @@ namespace mitaVo
             Button btnCuisine = FindViewById<Button>(Resource.Id.btnCuisine);
             btnCuisine.SetText(btnCuisineText, TextView.BufferType.Normal);
             btnCuisine.LayoutParameters.Width = (screenWidth / 100) * 28;
-            btnCuisine.Click += (e, o) =>
+            if (!filterClicksSet) btnCuisine.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -332,7 +345,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (screenWidth / 100) * 28;
-            btnArea.Click += (e, o) =>
+            if (!filterClicksSet) btnArea.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -343,7 +356,7 @@ namespace mitaVo
 
             View btnNearMe = FindViewById<Button>(Resource.Id.btnNearMe);
             btnNearMe.LayoutParameters.Width = (screenWidth / 100) * 28;
-            btnNearMe.Click += (e, o) =>
+            if (!filterClicksSet) btnNearMe.Click += (e, o) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -357,7 +370,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (screenWidth / 100) * 28;
-            btnAlpha.Click += (e, o) =>
+            if (!filterClicksSet) btnAlpha.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -365,6 +378,8 @@ namespace mitaVo
                 eoSearch.searchField = "alpha";
                 StartActivity(typeof(eoSearch));
             };
+
+            filterClicksSet = true;
 
             _progDialog.Hide();
         }
