@@ -36,6 +36,7 @@ namespace mitaVo
         private List<t_mas_fast_foods> _fastFoodsList;
         private List<fastFoodsList> _contentName;
         private customFastFoodsAdapter listAdapter;
+        private bool _buttonsBound;
         public static List<t_mas_fast_foods> _azureList;
 
 		protected override void OnCreate (Bundle bundle)
@@ -102,7 +103,17 @@ namespace mitaVo
             param.Add("searchArea", area.Replace("'", "''"));
             param.Add("searchAlpha", alpha.Replace("'", "''"));
 
-            IEnumerable<t_mas_fast_foods_json> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_fast_foods_json>>("fastfoodssearchapi", HttpMethod.Post, param);
+            IEnumerable<t_mas_fast_foods_json> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_fast_foods_json>>("fastfoodssearchapi", HttpMethod.Post, param);
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
@@ -204,6 +215,8 @@ namespace mitaVo
             listAdapter = new customFastFoodsAdapter(this, _contentName);
             ListView listView = FindViewById<ListView>(Resource.Id.listView1);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
             listView.Scroll += listView_Scroll;
 
@@ -250,6 +263,7 @@ namespace mitaVo
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (int)((wpixels / 100) * 33.3);
 
+            if (!_buttonsBound)
             btnArea.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
@@ -262,6 +276,7 @@ namespace mitaVo
             View btnReset = (View)FindViewById<Button>(Resource.Id.btnReset);
             btnReset.LayoutParameters.Width = (int)((wpixels / 100) * 33.3);
 
+            if (!_buttonsBound)
             btnReset.Click += delegate
             {
                 listCount.startCount = 0;
@@ -277,6 +292,7 @@ namespace mitaVo
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (int)((wpixels / 100) * 33.3);
 
+            if (!_buttonsBound)
             btnAlpha.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
@@ -285,6 +301,7 @@ namespace mitaVo
                 eoSearch.searchField = "alpha";
                 StartActivity(typeof(eoSearch));
             };
+            _buttonsBound = true;
 
             _progDialog.Hide();
 
