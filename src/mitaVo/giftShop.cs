@@ -51,6 +51,7 @@ namespace mitaVo
 		public List<giftContentList> _contentName;
 		private string btnAreaText;
 		private string btnAlphaText;
+		private bool _buttonsWired;
 		protected override void OnCreate(Bundle bundle)
 		{
 			base.OnCreate(bundle);
@@ -128,7 +129,17 @@ namespace mitaVo
 					{"searchAlpha",alpha.Replace("'", "''")}
 
 				};
-				var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FLORISTS_SS>>("flowerssapi", System.Net.Http.HttpMethod.Post, contenttype);
+				IEnumerable<T_MAS_FLORISTS_SS> results;
+				try
+				{
+					results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FLORISTS_SS>>("flowerssapi", System.Net.Http.HttpMethod.Post, contenttype);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					_progDialog.Hide();
+					return;
+				}
 				if (results.Count() == 0)
 				{
 					//no records
@@ -1011,6 +1022,7 @@ namespace mitaVo
 			button1.SetText(btnAreaText, TextView.BufferType.Normal);
 			button1.LayoutParameters.Width = (width / 100) * 28;
 
+			if (!_buttonsWired)
 			button1.Click += delegate
 			{
 				//disable autoscroll to avoid duplicate values
@@ -1028,6 +1040,7 @@ namespace mitaVo
 			View button2 = (View)FindViewById<Button>(Resource.Id.btnReset);
 			button2.LayoutParameters.Width = (width / 100) * 28;
 
+			if (!_buttonsWired)
 			button2.Click += delegate
 			{
 				//reload gift shop page
@@ -1045,6 +1058,7 @@ namespace mitaVo
 			button3.SetText(btnAlphaText, TextView.BufferType.Normal);
 			button3.LayoutParameters.Width = (width / 100) * 28;
 
+			if (!_buttonsWired)
 			button3.Click += delegate
 			{
 				//disable autoscroll to avoid duplicate values
@@ -1056,6 +1070,8 @@ namespace mitaVo
 				StartActivity(typeof(GiftsSearch));
 
 			};
+
+			_buttonsWired = true;
 
 			//hide progress dialog
 			_progDialog.Hide();
