@@ -80,7 +80,7 @@ namespace mitaVo
             gradientDrawable.SetCornerRadius(5.0f);
             gradientDrawable.SetGradientType(Android.Graphics.Drawables.GradientType.LinearGradient);
             gradientDrawable.SetUseLevel(true);
-            gradientDrawable.SetLevel(6000);
+            gradientDrawable.SetLevel(level);
 
             return gradientDrawable;
         }
