@@ -195,7 +195,7 @@ namespace mitaVo
                         View view = new View(this);
                         view = this.LayoutInflater.Inflate(Resource.Layout.smallform, null);
                         LinearLayout lnfrm = view.FindViewById<LinearLayout>(Resource.Id.linearLayoutOuterSF);
-                        lnfrm.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                        lnfrm.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
                         EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.textContactNameSF);
                         EditText txtPhone = view.FindViewById<EditText>(Resource.Id.textPhoneNumberSF);
                         EditText txtEmail = view.FindViewById<EditText>(Resource.Id.textEmailAddSF);
