@@ -469,6 +469,8 @@ namespace mitaVo
 		//custom home cell item click
 		void lvCustomHome_ItemClick (object sender ,AdapterView.ItemClickEventArgs e)
 		{
+			if (e.Position < 1 || e.Position > customHomeItemsList.Count)
+				return;
 			customHomeListItems menuItem = customHomeAdapter.GetItemAtPosition (e.Position - 1);
 
 			if (menuItem.sectionID == constEatingOut ) 
