@@ -158,9 +158,11 @@ namespace mitaVo
                 _azureList = _shopMallList;
  
             }
-            catch
+            catch (Exception ex)
             {
-
+                chkapi = 0;
+                _azureList = new List<shopcategory>();
+                Log.Error("mallsHomeView", ex.ToString());
             }
 
 
@@ -393,8 +395,8 @@ namespace mitaVo
 
             buttonLocationView.Click += (o, e) =>
             {
-                String _mallLatitude = Convert.ToString(_azureList.ElementAt(0).locLat);
-                String _mallLongitude = Convert.ToString(_azureList.ElementAt(0).locLong);
+                String _mallLatitude = Convert.ToString(_azureList?.FirstOrDefault()?.locLat);
+                String _mallLongitude = Convert.ToString(_azureList?.FirstOrDefault()?.locLong);
 
                 if (String.IsNullOrEmpty(_mallLatitude) || String.IsNullOrEmpty(_mallLongitude) || (_mallLatitude == "0") || (_mallLongitude == "0") )
                 {
