@@ -32,6 +32,7 @@ namespace mitaVo
         string btnAreaText, btnAlphaText;
         public List<IntDesigncontentList> _contentName;
         InteriorDesignDefault listAdapter;
+        bool _buttonClicksBound;
 
 
 
@@ -99,7 +100,17 @@ namespace mitaVo
             parameters.Add("searchArea", area.Replace("'", "''"));
             parameters.Add("searchAlpha", alpha.Replace("'", "''"));
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_INTERIOR_ARCHITECTURE>>("InteriorDesignAPI", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_INTERIOR_ARCHITECTURE> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_INTERIOR_ARCHITECTURE>>("InteriorDesignAPI", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if (dr.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;
@@ -245,6 +256,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnHotelArea);
             btnArea.Text = btnAreaText;
             btnArea.LayoutParameters.Width = width / 100 * 28;
+            if (!_buttonClicksBound)
             btnArea.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
@@ -257,6 +269,7 @@ namespace mitaVo
             //Code for New Button - Reset
             View btnReset = FindViewById<Button>(Resource.Id.btnHotelReset);
             btnReset.LayoutParameters.Width = width / 100 * 28;
+            if (!_buttonClicksBound)
             btnReset.Click += delegate
             { 
                 
@@ -280,6 +293,7 @@ namespace mitaVo
             Button btnAZ = FindViewById<Button>(Resource.Id.btnHotelAZ);
             btnAZ.Text = btnAlphaText;
             btnAZ.LayoutParameters.Width = width / 100 * 28;
+            if (!_buttonClicksBound)
             btnAZ.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
@@ -288,6 +302,7 @@ namespace mitaVo
                 homeNGardenSearch.searchField = "alpha";
                 StartActivity(typeof(homeNGardenSearch));
             };
+            _buttonClicksBound = true;
 
             _progDialog.Hide();
         }
