@@ -181,7 +181,7 @@ namespace mitaVo
                             View v = new View(this);
                             v = LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
                             LinearLayout colLayout = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.colLayout);
-                            colLayout.LayoutParameters.Width = (int)((widthInDp / 100 * 80) * displayDensity + 0.5f);
+                            colLayout.LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
 
                             var txtFirstName = (EditText)v.FindViewById<EditText>(Resource.Id.txtName);
                             var txtPhone = (EditText)v.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -376,7 +376,14 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(rest);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(rest);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("MedicalServicesView", "Reservation insert failed: " + ex.Message);
+            }
         }
         #endregion
 
@@ -386,7 +393,16 @@ namespace mitaVo
             var parameters = new Dictionary<string, string>();
             parameters.Add("contentID", cID);
             parameters.Add("contentType", conType.Replace("'", "''"));
-            var x = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_MEDICAL_SERVICES_MENU>>("medicalmenuapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_MEDICAL_SERVICES_MENU> x;
+            try
+            {
+                x = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_MEDICAL_SERVICES_MENU>>("medicalmenuapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Log.Error("MedicalServicesView", "Menu request failed: " + ex.Message);
+                x = Enumerable.Empty<T_MAS_MEDICAL_SERVICES_MENU>();
+            }
 
             sampleMenuList = new List<T_MAS_MEDICAL_SERVICES_MENU>();
             for (int i = 0; i < x.Count(); i++)
