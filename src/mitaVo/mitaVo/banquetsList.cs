@@ -166,7 +166,17 @@ namespace mitaVo
                 { "searchAlpha", alpha.Replace("'","''") }
             };
 
-            IEnumerable<Banqueting_Caterers> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Banqueting_Caterers>>("banquetingapi", System.Net.Http.HttpMethod.Post, prms);
+            IEnumerable<Banqueting_Caterers> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Banqueting_Caterers>>("banquetingapi", System.Net.Http.HttpMethod.Post, prms);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine(e.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if (dr.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;
@@ -306,45 +316,54 @@ namespace mitaVo
             Button _btnArea = FindViewById<Button>(Resource.Id.buttonArea);
             _btnArea.Text = btnAreaText;
             _btnArea.LayoutParameters.Width = width/ 100 * 28;
-            _btnArea.Click += (sender, args) =>
-            {
-                listCount.enableAutoScrollLoad = false;
-                homeNGardenSearch.searchType = "Banquests";
-                homeNGardenSearch.searchField = "area";
-                StartActivity(typeof(homeNGardenSearch));
-            };
+            _btnArea.Click -= btnArea_Click;
+            _btnArea.Click += btnArea_Click;
 
             View _btnArea2 = FindViewById<Button>(Resource.Id.buttonArea2);
             _btnArea2.LayoutParameters.Width = width/ 100 * 28;
-            _btnArea2.Click += (sender, args) =>
-            {
-                listCount.startCount = 0;
-                listCount.endCount = 0;
-                listCount.enableAutoScrollLoad = true;
-                Intent myAct = new Intent();
-                myAct.SetClass(this, typeof(BanquetsList));
-                myAct.AddFlags(ActivityFlags.NewTask);
-                myAct.PutExtra("searchArea", "");
-                myAct.PutExtra("searchAlpha", "");
-                myAct.PutExtra("passcontentType", conType);
-                myAct.PutExtra("Heading", this.Title);
-                this.StartActivity(myAct);
-            };
+            _btnArea2.Click -= btnArea2_Click;
+            _btnArea2.Click += btnArea2_Click;
 
             Button _btnAlpha = FindViewById<Button>(Resource.Id.buttonAlpha);
             _btnAlpha.Text = btnAlphaText;
             _btnAlpha.LayoutParameters.Width = width/ 100 * 28;
-            _btnAlpha.Click += (sender, args) =>
-            {
-                listCount.enableAutoScrollLoad = false;
-                homeNGardenSearch.searchType = "Banquests";
-                homeNGardenSearch.searchField = "alpha";
-                StartActivity(typeof(homeNGardenSearch));
-            };
+            _btnAlpha.Click -= btnAlpha_Click;
+            _btnAlpha.Click += btnAlpha_Click;
 
             _progDialog.Hide();
 
         } // displayList
+
+        private void btnArea_Click(object sender, EventArgs args)
+        {
+            listCount.enableAutoScrollLoad = false;
+            homeNGardenSearch.searchType = "Banquests";
+            homeNGardenSearch.searchField = "area";
+            StartActivity(typeof(homeNGardenSearch));
+        }
+
+        private void btnArea2_Click(object sender, EventArgs args)
+        {
+            listCount.startCount = 0;
+            listCount.endCount = 0;
+            listCount.enableAutoScrollLoad = true;
+            Intent myAct = new Intent();
+            myAct.SetClass(this, typeof(BanquetsList));
+            myAct.AddFlags(ActivityFlags.NewTask);
+            myAct.PutExtra("searchArea", "");
+            myAct.PutExtra("searchAlpha", "");
+            myAct.PutExtra("passcontentType", conType);
+            myAct.PutExtra("Heading", this.Title);
+            this.StartActivity(myAct);
+        }
+
+        private void btnAlpha_Click(object sender, EventArgs args)
+        {
+            listCount.enableAutoScrollLoad = false;
+            homeNGardenSearch.searchType = "Banquests";
+            homeNGardenSearch.searchField = "alpha";
+            StartActivity(typeof(homeNGardenSearch));
+        }
 
         void listView_Scroll(object sender, AbsListView.ScrollEventArgs e)
         {
