@@ -183,7 +183,7 @@ namespace mitaVo
                             View layout = new View(this);
                             layout = LayoutInflater.Inflate(Resource.Layout.tmplt_enquiry, null);
                             LinearLayout tmplt_enquiry_LL = layout.FindViewById<LinearLayout>(Resource.Id.tmplt_enquiry_LL);
-                            tmplt_enquiry_LL.LayoutParameters.Width = (int)((widthInDp / 100) * 80 * displayDensity + 0.5f);
+                            tmplt_enquiry_LL.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = layout.FindViewById<EditText>(Resource.Id.enquiryname);
                             EditText txtPhone = layout.FindViewById<EditText>(Resource.Id.enquiryphone);
@@ -387,7 +387,13 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(gr);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(gr);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private async void chkMenu(TableLayout tl, string restrName)
@@ -396,7 +402,15 @@ namespace mitaVo
                                     { "section", "book your flight" },
                                     { "compid", cID },
                                 };
-            var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_Airlines_MENU_json>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_Airlines_MENU_json> result;
+            try
+            {
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_Airlines_MENU_json>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+            }
+            catch (Exception)
+            {
+                result = new List<T_MAS_Airlines_MENU_json>();
+            }
             sampleMenuList = new List<T_MAS_Airlines_MENU>();
             for (int i = 0; i < result.Count(); i++)
             {
