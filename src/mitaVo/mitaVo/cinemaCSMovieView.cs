@@ -77,10 +77,10 @@ namespace mitaVo
 				movieName = movieName.Replace("'","''");
 				//Using Linq-to-objects, get the movie requested from the list
 				T_MAS_NEXT_MOVIES movieOnlyDt = new T_MAS_NEXT_MOVIES ();
-				movieOnlyDt = ((from x in cinemasHome._upcomingMoviesList where x.movieName == movieName select x)
+				movieOnlyDt = ((from x in cinemasHome._upcomingMoviesList where x.movieName.Replace("'","''") == movieName select x)
 					.ToList ())[0];
 
-				_moviesComingSoon = ((from x in cinemasHome._upcomingMoviesList where x.movieName == movieName  select x)
+				_moviesComingSoon = ((from x in cinemasHome._upcomingMoviesList where x.movieName.Replace("'","''") == movieName  select x)
 					.ToList());
 				_movie = new List<movie> ();
 				foreach (T_MAS_NEXT_MOVIES _movieComingSoon in _moviesComingSoon) {
