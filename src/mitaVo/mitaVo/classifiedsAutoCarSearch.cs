@@ -83,7 +83,16 @@ namespace mitaVo
 		{
 			var parameters0 = new System.Collections.Generic.Dictionary<string, string>();
 			parameters0.Add("autotype", _autoType.Replace("'","''"));
-			var result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoMakeLogoCount_json>>("cfautomakelogocountapi", HttpMethod.Post, parameters0);
+			IEnumerable<cfAutoMakeLogoCount_json> result0;
+			try
+			{
+				result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoMakeLogoCount_json>>("cfautomakelogocountapi", HttpMethod.Post, parameters0);
+			}
+			catch (Exception)
+			{
+				_progDialog.Hide();
+				return;
+			}
 			var loadedItems0 = result0;
 			
 			makeLogoCountList = new List<cfAutoMakeLogoCount>();
