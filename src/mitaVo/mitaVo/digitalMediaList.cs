@@ -32,6 +32,7 @@ namespace mitaVo
 		public List<hbcontentList> _contentName;
 		private string btnAreaText;
 		private string btnAlphaText;
+		private bool _buttonClicksSet;
 		protected override void OnCreate (Bundle bundle)
 		{
 			base.OnCreate (bundle);
@@ -80,7 +81,14 @@ namespace mitaVo
 			args.Add("searchArea", area.Replace("'","''"));
 			args.Add("searchAlpha", alpha.Replace("'","''"));
 			
-			var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_DIGITAL_MEDIA_SERVICES_SS>>("digitalmediaapi",System.Net.Http.HttpMethod.Post, args);
+			IEnumerable<T_MAS_DIGITAL_MEDIA_SERVICES_SS> dr;
+			try {
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_DIGITAL_MEDIA_SERVICES_SS>>("digitalmediaapi",System.Net.Http.HttpMethod.Post, args);
+			} catch (Exception _eApi) {
+				Console.WriteLine(_eApi.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			
 			if (dr.Count() == 0) {
 				listCount.enableAutoScrollLoad = false;
@@ -223,6 +231,7 @@ namespace mitaVo
 			btnArea = FindViewById<Button> (Resource.Id.hnbareaBtn);
 			btnArea.Text = btnAreaText;
 			btnArea.LayoutParameters.Width = (dw / 100) * 28;
+			if (!_buttonClicksSet)
 			btnArea.Click += delegate(object sender, EventArgs e) {
 				listCount.enableAutoScrollLoad = false;
 				TransSearch.searchType = "Digital Media";
@@ -234,6 +243,7 @@ namespace mitaVo
 			Button btnAll;
 			btnAll = FindViewById<Button> (Resource.Id.hnballBtn);
 			btnAll.LayoutParameters.Width = (dw / 100) * 28;
+			if (!_buttonClicksSet)
 			btnAll.Click += delegate(object sender, EventArgs e) {
 				listCount.startCount = 0;
 				listCount.endCount = 0;
@@ -247,6 +257,7 @@ namespace mitaVo
 			btnAlpha = FindViewById<Button> (Resource.Id.hnbalphaBtn);
 			btnAlpha.Text = btnAlphaText;
 			btnAlpha.LayoutParameters.Width = (dw / 100) * 28;
+			if (!_buttonClicksSet)
 			btnAlpha.Click += delegate(object sender, EventArgs e) {
 				listCount.enableAutoScrollLoad = false;
 				TransSearch.searchType = "Digital Media";
@@ -254,6 +265,7 @@ namespace mitaVo
 				TransSearch.searchField = "alpha";
 				StartActivity(typeof(TransSearch));
 			};
+			_buttonClicksSet = true;
 			_progDialog.Hide();
 		}
 		void listView_Scroll (object sender, AbsListView.ScrollEventArgs e)
