@@ -428,7 +428,13 @@ namespace mitaVo
         {
 
             GeneralReservation.General_RESERVATION res = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(res);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(res);
+            }
+            catch
+            {
+            }
         }
 
         private async void chkMenu(TableLayout tl, string contentName)
@@ -437,8 +443,15 @@ namespace mitaVo
                 {"contentType",conType.Replace("'", "''")},{ "contentID",cID}, };
 
 
-            IEnumerable<T_MAS_EDUCATION_SERVICES_MENU> items = await splashActivity.MobileService
-               .InvokeApiAsync<IEnumerable<T_MAS_EDUCATION_SERVICES_MENU>>("edumenuapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_EDUCATION_SERVICES_MENU> items = new List<T_MAS_EDUCATION_SERVICES_MENU>();
+            try
+            {
+                items = await splashActivity.MobileService
+                   .InvokeApiAsync<IEnumerable<T_MAS_EDUCATION_SERVICES_MENU>>("edumenuapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch
+            {
+            }
 
             IEnumerable<T_MAS_EDUCATION_SERVICES_MENU> itemslst = items;
 
