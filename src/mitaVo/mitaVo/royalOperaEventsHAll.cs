@@ -59,7 +59,17 @@ namespace mitaVo
             Dictionary<string, string> args = new Dictionary<string, string>();
             args.Add("mm", mm.Replace("'", "''"));
             args.Add("mn", mn.Replace("'", "''"));
-            var azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tEvents_opera_json>>("operaviewapi", HttpMethod.Post, args);
+            IEnumerable<tEvents_opera_json> azureList;
+            try
+            {
+                azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tEvents_opera_json>>("operaviewapi", HttpMethod.Post, args);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             {
                 IEnumerable<tEvents_opera_json> _mamrkLst = azureList;
                 _operaMonList = new List<tEvents_opera>();
@@ -165,6 +175,18 @@ namespace mitaVo
                     else if (_illmenation == "05")
                     {
                         tmonth = "May";
+                    }
+                    else if (_illmenation == "06")
+                    {
+                        tmonth = "June";
+                    }
+                    else if (_illmenation == "07")
+                    {
+                        tmonth = "July";
+                    }
+                    else if (_illmenation == "08")
+                    {
+                        tmonth = "August";
                     }
                     else if (_illmenation == "09")
                     {
