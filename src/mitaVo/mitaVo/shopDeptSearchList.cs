@@ -237,6 +237,7 @@ namespace mitaVo
             }  // end try
 			catch (Exception e){
 				 System.Console.WriteLine("////Error:" + e.Message);
+				 _progDialog.Hide();
 				
             }//end catch
 
