@@ -74,7 +74,7 @@ namespace mitaVo
 
             movieImageURL = am.posterimageurl;
 
-            if (movieImageURL == "")
+            if (String.IsNullOrEmpty(movieImageURL))
             {
                 movieImageURL = splashActivity.fileServerURL + "/images/appdetailviewicon.png";
             }
@@ -291,7 +291,17 @@ namespace mitaVo
             dict.Add("curlong", main._currentLongitude.ToString());
             dict.Add("movieid", movieID.Replace("'", "''"));
 
-            IEnumerable<availableCinemas> getListQueryStr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableCinemas>>("availablecinemasapi", HttpMethod.Post, dict);
+            IEnumerable<availableCinemas> getListQueryStr;
+            try
+            {
+                getListQueryStr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableCinemas>>("availablecinemasapi", HttpMethod.Post, dict);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("////ERROR: " + e.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             foreach (var p in getListQueryStr)
             {
