@@ -132,7 +132,16 @@ namespace mitaVo
             dict.Add("searchArea", area.Replace("'", "''"));
             dict.Add("searchAlpha", alpha.Replace("'", "''"));
 
-            IEnumerable<T_MAS_NIGHTLIFE> getListQueryStr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_NIGHTLIFE>>("nightlifeapi", HttpMethod.Post, dict);
+            IEnumerable<T_MAS_NIGHTLIFE> getListQueryStr;
+            try
+            {
+                getListQueryStr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_NIGHTLIFE>>("nightlifeapi", HttpMethod.Post, dict);
+            }
+            catch (Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
 
             //Populate Menu Type
             if (getListQueryStr.Count() == 0)
@@ -187,6 +196,8 @@ namespace mitaVo
             ListView listView = FindViewById<ListView>(Resource.Id.menuCatOutlet);
             listView.Adapter = listAdapter;
 
+            listView.ItemClick -= new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
+            listView.Scroll -= new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
             listView.ItemClick += new EventHandler<AdapterView.ItemClickEventArgs>(listView_ItemClick);
             listView.Scroll += new EventHandler<AbsListView.ScrollEventArgs>(listView_Scroll);
 
