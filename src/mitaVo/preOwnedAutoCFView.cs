@@ -643,7 +643,14 @@ namespace mitaVo
                 details = details
             };
 
-            await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_AUTO_ENQUIRIES>().InsertAsync(item);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_AUTO_ENQUIRIES>().InsertAsync(item);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("//////////******////////////***ERROR:" + e.ToString());
+            }
 
         }
 
@@ -655,8 +662,18 @@ namespace mitaVo
 
             dict.Add("pocompid", pocompid);
 
-            var itemList = await splashActivity.MobileService.InvokeApiAsync <IEnumerable
-                <t_mas_preowned_cardealers>>("preowneddealersapi", HttpMethod.Post, dict);
+            IEnumerable<t_mas_preowned_cardealers> itemList;
+            try
+            {
+                itemList = await splashActivity.MobileService.InvokeApiAsync <IEnumerable
+                    <t_mas_preowned_cardealers>>("preowneddealersapi", HttpMethod.Post, dict);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("//////////******////////////***ERROR:" + e.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             preownedDealerDetailList = new List<t_mas_preowned_cardealers>();
 
