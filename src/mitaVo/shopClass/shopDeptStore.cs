@@ -31,6 +31,7 @@ namespace mitaVo
         private customShoppingAdapter listAdapter;
         string btnAreaText;
         string btnAlphaText;
+        private bool _buttonClicksSet;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -83,7 +84,17 @@ namespace mitaVo
 				{"searchAlpha", alpha.Replace("'","''")}
 			};
 
-			var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_DepartmentStores>>("shopdepartmentapi", HttpMethod.Post, parameters);
+			IEnumerable<shop_DepartmentStores> dr;
+			try
+			{
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_DepartmentStores>>("shopdepartmentapi", HttpMethod.Post, parameters);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 
 			if (dr.Count() == 0)
 			{
@@ -179,7 +190,9 @@ namespace mitaVo
             listAdapter = new customShoppingAdapter(this, _contentName);
             var listView = FindViewById<ListView>(Resource.Id.departmentStoreList);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
 
             if (listCount.enableAutoScrollLoad)
@@ -219,6 +232,7 @@ namespace mitaVo
             var btn1 = FindViewById<Button>(Resource.Id.area);
             btn1.SetText(btnAreaText, TextView.BufferType.Normal);
             btn1.LayoutParameters.Width = width / 100 * 28;
+            if (!_buttonClicksSet)
             btn1.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -230,6 +244,7 @@ namespace mitaVo
 
             View btn5 = FindViewById<Button>(Resource.Id.clear);
             btn5.LayoutParameters.Width = width / 100 * 28;
+            if (!_buttonClicksSet)
             btn5.Click += delegate
             {
                 listCount.startCount = 0;
@@ -249,6 +264,7 @@ namespace mitaVo
             var btn2 = FindViewById<Button>(Resource.Id.alpha);
             btn2.SetText(btnAlphaText, TextView.BufferType.Normal);
             btn2.LayoutParameters.Width = width / 100 * 28;
+            if (!_buttonClicksSet)
             btn2.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -257,6 +273,7 @@ namespace mitaVo
                 comnsearch.searchField = "alpha";
                 StartActivity(typeof(comnsearch));
             };
+            _buttonClicksSet = true;
             _progDialog.Hide();
         }
 
