@@ -249,7 +249,7 @@ namespace mitaVo
 
                                 if (((Android.Widget.TextView)txtEmail).Text.Length > 0)
                                 {
-                                    Regex validateEmailRegex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                                    Regex validateEmailRegex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                                     bool validEmailAddress = validateEmailRegex.Match(((Android.Widget.TextView)txtEmail).Text).Success;
                                     if (!validEmailAddress)
                                     {
@@ -419,7 +419,14 @@ namespace mitaVo
                 fromMobile = mobclient
             };
 
-            await splashActivity.MobileService.GetTable<TravelAgent_Reservation>().InsertAsync(item);
+            try
+            {
+                await splashActivity.MobileService.GetTable<TravelAgent_Reservation>().InsertAsync(item);
+            }
+            catch (System.Exception ex)
+            {
+                Log.Error("sightseeingview", ex.Message);
+            }
         }
 
         private async void chkMenu(TableLayout tl, string restrName)
@@ -441,9 +448,18 @@ namespace mitaVo
                     }
                 };
 
-            var SampleMenuCheck = await splashActivity.MobileService
+            IEnumerable<t_mas_Travel_agent_SERVICES_MENU_json> SampleMenuCheck;
+            try
+            {
+                SampleMenuCheck = await splashActivity.MobileService
                                 .InvokeApiAsync<IEnumerable<t_mas_Travel_agent_SERVICES_MENU_json>>
                                 ("samplemenuapiairlinetravelrent", HttpMethod.Post, para);
+            }
+            catch (System.Exception ex)
+            {
+                Log.Error("sightseeingview", ex.Message);
+                SampleMenuCheck = new List<t_mas_Travel_agent_SERVICES_MENU_json>();
+            }
 
             var SampleMenuResult = SampleMenuCheck;
 
