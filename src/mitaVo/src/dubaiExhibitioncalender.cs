@@ -119,7 +119,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{					
 					intent.PutExtra ("mm", "01/01/" + thisyear);
 					intent.PutExtra ("mn", "01/31/" + thisyear);
