@@ -132,7 +132,17 @@ namespace mitaVo
                 {"filserver",splashActivity.fileServerURL}
             };
 
-            var result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_THEME_NIGHTS_daySS>>("themenightday", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_THEME_NIGHTS_daySS> result;
+            try
+            {
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_THEME_NIGHTS_daySS>>("themenightday", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             var themeNighDayItems = result;
             if (themeNighDayItems.Count() == 0) { listCount.enableAutoScrollLoad = false; }
             else { listCount.enableAutoScrollLoad = true; }
