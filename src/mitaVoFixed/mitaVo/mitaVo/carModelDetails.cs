@@ -136,7 +136,7 @@ namespace mitaVo
 							AlertDialog.Builder builder = new AlertDialog.Builder(this);//Create custom alert dialog
 							var customView = new View(this);
 							customView = LayoutInflater.Inflate(Resource.Layout.viewCustomOnlineEnquiry,null);
-							customView.FindViewById<LinearLayout>(Resource.Id.customEnqDetLayout).LayoutParameters.Width = (int)(((widthInDp/100)*80) * displayDensity + 0.5f);
+							customView.FindViewById<LinearLayout>(Resource.Id.customEnqDetLayout).LayoutParameters.Width = (int)(((widthInDp/100)*80) + 0.5f);
 							EditText enqFirstName = customView.FindViewById<EditText>(Resource.Id.chkName);
 							EditText enqPhone		= customView.FindViewById<EditText>(Resource.Id.chkPhone);
 							EditText enqEmail		= customView.FindViewById<EditText>(Resource.Id.chkEmail);
@@ -180,7 +180,7 @@ namespace mitaVo
 												}
 												if(enqEmail.Text.Length != 0)
 												{
-													var emailAddr = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+													var emailAddr = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 													if(!emailAddr.Match(enqEmail.Text).Success)
 													{
 														validEmail = false;
@@ -274,7 +274,14 @@ namespace mitaVo
 				resTime = resTime//9
 			};
 			
-			await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newReservation);
+			try
+			{
+				await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newReservation);
+			}
+			catch (Exception ex)
+			{
+				Log.Error("CarModelDetails", ex.ToString());
+			}
 		}
 		
 		protected override void OnPause ()
