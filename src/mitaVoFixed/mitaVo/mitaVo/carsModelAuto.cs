@@ -73,7 +73,17 @@ namespace mitaVo
 			var parameters = new Dictionary<string, string>();
 			parameters.Add("contype", contype.ToString().Replace("'","''"));
 			
-			IEnumerable<t_trn_bcn_car_models_json> temp = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_trn_bcn_car_models_json>>("autocarmodelapi", System.Net.Http.HttpMethod.Post, parameters);
+			IEnumerable<t_trn_bcn_car_models_json> temp;
+			try
+			{
+				temp = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_trn_bcn_car_models_json>>("autocarmodelapi", System.Net.Http.HttpMethod.Post, parameters);
+			}
+			catch(Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			
 			if(temp.Count() == 0)
 			{
