@@ -81,10 +81,10 @@ namespace mitaVo
 			mapName = mapName.Replace ("(", "[");
 			mapName = mapName.Replace (")", "]");
 			if (String.IsNullOrEmpty (mapName)) {
-				wvMap.LoadUrl ("https://maps.google.com/maps?q=loc:" + nlati.ToString () + "," + nlongi.ToString ());
+				wvMap.LoadUrl ("https://maps.google.com/maps?q=loc:" + nlati.ToString (System.Globalization.CultureInfo.InvariantCulture) + "," + nlongi.ToString (System.Globalization.CultureInfo.InvariantCulture));
 			} else {
 				mapName = mapName.Replace ("&", "and");
-				wvMap.LoadUrl ("https://maps.google.com/maps?z=16&q=loc:" + nlati.ToString () + "," + nlongi.ToString () + "+(" + mapName + ")");
+				wvMap.LoadUrl ("https://maps.google.com/maps?z=16&q=loc:" + nlati.ToString (System.Globalization.CultureInfo.InvariantCulture) + "," + nlongi.ToString (System.Globalization.CultureInfo.InvariantCulture) + "+(" + mapName + ")");
 			}
 
 
