@@ -183,7 +183,15 @@ namespace mitaVo
             Dictionary<string, string> parameters = new Dictionary<string, string>();
             parameters.Add("email", email.Replace("'", "''"));
 
-            IEnumerable<tblConfig_json> tblConfigJSON = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<tblConfig_json> tblConfigJSON;
+            try
+            {
+                tblConfigJSON = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception)
+            {
+                tblConfigJSON = new List<tblConfig_json>();
+            }
 
             tblConfigList = new List<tblConfig>();
 
@@ -460,7 +468,7 @@ namespace mitaVo
                     var viewMapster = new View(this);
                     viewMapster = LayoutInflater.Inflate(Resource.Layout.onlineBooking, null);
                     LinearLayout bookLayout = viewMapster.FindViewById<LinearLayout>(Resource.Id.bookLayout);
-                    bookLayout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 * displayDensity + 0.5f);
+                    bookLayout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
 
                     var txtFirstName = viewMapster.FindViewById<EditText>(Resource.Id.txtFirstName);
                     var txtLastName = viewMapster.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -625,7 +633,14 @@ namespace mitaVo
                 cusPhone = cusPhone,
                 details = details,
             };
-            await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_ENQUIRIES>().InsertAsync(respNew);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_ENQUIRIES>().InsertAsync(respNew);
+            }
+            catch (Exception)
+            {
+                Toast.MakeText(this, "Unable to send enquiry.", ToastLength.Long).Show();
+            }
 
 
         } // newdata   
