@@ -250,7 +250,7 @@ namespace mitaVo
                             v = LayoutInflater.Inflate(Resource.Layout.onlineres, null);
 
                             LinearLayout linint = v.FindViewById<LinearLayout>(Resource.Id.asd);
-                            linint.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                            linint.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = v.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = v.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -618,7 +618,14 @@ namespace mitaVo
             carmake = tmr.make;
             TableLayout innrT1 = FindViewById<TableLayout>(Resource.Id.tblContactInfo);
             var trmyMenus4 = FindViewById<TableRow>(Resource.Id.trModel);
-            getMakeCount(innrT1, carmake);
+            if (carmake != null)
+            {
+                getMakeCount(innrT1, carmake);
+            }
+            else
+            {
+                innrT1.RemoveView(trmyMenus4);
+            }
         }
 
         //checking for make count
