@@ -33,6 +33,7 @@ namespace mitaVo
 		Furniture_default listAdapter;
 		public List<furcontentList> _contentName;
 		private string btnAreaText, btnAlphaText;
+		private bool _clicksBound;
 
 		protected override void OnCreate(Bundle bundle)
 		{
@@ -95,8 +96,18 @@ namespace mitaVo
 				{ "searchAlpha",  alpha.Replace("'","''")}
 			};
 
-			var dr = await splashActivity.MobileService
-				.InvokeApiAsync<IEnumerable<T_MAS_FURNITURESS>>("furnitureapi", System.Net.Http.HttpMethod.Post, parameters);
+			IEnumerable<T_MAS_FURNITURESS> dr;
+			try
+			{
+				dr = await splashActivity.MobileService
+					.InvokeApiAsync<IEnumerable<T_MAS_FURNITURESS>>("furnitureapi", System.Net.Http.HttpMethod.Post, parameters);
+			}
+			catch(Exception apiEx)
+			{
+				Console.WriteLine(apiEx.ToString());
+				this._progDialog.Hide();
+				return;
+			}
 
 			if(dr.Count() == 0)
 			{
@@ -237,7 +248,7 @@ namespace mitaVo
 			Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
 			btnArea.SetText (btnAreaText,TextView.BufferType.Normal);
 			btnArea.LayoutParameters.Width = width / 100 * 28 ;
-			btnArea.Click += delegate(object sender, EventArgs args) 
+			if (!_clicksBound) btnArea.Click += delegate(object sender, EventArgs args) 
 			{
 				listCount.enableAutoScrollLoad = false;
 
@@ -249,7 +260,7 @@ namespace mitaVo
 
 			View v = FindViewById<Button>(Resource.Id.btnAllList);
 			v.LayoutParameters.Width = width / 100 * 28 ;
-			v.Click += delegate(object sender, EventArgs args) 
+			if (!_clicksBound) v.Click += delegate(object sender, EventArgs args) 
 			{
 				listCount.startCount = 0;
 				listCount.endCount = 0;
@@ -264,7 +275,7 @@ namespace mitaVo
 			btnAlpha.SetText(btnAlphaText,TextView.BufferType.Normal);
 
 			btnAlpha.LayoutParameters.Width = width / 100 * 28 ;
-			btnAlpha.Click += delegate(object sender, EventArgs args) 
+			if (!_clicksBound) btnAlpha.Click += delegate(object sender, EventArgs args) 
 			{
 				listCount.enableAutoScrollLoad = false;
 
@@ -273,6 +284,7 @@ namespace mitaVo
 				TransSearch.searchField = "alpha";
 				this.StartActivity(typeof(TransSearch));
 			};
+			_clicksBound = true;
 
 			this._progDialog.Hide();
 		}
