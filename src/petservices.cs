@@ -85,7 +85,16 @@ namespace mitaVo
         {
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             s1.Add("section", sectionType.Replace("'", "''"));
-            var dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, s1);
+            IEnumerable<T_MAS_SUB_SECTIONS> dt;
+            try
+            {
+                dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, s1);
+            }
+            catch (Exception)
+            {
+                _progDialog.Hide();
+                return;
+            }
             var yy = dt;
 
             _contentName = new List<ElectcontentList>();
@@ -117,6 +126,12 @@ namespace mitaVo
             var listView = FindViewById<ListView>(Resource.Id.electListView);
             listView.Adapter = listAdapter;
             listView.ItemClick += listView_ItemClick;
+
+            if (!yy.Any())
+            {
+                _progDialog.Hide();
+                return;
+            }
 
             bannerID = yy.ElementAt(0).topbannerid;
 
