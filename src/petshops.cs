@@ -110,7 +110,17 @@ namespace mitaVo
             s1.Add("contype", giftShopType.ToString().Replace("'", "''"));
             s1.Add("searchArea", area.Replace("'", "''"));
             s1.Add("searchAlpha", alpha.Replace("'", "''"));
-            IEnumerable<T_MAS_Gifts_pet_SS> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_Gifts_pet_SS>>("petsapi", System.Net.Http.HttpMethod.Post, s1);
+            IEnumerable<T_MAS_Gifts_pet_SS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_Gifts_pet_SS>>("petsapi", System.Net.Http.HttpMethod.Post, s1);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             IEnumerable<T_MAS_Gifts_pet_SS> dt = dr;
             
             if (dt.Count() == 0)
@@ -224,6 +234,8 @@ namespace mitaVo
         private string btnAreaText;
 
         private string btnAlphaText;
+
+        private bool _buttonsHooked;
 
         protected override void OnResume()
         {
@@ -348,6 +360,9 @@ namespace mitaVo
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = width / 100 * 28;
 
+            if (!_buttonsHooked)
+            {
+            _buttonsHooked = true;
             btnArea.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
@@ -378,6 +393,7 @@ namespace mitaVo
                 GiftsSearch.searchField = "alpha";
                 this.StartActivity(typeof(GiftsSearch));
             };
+            }
             _progDialog.Hide();
 
         }
