@@ -36,6 +36,7 @@ namespace mitaVo
         public static string alpha;
         private string btnAreaText;
         private string btnAlphaText;
+        private bool _filterClicksSet;
 
         private artCultureList listAdapter;
         public List<artCultureContentList> _contentName;
@@ -103,7 +104,17 @@ namespace mitaVo
             parameters.Add("searchArea", artAndCulture.area.Replace("'", "''"));
             parameters.Add("searchAlpha", artAndCulture.alpha.Replace("'", "''"));
 
-            IEnumerable<T_MAS_ATTRACTIONS> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_ATTRACTIONS>>("attractionsapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_ATTRACTIONS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_ATTRACTIONS>>("attractionsapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                System.Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             var result = dr;
 
@@ -249,6 +260,7 @@ namespace mitaVo
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (width / 100) * 28;
 
+            if (!_filterClicksSet)
             btnArea.Click += delegate
             {
                 listCount.enableAutoScrollLoad= false;
@@ -260,6 +272,7 @@ namespace mitaVo
             var btnShowAll = FindViewById<Button>(Resource.Id.btnShowAll);
             btnShowAll.LayoutParameters.Width = (width / 100) * 28;
 
+            if (!_filterClicksSet)
             btnShowAll.Click += delegate
             {
                 listCount.startCount = 0;
@@ -280,6 +293,7 @@ namespace mitaVo
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (width / 100) * 28;
 
+            if (!_filterClicksSet)
             btnAlpha.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
@@ -287,6 +301,7 @@ namespace mitaVo
                 homeNGardenSearch.searchField = "alpha";
                 StartActivity(typeof(homeNGardenSearch));
             };
+            _filterClicksSet = true;
 
             //load area and alpha
 
