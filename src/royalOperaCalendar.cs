@@ -120,7 +120,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this,activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				launchActivity.SetClass (this, typeof (royalOperaEventsHAll));
 				launchActivity.AddFlags (ActivityFlags.NewTask); 
-				if (_thisYear == DateTime.Now.Year.ToString ()) { 
+				if (tMonth < 9) { 
 					launchActivity.PutExtra("mm","01/01/" + _thisYear); 
 					launchActivity.PutExtra("mn","01/31/" + _thisYear);
 				} else { 
@@ -136,7 +136,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this,activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				launchActivity.SetClass (this, typeof (royalOperaEventsHAll));
 				launchActivity.AddFlags (ActivityFlags.NewTask); 
-				if (_thisYear == DateTime.Now.Year.ToString ()) { 
+				if (tMonth < 9) { 
 					_nextfebl = DateTime.DaysInMonth (Convert.ToInt16(_thisYear), 2).ToString ();
 					launchActivity.PutExtra("mm","02/01/" + _thisYear); 
 					launchActivity.PutExtra("mn","02/" + _nextfebl + "/" + _thisYear);
@@ -154,7 +154,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this,activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				launchActivity.SetClass (this, typeof (royalOperaEventsHAll));
 				launchActivity.AddFlags (ActivityFlags.NewTask); 
-				if (_thisYear == DateTime.Now.Year.ToString ()) { 
+				if (tMonth < 9) { 
 					launchActivity.PutExtra("mm","03/01/" + _thisYear); 
 					launchActivity.PutExtra("mn","03/31/" + _thisYear);
 				} else { 
@@ -170,7 +170,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this,activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				launchActivity.SetClass (this, typeof (royalOperaEventsHAll));
 				launchActivity.AddFlags (ActivityFlags.NewTask); 
-				if (_thisYear == DateTime.Now.Year.ToString ()) { 
+				if (tMonth < 9) { 
 					launchActivity.PutExtra("mm","04/01/" + _thisYear); 
 					launchActivity.PutExtra("mn","04/30/" + _thisYear);
 				} else { 
@@ -186,7 +186,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this,activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				launchActivity.SetClass (this, typeof (royalOperaEventsHAll));
 				launchActivity.AddFlags (ActivityFlags.NewTask); 
-				if (_thisYear == DateTime.Now.Year.ToString ()) { 
+				if (tMonth < 9) { 
 					launchActivity.PutExtra("mm","05/01/" + _thisYear); 
 					launchActivity.PutExtra("mn","05/31/" + _thisYear);
 				} else { 
