@@ -504,7 +504,16 @@ namespace mitaVo
                      {"compid",cID}
                         };
 
-            var sampleticket = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_realestate_services_menu_json>>("realestatemenuapi", System.Net.Http.HttpMethod.Post, parameter);
+            IEnumerable<t_mas_realestate_services_menu_json> sampleticket;
+            try
+            {
+                sampleticket = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_realestate_services_menu_json>>("realestatemenuapi", System.Net.Http.HttpMethod.Post, parameter);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
 
 
             IEnumerable<t_mas_realestate_services_menu_json> result = sampleticket;
@@ -625,7 +634,14 @@ namespace mitaVo
 
             };
 
-            await splashActivity.MobileService.GetTable<RealEstate_Reservation>().InsertAsync(RR);
+            try
+            {
+                await splashActivity.MobileService.GetTable<RealEstate_Reservation>().InsertAsync(RR);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
 
