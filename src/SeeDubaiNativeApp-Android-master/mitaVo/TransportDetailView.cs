@@ -281,7 +281,14 @@ namespace mitaVo
                 resTime = resTime
                 
             };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(genResev);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(genResev);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         async void chkMenu(TableLayout tl, string restrName)
@@ -294,7 +301,16 @@ namespace mitaVo
             
             };
 
-            var job = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> job;
+            try
+            {
+                job = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
 
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> list = job as IEnumerable<T_MAS_FURNITURES_MENU_JSON>;
             sampleMenuList = new List<t_mas_transportServices_menu>();
