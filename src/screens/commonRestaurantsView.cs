@@ -480,7 +480,14 @@ namespace mitaVo
                 resNOP=resNOPL,
                 resTime=resTime
             };
-            await splashActivity.MobileService.GetTable<T_MAS_CASUAL_DINING_RESERVATIONS>().InsertAsync(item);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_MAS_CASUAL_DINING_RESERVATIONS>().InsertAsync(item);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
 		private async void chkMenu(TableLayout tl,string restrName)
@@ -490,7 +497,16 @@ namespace mitaVo
 			AppParameters.Add("section", (eoMainType == "FD") ? "finedining" : "casualdining");
 			AppParameters.Add("compid", cID);
 
-			var response = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_casual_dining_sample_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
+			IEnumerable<t_mas_casual_dining_sample_menu_json> response;
+			try
+			{
+				response = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_casual_dining_sample_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				return;
+			}
 			IEnumerable<t_mas_casual_dining_sample_menu_json> tmr = response;
             // eoSampleMenu (eoType "casualdining") shows casualDiningView.sampleMenuList
             casualDiningView.sampleMenuList = new List<t_mas_casual_dining_sample_menu>();
