@@ -89,7 +89,17 @@ namespace mitaVo
             parameters.Add("searchAlpha", eoCommonList.alpha.Replace("'", "''"));
             parameters.Add("resType", eoCommonList.resType.Replace("'", "''"));
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_json>>("eocommonapi", HttpMethod.Post, parameters);
+            IEnumerable<t_mas_eo_common_json> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_json>>("eocommonapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             IEnumerable<t_mas_eo_common_json> dR = dr;
 
 
