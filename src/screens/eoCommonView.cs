@@ -474,7 +474,14 @@ namespace mitaVo
                 resNOP=resNOPL,
                 resTime=resTime
             };
-            await splashActivity.MobileService.GetTable<T_MAS_EO_COMMON_RESERVATIONS>().InsertAsync(item);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_MAS_EO_COMMON_RESERVATIONS>().InsertAsync(item);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
 		private async void chkMenu(TableLayout tl,string restrName)
@@ -484,7 +491,16 @@ namespace mitaVo
 			AppParameters.Add("section", "eocommon");
 			AppParameters.Add("compid", cID);
 
-			var response = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
+			IEnumerable<t_mas_eo_common_menu_json> response;
+			try
+			{
+				response = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				return;
+			}
 			IEnumerable<t_mas_eo_common_menu_json> tmr = response;
             sampleMenuList = new List<t_mas_eo_common_menu>();
             for (int j = 0; j < tmr.Count(); j++)
