@@ -92,7 +92,17 @@ namespace mitaVo
                 { "conType", spaType.Replace("'","''") }
             };
 
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTYS>>("hairnbeautyapi", System.Net.Http.HttpMethod.Post, data);
+            IEnumerable<T_MAS_HAIR_BEAUTYS> dr;
+            try
+            {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTYS>>("hairnbeautyapi", System.Net.Http.HttpMethod.Post, data);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0)
             {
