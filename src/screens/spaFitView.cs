@@ -458,7 +458,14 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newGRES);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newGRES);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         private async void chkMenu(TableLayout tl, string restrName)
@@ -467,7 +474,16 @@ namespace mitaVo
                 { { "section", "SPA" }, { "contentid", cID },
                   { "contype", type.Replace("'", "''") } };
 
-            var restRestrAreasList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> restRestrAreasList;
+            try
+            {
+                restRestrAreasList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
 
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> x = restRestrAreasList;
 
