@@ -636,7 +636,14 @@ namespace mitaVo
 
             };
 
-            await splashActivity.MobileService.GetTable<places_to_stay_RESERVATIONS>().InsertAsync(resRequest);
+            try
+            {
+                await splashActivity.MobileService.GetTable<places_to_stay_RESERVATIONS>().InsertAsync(resRequest);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
 
 
         }
