@@ -86,7 +86,17 @@ namespace mitaVo
             myparam.Add("searchArea", area.Replace("'", "''"));
             myparam.Add("searchAlpha", alpha.Replace("'", "''"));
 
-            IEnumerable<Education> items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Education>>("educationapi", HttpMethod.Post, myparam);
+            IEnumerable<Education> items;
+            try
+            {
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Education>>("educationapi", HttpMethod.Post, myparam);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (items.Count() == 0)
             {
