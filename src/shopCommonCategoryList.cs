@@ -106,7 +106,17 @@ namespace mitaVo
         private async void getList()
         {
             Dictionary<string, string> parameters = new Dictionary<string, string>() { { "cid", cID }, { "section", filterType.Replace("'", "''") } };
-            var checkMemCount = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_CommonCategory>>("shopcommoncategoryapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<shop_CommonCategory> checkMemCount;
+            try
+            {
+                checkMemCount = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_CommonCategory>>("shopcommoncategoryapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if (checkMemCount.Count() == 0)
                 listCount.enableAutoScrollLoad = false;
             else
