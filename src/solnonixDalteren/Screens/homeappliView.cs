@@ -345,14 +345,30 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime
             };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(r);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(r);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
         private async void chkMenu(TableLayout tl, string contentName)
         {
             Dictionary<string, string> param = new Dictionary<string, string>();
             param.Add("contentType", conType.Replace("'", "''"));
             param.Add("contentID", cID);
-            var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", HttpMethod.Post, param);
+            IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> results;
+            try
+            {
+                results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", HttpMethod.Post, param);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> response = results;
             sampleMenuList = new List<t_mas_Home_Improvement_SERVICES_MENU>();
             for (int cnt = 0; cnt < response.Count(); cnt++)
