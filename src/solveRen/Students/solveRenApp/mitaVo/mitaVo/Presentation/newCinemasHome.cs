@@ -77,7 +77,17 @@ namespace mitaVo
             nowShowingMoviesList = new List<availableMovies>();
             Dictionary<string, string> newParams = new Dictionary<string, string>();
             newParams.Add("iscomingsoon", "FALSE");
-            IEnumerable<availableMovies> availableMoviesList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableMovies>>("cinemashomeapi", System.Net.Http.HttpMethod.Post, newParams);
+            IEnumerable<availableMovies> availableMoviesList;
+            try
+            {
+                availableMoviesList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableMovies>>("cinemashomeapi", System.Net.Http.HttpMethod.Post, newParams);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             foreach (availableMovies am in availableMoviesList)
             {
                 nowShowingMoviesList.Add(am);
@@ -140,7 +150,17 @@ namespace mitaVo
             comingSoonMoviesList = new List<availableMovies>();
             Dictionary<string, string> newParams = new Dictionary<string, string>();
             newParams.Add("iscomingsoon", "TRUE");
-            IEnumerable<availableMovies> availableMoviesList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableMovies>>("cinemashomeapi", System.Net.Http.HttpMethod.Post, newParams);
+            IEnumerable<availableMovies> availableMoviesList;
+            try
+            {
+                availableMoviesList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableMovies>>("cinemashomeapi", System.Net.Http.HttpMethod.Post, newParams);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             foreach (availableMovies am in availableMoviesList)
             {
                 comingSoonMoviesList.Add(am);
