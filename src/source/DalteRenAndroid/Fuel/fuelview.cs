@@ -450,7 +450,11 @@ namespace mitaVo
 				resDate = resDate,
 				resTime = resTime
 			};
-			await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(resv);
+			try {
+				await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(resv);
+			} catch (Exception ex) {
+				Console.WriteLine(ex.ToString());
+			}
 		}
 		
 		
@@ -465,9 +469,15 @@ namespace mitaVo
 			featureParams.Add("contype",contype.Replace("'","''"));
 			
 			//v2
-			var output = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", 
-			                                                                                                         System.Net.Http.HttpMethod.Post, 
-			                                                                                                         featureParams);
+			IEnumerable<T_MAS_FURNITURES_MENU_JSON> output;
+			try {
+				output = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", 
+				                                                                                                         System.Net.Http.HttpMethod.Post, 
+				                                                                                                         featureParams);
+			} catch (Exception ex) {
+				Console.WriteLine(ex.ToString());
+				return;
+			}
 			
 			sampleMenuList = new List<t_mas_common_Fuel_menu>(); 
 			for (int i = 0; i < output.Count(); i++) {
