@@ -87,9 +87,19 @@ namespace mitaVo
                                     };
 
             //invoke the custom api with our parameter dictionary and HTTP POST
-            var _accomTable = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno",
-                                           System.Net.Http.HttpMethod.Post,
-                                           parameters);
+            IEnumerable<tblConfig_json> _accomTable;
+            try
+            {
+                _accomTable = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno",
+                                               System.Net.Http.HttpMethod.Post,
+                                               parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             tblConfigList = new List<tblConfig>();
 
             for (var index = 0; index < _accomTable.Count(); index++)
@@ -402,7 +412,14 @@ namespace mitaVo
 	      							details = details
 	      	};
 	             
-	        await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_ENQUIRIES>().InsertAsync(enquiry);
+	        try
+	        {
+	            await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_ENQUIRIES>().InsertAsync(enquiry);
+	        }
+	        catch (Exception ex)
+	        {
+	            Console.WriteLine(ex.ToString());
+	        }
         }
 	}
 }
