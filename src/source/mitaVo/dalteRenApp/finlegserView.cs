@@ -433,7 +433,14 @@ txtFirstName.Text, txtRestName.Text, "", "");
         private async void insertReservation(string conType, string restid, string restName, string restEmail,string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime) 
         {
             GeneralReservation.General_RESERVATION objUPN1 = new GeneralReservation.General_RESERVATION { ContentHead = conType, ContentID = restid,ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(objUPN1);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(objUPN1);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
         private async void chkMenu(TableLayout tl, string restrName)
         {
@@ -441,7 +448,16 @@ txtFirstName.Text, txtRestName.Text, "", "");
             parameters.Add("section", "FinLegServices");
             parameters.Add("compid", this.cID);
             parameters.Add("contype", this.conType.Replace("'", "''"));
-            var dat = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FINANCIAL_SERVICES_PRODUCT_MENU_JSON>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FINANCIAL_SERVICES_PRODUCT_MENU_JSON> dat;
+            try
+            {
+                dat = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FINANCIAL_SERVICES_PRODUCT_MENU_JSON>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             sampleMenuList = new List<T_MAS_FINANCIAL_SERVICES_PRODUCT_MENU>();
             for ( int datai =0; datai < dat.Count();datai++) 
             {
