@@ -122,7 +122,17 @@ namespace mitaVo
 		async void getList()
 		{
 			Dictionary<string,string> methodParameters=new Dictionary<string, string>{{"category",this.cID},{"curLat",Convert.ToString(main._currentLatitude)},{"curLong",Convert.ToString(main._currentLongitude)}};
-			var dealsDataTable=await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_deals_json>>("dealsapi", System.Net.Http.HttpMethod.Post, methodParameters);
+			IEnumerable<t_mas_deals_json> dealsDataTable;
+			try
+			{
+				dealsDataTable=await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_deals_json>>("dealsapi", System.Net.Http.HttpMethod.Post, methodParameters);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			dealsList=new List<t_mas_deals>();
 			try
 			{
@@ -370,7 +380,17 @@ namespace mitaVo
 		{
 			_progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle,activitySpinner._loadingText, true);
 			Dictionary<string,string> methodParameters=new Dictionary<string, string>{{"idNo",id},{"deviceType","android"}};
-			var results =await splashActivity.MobileService.InvokeApiAsync("dealsupdateapi", System.Net.Http.HttpMethod.Post, methodParameters);
+			JToken results;
+			try
+			{
+				results =await splashActivity.MobileService.InvokeApiAsync("dealsupdateapi", System.Net.Http.HttpMethod.Post, methodParameters);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			Android.Net.Uri url;
 			Intent intent;
 			url = Android.Net.Uri.Parse("http://www.youtube.com/watch?v=" + videoURL);
@@ -383,7 +403,17 @@ namespace mitaVo
 		{
 			_progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle,activitySpinner._loadingText, true);
 			Dictionary<string,string> methodParameters=new Dictionary<string, string>{{"idNo",id},{"deviceType","android"}};
-			var results =await splashActivity.MobileService.InvokeApiAsync("dealsupdateapi", System.Net.Http.HttpMethod.Post, methodParameters);
+			JToken results;
+			try
+			{
+				results =await splashActivity.MobileService.InvokeApiAsync("dealsupdateapi", System.Net.Http.HttpMethod.Post, methodParameters);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				_progDialog.Hide();
+				return;
+			}
 			Intent intent=new Intent();
 			intent.SetClass (this, typeof(dealsdetailview));
 			intent.AddFlags (ActivityFlags.NewTask);
