@@ -444,7 +444,14 @@ namespace mitaVo
                 resTime = resTime
             };
 
-            await splashActivity.MobileService.GetTable<T_MAS_THEME_NIGHTS_RESERVATIONS>().InsertAsync(tapi);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_MAS_THEME_NIGHTS_RESERVATIONS>().InsertAsync(tapi);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         private async void chkMenu(TableLayout tl, string restrName)
@@ -453,7 +460,16 @@ namespace mitaVo
             parameters.Add("section", "ThemeNights");
             parameters.Add("compid", cID);
 
-            var rdbData = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_theme_nights_menu_JSON>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<t_mas_theme_nights_menu_JSON> rdbData;
+            try
+            {
+                rdbData = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_theme_nights_menu_JSON>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
 
             List<t_mas_theme_nights_menu_JSON> rdbDataList = rdbData.ToList();
 
