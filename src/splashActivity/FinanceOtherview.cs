@@ -436,7 +436,14 @@ namespace mitaVo
 				resdate = resDate,
 				restime = resTime
 			};
-			await splashActivity.MobileService.GetTable<bank_Reservation> ().InsertAsync (reservation);
+			try
+			{
+				await splashActivity.MobileService.GetTable<bank_Reservation> ().InsertAsync (reservation);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+			}
 		}
 
 		private async void chkMenu(TableLayout tl, string restrName)
@@ -448,8 +455,17 @@ namespace mitaVo
 				{ "contype" , conType.Replace("'","''")  }
 			};
 
-			var sampleMenuArray = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_BANKS_MENU_JSON>>
-				("samplemenuapiairlinetravelrent", System.Net.Http.HttpMethod.Post, dict);
+			IEnumerable<T_MAS_BANKS_MENU_JSON> sampleMenuArray;
+			try
+			{
+				sampleMenuArray = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_BANKS_MENU_JSON>>
+					("samplemenuapiairlinetravelrent", System.Net.Http.HttpMethod.Post, dict);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+				return;
+			}
 
 			IEnumerable<T_MAS_BANKS_MENU_JSON> itemsSampleMenu = sampleMenuArray;
 
