@@ -1880,7 +1880,14 @@ namespace mitaVo
         private async void insertReservation(String pptyType, String ContentHead, String restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
             GeneralReservation.General_RESERVATION resTable = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(resTable);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(resTable);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         private void showAdBanner(string bannerPath, string bannerLinkURL)
@@ -1940,7 +1947,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", giftShopType.Replace("'", "''"));
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            try
+            {
+                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             flosampleMenuList = new List<T_MAS_FLORISTS_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
@@ -2014,7 +2030,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", giftShopType);
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            try
+            {
+                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             phonesampleMenuList = new List<T_MAS_Phones_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
@@ -2090,7 +2115,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", giftShopType);
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            try
+            {
+                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             perfumesampleMenuList = new List<T_MAS_PERFUMES_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
@@ -2165,7 +2199,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            try
+            {
+                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             consampleMenuList = new List<T_MAS_Confectionary_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
@@ -2240,7 +2283,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            try
+            {
+                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             toyssampleMenuList = new List<T_MAS_Toys_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
@@ -2314,7 +2366,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            try
+            {
+                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             commongiftssampleMenuList = new List<T_MAS_GIFTS_PRODUCTS_MENU>();
             for (int i = 0; i < items.Count(); i++)
@@ -2388,7 +2449,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            try
+            {
+                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             jewsampleMenuList = new List<T_MAS_JEWELLERY_PRODUCT_MENU>();
             for (int i = 0; i < items.Count(); i++)
@@ -2462,7 +2532,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            try
+            {
+                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             petsampleMenuList = new List<T_MAS_Gifts_pet_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
