@@ -457,7 +457,16 @@ namespace mitaVo
                 {"contype", conType.Replace("'","''")},
 
             };
-            var isSampleMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, sampleMenuData);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> isSampleMenu;
+            try
+            {
+                isSampleMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, sampleMenuData);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             var isSampleMenu1 = isSampleMenu;
 
             consampleMenuList = new List<T_MAS_SuperMarket_SERVICES_MENU>();
