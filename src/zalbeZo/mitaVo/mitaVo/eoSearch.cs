@@ -273,7 +273,7 @@ namespace mitaVo
             catch (Exception ex)
             {
                 System.Console.WriteLine("//////Error:" + ex.Message);
-                
+                _progDialog.Hide();
             }
         }
 
