@@ -331,7 +331,7 @@ namespace mitaVo
 				layout = LayoutInflater.Inflate (Resource.Layout.joinusForm, null);
 
 				LinearLayout layoutjoinus = layout.FindViewById<LinearLayout> (Resource.Id.layoutjoinus);
-				layoutjoinus.LayoutParameters.Width = (int)((widthInDp/100) * 80 * displayDensity + 0.5f);
+				layoutjoinus.LayoutParameters.Width = (int)((widthInDp/100) * 80 + 0.5f);
 				
 				EditText txtFirstName = layout.FindViewById<EditText> (Resource.Id.txtFirstName);
 				EditText txtLastName = layout.FindViewById<EditText> (Resource.Id.txtLastName);

@@ -518,18 +518,18 @@ namespace mitaVo
                         layoutOnlineEnquiry = LayoutInflater.Inflate(Resource.Layout.online_enquiry, null);
 
                         LinearLayout linLayoutOnlineEnquiry = layoutOnlineEnquiry.FindViewById<LinearLayout>(Resource.Id.oeLinLayOnlineEnquiry);
-                        linLayoutOnlineEnquiry.LayoutParameters.Width = (int)(((widthInDp / 100) * 80 * displayDensity) + 0.5f);
+                        linLayoutOnlineEnquiry.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
                         EditText txtFirstName = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtFirstName);
                         EditText txtLastName = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtLastName);
                         EditText txtPhone = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtPhone);
                         EditText txtEmail = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtEmail);
                         EditText txtDetails = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtDetails);
 
-                        txtFirstName.LayoutParameters.Width = (int)(((widthInDp / 100) * 70 * displayDensity) + 0.5f);
-                        txtLastName.LayoutParameters.Width = (int)(((widthInDp / 100) * 70 * displayDensity) + 0.5f);
-                        txtPhone.LayoutParameters.Width = (int)(((widthInDp / 100) * 70 * displayDensity) + 0.5f);
-                        txtEmail.LayoutParameters.Width = (int)(((widthInDp / 100) * 70 * displayDensity) + 0.5f);
-                        txtDetails.LayoutParameters.Width = (int)(((widthInDp / 100) * 70 * displayDensity) + 0.5f);
+                        txtFirstName.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
+                        txtLastName.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
+                        txtPhone.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
+                        txtEmail.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
+                        txtDetails.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
 
                         bool validFirstName = false;
                         bool validLastName = false;

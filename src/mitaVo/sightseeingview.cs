@@ -189,7 +189,7 @@ namespace mitaVo
                             viewlayout = this.LayoutInflater.Inflate(Resource.Layout.onlineEnquiryForm, null);
 
                             LinearLayout onlineEnquiryLyt = viewlayout.FindViewById<LinearLayout>(Resource.Id.onlineEnquiryLyt);
-                            onlineEnquiryLyt.LayoutParameters.Width = (int)((widthInDp / 100) * 80 * displayDensity + 0.5f);
+                            onlineEnquiryLyt.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = viewlayout.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = viewlayout.FindViewById<EditText>(Resource.Id.txtPhone);

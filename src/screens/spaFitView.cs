@@ -222,7 +222,7 @@ namespace mitaVo
                             v = this.LayoutInflater.Inflate(Resource.Layout.onlineForm, null);
 
                             LinearLayout container = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.linearOnlineForm);
-                            container.LayoutParameters.Width = (int)((((widthInDp / 100) * 80) * displayDensity) + 0.5f);
+                            container.LayoutParameters.Width = (int)((((widthInDp / 100) * 80)) + 0.5f);
 
                             EditText txtFirstName = (EditText)v.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = (EditText)v.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -303,7 +303,7 @@ namespace mitaVo
 	            vGetReport = LayoutInflater.Inflate(Resource.Layout.classifiedGeneralViewEnquiry, null);
 	            
 	            LinearLayout loWidth = vGetReport.FindViewById<LinearLayout>(Resource.Id.loWidth);
-	            loWidth.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 80) * displayDensity + 0.5f);
+	            loWidth.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 80) + 0.5f);
 	            
 				EditText txtFirstName = vGetReport.FindViewById<EditText>(Resource.Id.txtFirstName);
 				EditText txtLastName = vGetReport.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -311,11 +311,11 @@ namespace mitaVo
 				EditText txtEmail = vGetReport.FindViewById<EditText>(Resource.Id.txtEmail);
 				EditText txtDetails = vGetReport.FindViewById<EditText>(Resource.Id.txtDetails);
 				
-				txtFirstName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) * displayDensity + 0.5f);
-	            txtLastName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) * displayDensity + 0.5f);
-	            txtPhone.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) * displayDensity + 0.5f);
-	            txtEmail.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) * displayDensity + 0.5f);
-	            txtDetails.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) * displayDensity + 0.5f);
+				txtFirstName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
+	            txtLastName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
+	            txtPhone.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
+	            txtEmail.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
+	            txtDetails.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
 				
 				bool validFirstName = false;
 				bool validLastName = false;

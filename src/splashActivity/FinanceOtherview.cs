@@ -207,7 +207,7 @@ namespace mitaVo
 
 							view = this.LayoutInflater.Inflate(Resource.Layout.contactform, null);
 
-							view.FindViewById<LinearLayout>(Resource.Id.frmlay).LayoutParameters.Width = (int)((widthInDp / 100 * 80 * displayDensity) + 0.5f);
+							view.FindViewById<LinearLayout>(Resource.Id.frmlay).LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
 
 							EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
 							EditText txtPhone = view.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -1751,7 +1751,7 @@ namespace mitaVo
 
                             LinearLayout el = inflater.FindViewById<LinearLayout>(Resource.Id.emailLayout);
 
-                            int wit = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                            int wit = (int)(((widthInDp / 100) * 80) + 0.5f);
                             el.LayoutParameters.Width = wit;
 
                             EditText txtFirstName = inflater.FindViewById<EditText>(Resource.Id.txtFirstName);

@@ -251,7 +251,7 @@ namespace mitaVo
                             View view = new View(this);
                             view = this.LayoutInflater.Inflate(Resource.Layout.onlineenquiry, null);
 
-                            view.FindViewById<LinearLayout>(Resource.Id.onlineenquiry).LayoutParameters.Width = (int)((widthInDp / 100) * 80 * displayDensity + 0.5f);
+                            view.FindViewById<LinearLayout>(Resource.Id.onlineenquiry).LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone1 = view.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -494,7 +494,7 @@ namespace mitaVo
 
                 LinearLayout panelWidth = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.panelWidth);
 
-                panelWidth.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                panelWidth.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
 
                 txtFirstName = (EditText)view.FindViewById<EditText>(Resource.Id.txtFirst);
                 txtPhone = (EditText)view.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -597,7 +597,7 @@ namespace mitaVo
                                     View viewInflated2 = new View(this);
 
                                     viewInflated2 = LayoutInflater.Inflate(Resource.Layout.Delivery, null);
-                                    viewInflated2.FindViewById<LinearLayout>(Resource.Id.bookNowPopUpLayout).LayoutParameters.Width = (int)((((widthInDp / 100) * 80) * displayDensity) + 0.5f);
+                                    viewInflated2.FindViewById<LinearLayout>(Resource.Id.bookNowPopUpLayout).LayoutParameters.Width = (int)((((widthInDp / 100) * 80)) + 0.5f);
                                     
                                     EditText txtFirstName = viewInflated2.FindViewById<EditText>(Resource.Id.txtFirstName);
                                     EditText txtLastName = viewInflated2.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -754,7 +754,7 @@ namespace mitaVo
                                     viewInflated2 = LayoutInflater.Inflate(Resource.Layout.Delivery, null);
                                     LinearLayout bookNowPopUpLayout = viewInflated2.FindViewById<LinearLayout>(Resource.Id.bookNowPopUpLayout);
                                     LinearLayout delAddress = viewInflated2.FindViewById<LinearLayout>(Resource.Id.delAddress); 
-                                    bookNowPopUpLayout.LayoutParameters.Width = (int)((((widthInDp / 100) * 80) * displayDensity) + 0.5f);
+                                    bookNowPopUpLayout.LayoutParameters.Width = (int)((((widthInDp / 100) * 80)) + 0.5f);
                                     EditText txtFirstName = viewInflated2.FindViewById<EditText>(Resource.Id.txtFirstName);
                                     EditText txtLastName = viewInflated2.FindViewById<EditText>(Resource.Id.txtLastName);
                                     EditText txtPhone = viewInflated2.FindViewById<EditText>(Resource.Id.txtPhone);

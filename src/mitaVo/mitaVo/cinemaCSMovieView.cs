@@ -350,7 +350,7 @@ namespace mitaVo
 			dialogContent = LayoutInflater.Inflate(Resource.Layout.customMoviewDesign, null);
 
 			TableLayout tblMovie = dialogContent.FindViewById<TableLayout>(Resource.Id.customMviewDesign);
-			tblMovie.LayoutParameters.Width = (int)((screenWidthPIxel / 100) * 80 * scale + 0.5f);
+			tblMovie.LayoutParameters.Width = (int)((screenWidthPIxel / 100) * 80 + 0.5f);
 
 			string movieTimes = "";
 			adBannerHandler abh1 = new adBannerHandler ();
@@ -401,7 +401,7 @@ namespace mitaVo
 			dialogContent = LayoutInflater.Inflate(Resource.Layout.customMoviewDesign, null);
 
 			TableLayout tblMovie = dialogContent.FindViewById<TableLayout>(Resource.Id.customMviewDesign);
-			tblMovie.LayoutParameters.Width = (int)((screenWidthPIxel / 100) * 80 * scale + 0.5f);
+			tblMovie.LayoutParameters.Width = (int)((screenWidthPIxel / 100) * 80 + 0.5f);
 
 			TableRow tr1 = new TableRow (this);
 			TextView tdr1 = new TextView (this);;

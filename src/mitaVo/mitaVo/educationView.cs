@@ -215,7 +215,7 @@ namespace mitaVo
                             customView = this.LayoutInflater.Inflate(Resource.Layout.restEmail, null);
 
                             LinearLayout layoutCustomView = customView.FindViewById<LinearLayout>(Resource.Id.linearemail);
-                            layoutCustomView.LayoutParameters.Width = (int)((widthInDpEmail / 100) * 80 * displayDensityEmail + 0.5f);
+                            layoutCustomView.LayoutParameters.Width = (int)((widthInDpEmail / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = customView.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = customView.FindViewById<EditText>(Resource.Id.txtPhone);

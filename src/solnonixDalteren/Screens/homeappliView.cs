@@ -166,7 +166,7 @@ namespace mitaVo
                             View view = new View(this);
                             view = this.LayoutInflater.Inflate(Resource.Layout.reservationAlert, null);
                             var scrollView = view.FindViewById<LinearLayout>(Resource.Id.ScrollView1);
-                            var scrollwidth = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                            var scrollwidth = (int)(((widthInDp / 100) * 80) + 0.5f);
                             scrollView.LayoutParameters.Width = scrollwidth;
                             // Populate popup view with details
                             var txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);

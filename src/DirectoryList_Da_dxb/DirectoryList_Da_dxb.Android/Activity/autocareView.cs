@@ -204,7 +204,7 @@ namespace mitaVo
 
 
 							var l1Params = l1.LayoutParameters;
-							l1Params.Width = (int)(widthInDp / 100 * 80 * displayDensity + 0.5f);
+							l1Params.Width = (int)(widthInDp / 100 * 80 + 0.5f);
 
 							var txtFirstName = view.FindViewById<EditText> (Resource.Id.res_custname);
 							var txtPhone = view.FindViewById<EditText> (Resource.Id.res_custphone);

@@ -188,7 +188,7 @@ namespace mitaVo
 							View dialogView = new View (this);
 							dialogView = this.LayoutInflater.Inflate (Resource.Layout.onlineEnquiry, null);
 							LinearLayout ll = dialogView.FindViewById<LinearLayout> (Resource.Id.customlayout);
-							ll.LayoutParameters.Width = (int)((widthInDp / 100 * 80 * displayDensity) + 0.5f);
+							ll.LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
 
 							EditText txtFirstName = dialogView.FindViewById<EditText> (Resource.Id.txtFirstName);											
 							EditText txtPhone = dialogView.FindViewById<EditText> (Resource.Id.txtPhone);

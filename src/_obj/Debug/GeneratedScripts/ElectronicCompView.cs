@@ -195,7 +195,7 @@ namespace mitaVo
 								var viewin = new View(this);
 								viewin = this.LayoutInflater.Inflate(Resource.Layout.Enquiry, null);
 								var ll=viewin.FindViewById<LinearLayout>(Resource.Id.llEnquiry);
-								ll.LayoutParameters.Width  = (int)(widthInDp /100 *80 * displayDensity + 0.5f);
+								ll.LayoutParameters.Width  = (int)(widthInDp /100 *80 + 0.5f);
 								
 								EditText txtFirstName =viewin.FindViewById<EditText>(Resource.Id.txtFirstName);
 								EditText txtPhone=viewin.FindViewById<EditText>(Resource.Id.txtPhone);

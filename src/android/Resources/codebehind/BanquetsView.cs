@@ -172,7 +172,7 @@ namespace mitaVo
                             Android.Views.View dialogView = new Android.Views.View(this);
                             dialogView = this.LayoutInflater.Inflate(Resource.Layout.donoteat_reservation, null);
                             LinearLayout layout = dialogView.FindViewById<LinearLayout>(Resource.Id.scrollall1);
-                            layout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 * displayDensity + 0.5f);
+                            layout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
                             EditText txtFirstName = dialogView.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = dialogView.FindViewById<EditText>(Resource.Id.txtPhone);
                             EditText txtEmail = dialogView.FindViewById<EditText>(Resource.Id.txtEmail);

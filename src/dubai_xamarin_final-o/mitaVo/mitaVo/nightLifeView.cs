@@ -343,7 +343,7 @@ namespace mitaVo
                             viewOptions = LayoutInflater.Inflate(Resource.Layout.sendEmailReserve, null);
 
                             LinearLayout mainLL = viewOptions.FindViewById<LinearLayout>(Resource.Id.llreserve);
-                            mainLL.LayoutParameters.Width = (int)(actualWidth / 100 * 80 * displayDensity + 0.5f);
+                            mainLL.LayoutParameters.Width = (int)(actualWidth / 100 * 80 + 0.5f);
 
                             EditText txtFirstName, txtLastName, txtPhone, txtEmail, txtcomments;
                             DatePicker dpReserve;

@@ -476,11 +476,11 @@ namespace mitaVo
                     var txtEmail = viewMapster.FindViewById<EditText>(Resource.Id.txtEmail);
                     var txtDetails = viewMapster.FindViewById<EditText>(Resource.Id.txtDetails);
 
-                    txtFirstName.LayoutParameters.Width = (int)(widthInDp / 100 * 70 * displayDensity + 0.5f);
-                    txtLastName.LayoutParameters.Width = (int)(widthInDp / 100 * 70 * displayDensity + 0.5f);
-                    txtPhone.LayoutParameters.Width = (int)(widthInDp / 100 * 70 * displayDensity + 0.5f);
-                    txtEmail.LayoutParameters.Width = (int)(widthInDp / 100 * 70 * displayDensity + 0.5f);
-                    txtDetails.LayoutParameters.Width = (int)(widthInDp / 100 * 70 * displayDensity + 0.5f);
+                    txtFirstName.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
+                    txtLastName.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
+                    txtPhone.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
+                    txtEmail.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
+                    txtDetails.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
 
                     bool validFirstName = false;
                     bool validLastName = false;

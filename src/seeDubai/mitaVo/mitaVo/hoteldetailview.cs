@@ -228,7 +228,7 @@ namespace mitaVo
                             alertDialogBuilder.SetView(promptsView);
 
                             LinearLayout ll = promptsView.FindViewById<LinearLayout>(Resource.Id.requesterdetailsbar);
-                            ll.LayoutParameters.Width = (int)((widthInDp / 100) * 80 * displayDensity + 0.5f);
+                            ll.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
 
 
                             EditText txtFirstName = promptsView.FindViewById<EditText>(Resource.Id.CFirstName);

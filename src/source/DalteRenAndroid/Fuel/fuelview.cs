@@ -183,7 +183,7 @@ namespace mitaVo
 							viewContent = LayoutInflater.Inflate (Resource.Layout.RestrOnlineRsv, null);
 
 							LinearLayout ll = viewContent.FindViewById<LinearLayout> (Resource.Id.llViewMenu);
-							ll.LayoutParameters.Width = (int)((widthInDp / 100) * 80 * displayDensity + 0.5f);
+							ll.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
 
 							EditText txtFirstName = viewContent.FindViewById<EditText> (Resource.Id.txtFirstName);
 							EditText txtPhone = viewContent.FindViewById<EditText> (Resource.Id.txtPhone);

@@ -193,7 +193,7 @@ namespace mitaVo
                         Spinner ddlTime, ddlDay;
                         ta = dialogView.FindViewById<LinearLayout>(Resource.Id.lin);
 
-                        ta.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                        ta.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
 
                         txtFirstName = dialogView.FindViewById<EditText>(Resource.Id.txtFirstName);
                         txtPhone = dialogView.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -201,7 +201,7 @@ namespace mitaVo
                             view = LayoutInflater.Inflate(Resource.Layout.theme_nights_reservation, null);
 
                             LinearLayout tblSaveCard = view.FindViewById<LinearLayout>(Resource.Id.trReserv);
-                            tblSaveCard.LayoutParameters.Width = (int)(((widthInDp / 100) * 80 * displayDensity) + 0.5f);
+                            tblSaveCard.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtLastName);

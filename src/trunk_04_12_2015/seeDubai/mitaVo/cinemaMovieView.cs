@@ -375,7 +375,7 @@ namespace mitaVo
 
 
             TableLayout tlMsgBase = dialogView.FindViewById<TableLayout>(Resource.Id.tlMsgBase);
-            tlMsgBase.LayoutParameters.Width = (int)((screenWidth / 100 * 80 * screenDensity) + 0.5f);
+            tlMsgBase.LayoutParameters.Width = (int)((screenWidth / 100 * 80) + 0.5f);
 
       
 
@@ -432,7 +432,7 @@ namespace mitaVo
             dialogView = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
 
             TableLayout tlMsgBase = dialogView.FindViewById<TableLayout>(Resource.Id.tlMsgBase);
-            tlMsgBase.LayoutParameters.Width = (int)((screenWidth / 100 * 80 * screenDensity) + 0.5f);
+            tlMsgBase.LayoutParameters.Width = (int)((screenWidth / 100 * 80) + 0.5f);
 
 
             TableRow trMsgTitle = new TableRow(this);

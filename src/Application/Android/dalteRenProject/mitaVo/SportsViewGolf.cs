@@ -249,7 +249,7 @@ namespace mitaVo
                             _tbler = LayoutInflater.Inflate(Resource.Layout.SportsGolfCheckoutTemplate, null);
 
                             LinearLayout lytfooterL = _tbler.FindViewById<LinearLayout>(Resource.Id.lytfooterL);
-                            lytfooterL.LayoutParameters.Width = (int)(widthInDp / 100 * 80 * displayDensity + 0.5f);
+                            lytfooterL.LayoutParameters.Width = (int)(widthInDp / 100 * 80 + 0.5f);
 
                             EditText txtFirstName = _tbler.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = _tbler.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -161,7 +161,7 @@ namespace mitaVo
                            
 
                             LinearLayout ll = checkout_dialog.FindViewById<LinearLayout>(Resource.Id.linlayonlineenq);
-                            ll.LayoutParameters.Width = (int)(widthInDp / 100 * 80 * displayDensity + 0.5f);
+                            ll.LayoutParameters.Width = (int)(widthInDp / 100 * 80 + 0.5f);
 
                             var txtFirstName = checkout_dialog.FindViewById<EditText>(Resource.Id.txtFirstName);
                             var txtPhone = checkout_dialog.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -469,7 +469,7 @@ namespace mitaVo
                         layout = LayoutInflater.Inflate(Resource.Layout.eoreserve_popup, null);
 
                         LinearLayout l1 = layout.FindViewById<LinearLayout>(Resource.Id.myLinearLayout);
-                        l1.LayoutParameters.Width = (int)(((widthInDp / 100) * 80 ) * displayDensity + 0.5f);
+                        l1.LayoutParameters.Width = (int)(((widthInDp / 100) * 80 ) + 0.5f);
                         //add text boxes
 
                         EditText txtFirstName = layout.FindViewById<EditText>(Resource.Id.txtFirstName);

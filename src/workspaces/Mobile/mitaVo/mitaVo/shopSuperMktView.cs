@@ -161,7 +161,7 @@ namespace mitaVo
 
                             // make layout responsive
                             // the inflated layout should be 80% of total width
-                            int widthPx = (int)(widthInDp / 100 * 80 * displayDensity + 0.5f);
+                            int widthPx = (int)(widthInDp / 100 * 80 + 0.5f);
                             LinearLayout lay = view.FindViewById<LinearLayout>(Resource.Id.LinearLayoutContUs);
                             lay.LayoutParameters.Width = widthPx;
 

@@ -464,7 +464,7 @@ namespace mitaVo
                             View view = new View(this);
                             view = LayoutInflater.Inflate(Resource.Layout.layoutReservetaion, null);
                             LinearLayout linearLayout = ((LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.layoutReservation));
-                            linearLayout.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) * displayDensity + 0.5f);
+                            linearLayout.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
                             DatePicker dpReserve = view.FindViewById<DatePicker>(Resource.Id.dpReserve);
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtLastName);
