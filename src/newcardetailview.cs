@@ -361,7 +361,7 @@ namespace mitaVo
                                 }
                                 if (txtEmail.Text.Length > 0)
                                 {
-                                    Regex regemail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                                    Regex regemail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                                     Match matchemail = regemail.Match(txtEmail.Text);
 
                                     if (matchemail.Success)

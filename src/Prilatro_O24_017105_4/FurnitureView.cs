@@ -266,7 +266,7 @@ namespace mitaVo
                                 }
                                 if (txtEmail.Text.Length != 0)
                                 {
-                                    Regex rEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                                    Regex rEmail = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                                     Match retMail = rEmail.Match(txtEmail.Text);
                                     if (retMail.Success)
                                     {

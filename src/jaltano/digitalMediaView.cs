@@ -269,7 +269,7 @@ namespace mitaVo
                                 }
                                 else
                                 {
-                                    var chkValidEmailID = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$").Match(txtEmail.Text);
+                                    var chkValidEmailID = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$").Match(txtEmail.Text);
 
                                     if (chkValidEmailID.Success)
                                     {

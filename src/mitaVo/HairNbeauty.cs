@@ -283,7 +283,7 @@ namespace mitaVo
                                 }
                                 if (txtEmail.Text.Length > 0)
                                 {
-                                    Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                    Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                     var email1 = regex.Match(txtEmail.Text);
 
                                     if (email1.Success == false)

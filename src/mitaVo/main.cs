@@ -400,7 +400,7 @@ namespace mitaVo
 					}
 					if (txtEmail.Text.Length != 0) {
 						//check email valid or not
-						Regex regEmaill = new Regex (@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+						Regex regEmaill = new Regex (@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 						Match matchEmail = regEmaill.Match (txtEmail.Text);
 						if (matchEmail.Success) {							
 							validEmail = true;

@@ -570,7 +570,7 @@ namespace mitaVo
 
                             if (txtEmail.Text.Length != 0)
                             {
-                                Regex reg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                Regex reg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 
                                 Match matchEmail = reg.Match(txtEmail.Text);
 

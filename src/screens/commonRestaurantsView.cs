@@ -739,7 +739,7 @@ namespace mitaVo
 
                     if (txtEmail.Text.Length > 0)
                     {
-                        string strRegex = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$";
+                        string strRegex = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$";
                         System.Text.RegularExpressions.Regex re = new System.Text.RegularExpressions.Regex(strRegex); 
                         if (re.Match(txtEmail.Text).Success)
                         {

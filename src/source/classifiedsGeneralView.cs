@@ -344,7 +344,7 @@ namespace mitaVo
 
 					if (txtEmail.Text.Length > 0) 
 					{
-						System.Text.RegularExpressions.Regex rEmail = new System.Text.RegularExpressions.Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+						System.Text.RegularExpressions.Regex rEmail = new System.Text.RegularExpressions.Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
 	            		System.Text.RegularExpressions.Match mEmail = rEmail.Match(txtEmail.Text);
 						
 						if (mEmail.Success == false)

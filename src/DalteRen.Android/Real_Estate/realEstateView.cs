@@ -311,7 +311,7 @@ namespace mitaVo
 
                                 if (txtEmail.Text.Length != 0)
                                 {
-                                    var eMatch = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$").Match(txtEmail.Text);
+                                    var eMatch = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$").Match(txtEmail.Text);
                                     if (eMatch.Success)
                                     {
                                         validEmail = true;

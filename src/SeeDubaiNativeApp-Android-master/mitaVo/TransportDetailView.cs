@@ -604,7 +604,7 @@ namespace mitaVo
                     }
                     if (txtEmail.Text.Length != 0)
                     {
-                        Regex reEmail1 = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                        Regex reEmail1 = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                         Match emailMatch = reEmail1.Match(txtEmail.Text);
                         bool isValidEmail = emailMatch.Success;
 

@@ -398,7 +398,7 @@ namespace mitaVo
                                 }
                                 if (txtUserName.Text.Length > 0)
                                 {
-                                    Regex rg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                    Regex rg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                     if (!rg.Match(txtUserName.Text).Success)
                                     {
                                         validUserName = false;
@@ -676,7 +676,7 @@ namespace mitaVo
 
                                         if (txtEmail.Text.Length > 0)
                                         {
-                                            Regex rg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                            Regex rg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                             if (!rg.Match(txtEmail.Text).Success)
                                             {
                                                 validEmail = false;
@@ -816,7 +816,7 @@ namespace mitaVo
 
                                         if (txtEmail.Text.Length > 0)
                                         {
-                                            Regex rg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                            Regex rg = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                             if (!rg.Match(txtEmail.Text).Success)
                                             {
                                                 validEmail = false;

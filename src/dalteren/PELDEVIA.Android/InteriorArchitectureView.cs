@@ -232,7 +232,7 @@ namespace mitaVo
                                 }
                                 if (txtEmail.Text.Length > 0)
                                 {
-                                    Regex r = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                    Regex r = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                     Match m = r.Match(txtEmail.Text);
                                     if (m.Success)
                                     {

@@ -227,7 +227,7 @@ namespace mitaVo
                                 }
                                 else
                                 {
-                                    System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                    System.Text.RegularExpressions.Regex r = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                     if (!r.Match(txtEmail.Text).Success)
                                     {
                                         validEmail = false;

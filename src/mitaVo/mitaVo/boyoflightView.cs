@@ -241,7 +241,7 @@ namespace mitaVo
 
                                 if ((txtEmail.Text.Length != 0))
                                 {
-                                    bool mailvalid = Regex.Match(txtEmail.Text, "^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$").Success;
+                                    bool mailvalid = Regex.Match(txtEmail.Text, "^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$").Success;
                                     if (mailvalid == false)
                                     {
                                         validEmail = false;

@@ -272,7 +272,7 @@ namespace mitaVo
 
                                 if (txtEmail.Text.Length > 0)
                                 {
-                                    Regex chekEmail = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                    Regex chekEmail = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                     if (!chekEmail.Match(txtEmail.Text).Success)
                                     {
                                         validEmail = false;

@@ -210,7 +210,7 @@ namespace mitaVo
                                     validationMsg += "Phone is required\r\n";
                                 }
                                 if (txtEmail.Text.Length > 0) {
-                                    Regex re = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                                    Regex re = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                                     if (re.Match(txtEmail.Text).Success) {
                                         validEmail = true;
                                     } else {

@@ -321,7 +321,7 @@ namespace mitaVo
                                 }
                                 else
                                 {
-                                    Regex regexMail = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                    Regex regexMail = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                     Match emailAddressMatch = regexMail.Match(txtEmail.Text);
                                     if (emailAddressMatch.Success)
                                     {

@@ -260,7 +260,7 @@ namespace mitaVo
 								if (txtEmail.Text.Length == 0) {
 									msgTitle = msgTitle + "Email is required\r\n";
 								} else {
-									if (!new Regex ("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$").Match (txtEmail.Text).Success) {
+									if (!new Regex ("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$").Match (txtEmail.Text).Success) {
 										validEmail = false;
 										msgTitle = msgTitle + "Invalid Email Address\r\n";
 									} else {

@@ -470,7 +470,7 @@ namespace mitaVo
 
                             if (txtEmail.Text.Length > 0)
                             {
-                                if (new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$").Match(txtEmail.Text).Success)
+                                if (new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$").Match(txtEmail.Text).Success)
                                 {
                                     validEmail = true;
                                 }

@@ -298,7 +298,7 @@ namespace mitaVo
 									msg = msg + @"Phone is required" + "\r\n";
 								}
 								if (txtEmail.Text.Length != 0) {
-									Regex reEmail = new Regex (@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+									Regex reEmail = new Regex (@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 							
 							
 									if (reEmail.Match (txtEmail.Text).Success) {

@@ -245,7 +245,7 @@ namespace mitaVo
 										
 								if (txtEmail.Text.Length > 0)
 								{
-									var pattern = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$";
+									var pattern = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$";
 									var match = Regex.Match(txtEmail.Text, pattern);
 									if (!match.Success )
 									{

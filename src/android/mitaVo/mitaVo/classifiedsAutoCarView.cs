@@ -562,7 +562,7 @@ namespace mitaVo
 
                             if (txtEmail.Text.Length != 0)
                             {
-                                var stringRegex = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                var stringRegex = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                 var match = stringRegex.Match(txtEmail.Text);
 
                                 if (!match.Success)

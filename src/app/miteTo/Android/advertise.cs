@@ -231,7 +231,7 @@ namespace mitaVo
 				
 				
 				if(txtEmail.Text.Length > 0) {
-					Regex objEmailRegExp = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+					Regex objEmailRegExp = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
 	
 					 if (!objEmailRegExp.Match(txtEmail.Text).Success) {
 						validEmail = false;

@@ -346,7 +346,7 @@ namespace mitaVo
 								else 
 								{
 									
-									string strReg="^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$";
+									string strReg="^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$";
 									Regex objReg= new Regex(strReg);
 									Match m = objReg.Match(txtEmail.Text);
 									bool b = m.Success;

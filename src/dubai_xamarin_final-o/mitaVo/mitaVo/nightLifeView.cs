@@ -418,7 +418,7 @@ namespace mitaVo
                                 else
                                 {
                                     System.Text.RegularExpressions.Regex rEmail = new
-   System.Text.RegularExpressions.Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+   System.Text.RegularExpressions.Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                                     Boolean bEmail = rEmail.Match(txtEmail.Text).Success;
 
                                     if (bEmail == false)

@@ -530,7 +530,7 @@ namespace mitaVo
 
                         if (txtEmail.Text.Length > 0)
                         {
-                            var m4 = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$").Match(txtEmail.Text);
+                            var m4 = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$").Match(txtEmail.Text);
                             if (!m4.Success)
                             {
                                 validEmail = false;

@@ -286,7 +286,7 @@ namespace mitaVo
 								}
 								
 								if (txtEmail.Text.Length != 0) {
-									Regex em = new Regex (@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+									Regex em = new Regex (@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 									if (!em.Match (txtEmail.Text).Success) {
 										validEmail = false;
 										strErrorMsg += "Invalid Email Address\r\n";

@@ -276,7 +276,7 @@ namespace mitaVo
 
                             if (txtEmail.Text.Length != 0)
                             {
-                                Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                 if (regex.Match(txtEmail.Text).Success)
                                 {
                                     validEmail = true;

@@ -279,7 +279,7 @@ namespace mitaVo
                                     }
                                     else
                                     {
-                                        Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                        Regex regex = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                         Match match = regex.Match(txtEmail.Text);
                                         if (match.Success)
                                         {

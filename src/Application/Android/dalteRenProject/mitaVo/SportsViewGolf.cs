@@ -308,7 +308,7 @@ namespace mitaVo
 
                                 if (txtEmail.Text.Length != 0)
                                 {
-                                    string emailregepx = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$";
+                                    string emailregepx = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$";
                                     if (!Regex.Match(txtEmail.Text, emailregepx).Success)
                                     {
                                         validEmail = false;

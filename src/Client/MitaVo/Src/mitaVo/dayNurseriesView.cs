@@ -222,7 +222,7 @@ namespace mitaVo
 
                                 if (txtEmail.Text.Length != 0)
                                 {
-                                    Regex regex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,3})+)$");
+                                    Regex regex = new Regex("^([\\w\\.\\-]+)@([\\w\\-]+)((\\.(\\w){2,})+)$");
                                     Match match = regex.Match(txtEmail.Text);
                                     if (!match.Success)
                                     {

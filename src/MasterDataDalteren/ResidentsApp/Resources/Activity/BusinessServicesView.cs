@@ -257,7 +257,7 @@ namespace mitaVo
 
                                 if (txtEmail.Text.Length != 0)
                                 {
-                                    if (!Regex.Match(txtEmail.Text, @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$").Success)
+                                    if (!Regex.Match(txtEmail.Text, @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$").Success)
                                     {
                                         validEmail = false;
                                         errmsg += "Invalid Email Address\r\n";

@@ -564,7 +564,7 @@ namespace mitaVo
                             if (txtEmail.Text.Length > 0)
                             {
 
-                                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 
                                 System.Text.RegularExpressions.Match match = regex.Match(txtEmail.Text);
 

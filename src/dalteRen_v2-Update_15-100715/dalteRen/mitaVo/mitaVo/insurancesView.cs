@@ -269,7 +269,7 @@ namespace mitaVo
                                     errorMsg = errorMsg + "Phone is required" + "\r\n";
                                 }
 
-                                Regex rEmail = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                Regex rEmail = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
 
                                 if (txtEmail.Text.Length != 0)
                                 {

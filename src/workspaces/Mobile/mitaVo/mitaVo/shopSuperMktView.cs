@@ -244,7 +244,7 @@ namespace mitaVo
 
                                     if (txtEmail.Text.Length > 0)
                                     {
-                                        String patterEMail = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$";
+                                        String patterEMail = @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$";
                                         if (!System.Text.RegularExpressions.Regex.Match(txtEmail.Text, patterEMail).Success)
                                         {
 

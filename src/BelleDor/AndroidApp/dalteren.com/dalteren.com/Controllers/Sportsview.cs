@@ -292,7 +292,7 @@ namespace mitaVo
 
                                 if (txtEmail.Text.Length > 0)
                                 {
-                                    Regex re = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+                                    Regex re = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
                                     Match ma = re.Match(txtEmail.Text);
 
                                     if (!ma.Success)

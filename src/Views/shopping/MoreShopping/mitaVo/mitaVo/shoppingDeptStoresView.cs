@@ -266,7 +266,7 @@ namespace mitaVo
 
                                 if (txtCusEmail.Text.Length != 0)
                                 {
-                                    if (!(new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$").Match(txtCusEmail.Text).Success))
+                                    if (!(new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$").Match(txtCusEmail.Text).Success))
                                     {
                                         validEmail = false;
                                         emailerror += "Invalid Email Address\r\n";

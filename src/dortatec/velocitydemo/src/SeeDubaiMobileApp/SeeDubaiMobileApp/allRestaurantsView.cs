@@ -551,7 +551,7 @@ namespace mitaVo
                                 //Validating Email
                                 if (((TextView)txtEmail).Text.Length != 0)
                                 {
-                                    if (!(new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$").Match(((TextView)txtEmail).Text).Success))
+                                    if (!(new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$").Match(((TextView)txtEmail).Text).Success))
                                     {
                                         validEmail = false;
                                         alertMSg += "Invalid Email Address\r\n";
