@@ -388,7 +388,7 @@ namespace mitaVo
                                 else
                                 {
                                     new AlertDialog.Builder(this).
-                                      SetPositiveButton("OK", (s, ex) => { })
+                                      SetPositiveButton("OK", (s, ex) => { dialog.Show(); })
                                       .SetMessage(message + '\r' + '\n' + "Unable to send.")
                                       .Show();
                                     dialog.Show();

@@ -293,6 +293,7 @@ namespace mitaVo
                                 {
                                     new AlertDialog.Builder(this).SetPositiveButton("OK", (okSender, okArgs) =>
                                     {
+                                        dialog.Show();
                                         return;
                                     }).SetMessage(alertMsg + "\r\nUnable to send.").Show();
 

@@ -274,7 +274,7 @@ namespace mitaVo
                                 else
                                 {
                                     AlertDialog.Builder builderAlert = new AlertDialog.Builder(this);
-                                    builderAlert.SetPositiveButton("OK", (EventHandler<DialogClickEventArgs>)null);
+                                    builderAlert.SetPositiveButton("OK", (okSender, okArgs) => { dialog.Show(); });
                                     builderAlert.SetMessage(strRadios + "\r\nUnable to send.").Show();
                                     dialog.Show();
                                 }

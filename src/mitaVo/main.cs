@@ -420,6 +420,7 @@ namespace mitaVo
 					} else { 
 						AlertDialog.Builder alert1 = new AlertDialog.Builder (this);
 						alert1.SetPositiveButton ("OK", (senderAlert, args) => {
+							dialog.Show();
 							return;
 						});
 						alert1.SetMessage (ErrorMesg + "\r\n" + "Unable to send.");

@@ -600,6 +600,7 @@ namespace mitaVo
                             {
                                 AlertDialog diag = new AlertDialog.Builder(this).SetPositiveButton("OK", (xww, xss) =>
                                 {
+                                    dialog.Show();
                                     return;
                                 }).SetMessage(messageError + "\r\n" + "Unable to send.").Show();
 

@@ -278,6 +278,7 @@ namespace mitaVo
                                 {
                                     new AlertDialog.Builder(this).SetPositiveButton("OK", (sender1, args) =>
                                     {
+                                        dialog.Show();
                                     })
                                                 .SetMessage(errStr + "\r\nUnable to send.").Show();
                                     dialog.Show();

@@ -774,6 +774,7 @@ namespace mitaVo
                         .SetPositiveButton("OK",
                             delegate(object s, DialogClickEventArgs sargs)
                             {
+                                dialog.Show();
 
                             }
                         )

@@ -765,6 +765,7 @@ namespace mitaVo
                         .SetPositiveButton("OK",
                             delegate(object s, DialogClickEventArgs sargs)
                             {
+                                dialog.Show();
 
                             }
                         )

@@ -314,7 +314,7 @@ namespace mitaVo
                                 }
                                 else
                                 {
-                                    new AlertDialog.Builder(this).SetPositiveButton("OK", delegate { }).SetMessage(errors + "\r\nUnable to send.").Show();
+                                    new AlertDialog.Builder(this).SetPositiveButton("OK", delegate { dialog.Show(); }).SetMessage(errors + "\r\nUnable to send.").Show();
                                     dialog.Show();
                                 }
                             });

@@ -379,7 +379,7 @@ namespace mitaVo
 					}
 					else
 					{ 
-						new AlertDialog.Builder (this).SetPositiveButton ("OK", (okSender, okArgs) => {}).SetMessage(strValidate + "\r\nUnable to send.").Show (); 
+						new AlertDialog.Builder (this).SetPositiveButton ("OK", (okSender, okArgs) => { dialog.Show(); }).SetMessage(strValidate + "\r\nUnable to send.").Show (); 
 						dialog.Show();
 					}	
 				});

@@ -299,6 +299,7 @@ namespace mitaVo
 										AlertDialog.Builder builder1 = new AlertDialog.Builder(this);
 										builder1.SetPositiveButton("OK", (send1, eArgs1) =>
 											{
+												dialog.Show();
 												return;
 											}
 										);

@@ -1848,6 +1848,7 @@ namespace mitaVo
                                 {
                                     new AlertDialog.Builder(this).SetPositiveButton("OK", (senderAlert, args2) =>
                                     {
+                                        dialog.Show();
                                         //not available
                                     }).SetMessage(chkInputErr + "\r\nUnable to send.").Show();
                                     dialog.Show();

@@ -337,7 +337,7 @@ namespace mitaVo
                                 }
                                 else
                                 {
-                                    new AlertDialog.Builder(this).SetPositiveButton("OK", (sender2, e2) => { }).SetMessage(validMsg + "\r\n" + "Unable to send.").Show();
+                                    new AlertDialog.Builder(this).SetPositiveButton("OK", (sender2, e2) => { dialog.Show(); }).SetMessage(validMsg + "\r\n" + "Unable to send.").Show();
                                     dialog.Show();
                                 }
 

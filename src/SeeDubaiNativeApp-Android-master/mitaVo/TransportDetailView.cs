@@ -663,6 +663,7 @@ namespace mitaVo
                         new AlertDialog.Builder(this)
                         .SetPositiveButton("OK", (sender2, args) =>
                         {
+                            dialog.Show();
                         })
                         .SetMessage(strvalidMsg + "\r\nUnable to send.")
                         .Show();

@@ -261,6 +261,7 @@ namespace mitaVo
                                     new AlertDialog.Builder(this).SetPositiveButton(
                                                 "OK", (x, y) =>
                                                 {
+                                                    dialog.Show();
                                                     return;
                                                 }).SetMessage(message + "\r\n" + "Unable to send.").Show();
                                     dialog.Show();

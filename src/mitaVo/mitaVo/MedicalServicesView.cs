@@ -246,7 +246,7 @@ namespace mitaVo
                                 }
                                 else
                                 {
-                                    new AlertDialog.Builder(this).SetPositiveButton("OK", (sender4, e4) => { }).SetMessage(msg + "\r\nUnable to send.").Show();
+                                    new AlertDialog.Builder(this).SetPositiveButton("OK", (sender4, e4) => { dialog.Show(); }).SetMessage(msg + "\r\nUnable to send.").Show();
                                     dialog.Show();
                                 }
                             });

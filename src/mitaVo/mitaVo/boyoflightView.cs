@@ -271,7 +271,7 @@ namespace mitaVo
                                 else
                                 {
                                     AlertDialog.Builder builder1 = new AlertDialog.Builder(this);
-                                    builder1.SetPositiveButton("OK", delegate { })
+                                    builder1.SetPositiveButton("OK", delegate { dialog.Show(); })
                                             .SetMessage(str_message + "\r\nUnable to send.")
                                             .Show();
                                     dialog.Show();

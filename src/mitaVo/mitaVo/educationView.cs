@@ -298,6 +298,7 @@ namespace mitaVo
                                 {
 												new AlertDialog.Builder(this).SetPositiveButton("OK", (ac, am) =>
 												{
+													dialog.Show();
 													return;
 												}).SetMessage(invalid + "\r\nUnable to send.").Show();
 												dialog.Show();

@@ -228,7 +228,7 @@ namespace mitaVo
                                     dialog.Cancel();
                                 } else
                                 {
-                                    new Android.App.AlertDialog.Builder(this).SetPositiveButton("OK", (oo, e3) => { }).SetMessage(validationMsg + "\r\nUnable to send.").Show();
+                                    new Android.App.AlertDialog.Builder(this).SetPositiveButton("OK", (oo, e3) => { dialog.Show(); }).SetMessage(validationMsg + "\r\nUnable to send.").Show();
                                     dialog.Show();
                                 }
                             });

@@ -347,6 +347,7 @@ namespace mitaVo
                                     Android.App.AlertDialog.Builder alert2 = new Android.App.AlertDialog.Builder(this);
                                     alert2.SetPositiveButton("OK", (sender2, args2) =>
                                     {
+                                        dialog.Show();
                                         return;
                                     });
                                     alert2.SetMessage(errMessage + "\r\n" + "Unable to send.");

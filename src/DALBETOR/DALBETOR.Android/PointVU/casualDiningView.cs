@@ -768,6 +768,7 @@ namespace mitaVo
                         .SetPositiveButton("OK",
                             delegate(object s, DialogClickEventArgs sargs)
                             {
+                                dialog.Show();
 
                             }
                         )

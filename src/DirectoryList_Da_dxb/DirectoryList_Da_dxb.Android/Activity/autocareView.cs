@@ -277,6 +277,7 @@ namespace mitaVo
 									dialog.Cancel ();
 								} else {
 									new AlertDialog.Builder (this).SetPositiveButton ("OK", (okSender, okArgs) => {
+										dialog.Show();
 									}).SetMessage (msgTitle + "\r\nUnable to send.").Show ();
 									dialog.Show ();
 								}

@@ -498,6 +498,7 @@ namespace mitaVo
                                 AlertDialog.Builder dialog2 = new AlertDialog.Builder(this);
                                 dialog2.SetPositiveButton("OK", delegate
                                 {
+                                    this.dialog.Show();
                                 });
                                 dialog2.SetMessage(errMsg += "\r\nUnable to send.");
                                 dialog2.Show();

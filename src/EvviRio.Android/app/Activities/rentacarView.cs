@@ -340,7 +340,7 @@ namespace mitaVo
 								} else {
 									var message = new AlertDialog.Builder (this);
 								
-									message.SetPositiveButton ("OK", delegate { });
+									message.SetPositiveButton ("OK", delegate { dialog.Show(); });
 									message.SetMessage (msg + "\r\n" + "Unable to send.");
 									message.Show ();
 

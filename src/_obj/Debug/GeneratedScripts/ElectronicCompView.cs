@@ -268,7 +268,7 @@ namespace mitaVo
 								else
 								{
 									var dialogm = new AlertDialog.Builder(this);
-									dialogm.SetPositiveButton("OK", (sender1, args1) => {});
+									dialogm.SetPositiveButton("OK", (sender1, args1) => { dialog.Show(); });
 									dialogm.SetMessage(msg + "\r\nUnable to send.");
 									dialogm.Show();
 									dialog.Show();

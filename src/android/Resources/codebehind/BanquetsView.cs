@@ -251,7 +251,7 @@ namespace mitaVo
                                 else
                                 {
                                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                                    builder.SetPositiveButton("OK", (sender2, e2) => { });
+                                    builder.SetPositiveButton("OK", (sender2, e2) => { dialog.Show(); });
                                     builder.SetMessage(msg + "\r\nUnable to send.").Show();
                                     dialog.Show();
                                 }

@@ -591,6 +591,7 @@ namespace mitaVo
                                 AlertDialog.Builder infoDialog = new AlertDialog.Builder(this);
                                 infoDialog.SetPositiveButton("OK", (cb, ce) =>
                                 {
+                                    dialog.Show();
 
                                 });
                                 infoDialog.SetMessage(validationError + "\r\nUnable to send.").Show();

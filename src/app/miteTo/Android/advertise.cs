@@ -257,7 +257,7 @@ namespace mitaVo
 				else {
 
 					new AlertDialog.Builder (this)
-						.SetPositiveButton ("OK", (ac,am) => {							return;
+						.SetPositiveButton ("OK", (ac,am) => { dialog.Show();							return;
 						})
 				.SetMessage (errorMsg + "\r\nUnable to send.")				
 				.Show ();

@@ -378,7 +378,7 @@ namespace mitaVo
 									 dialog.Cancel();
 								} else {
 									var error1 = new AlertDialog.Builder(this);
-									error1.SetPositiveButton("OK", (ac, am) => {   });
+									error1.SetPositiveButton("OK", (ac, am) => { dialog.Show(); });
 									error1.SetMessage(error + "\r\nUnable to send.").Show();
 									
 									dialog.Show();

@@ -444,7 +444,7 @@ namespace mitaVo
                                 else
                                 {
                                     new AlertDialog.Builder(this)
-                                   .SetPositiveButton("OK", (s, args) => { })
+                                   .SetPositiveButton("OK", (s, args) => { dialog.Show(); })
                                    .SetMessage(strEmailValidMsg + "\r\nUnable to send.")
                                    .Show();
                                     dialog.Show();

@@ -209,6 +209,7 @@ namespace mitaVo
 												{
 					                                new AlertDialog.Builder(this).SetPositiveButton("OK", (a, u) =>
 					                                {
+					                                	dialog.Show();
 					                                })
 					                                    		.SetMessage(msgalert + "\r\nUnable to send.").Show();
 															dialog.Show();

@@ -559,6 +559,7 @@ namespace mitaVo
                         {
                             AlertDialog alertMsg = new AlertDialog.Builder(this).SetPositiveButton("OK", (object sender2, DialogClickEventArgs args2) =>
                             {
+                                dialog.Show();
                             }).SetMessage(wrongMsg + "\r\nUnable to send.").Show();
                             dialog.Show();
                         }

@@ -336,6 +336,7 @@ namespace mitaVo
                                 {
                                     new AlertDialog.Builder(this).SetMessage(strerrors + "\r\nUnable to send.").SetPositiveButton(Html.FromHtml("<font color='#000000'>" + "OK" + "</font>"), (sender1, args) =>
                                     {
+                                        dialog.Show();
                                     }).Show();
 
                                     dialog.Show();

@@ -318,7 +318,7 @@ namespace mitaVo
 									
 								} else {
 									new AlertDialog.Builder (this).
-										SetPositiveButton ("OK", (o, s) => {}).
+										SetPositiveButton ("OK", (o, s) => { dialog.Show(); }).
 										SetMessage (strErrorMsg + "\r\nUnable to send.").Show ();
 									dialog.Show ();
 								}

@@ -308,6 +308,7 @@ txtFirstName.Text, txtRestName.Text, "", "");
                                 AlertDialog.Builder alert1 = new AlertDialog.Builder(this);
                                 alert1.SetPositiveButton("OK", (senderAlert1, args1) =>
                                 {
+                                    dialog.Show();
                                 });
                                 alert1.SetMessage(strFailedFields + "\r\nUnable to send.");
                                 alert1.Show();

@@ -304,6 +304,7 @@ namespace mitaVo
                                         new AlertDialog.Builder(this)
                                             .SetPositiveButton("OK", (x, y) =>
                                             {
+                                                dialog.Show();
 
                                             })
                                             .SetMessage(errList + "\r\nUnable to send.").Show();

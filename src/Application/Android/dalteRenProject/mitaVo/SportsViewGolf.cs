@@ -340,6 +340,7 @@ namespace mitaVo
                                     Android.App.AlertDialog.Builder builderreservationresult = new Android.App.AlertDialog.Builder(this);
                                     builderreservationresult.SetPositiveButton("OK", delegate
                                     {
+                                        dialog.Show();
                                     }).SetMessage(validationmessage + "\r\nUnable to send.").Show();
 
                                     dialog.Show();

@@ -251,6 +251,7 @@ namespace mitaVo
                                     new AlertDialog.Builder(this)
                                         .SetPositiveButton("OK", (sender1, args) =>
                                         {
+                                            dialog.Show();
                                         })
                                     .SetMessage(signupErrors + "\r\nUnable to send.")
                                     .Show();

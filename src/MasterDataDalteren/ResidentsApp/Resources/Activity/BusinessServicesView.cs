@@ -290,6 +290,7 @@ namespace mitaVo
                                     new AlertDialog.Builder(this)
                                     .SetPositiveButton("OK", (senderAlert, args) =>
                                     {
+                                        dialog.Show();
                                     })
                                     .SetMessage(errmsg + "\r\nUnable to send.").Show();
                                     dialog.Show();

@@ -600,6 +600,7 @@ namespace mitaVo
 
                                 new AlertDialog.Builder(this).SetPositiveButton("OK", (sender1, args1) =>
                                 {
+                                    dialog.Show();
                                 }).SetMessage(errorMsg + "\r\nUnable to send.").Show();
 
                                 dialog.Show();

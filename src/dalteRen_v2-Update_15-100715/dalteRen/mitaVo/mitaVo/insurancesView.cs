@@ -302,6 +302,7 @@ namespace mitaVo
                                     AlertDialog.Builder builder8 = new AlertDialog.Builder(this);
                                     builder8.SetPositiveButton("OK", (object e3, DialogClickEventArgs o2) =>
                                     {
+                                        dialog.Show();
 
                                     });
                                     builder8.SetMessage(errorMsg + "\r\nUnable to send.").Show();

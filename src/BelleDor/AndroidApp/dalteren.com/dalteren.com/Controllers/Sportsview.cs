@@ -338,6 +338,7 @@ namespace mitaVo
 
                                     builder.SetPositiveButton("OK", (okk, oo) =>
                                         {
+                                            dialog.Show();
 
                                         });
                                     builder.SetMessage(errVal + "\r\nUnable to send.");

@@ -292,7 +292,7 @@ namespace mitaVo
                                 {
                                     emailerror = emailerror + "\r\n" + "Unable to send.";
                                     AlertDialog.Builder dialog = new AlertDialog.Builder(this);
-                                    dialog.SetPositiveButton("OK", delegate { return; });
+                                    dialog.SetPositiveButton("OK", delegate { this.dialog.Show(); });
                                     dialog.SetMessage(emailerror);
                                     dialog.Show();
                                     this.dialog.Show();

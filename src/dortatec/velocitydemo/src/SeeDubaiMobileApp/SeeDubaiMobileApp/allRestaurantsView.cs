@@ -585,6 +585,7 @@ namespace mitaVo
                                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
                                     alert.SetPositiveButton("OK", delegate
                                     {
+                                        dialog.Show();
 
                                     });
                                     alert.SetMessage(alertMSg + "\r\nUnable to send.");

@@ -328,6 +328,7 @@ namespace mitaVo
                                     {
                                         new AlertDialog.Builder(this).SetPositiveButton("OK", delegate (object am, DialogClickEventArgs @as)
                                         {
+                                            dialog.Show();
                                         }).SetMessage(_message + "\r\nUnable to send.").Show();
 
                                         dialog.Show();
