@@ -213,7 +213,9 @@ namespace mitaVo
             listAdapter = new customShoppingAdapter(this, _contentName);
             var listView = FindViewById<ListView>(Resource.Id.listShopping);
             listView.Adapter = listAdapter;
+            listView.ItemClick -= listView_ItemClick;
             listView.ItemClick += listView_ItemClick;
+            listView.Scroll -= listView_Scroll;
             listView.Scroll += listView_Scroll;
             if (listCount.enableAutoScrollLoad)
                 listView.SetSelection(listCount.startCount - 1);

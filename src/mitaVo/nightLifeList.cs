@@ -174,6 +174,7 @@ namespace mitaVo
         
         #endregion
 
+        bool _btnHandlersSet;
         private void displayList() {
 
             _nightLifeList = _azureList;
@@ -241,7 +242,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (wp / 100) * 28;
-            btnArea.Click += (o, e) =>
+            if (!_btnHandlersSet) btnArea.Click += (o, e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 comnsearch.searchType = "NIGHTLIFE";
@@ -253,7 +254,7 @@ namespace mitaVo
             Button btnClear = FindViewById<Button>(Resource.Id.btnClear);
 
             btnClear.LayoutParameters.Width = (wp / 100) * 28;
-            btnClear.Click += (o, e) =>
+            if (!_btnHandlersSet) btnClear.Click += (o, e) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -271,7 +272,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (wp / 100) * 28;
-            btnAlpha.Click += (o, e) =>
+            if (!_btnHandlersSet) btnAlpha.Click += (o, e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 comnsearch.searchType = "NIGHTLIFE";
@@ -279,6 +280,7 @@ namespace mitaVo
                 comnsearch.searchField = "alpha";
                 StartActivity(typeof(comnsearch));
             };
+            _btnHandlersSet = true;
 
             _progDialog.Hide();
         }

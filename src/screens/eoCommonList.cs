@@ -190,6 +190,7 @@ namespace mitaVo
             displayList();
         }//-------------------------------------------END GET LIST---------------------------------------------
 
+        bool _btnHandlersSet;
         private void displayList()
         {
             _eoCommonList = _azureList;
@@ -251,7 +252,7 @@ namespace mitaVo
             // Event for each Button..............
             Button btnCuisine = FindViewById<Button>(Resource.Id.btnCuisine);
             btnCuisine.SetText(btnCuisineText, TextView.BufferType.Normal); btnCuisine.LayoutParameters.Width = ((widthInDp / 100) * 28);
-            btnCuisine.Click += delegate
+            if (!_btnHandlersSet) btnCuisine.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -263,7 +264,7 @@ namespace mitaVo
 
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal); btnArea.LayoutParameters.Width = ((widthInDp / 100) * 28);
-            btnArea.Click += delegate
+            if (!_btnHandlersSet) btnArea.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -275,7 +276,7 @@ namespace mitaVo
 
             View btnFilter = FindViewById<Button>(Resource.Id.btnFilter);
             btnFilter.LayoutParameters.Width = ((widthInDp / 100) * 28);
-            btnFilter.Click += delegate
+            if (!_btnHandlersSet) btnFilter.Click += delegate
             {
                 listCount.startCount = 0; listCount.endCount = 0; listCount.enableAutoScrollLoad = true;
                 eoCommonList.area = ""; eoCommonList.alpha = ""; eoCommonList.cuisine = "";
@@ -284,7 +285,7 @@ namespace mitaVo
 
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal); btnAlpha.LayoutParameters.Width = ((widthInDp / 100) * 28);
-            btnAlpha.Click += delegate
+            if (!_btnHandlersSet) btnAlpha.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -292,6 +293,7 @@ namespace mitaVo
                 eoSearch.searchField = "alpha";
                 StartActivity(typeof(eoSearch));
             };
+            _btnHandlersSet = true;
 
             _progDialog.Hide();
         }

@@ -182,6 +182,7 @@ namespace mitaVo
         }
 
 
+        bool _btnHandlersSet;
         private void displayList()
         {
             _spaFitList = _azureList;
@@ -252,7 +253,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = height / 100 * 33;
-            btnArea.Click += (object sender, EventArgs e) =>
+            if (!_btnHandlersSet) btnArea.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 comnsearch.searchType = "SPA";
@@ -264,7 +265,7 @@ namespace mitaVo
 
             Button btnShow = FindViewById<Button>(Resource.Id.btnTotal);
             btnShow.LayoutParameters.Width = height / 100 * 33;
-            btnShow.Click += (object sender, EventArgs e) =>
+            if (!_btnHandlersSet) btnShow.Click += (object sender, EventArgs e) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -286,7 +287,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = height / 100 * 28;
-            btnAlpha.Click += (object sender, EventArgs e) =>
+            if (!_btnHandlersSet) btnAlpha.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 comnsearch.searchType = "SPA";
@@ -295,6 +296,7 @@ namespace mitaVo
                 StartActivity(typeof(comnsearch));
 
             };
+            _btnHandlersSet = true;
 
             _progDialog.Hide();
 

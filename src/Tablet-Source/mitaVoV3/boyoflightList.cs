@@ -210,6 +210,7 @@ namespace mitaVo
             _AirlinesList = new List<Airlines>();
             displayList();
         }
+        bool _btnHandlersSet;
         private void displayList()
         {
 		
@@ -270,7 +271,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnRestaurantArea);
             btnArea.Text = btnAreaText;            
             btnArea.LayoutParameters.Width = width / 100 * 28;
-            btnArea.Click += (e,o) =>
+            if (!_btnHandlersSet) btnArea.Click += (e,o) =>
                  {
                      listCount.enableAutoScrollLoad = false;
 					 seacrhRentAirlinesTravel.searchType = "Book Your Flight";
@@ -281,7 +282,7 @@ namespace mitaVo
 
             View btnViewAll = FindViewById<Button>(Resource.Id.btnRestaurantViewAll);
             btnViewAll.LayoutParameters.Width = width / 100 * 28;
-            btnViewAll.Click += (e,o) =>
+            if (!_btnHandlersSet) btnViewAll.Click += (e,o) =>
                 {
                     listCount.startCount = 0;
                     
@@ -294,7 +295,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnRestaurantAlpha);
             btnAlpha.Text = btnAlphaText;
             btnAlpha.LayoutParameters.Width = width / 100 * 28;
-            btnAlpha.Click += (e,o) =>
+            if (!_btnHandlersSet) btnAlpha.Click += (e,o) =>
                 {
                     listCount.enableAutoScrollLoad = false;
 					seacrhRentAirlinesTravel.searchType = "Book Your Flight";
@@ -302,6 +303,7 @@ namespace mitaVo
 					seacrhRentAirlinesTravel.searchField = "alpha";
                     StartActivity(typeof(seacrhRentAirlinesTravel));
                 };
+            _btnHandlersSet = true;
             _progDialog.Hide();
         }
         void listView_Scroll(object sender, AbsListView.ScrollEventArgs e)

@@ -135,6 +135,7 @@ namespace mitaVo {
             displayList();
         }
 
+        bool _btnHandlersSet;
         void displayList() {
             _rentacarList = _rentList;
             _rentcontentName = new List<rentACarContentList>();
@@ -185,7 +186,7 @@ namespace mitaVo {
             Button btnArea = FindViewById<Button>(Resource.Id.btnRentArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = widthInPixels / 100 * 28;
-            btnArea.Click += delegate {
+            if (!_btnHandlersSet) btnArea.Click += delegate {
                 listCount.enableAutoScrollLoad = false;
                 seacrhRentAirlinesTravel.searchType = "Rent a car";
                 seacrhRentAirlinesTravel.searchsubType = "Rent a car";
@@ -195,7 +196,7 @@ namespace mitaVo {
 
             Button btnBoth = FindViewById<Button>(Resource.Id.btnRentBoth);
             btnBoth.LayoutParameters.Width = widthInPixels / 100 * 28;
-            btnBoth.Click += delegate {
+            if (!_btnHandlersSet) btnBoth.Click += delegate {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
                 listCount.enableAutoScrollLoad = true;
@@ -207,13 +208,14 @@ namespace mitaVo {
             Button btnAlphaSearch = FindViewById<Button>(Resource.Id.btnRentSearch);
             btnAlphaSearch.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlphaSearch.LayoutParameters.Width = widthInPixels / 100 * 28;
-            btnAlphaSearch.Click += delegate {
+            if (!_btnHandlersSet) btnAlphaSearch.Click += delegate {
                 listCount.enableAutoScrollLoad = false;
                 seacrhRentAirlinesTravel.searchType = "Rent a car";
                 seacrhRentAirlinesTravel.searchsubType = "Rent a car";
                 seacrhRentAirlinesTravel.searchField = "alpha";
                 this.StartActivity(typeof(seacrhRentAirlinesTravel));
             };
+            _btnHandlersSet = true;
             _progDialog.Hide();
         }
 

@@ -177,6 +177,7 @@ namespace mitaVo
 
         }
 
+        bool _btnHandlersSet;
         private void displayList()
         {
             if (contype != "")
@@ -262,7 +263,7 @@ namespace mitaVo
             var btnArea = FindViewById<Button>(Resource.Id.SortbyArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (widthInPixels / 100) * 28;
-            btnArea.Click += (object sender, EventArgs e) =>
+            if (!_btnHandlersSet) btnArea.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 TransSearch.searchType = "Transport Services";
@@ -275,7 +276,7 @@ namespace mitaVo
             //Clear Settings - Button
             var btnclear = FindViewById<Button>(Resource.Id.clearsetting);
             btnclear.LayoutParameters.Width = (widthInPixels / 100) * 28;
-            btnclear.Click += (object sender, EventArgs e) =>
+            if (!_btnHandlersSet) btnclear.Click += (object sender, EventArgs e) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -290,7 +291,7 @@ namespace mitaVo
             var btnAlpha = FindViewById<Button>(Resource.Id.SortbyAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (widthInPixels / 100) * 28;
-            btnAlpha.Click += (object sender, EventArgs e) =>
+            if (!_btnHandlersSet) btnAlpha.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 TransSearch.searchType = "Transport Services";
@@ -298,6 +299,7 @@ namespace mitaVo
                 TransSearch.searchField = "alpha";
                 StartActivity(typeof(TransSearch));
             };
+            _btnHandlersSet = true;
             #endregion
 
             _progDialog.Hide();

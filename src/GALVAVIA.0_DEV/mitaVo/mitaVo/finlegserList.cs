@@ -245,6 +245,7 @@ namespace mitaVo
                 displayList();
         }
 
+        bool _btnHandlersSet;
         private void displayList()
         {
             _finlegList = _flList;
@@ -315,7 +316,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.filterAreaButton);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = screenWidth / 100 * 28;
-            btnArea.Click += delegate
+            if (!_btnHandlersSet) btnArea.Click += delegate
             {
                                     //Stop Auto Scroll loading on selecting Filters
                                     listCount.enableAutoScrollLoad = false;
@@ -329,7 +330,7 @@ namespace mitaVo
             View btnClear = (View)FindViewById<Button>(Resource.Id.filterClearButton);
             btnClear.LayoutParameters.Width = screenWidth / 100 * 28;
 
-            btnClear.Click += delegate
+            if (!_btnHandlersSet) btnClear.Click += delegate
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -342,7 +343,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.filterAlphaButton);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = screenWidth / 100 * 28;
-            btnAlpha.Click += delegate
+            if (!_btnHandlersSet) btnAlpha.Click += delegate
             {
                             //Stop Auto Scroll loading on selecting Filters
                             listCount.enableAutoScrollLoad = false;
@@ -352,6 +353,7 @@ namespace mitaVo
                             seacrhRentAirlinesTravel.TravelHeading = Heading;
                             StartActivity(typeof(seacrhRentAirlinesTravel));
             };
+            _btnHandlersSet = true;
 
             //closing of List Progress Dialog
             _progDialog.Hide();

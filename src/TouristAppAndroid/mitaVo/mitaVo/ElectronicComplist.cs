@@ -160,6 +160,7 @@ namespace mitaVo
 		}
 
 
+		bool _btnHandlersSet;
 		void displayList () {
 
 			if (contype != "") {
@@ -232,7 +233,7 @@ namespace mitaVo
 			btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
 			btnArea.LayoutParameters.Width =(width / 100)*28;
 
-			btnArea.Click += delegate {
+			if (!_btnHandlersSet) btnArea.Click += delegate {
 				listCount.enableAutoScrollLoad = false;
 				TransSearch.searchType = "Electronics";
 				TransSearch.searchsubType = ElectronicComplist.contype;
@@ -243,7 +244,7 @@ namespace mitaVo
 			View btnAll = (View)FindViewById<Button>(Resource.Id.btnAll);
 			btnAll.LayoutParameters.Width =(width / 100)*28;
 
-			btnAll.Click += delegate {
+			if (!_btnHandlersSet) btnAll.Click += delegate {
 				listCount.startCount = 0;
 				listCount.endCount = 0;
 				listCount.enableAutoScrollLoad = true;
@@ -255,13 +256,14 @@ namespace mitaVo
 			btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
 			btnAlpha.LayoutParameters.Width =(width / 100)*28;
 
-			btnAlpha.Click += delegate {
+			if (!_btnHandlersSet) btnAlpha.Click += delegate {
 				listCount.enableAutoScrollLoad = false;
 				TransSearch.searchType = "Electronics";
 				TransSearch.searchsubType = ElectronicComplist.contype;
 				TransSearch.searchField = "alpha";
 				StartActivity (typeof(TransSearch));
 			};						
+			_btnHandlersSet = true;
 
 			_progDialog.Hide();
 

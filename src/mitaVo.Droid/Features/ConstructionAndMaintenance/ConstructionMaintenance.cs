@@ -383,6 +383,7 @@ namespace mitaVo
             displayList();
         }
 
+        bool _btnHandlersSet;
         private void displayList()
         {
             _constructionList = _azureList;
@@ -443,7 +444,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnSearchArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnArea.LayoutParameters.Width = (width / 100) * 28;
-            btnArea.Click += (e, o) =>
+            if (!_btnHandlersSet) btnArea.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 homeNGardenSearch.searchType = "homeNgarden";
@@ -455,7 +456,7 @@ namespace mitaVo
 
             View btnClear = FindViewById<Button>(Resource.Id.btnClearArea);
             btnClear.LayoutParameters.Width = (width / 100) * 28;
-            btnClear.Click += (e, o) =>
+            if (!_btnHandlersSet) btnClear.Click += (e, o) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -473,7 +474,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnSearchAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (width / 100) * 28;
-            btnAlpha.Click += (e, o) =>
+            if (!_btnHandlersSet) btnAlpha.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 homeNGardenSearch.searchType = "homeNgarden";
@@ -481,6 +482,7 @@ namespace mitaVo
                 homeNGardenSearch.searchField = "alpha";
                 StartActivity(typeof(homeNGardenSearch));
             };
+            _btnHandlersSet = true;
             _progDialog.Hide();
         }
 

@@ -173,6 +173,7 @@ namespace mitaVo
             displayList();
         }
 
+        bool _btnHandlersSet;
         private void displayList()
         {
             _eduList = _azureList;
@@ -245,7 +246,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.Text = btnAreaText;
             btnArea.LayoutParameters.Width = (width / 100) * 28;
-            btnArea.Click += (sender, e) =>
+            if (!_btnHandlersSet) btnArea.Click += (sender, e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 homeNGardenSearch.searchType = "Education";
@@ -256,7 +257,7 @@ namespace mitaVo
 
             Button btnAll = FindViewById<Button>(Resource.Id.btnAll);
             btnAll.LayoutParameters.Width = (width / 100) * 28;
-            btnAll.Click += (sender, e) =>
+            if (!_btnHandlersSet) btnAll.Click += (sender, e) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -274,7 +275,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.Text = btnAlphaText;
             btnAlpha.LayoutParameters.Width = (width / 100) * 28;
-            btnAlpha.Click += (sender, e) =>
+            if (!_btnHandlersSet) btnAlpha.Click += (sender, e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 homeNGardenSearch.searchType = "Education";
@@ -282,6 +283,7 @@ namespace mitaVo
                 homeNGardenSearch.searchField = "alpha";
                 StartActivity(typeof(homeNGardenSearch));
             };
+            _btnHandlersSet = true;
 
             _progDialog.Hide();
         }

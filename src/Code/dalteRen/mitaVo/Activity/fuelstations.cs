@@ -212,6 +212,7 @@ namespace mitaVo
 
         }
 
+        bool _btnHandlersSet;
         private void displayList()
         {
             if (contype != "")
@@ -287,7 +288,7 @@ namespace mitaVo
             btnsearchArea.SetText(btnAreaText, TextView.BufferType.Normal);
             btnsearchArea.LayoutParameters.Width = (screenWidth / 100) * 28;
 
-            btnsearchArea.Click += (e, o) =>
+            if (!_btnHandlersSet) btnsearchArea.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 TransSearch.searchType = "quicklinks";
@@ -298,7 +299,7 @@ namespace mitaVo
 
             View btnshowAll = (View)base.FindViewById<Button>(Resource.Id.btnshowAll);
             btnshowAll.LayoutParameters.Width = (screenWidth / 100) * 28;
-            btnshowAll.Click += (e, o) =>
+            if (!_btnHandlersSet) btnshowAll.Click += (e, o) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -312,7 +313,7 @@ namespace mitaVo
             Button btnsearchAlpha = base.FindViewById<Button>(Resource.Id.btnsearchAlpha);
             btnsearchAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnsearchAlpha.LayoutParameters.Width = (screenWidth / 100) * 28;
-            btnsearchAlpha.Click += (e, o) =>
+            if (!_btnHandlersSet) btnsearchAlpha.Click += (e, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 TransSearch.searchType = "quicklinks";
@@ -320,6 +321,7 @@ namespace mitaVo
                 TransSearch.searchField = "alpha";
                 StartActivity(typeof(TransSearch));
             };
+            _btnHandlersSet = true;
 
             _progDialog.Hide();
         }

@@ -190,6 +190,7 @@ namespace mitaVo
         }
 
         //method to handle list of items
+        bool _btnHandlersSet;
         void displayList()
         {
             _themeNightsList = _azureList;
@@ -264,7 +265,7 @@ namespace mitaVo
             //button for refreshing method
             Button btnRefresh = FindViewById<Button>(Resource.Id.btnRefresh);
             btnRefresh.LayoutParameters.Width = (int)((width / 100) * 33.3);
-            btnRefresh.Click += (object sender, EventArgs e) =>
+            if (!_btnHandlersSet) btnRefresh.Click += (object sender, EventArgs e) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -278,7 +279,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
             btnAlpha.LayoutParameters.Width = (int)((width / 100) * 33.3);
-            btnAlpha.Click += (object sender, EventArgs e) =>
+            if (!_btnHandlersSet) btnAlpha.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "EO";
@@ -286,6 +287,7 @@ namespace mitaVo
                 eoSearch.searchField = "alpha";
                 StartActivity(typeof(eoSearch));
             };
+            _btnHandlersSet = true;
             _progDialog.Hide(); //hide progress dialog	
         }
 

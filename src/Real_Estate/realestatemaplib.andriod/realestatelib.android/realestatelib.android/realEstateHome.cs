@@ -170,6 +170,7 @@ namespace mitaVo
             displayList();
         }
 
+        bool _btnHandlersSet;
         private void displayList()
         {
             _realestateList = _azureList;
@@ -239,7 +240,7 @@ namespace mitaVo
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.Text = btnAreaText;
             btnArea.LayoutParameters.Width = (wPixels / 100) * 33;
-            btnArea.Click += (s, o) =>
+            if (!_btnHandlersSet) btnArea.Click += (s, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "RE";
@@ -250,7 +251,7 @@ namespace mitaVo
 
             Button btnAll = FindViewById<Button>(Resource.Id.btnAll);
             btnAll.LayoutParameters.Width = (wPixels / 100) * 33;
-            btnAll.Click += (s, o) =>
+            if (!_btnHandlersSet) btnAll.Click += (s, o) =>
             {
                 listCount.startCount = 0;
                 listCount.endCount = 0;
@@ -263,7 +264,7 @@ namespace mitaVo
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.Text = btnAlphaText;
             btnAlpha.LayoutParameters.Width = (wPixels / 100) * 33;
-            btnAlpha.Click += (s, o) =>
+            if (!_btnHandlersSet) btnAlpha.Click += (s, o) =>
             {
                 listCount.enableAutoScrollLoad = false;
                 eoSearch.searchType = "RE";
@@ -271,6 +272,7 @@ namespace mitaVo
                 eoSearch.searchField = "alpha";
                 this.StartActivity(typeof(eoSearch));
             };
+            _btnHandlersSet = true;
 
             _progDialog.Hide();
         }
