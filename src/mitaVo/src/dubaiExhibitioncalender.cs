@@ -139,7 +139,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{										
 					nextyearfebl = System.DateTime.DaysInMonth(Convert.ToInt16(thisyear), 2).ToString();
 					intent.PutExtra ("mm", "02/01/" + thisyear);
@@ -161,7 +161,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{					
 					intent.PutExtra ("mm", "03/01/" + thisyear);
 					intent.PutExtra ("mn", "03/31/" + thisyear);
@@ -181,7 +181,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{					
 					intent.PutExtra ("mm", "04/01/" + thisyear);
 					intent.PutExtra ("mn", "04/30/" + thisyear);
@@ -201,7 +201,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{					
 					intent.PutExtra ("mm", "05/01/" + thisyear);
 					intent.PutExtra ("mn", "05/31/" + thisyear);
@@ -221,7 +221,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{					
 					intent.PutExtra ("mm", "06/01/" + thisyear);
 					intent.PutExtra ("mn", "06/30/" + thisyear);
@@ -241,7 +241,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{					
 					intent.PutExtra ("mm", "07/01/" + thisyear);
 					intent.PutExtra ("mn", "07/31/" + thisyear);
@@ -261,7 +261,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{					
 					intent.PutExtra ("mm", "08/01/" + thisyear);
 					intent.PutExtra ("mn", "08/31/" + thisyear);
@@ -281,7 +281,7 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(dubaiExhibitionEventsAll));
 				intent.AddFlags(ActivityFlags.NewTask);
-				if(thisyear == DateTime.Now.Year.ToString())
+				if(DateTime.Now.Month < 9)
 				{					
 					intent.PutExtra ("mm", "01/01/" + thisyear);
 					intent.PutExtra ("mn", "12/31/" + thisyear);
