@@ -89,6 +89,11 @@ namespace mitaVo
 			var listView = this.FindViewById<ListView>(Resource.Id.listView);
 			listView.Adapter = listAdapter;
 			listView.ItemClick += listView_ItemClick;
+			if (!_azureList.Any())
+			{
+				_progDialog.Hide();
+				return;
+			}
 			bannerID = _azureList.ElementAt(0).topbannerid;
 			bool isTab = false;
 			webviewImage = FindViewById<WebView>(Resource.Id.webview);
