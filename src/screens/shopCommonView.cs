@@ -438,6 +438,8 @@ namespace mitaVo
 
 
             }
+            else
+                _progDialog.Hide();
         }
 
         private async void checkMenu(TableLayout tl, string restrName)

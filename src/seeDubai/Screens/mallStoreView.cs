@@ -225,6 +225,8 @@ namespace mitaVo
 				
 				_progDialog.Hide();
 			}
+			else
+				_progDialog.Hide();
 		}
 		public override void OnBackPressed ()
 		{
