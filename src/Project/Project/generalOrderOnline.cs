@@ -215,7 +215,7 @@ namespace mitaVo
                                 TableRow td1 = (TableRow)((TableLayout)o.GetChildAt(0)).GetChildAt(0);
                                 CheckBox txtItem = (CheckBox)td1.GetChildAt(0);
                                 EditText txtQuantity = (EditText)td1.GetChildAt(1);
-                                if (txtItem.Checked)
+                                if (txtItem.Checked && short.TryParse(txtQuantity.Text, out _))
                                 {
                                     var _restrList = new onlineOrderItems
                                     {
