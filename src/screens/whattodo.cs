@@ -63,7 +63,7 @@ namespace mitaVo
 			pickaday.Click += delegate 
 			{
 				var selDate = new DateTime (dpDate.Year, dpDate.Month + 1, dpDate.DayOfMonth);
-				showEvents (selDate.ToString ("MM/dd/yyyy"), 1);
+				showEvents (selDate.ToString ("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), 1);
 			};
 
 			var metrics = Resources.DisplayMetrics;

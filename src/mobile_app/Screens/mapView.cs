@@ -95,8 +95,8 @@ namespace mitaVo
 				mapName = "Street Map";
 			}
 			mapName = mapName.Replace ("&", "and");
-			string url = "http://panorama-maps.example/googleStreetViewMap.cshtml?loclat=" + nlati.ToString() 
-				+ "&loclong=" + nlongi.ToString() + "&appName=See Dubai&placename=" + mapName;
+			string url = "http://panorama-maps.example/googleStreetViewMap.cshtml?loclat=" + nlati.ToString(System.Globalization.CultureInfo.InvariantCulture) 
+				+ "&loclong=" + nlongi.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&appName=See Dubai&placename=" + mapName;
 
 			wvMap.LoadUrl (url);
 
