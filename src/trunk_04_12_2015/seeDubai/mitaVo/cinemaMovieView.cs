@@ -70,7 +70,6 @@ namespace mitaVo
                 float screenDensity = this.Resources.DisplayMetrics.Density;
 
                 string movieName = Intent.GetStringExtra("movieName");
-                movieName = movieName.Replace("'", "''");
                 T_MAS_CINEMA_MOVIES dt = new T_MAS_CINEMA_MOVIES();
                 dt = cinemasHome._nowShowingMoviesList.Where(x => x.movieName == movieName).ToList()[0];
                 _moviesNowShowing = cinemasHome._nowShowingMoviesList.Where(x => x.movieName == movieName).ToList();
