@@ -82,7 +82,14 @@ namespace mitaVo
                 {"searchArea", area.Replace ("'","''") },
                 {"searchAlpha", alpha.Replace ("'","''") }
             };
-            var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_DAY_NURSERIESS>>("daynurseryapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_DAY_NURSERIESS> dr;
+            try {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_DAY_NURSERIESS>>("daynurseryapi", System.Net.Http.HttpMethod.Post, parameters);
+            } catch(Exception ex) {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             if(dr.Count() == 0)
                 listCount.enableAutoScrollLoad = false;
             else
