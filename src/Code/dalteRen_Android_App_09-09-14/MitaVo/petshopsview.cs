@@ -478,7 +478,14 @@ namespace mitaVo
 
             };
 
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(reservation );
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(reservation );
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
 
 
         }
@@ -543,7 +550,16 @@ namespace mitaVo
         {
             String section = "Pets";
             Dictionary<String, String> param = new Dictionary<string, string>() { { "section", section }, { "contentid", cID }, { "contype", giftShopType.Replace("'", "''") } };
-            var iList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, param);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> iList;
+            try
+            {
+                iList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, param);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
 
             petsampleMenuList = new List<T_MAS_Gifts_pet_SERVICES_MENU>();
 
