@@ -533,7 +533,14 @@ namespace mitaVo
                 cusPhone = cusPhone,
                 details = details
             };
-            await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_AUTO_NP_ENQUIRIES>().InsertAsync(o);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_AUTO_NP_ENQUIRIES>().InsertAsync(o);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
 
