@@ -125,7 +125,12 @@ namespace mitaVo
 
 		private async void getNowShowingMoviesList()
 		{
-			_nowShowingMoviesList = await splashActivity.MobileService.GetTable<T_MAS_CINEMA_MOVIES>().ToListAsync();
+			try {
+				_nowShowingMoviesList = await splashActivity.MobileService.GetTable<T_MAS_CINEMA_MOVIES>().ToListAsync();
+			} catch (Exception) {
+				_progDialog.Hide();
+				return;
+			}
 			this.nowShowingMoviesList = _nowShowingMoviesList.GroupBy(T_MAS_CINEMA_MOVIES => T_MAS_CINEMA_MOVIES.movieName)
 				.Select(T_MAS_CINEMA_MOVIES => T_MAS_CINEMA_MOVIES.First()).OrderBy(x => x.movieName).ToList();
 			getUpcomingMoviesList();
@@ -133,7 +138,12 @@ namespace mitaVo
 
 		private async void getUpcomingMoviesList()
 		{
-			_upcomingMoviesList = await splashActivity.MobileService.GetTable<T_MAS_NEXT_MOVIES>().ToListAsync();
+			try {
+				_upcomingMoviesList = await splashActivity.MobileService.GetTable<T_MAS_NEXT_MOVIES>().ToListAsync();
+			} catch (Exception) {
+				_progDialog.Hide();
+				return;
+			}
 			this.upcomingMoviesList = _upcomingMoviesList.GroupBy(T_MAS_NEXT_MOVIES => T_MAS_NEXT_MOVIES.movieName)
 				.Select(T_MAS_NEXT_MOVIES => T_MAS_NEXT_MOVIES.First()).OrderBy( x => x.movieName).ToList();
 			displayAllMovies();
