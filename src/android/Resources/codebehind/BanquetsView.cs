@@ -376,7 +376,14 @@ namespace mitaVo
         private async void insertReservation(string pptyType, string ContentHead, string restid, string restName, string restEmail, string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime)
         {
             GeneralReservation.General_RESERVATION ent = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(ent);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(ent);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         private async void chkMenu(TableLayout tl, string contentName)
@@ -386,7 +393,16 @@ namespace mitaVo
             parameters.Add("contentType", conType.Replace("'", "''"));
             parameters.Add("contentID", cID);
 
-            var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Banqueting_Caterers_SERVICES_MENU>>("banqmenuapi", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<t_mas_Banqueting_Caterers_SERVICES_MENU> results;
+            try
+            {
+                results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Banqueting_Caterers_SERVICES_MENU>>("banqmenuapi", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             var sampleMenuItem = results;
             sampleMenuList = new List<t_mas_Banqueting_Caterers_SERVICES_MENU>();
             for (int i = 0; i < sampleMenuItem.Count(); i++)
