@@ -149,7 +149,17 @@ namespace mitaVo
             var parameters = new Dictionary<string, string>();
             parameters.Add("email", email.Replace("'","''"));
 
-            IEnumerable<tblConfig_json> tblConfigItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno", System.Net.Http.HttpMethod.Post, parameters);
+            IEnumerable<tblConfig_json> tblConfigItems;
+            try
+            {
+                tblConfigItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno", System.Net.Http.HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             tblConfigList = new List<tblConfig>();
 
             for (int k = 0; k < tblConfigItems.Count(); k++)
@@ -640,7 +650,14 @@ namespace mitaVo
                 details = details
             };
 
-            await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_AUTO_ENQUIRIES>().InsertAsync(newEnquiry);
+            try
+            {
+                await splashActivity.MobileService.GetTable<T_TRN_CLASSIFIEDS_AUTO_ENQUIRIES>().InsertAsync(newEnquiry);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
     }
 
