@@ -907,7 +907,16 @@ namespace mitaVo
                 { "township", generalOrderOnline.restReservedName.Replace("'","''")}
             };
 
-            var itemJson = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_township_member_details_json>>("townshipmembersapi", System.Net.Http.HttpMethod.Post, item);
+            IEnumerable<t_mas_township_member_details_json> itemJson;
+            try
+            {
+                itemJson = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_township_member_details_json>>("townshipmembersapi", System.Net.Http.HttpMethod.Post, item);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
 
             var json2 = itemJson;
             townshipMemberList = new List<t_mas_township_member_details>();
@@ -949,22 +958,50 @@ namespace mitaVo
             if (generalOrderOnline.restrType == "casualdining")
             {
                 t_trn_casual_dining_orders item = new t_trn_casual_dining_orders { restID = restid, restName = restName, restEmail = restEmail, cusFirstName = cusFirstName, cusLastName = cusLastName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, comments = comments, resTime = resTime, postedDate = DateTime.Now, fromMobile = true, ordertotal = ordertotal };
-                await splashActivity.MobileService.GetTable<t_trn_casual_dining_orders>().InsertAsync(item);
+                try
+                {
+                    await splashActivity.MobileService.GetTable<t_trn_casual_dining_orders>().InsertAsync(item);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.ToString());
+                }
             }
             else if (generalOrderOnline.restrType == "fastfood")
             {
                 t_trn_fast_foods_orders item = new t_trn_fast_foods_orders { restID = restid, restName = restName, restEmail = restEmail, cusFirstName = cusFirstName, cusLastName = cusLastName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, comments = comments, resTime = resTime, postedDate = DateTime.Now, fromMobile = true, ordertotal = ordertotal };
-                await splashActivity.MobileService.GetTable<t_trn_fast_foods_orders>().InsertAsync(item);
+                try
+                {
+                    await splashActivity.MobileService.GetTable<t_trn_fast_foods_orders>().InsertAsync(item);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.ToString());
+                }
             }
             else if (generalOrderOnline.restrType == "coffeeshop")
             {
                 T_TRN_COFFEE_SHOPS_ORDERS item = new T_TRN_COFFEE_SHOPS_ORDERS { restID = restid, restName = restName, restEmail = restEmail, cusFirstName = cusFirstName, cusLastName = cusLastName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, comments = comments, resTime = resTime, postedDate = DateTime.Now, fromMobile = true, ordertotal = ordertotal };
-                await splashActivity.MobileService.GetTable<T_TRN_COFFEE_SHOPS_ORDERS>().InsertAsync(item);
+                try
+                {
+                    await splashActivity.MobileService.GetTable<T_TRN_COFFEE_SHOPS_ORDERS>().InsertAsync(item);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.ToString());
+                }
             }
             else if (generalOrderOnline.restrType == "eocommon")
             {
                 t_trn_eo_common_orders item = new t_trn_eo_common_orders { restID = restid, restName = restName, restEmail = restEmail, cusFirstName = cusFirstName, cusLastName = cusLastName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, comments = comments, resTime = resTime, postedDate = DateTime.Now, fromMobile = true, ordertotal = ordertotal,resType=eoCommonList.resType };
-                await splashActivity.MobileService.GetTable<t_trn_eo_common_orders>().InsertAsync(item);
+                try
+                {
+                    await splashActivity.MobileService.GetTable<t_trn_eo_common_orders>().InsertAsync(item);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.ToString());
+                }
             }
         }
         #endregion
