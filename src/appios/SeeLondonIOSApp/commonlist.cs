@@ -173,7 +173,17 @@ namespace mitaVo
             {
                 {"section",conType.Replace("'", "''")}
             };
-            var result1=await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", HttpMethod.Post, item1);
+            IEnumerable<T_MAS_SUB_SECTIONS> result1;
+            try
+            {
+                result1=await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", HttpMethod.Post, item1);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
             subsecList = new List<T_MAS_SUB_SECTION>();
             for (int i = 0; i < result1.Count(); i++)
             {
