@@ -423,7 +423,17 @@ namespace mitaVo
 
 			var args = new Dictionary<string, string>{
 			};
-			var dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<arabic_Tel_Numbers>>("arabicapi", HttpMethod.Post, args);
+			IEnumerable<arabic_Tel_Numbers> dr;
+			try
+			{
+				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<arabic_Tel_Numbers>>("arabicapi", HttpMethod.Post, args);
+			}
+			catch (Exception _err)
+			{
+				Console.WriteLine(_err.ToString());
+				_progDialog.Hide();
+				return;
+			}
 
 			if (dr.Count()==0) {
 				listCount.enableAutoScrollLoad = false;
