@@ -74,7 +74,15 @@ namespace mitaVo {
             args.Add("endno", listCount.endCount.ToString());
             args.Add("searchArea", area.Replace("'", "''"));
             args.Add("searchAlpha", alpha.Replace("'", "''"));
-            IEnumerable<Rent_a_CarS> dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Rent_a_CarS>>("rentacarapi", HttpMethod.Post, args);
+            IEnumerable<Rent_a_CarS> dr;
+            try {
+                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Rent_a_CarS>>("rentacarapi", HttpMethod.Post, args);
+            }
+            catch (Exception ex) {
+                Console.WriteLine(ex.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             if (dr.Count() == 0) {
                 listCount.enableAutoScrollLoad = false;
