@@ -408,7 +408,14 @@ namespace mitaVo
             var reservationTable = splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>();
 
             var td = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await reservationTable.InsertAsync(td);
+            try
+            {
+                await reservationTable.InsertAsync(td);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
 
         }
 
