@@ -578,7 +578,14 @@ namespace mitaVo
         private async void insertReservation(string pptyType, string ContentHead, String restid, String restName, String restEmail, String cusFirstName, String cusEmail, String cusPhone, String resDate, String resTime)
         {
             GeneralReservation.General_RESERVATION newItem = new GeneralReservation.General_RESERVATION { pptyType = pptyType, ContentHead = ContentHead, ContentID = restid, ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newItem);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(newItem);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
         private void showAdBanner(string bannerPath,string bannerLinkURL)
         {
