@@ -221,7 +221,17 @@ namespace mitaVo
 					{"searchAlpha",alpha}
 
 				};
-				var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_TOYS_SS>>("toysapi", System.Net.Http.HttpMethod.Post, contenttype);
+				IEnumerable<T_MAS_TOYS_SS> results;
+				try
+				{
+					results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_TOYS_SS>>("toysapi", System.Net.Http.HttpMethod.Post, contenttype);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					_progDialog.Hide();
+					return;
+				}
 				if (results.Count() == 0)
 				{
 					//no records
@@ -305,7 +315,17 @@ namespace mitaVo
 					{"searchAlpha",alpha}
 
 				};
-				var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_PERFUMES_SS>>("perfumesapi", System.Net.Http.HttpMethod.Post, contenttype);
+				IEnumerable<T_MAS_PERFUMES_SS> results;
+				try
+				{
+					results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_PERFUMES_SS>>("perfumesapi", System.Net.Http.HttpMethod.Post, contenttype);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					_progDialog.Hide();
+					return;
+				}
 				if (results.Count() == 0)
 				{
 					//no records
@@ -387,7 +407,17 @@ namespace mitaVo
 					{"searchAlpha",alpha}
 
 				};
-				var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_PHONES_SS>>("phonesapi", System.Net.Http.HttpMethod.Post, contenttype);
+				IEnumerable<T_MAS_PHONES_SS> results;
+				try
+				{
+					results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_PHONES_SS>>("phonesapi", System.Net.Http.HttpMethod.Post, contenttype);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					_progDialog.Hide();
+					return;
+				}
 				if (results.Count() == 0)
 				{
 					//no records
@@ -468,7 +498,17 @@ namespace mitaVo
 					{"searchAlpha",alpha}
 
 				};
-				var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_Gifts_pet_SS>>("petsapi", System.Net.Http.HttpMethod.Post, contenttype);
+				IEnumerable<T_MAS_Gifts_pet_SS> results;
+				try
+				{
+					results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_Gifts_pet_SS>>("petsapi", System.Net.Http.HttpMethod.Post, contenttype);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					_progDialog.Hide();
+					return;
+				}
 				if (results.Count() == 0)
 				{
 					//no records
@@ -550,7 +590,17 @@ namespace mitaVo
 					{"searchAlpha",alpha}
 
 				};
-				var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_CONFECTIONERY_SS>>("confectionaryapi", System.Net.Http.HttpMethod.Post, contenttype);
+				IEnumerable<T_MAS_CONFECTIONERY_SS> results;
+				try
+				{
+					results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_CONFECTIONERY_SS>>("confectionaryapi", System.Net.Http.HttpMethod.Post, contenttype);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					_progDialog.Hide();
+					return;
+				}
 				if (results.Count() == 0)
 				{
 					//no records
@@ -631,7 +681,17 @@ namespace mitaVo
 					{"searchAlpha",alpha}
 
 				};
-				var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_Jewellry_SS>>("jewelleryapi", System.Net.Http.HttpMethod.Post, contenttype);
+				IEnumerable<shop_Jewellry_SS> results;
+				try
+				{
+					results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_Jewellry_SS>>("jewelleryapi", System.Net.Http.HttpMethod.Post, contenttype);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					_progDialog.Hide();
+					return;
+				}
 				if (results.Count() == 0)
 				{
 					//no records
@@ -714,7 +774,17 @@ namespace mitaVo
 					{"searchAlpha",alpha}
 
 				};
-				var results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_GIFTS_COMMON_SS>>("commongiftsapi", System.Net.Http.HttpMethod.Post, contenttype);
+				IEnumerable<T_MAS_GIFTS_COMMON_SS> results;
+				try
+				{
+					results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_GIFTS_COMMON_SS>>("commongiftsapi", System.Net.Http.HttpMethod.Post, contenttype);
+				}
+				catch (Exception ex)
+				{
+					Console.WriteLine(ex.ToString());
+					_progDialog.Hide();
+					return;
+				}
 				if (results.Count() == 0)
 				{
 					//no records
