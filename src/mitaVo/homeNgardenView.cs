@@ -404,7 +404,14 @@ namespace mitaVo
                 resDate = resDate,
                 resTime = resTime,
             };
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(cReservation);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(cReservation);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         private async void chkMenu(TableLayout tl, string contentName)
@@ -412,7 +419,16 @@ namespace mitaVo
             IDictionary<string, string> paraMeter = new Dictionary<string, string>();
             paraMeter.Add("contentType", conType.Replace("'", "''"));
             paraMeter.Add("contentID", serID);
-            var resMenuList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", HttpMethod.Post, paraMeter);
+            IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> resMenuList;
+            try
+            {
+                resMenuList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", HttpMethod.Post, paraMeter);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
             var json = resMenuList;
             sampleMenuList = new List<t_mas_Home_Improvement_SERVICES_MENU>();
 
