@@ -120,7 +120,16 @@ namespace mitaVo
 			var parameters0 = new System.Collections.Generic.Dictionary<string, string>();
 			parameters0.Add("autotype", _autoType.Replace("'","''"));
 			parameters0.Add("spinnertype", "make");
-			var result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoSearchSpinner_json>>("cfautosearchspinnerapi", HttpMethod.Post, parameters0);
+			IEnumerable<cfAutoSearchSpinner_json> result0;
+			try
+			{
+				result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoSearchSpinner_json>>("cfautosearchspinnerapi", HttpMethod.Post, parameters0);
+			}
+			catch (Exception)
+			{
+				_progDialog.Hide();
+				return;
+			}
 			var loadedItems0 = result0;
 			
 			makeSpinnerList = new List<cfAutoSearchSpinner>();
@@ -146,7 +155,16 @@ namespace mitaVo
 			var parameters0 = new System.Collections.Generic.Dictionary<string, string>();
 			parameters0.Add("autotype", _autoType.Replace("'","''"));
 			parameters0.Add("spinnertype", "year");
-			var result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoSearchSpinner_json>>("cfautosearchspinnerapi", HttpMethod.Post, parameters0);
+			IEnumerable<cfAutoSearchSpinner_json> result0;
+			try
+			{
+				result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoSearchSpinner_json>>("cfautosearchspinnerapi", HttpMethod.Post, parameters0);
+			}
+			catch (Exception)
+			{
+				_progDialog.Hide();
+				return;
+			}
 			var loadedItems0 = result0;
 			
 			yearSpinnerList = new List<cfAutoSearchSpinner>();
