@@ -318,7 +318,17 @@ namespace mitaVo
             Dictionary<string, string> dict = new Dictionary<string, string>();
             dict.Add("movieid", movieID.Replace("'", "''"));
 
-            IEnumerable<availableCinemaScreens> getListQueryStr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableCinemaScreens>>("availablecinemascreensapi", HttpMethod.Post, dict);
+            IEnumerable<availableCinemaScreens> getListQueryStr;
+            try
+            {
+                getListQueryStr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableCinemaScreens>>("availablecinemascreensapi", HttpMethod.Post, dict);
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("////ERROR: " + e.ToString());
+                _progDialog.Hide();
+                return;
+            }
 
             foreach (var p in getListQueryStr)
             {
