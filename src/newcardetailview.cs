@@ -536,7 +536,14 @@ namespace mitaVo
                 resTime = resTime
             };
 
-            await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(reservation);
+            try
+            {
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(reservation);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
         }
 
         private async void chkMenu(TableLayout tl, String restrName)
@@ -546,7 +553,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", contype.Replace("'", "''"));
 
-            var getMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> getMenu;
+            try
+            {
+                getMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
 
             IEnumerable<T_MAS_FURNITURES_MENU_JSON> list = getMenu;
 
@@ -634,7 +650,16 @@ namespace mitaVo
             var parameters = new Dictionary<string, string>();
             parameters.Add("autotype", _autoType.Replace("'", "''"));
 
-            var getMakeCount = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_trn_bcn_car_models_count_json>>("automakecountapi", HttpMethod.Post, parameters);
+            IEnumerable<t_trn_bcn_car_models_count_json> getMakeCount;
+            try
+            {
+                getMakeCount = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_trn_bcn_car_models_count_json>>("automakecountapi", HttpMethod.Post, parameters);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+                return;
+            }
 
             IEnumerable<t_trn_bcn_car_models_count_json> list = getMakeCount;
 
