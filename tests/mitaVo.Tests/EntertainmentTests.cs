@@ -41,6 +41,7 @@ namespace mitaVo.Tests
 			Assert.Equal ("The Irish Village", (string)row ["ContentName"]);
 			Assert.Equal ("Night Life", (string)row ["pptyType"]);
 			Assert.Equal ("08:00 PM", (string)row ["resTime"]);
+			Assert.Equal (DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year, (string)row ["resDate"]);
 			var sent = Phone.Mails ().Where (m => m.Contains ("Reservation from Sara") || m.Contains ("Your Reservation")).ToList ();
 			Assert.Equal (mails + 2, Phone.Mails ().Length);
 			Assert.Contains (sent, m => m.Contains ("To: info@irishvillage.example"));

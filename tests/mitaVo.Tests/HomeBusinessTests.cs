@@ -176,6 +176,15 @@ namespace mitaVo.Tests
 			Assert.Contains (sent, m => m.Contains ("To: sara@mail.ae"));
 		}
 
+		[Fact]
+		public void EnquiryFromAnAddressWithALongerEndingIsSent ()
+		{
+			Open ("listViewPlaces", "Bay Grand Banquets", "item lvcategoriesCustomHome 30", "item listView1 1");
+			var screen = Phone.Run ("tap trOnlineEnquiry", "type txtFirstName Sara", "type txtPhone 0501234567", "type txtEmail sara@mail.info", "dialog SUBMIT");
+			Assert.Contains ("[toast] Sent!", screen);
+			Assert.Equal ("sara@mail.info", (string)Store.Rows ("General_RESERVATION").Last () ["cusEmail"]);
+		}
+
 		[Theory]
 		[InlineData ("", "sara@mail.ae", "Name is required")]
 		[InlineData ("Sara Ahmed", "", "Email is required")]

@@ -194,7 +194,8 @@ namespace mitaVo.Tests
 			int teeTimes = Store.Rows ("General_RESERVATION").Count;
 			Assert.Contains ("[toast] Sent!", Enquire ("trTeeTime"));
 			Assert.Equal (mails + 2, Phone.Mails ().Length);
-			Assert.Contains (Phone.Mails (), m => m.Contains ("To: info@dubaicreekgolfyachtclub.example") && m.Contains ("Reserve Tee Time from Sara Ahmed"));
+			Assert.Contains (Phone.Mails (), m => m.Contains ("To: info@dubaicreekgolfyachtclub.example") && m.Contains ("Reserve Tee Time from Sara Ahmed")
+				&& m.Replace ("=\r\n", "").Contains (">" + System.DateTime.Now.ToString ("d/M/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "<"));
 			Assert.Equal (teeTimes + 1, Store.Rows ("General_RESERVATION").Count);
 			Assert.Equal ("info@dubaicreekgolfyachtclub.example", (string)Store.Rows ("General_RESERVATION").Last () ["ContentEmail"]);
 			Assert.Contains ("18 holes", Phone.Run ("tap trSampleMenu"));

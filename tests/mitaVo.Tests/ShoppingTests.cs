@@ -38,6 +38,7 @@ namespace mitaVo.Tests
 			Assert.StartsWith ("== menuProdServices — Gulf Galleria Department Store", screen);
 			Assert.Contains ("Personal stylist, one hour", screen);
 			Assert.Contains ("AED 250", screen);
+			Assert.Contains ("- TextView: Delivery", screen);
 			screen = Phone.Run ("back", "tap btnMap");
 			Assert.Contains ("q=loc:25.1972,55.2744+(Gulf Galleria Department Store)", screen);
 		}
