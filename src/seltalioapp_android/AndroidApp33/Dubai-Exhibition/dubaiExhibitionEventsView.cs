@@ -212,7 +212,7 @@ namespace mitaVo
                         if (e.Event.Action == MotionEventActions.Up)
                         {
                             Android.Net.Uri uri = Android.Net.Uri.Parse(siteUrl);
-                            Intent i = new Intent(Intent.Action, uri);
+                            Intent i = new Intent(Intent.ActionView, uri);
                             StartActivity(i);
                         }
                     };
