@@ -304,9 +304,10 @@ namespace mitaVo
                 textViewRating.SetText(dt.movieRating, TextView.BufferType.Normal);
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                Log.Error("cinemaMovieView", ex.ToString());
+                Toast.MakeText(this, "Unable to load movie details", ToastLength.Long).Show();
             }
         }
 
