@@ -134,6 +134,8 @@ namespace mitaVo
                     }
 
                 }
+
+                displayList();
             }
             else
             {
