@@ -138,7 +138,7 @@ namespace mitaVo
 							var browserIntent = new Intent();
 							browserIntent.SetClass(this, typeof(advtWebBrowser));
 							browserIntent.AddFlags(ActivityFlags.NewTask);
-							browserIntent.PutExtra("url",tmr.bannerLink); 
+							browserIntent.PutExtra("url",tmr.shopweb); 
 							StartActivity(browserIntent);
 						}
 					};
