@@ -125,6 +125,7 @@ namespace mitaVo
             }
 
             commonList = new List<shop_CommonCategory>();
+            checkMemCount = checkMemCount.Skip((listCount.startCount > 0 && _azureList != null) ? _azureList.Count : 0).ToList();
             for (int i = 0; i < listCount.incCount; i++)
             {
                 try
