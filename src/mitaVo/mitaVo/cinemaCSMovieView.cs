@@ -290,8 +290,9 @@ namespace mitaVo
 
 				txtMovieRating.SetText(movieOnlyDt.movieRating, TextView.BufferType.Normal);
 			
-			} catch {
-				
+			} catch (Exception ex) {
+				Log.Error ("cinemaCSMovieView", ex.ToString ());
+				Toast.MakeText (this, "Unable to load movie details", ToastLength.Long).Show ();
 			}
 
 		}
