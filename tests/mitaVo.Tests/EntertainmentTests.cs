@@ -165,6 +165,7 @@ namespace mitaVo.Tests
 			screen = Phone.Run ("tap \"Museum of the Future: Tomorrow Today\"");
 			Assert.StartsWith ("== dubaiExhibitionEventsView", screen);
 			Assert.Contains ("viewFVenue TextView: Museum of the Future, Sheikh Zayed Road", screen);
+			Assert.Contains ("[device] open android.intent.action.VIEW mailto:visit@museumofthefuture.example", Phone.Run ("tap bookRow"));
 		}
 
 		[Fact]

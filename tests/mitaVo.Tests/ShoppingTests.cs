@@ -67,7 +67,10 @@ namespace mitaVo.Tests
 			screen = Pick (screen, "venueFood_List_new", "Spice Route");
 			Assert.StartsWith ("== mallStoreView", screen);
 			Assert.Contains ("tvAddress TextView: Level 1, Creekside Mall", screen);
-			screen = Phone.Run ("back", "back", "back", "tap AboutUsBut");
+			screen = Phone.Run ("tap trwebsite");
+			Assert.StartsWith ("== advtWebBrowser — http://www.spicerouterestaurant.example.ae", screen);
+			Assert.DoesNotContain ("/offers", screen);
+			screen = Phone.Run ("back", "back", "back", "back", "tap AboutUsBut");
 			Assert.Contains ("[0] Creekside Cinemas | Deira", screen);
 			Assert.DoesNotContain ("Urban Threads", screen);
 			Assert.DoesNotContain ("[progress]", screen);
