@@ -499,16 +499,16 @@ namespace mitaVo
             View view = convertView;
             if (view == null)
             {
-                view = this.nlContext.LayoutInflater.Inflate(2130903230, null);
+                view = this.nlContext.LayoutInflater.Inflate(Resource.Layout.nightLifeList, null);
             }
-            view.FindViewById<TextView>(2131427445).SetText(item.nlCntName, TextView.BufferType.Normal);
-            view.FindViewById<TextView>(2131428004).SetText(item.nlAreas, TextView.BufferType.Normal);
-            ImageView imageView = view.FindViewById<ImageView>(2131427443);
+            view.FindViewById<TextView>(Resource.Id.txtContentName).SetText(item.nlCntName, TextView.BufferType.Normal);
+            view.FindViewById<TextView>(Resource.Id.txtNightLifeArea).SetText(item.nlAreas, TextView.BufferType.Normal);
+            ImageView imageView = view.FindViewById<ImageView>(Resource.Id.imgviewIcon);
             imageView.SetMaxHeight(60);
             imageView.SetMaxWidth(60);
             imageView.SetUrlDrawable(item.nlIcon);
-            view.FindViewById<TextView>(2131427447).SetText(item.contentKms, TextView.BufferType.Normal);
-            var loLay = view.FindViewById<RelativeLayout>(2131427909);
+            view.FindViewById<TextView>(Resource.Id.txtContentKms).SetText(item.contentKms, TextView.BufferType.Normal);
+            var loLay = view.FindViewById<RelativeLayout>(Resource.Id.relativeLayoutGList1);
             if ((position % 2) != 0)
             {
                 loLay.SetBackgroundColor(Color.ParseColor("#ffffff"));
