@@ -85,11 +85,11 @@ namespace mitaVo
 
 
                 DisplayMetrics metrics = this.Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
 
                 float displayDensity = Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     //hdpi device 7 inch
                     img.LayoutParameters.Height = 400;
@@ -172,7 +172,7 @@ namespace mitaVo
                             Android.Views.View dialogView = new Android.Views.View(this);
                             dialogView = this.LayoutInflater.Inflate(Resource.Layout.donoteat_reservation, null);
                             LinearLayout layout = dialogView.FindViewById<LinearLayout>(Resource.Id.scrollall1);
-                            layout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
+                            layout.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
                             EditText txtFirstName = dialogView.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = dialogView.FindViewById<EditText>(Resource.Id.txtPhone);
                             EditText txtEmail = dialogView.FindViewById<EditText>(Resource.Id.txtEmail);
@@ -491,12 +491,12 @@ namespace mitaVo
             {
                 imgAdBanner.SetUrlDrawable(splashActivity.fileServerURL + bannerFullPath);
                 DisplayMetrics metrics = this.Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
 
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     //hdpi device 7 inch
                     imgAdBanner.LayoutParameters.Height = 400;

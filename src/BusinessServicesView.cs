@@ -100,11 +100,11 @@ namespace mitaVo
                 }
 
                 DisplayMetrics screenDisplay = Resources.DisplayMetrics;
-                int widthInDp = screenDisplay.WidthPixels;
-                int heightInDp = screenDisplay.HeightPixels;
+                int widthInPx = screenDisplay.WidthPixels;
+                int heightInPx = screenDisplay.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     img1.LayoutParameters.Height = 400;
                     img1.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -187,7 +187,7 @@ namespace mitaVo
                             view = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
 
                             LinearLayout popUpTable = view.FindViewById<LinearLayout>(Resource.Id.popUpTable);
-                            popUpTable.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            popUpTable.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = view.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -524,11 +524,11 @@ namespace mitaVo
                 imgAdBanner.SetUrlDrawable(splashActivity.fileServerURL + bannerFileName1);
 
                 DisplayMetrics screenDisplay = Resources.DisplayMetrics;
-                int widthInDp = screenDisplay.WidthPixels;
-                int heightInDp = screenDisplay.HeightPixels;
+                int widthInPx = screenDisplay.WidthPixels;
+                int heightInPx = screenDisplay.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgAdBanner.LayoutParameters.Height = 400;
                     imgAdBanner.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -155,11 +155,11 @@ namespace mitaVo
 					
 					
 				DisplayMetrics metrics = Resources.DisplayMetrics;
-            	int widthInDp = metrics.WidthPixels;
-            	int heightInDp = metrics.HeightPixels;
+            	int widthInPx = metrics.WidthPixels;
+            	int heightInPx = metrics.HeightPixels;
 				float displayDensity = Resources.DisplayMetrics.Density;
 
-					if(displayDensity<1.5 && widthInDp>=700 && heightInDp>=950){
+					if(displayDensity<1.5 && widthInPx>=700 && heightInPx>=950){
 						imgView.LayoutParameters.Height = 400;
 						imgView.SetScaleType(ImageView.ScaleType.CenterCrop);
 					}else{
@@ -258,7 +258,7 @@ namespace mitaVo
 							view = LayoutInflater.Inflate(Resource.Layout.activitylistviewonlinereservation, null);
 							//width of enquiry form
 							LinearLayout myLayout=view.FindViewById<LinearLayout>(Resource.Id.rreservetop);
-							myLayout.LayoutParameters.Width = (int)(widthInDp/100*80+0.5f);
+							myLayout.LayoutParameters.Width = (int)(widthInPx/100*80+0.5f);
 							
 							EditText txtFirstName = view.FindViewById<EditText> (Resource.Id.txtFirstName);
 							EditText txtPhone = view.FindViewById<EditText> (Resource.Id.txtPhone);
@@ -651,12 +651,12 @@ namespace mitaVo
 					
 					//size of image handler section
 					DisplayMetrics metrics = Resources.DisplayMetrics;
-            		int widthInDp = metrics.WidthPixels;
-            		int heightInDp = metrics.HeightPixels;
+            		int widthInPx = metrics.WidthPixels;
+            		int heightInPx = metrics.HeightPixels;
 					float displayDensity = Resources.DisplayMetrics.Density;
 					
 					
-					if(displayDensity<1.5 && widthInDp>=700 && heightInDp>=950){
+					if(displayDensity<1.5 && widthInPx>=700 && heightInPx>=950){
 						imgAdView.LayoutParameters.Height = 400;
 						imgAdView.SetScaleType(ImageView.ScaleType.CenterCrop);
 					}else{

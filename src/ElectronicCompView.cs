@@ -103,12 +103,12 @@ namespace mitaVo
 				// find screen size
 				DisplayMetrics displayMetrics = Resources.DisplayMetrics;    
 									
-				int widthInDp = displayMetrics.WidthPixels;
-				int heightInDp = displayMetrics.HeightPixels;    
+				int widthInPx = displayMetrics.WidthPixels;
+				int heightInPx = displayMetrics.HeightPixels;    
 				
 				float displayDensity = this.Resources.DisplayMetrics.Density;
 				
-				if(displayDensity<1.5 && widthInDp>=700 && heightInDp>=950)
+				if(displayDensity<1.5 && widthInPx>=700 && heightInPx>=950)
 				{	
 					// image height in pixels
 					restImage.LayoutParameters.Height = 400;
@@ -195,7 +195,7 @@ namespace mitaVo
 								var viewin = new View(this);
 								viewin = this.LayoutInflater.Inflate(Resource.Layout.Enquiry, null);
 								var ll=viewin.FindViewById<LinearLayout>(Resource.Id.llEnquiry);
-								ll.LayoutParameters.Width  = (int)(widthInDp /100 *80 + 0.5f);
+								ll.LayoutParameters.Width  = (int)(widthInPx /100 *80 + 0.5f);
 								
 								EditText txtFirstName =viewin.FindViewById<EditText>(Resource.Id.txtFirstName);
 								EditText txtPhone=viewin.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -295,7 +295,7 @@ namespace mitaVo
 					var ViewBorder = (View)FindViewById<Button>(Resource.Id.btnBorderLayout);
 					
 					
-					int ButtonWidth=widthInDp/2-15;
+					int ButtonWidth=widthInPx/2-15;
 					
 					//gradient bg
 					var gra = new gradientBG();
@@ -488,12 +488,12 @@ namespace mitaVo
 					adBanner.SetUrlDrawable(splashActivity.fileServerURL + serverBannerPath.ToString());
 					// find screen size
 					DisplayMetrics displayMetrics = Resources.DisplayMetrics;    
-					int widthInDp = displayMetrics.WidthPixels;
-					int heightInDp = displayMetrics.HeightPixels;    
+					int widthInPx = displayMetrics.WidthPixels;
+					int heightInPx = displayMetrics.HeightPixels;    
 				
 					float displayDensity = this.Resources.DisplayMetrics.Density;
 				
-					if(displayDensity<1.5 && widthInDp>=700 && heightInDp>=950)
+					if(displayDensity<1.5 && widthInPx>=700 && heightInPx>=950)
 					{	
 						// image height in pixels
 						adBanner.LayoutParameters.Height = 400;

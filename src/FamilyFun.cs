@@ -117,11 +117,11 @@ namespace mitaVo
                     txtRestWebsiteurl.Text = FamFun.contentWebsite;
 
                     DisplayMetrics dm1 = Resources.DisplayMetrics;
-                    int widthInDp = dm1.WidthPixels;
-                    int heightInDp = dm1.HeightPixels;
+                    int widthInPx = dm1.WidthPixels;
+                    int heightInPx = dm1.HeightPixels;
                     float displayDensity = this.Resources.DisplayMetrics.Density;
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         _img.LayoutParameters.Height = 400;
                         _img.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -226,7 +226,7 @@ namespace mitaVo
                                 View alertView = new View(this);
                                 alertView = LayoutInflater.Inflate(Resource.Layout.customOnlineEnquiry, null);
                                 LinearLayout innerLayout = alertView.FindViewById<LinearLayout>(Resource.Id.lin11);
-                                innerLayout.LayoutParameters.Width = (widthInDp / 100) * 80;
+                                innerLayout.LayoutParameters.Width = (widthInPx / 100) * 80;
                                 EditText txtFirstName = alertView.FindViewById<EditText>(Resource.Id.txtReservationFirstName);
                                 EditText txtLastName = alertView.FindViewById<EditText>(Resource.Id.txtReservationLastName);
                                 EditText txtPhone = alertView.FindViewById<EditText>(Resource.Id.txtReservationPhone);

@@ -114,11 +114,11 @@ namespace mitaVo
 
 				website.Text = tmr.bankweb;
 				Android.Util.DisplayMetrics metrics = Resources.DisplayMetrics;
-				int widthInDp = metrics.WidthPixels;
-				int heightInDp = metrics.HeightPixels;
+				int widthInPx = metrics.WidthPixels;
+				int heightInPx = metrics.HeightPixels;
 				float displayDensity = Resources.DisplayMetrics.Density;
 
-				if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950) 
+				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950) 
 				{
 					spBanner.LayoutParameters.Height = 400;
 					spBanner.SetScaleType (ImageView.ScaleType.CenterCrop);
@@ -207,7 +207,7 @@ namespace mitaVo
 
 							view = this.LayoutInflater.Inflate(Resource.Layout.contactform, null);
 
-							view.FindViewById<LinearLayout>(Resource.Id.frmlay).LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
+							view.FindViewById<LinearLayout>(Resource.Id.frmlay).LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
 
 							EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
 							EditText txtPhone = view.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -542,11 +542,11 @@ namespace mitaVo
 				spBanner.SetUrlDrawable(splashActivity.fileServerURL + imgpath);
 
 				Android.Util.DisplayMetrics metrics = Resources.DisplayMetrics;
-				int widthInDp = metrics.WidthPixels;
-				int heightInDp = metrics.HeightPixels;
+				int widthInPx = metrics.WidthPixels;
+				int heightInPx = metrics.HeightPixels;
 				float displayDensity = Resources.DisplayMetrics.Density;
 
-				if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950) 
+				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950) 
 				{
 					spBanner.LayoutParameters.Height = 400;
 					spBanner.SetScaleType (ImageView.ScaleType.CenterCrop);

@@ -110,9 +110,9 @@ namespace mitaVo
 
                 DisplayMetrics dm = Resources.DisplayMetrics;
                 int ht = dm.HeightPixels;
-               int widthInDp = dm.WidthPixels;
+               int widthInPx = dm.WidthPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && ht >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && ht >= 950)
                 {
                     im.LayoutParameters.Height = 400;
                     im.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -213,7 +213,7 @@ namespace mitaVo
                             View layout = new View(this);
                             layout = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiryDialog, null);
                             LinearLayout ll11 = layout.FindViewById<LinearLayout>(Resource.Id.onlineEnquiryLayout);
-                            ll11.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            ll11.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
                             EditText firstName = layout.FindViewById<EditText>(Resource.Id.firstName);
                             EditText txtPhone = layout.FindViewById<EditText>(Resource.Id.txtPhone);
                             EditText txtEmail = layout.FindViewById<EditText>(Resource.Id.txtEmail);
@@ -323,7 +323,7 @@ namespace mitaVo
                 View s1 = (View)FindViewById<Button>(Resource.Id.btn_restBack_1);
                 Button s2 = FindViewById<Button>(Resource.Id.btn_restMap_1);
                 
-                int incWidth1 = (widthInDp / 2) - 15;
+                int incWidth1 = (widthInPx / 2) - 15;
 
                 gradientBG gd = new gradientBG();
                 s1.SetBackgroundDrawable(gd.getGradienBGCurved("#e5e5e5", "#d4d4d4", gd.ToPBottom, 10f));

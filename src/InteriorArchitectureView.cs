@@ -98,11 +98,11 @@ namespace mitaVo
                 }
 
                 DisplayMetrics dm = Resources.DisplayMetrics;
-                int widthInDp = dm.WidthPixels;
-                int heightInDp = dm.HeightPixels;
+                int widthInPx = dm.WidthPixels;
+                int heightInPx = dm.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && (widthInDp >= 700 && heightInDp >= 950))
+                if (displayDensity < 1.5 && (widthInPx >= 700 && heightInPx >= 950))
                 {
                     imgDetailLogo.LayoutParameters.Height = 400;
                     imgDetailLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -173,7 +173,7 @@ namespace mitaVo
                             view = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
 
                             LinearLayout layout = (LinearLayout)view.FindViewById(Resource.Id.llOnlineEnquiry);
-                            layout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
+                            layout.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
 
@@ -526,11 +526,11 @@ namespace mitaVo
                 imgadbanner.SetUrlDrawable(splashActivity.fileServerURL + bannerImageURL);
 
                 DisplayMetrics dm = Resources.DisplayMetrics;
-                int widthInDp = dm.WidthPixels;
-                int heightInDp = dm.HeightPixels;
+                int widthInPx = dm.WidthPixels;
+                int heightInPx = dm.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && (widthInDp >= 700 && heightInDp >= 950))
+                if (displayDensity < 1.5 && (widthInPx >= 700 && heightInPx >= 950))
                 {
                     imgadbanner.LayoutParameters.Height = 400;
                     imgadbanner.SetScaleType(ImageView.ScaleType.CenterCrop);

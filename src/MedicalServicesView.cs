@@ -98,10 +98,10 @@ namespace mitaVo
                 imgRestLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgRestLogo.LayoutParameters.Height = 400;
                     imgRestLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -181,7 +181,7 @@ namespace mitaVo
                             View v = new View(this);
                             v = LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
                             LinearLayout colLayout = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.colLayout);
-                            colLayout.LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
+                            colLayout.LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
 
                             var txtFirstName = (EditText)v.FindViewById<EditText>(Resource.Id.txtName);
                             var txtPhone = (EditText)v.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -468,10 +468,10 @@ namespace mitaVo
             {
                 img.SetUrlDrawable(splashActivity.fileServerURL + images);
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     img.LayoutParameters.Height = 400;
                     img.SetScaleType(ImageView.ScaleType.CenterCrop);

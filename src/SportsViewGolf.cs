@@ -133,12 +133,12 @@ namespace mitaVo
 
                 //Check Display Metrics
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
 
                 float displayDensity = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgGenDetail.LayoutParameters.Height = 400;
                     imgGenDetail.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -249,7 +249,7 @@ namespace mitaVo
                             _tbler = LayoutInflater.Inflate(Resource.Layout.SportsGolfCheckoutTemplate, null);
 
                             LinearLayout lytfooterL = _tbler.FindViewById<LinearLayout>(Resource.Id.lytfooterL);
-                            lytfooterL.LayoutParameters.Width = (int)(widthInDp / 100 * 80 + 0.5f);
+                            lytfooterL.LayoutParameters.Width = (int)(widthInPx / 100 * 80 + 0.5f);
 
                             EditText txtFirstName = _tbler.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = _tbler.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -375,7 +375,7 @@ namespace mitaVo
                 Button btnKnwRoute = (Button)FindViewById(Resource.Id.btnKnwRoute);
                 Button btnGetDir = (Button)FindViewById(Resource.Id.btnGetDir);
 
-                int buttonwidth = (int)(widthInDp / 2) - 15; // For 320 Px screens use this
+                int buttonwidth = (int)(widthInPx / 2) - 15; // For 320 Px screens use this
 
                 gradientBG g = new gradientBG();
                 btnGetDir.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -586,12 +586,12 @@ namespace mitaVo
 
                 //Check Display Metrics
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
 
                 float value_of_dp_1 = this.Resources.DisplayMetrics.Density;
 
-                if (value_of_dp_1 < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (value_of_dp_1 < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgDLFP.LayoutParameters.Height = 400;
                     imgDLFP.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -111,11 +111,11 @@ namespace mitaVo
                 showAdBanner(tmr.bannerImage, tmr.bannerLinkURL);
 
                 DisplayMetrics displaymetrics = Resources.DisplayMetrics;
-                int widthInDp = displaymetrics.WidthPixels;
-                int heightInDp = displaymetrics.HeightPixels;
+                int widthInPx = displaymetrics.WidthPixels;
+                int heightInPx = displaymetrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     img.LayoutParameters.Height = 400;
                     img.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -227,7 +227,7 @@ namespace mitaVo
                             dialogViewEmail = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
 
                             LinearLayout llDialog = dialogViewEmail.FindViewById<LinearLayout>(Resource.Id.llEnquiry);
-                            llDialog.LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
+                            llDialog.LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
 
                             EditText txtFirstName = dialogViewEmail.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = dialogViewEmail.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -376,7 +376,7 @@ namespace mitaVo
                 Android.Views.View btnMap = FindViewById<Button>(Resource.Id.btnMap);
                 Button btnShare = FindViewById<Button>(Resource.Id.btnShare);
 
-                int btnWidth = (widthInDp / 2) - 15;
+                int btnWidth = (widthInPx / 2) - 15;
 
 
 
@@ -624,11 +624,11 @@ namespace mitaVo
                 imgBanner.SetUrlDrawable(splashActivity.fileServerURL + imgURL);
 
                 DisplayMetrics displaymetrics1 = Resources.DisplayMetrics;
-                int widthInDp = displaymetrics1.WidthPixels;
-                int heightInDp = displaymetrics1.HeightPixels;
+                int widthInPx = displaymetrics1.WidthPixels;
+                int heightInPx = displaymetrics1.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgBanner.LayoutParameters.Height = 400;
                     imgBanner.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -101,10 +101,10 @@ namespace mitaVo
 
                 // Declare 
                 var screenSizeMetrics = this.Resources.DisplayMetrics;
-                int widthInDp = screenSizeMetrics.WidthPixels;
-                int heightInDp = screenSizeMetrics.HeightPixels;
+                int widthInPx = screenSizeMetrics.WidthPixels;
+                int heightInPx = screenSizeMetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgResable.LayoutParameters.Height = 400;
                     imgResable.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -156,7 +156,7 @@ namespace mitaVo
                 string dbcontent = Convert.ToString(tmr.contentID);
                 if (dbEmail != "")
                 {
-                    trOnlineEnquiry.Touch += (object sender, View.TouchEventArgs e) => Trenquiry_Touch(sender, e, trOnlineEnquiry, dbEmail, txtRestName.Text, widthInDp, displayDensity);
+                    trOnlineEnquiry.Touch += (object sender, View.TouchEventArgs e) => Trenquiry_Touch(sender, e, trOnlineEnquiry, dbEmail, txtRestName.Text, widthInPx, displayDensity);
                 }
                 else
                 {
@@ -170,7 +170,7 @@ namespace mitaVo
                 Button btnMap = (Button)FindViewById<Button>(Resource.Id.btnMap);
 
                 
-                int shareWidth = ((widthInDp/2) -15);
+                int shareWidth = ((widthInPx/2) -15);
 
                 gradientBG gbg = new gradientBG();
                 btnShare.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
@@ -398,10 +398,10 @@ namespace mitaVo
                 imgBanner.SetUrlDrawable(splashActivity.fileServerURL + filePath);
 
                 var screenSizeMetrics = this.Resources.DisplayMetrics;
-                int widthInDp = screenSizeMetrics.WidthPixels;
-                int heightInDp = screenSizeMetrics.HeightPixels;
+                int widthInPx = screenSizeMetrics.WidthPixels;
+                int heightInPx = screenSizeMetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
 
                     imgBanner.LayoutParameters.Height = 400;
@@ -474,7 +474,7 @@ namespace mitaVo
 
             }
         }
-        private void Trenquiry_Touch(object sender, View.TouchEventArgs e, TableRow trOnlineEnquiry, string dbEmail, string restname, int widthInDp, float displayDensity)
+        private void Trenquiry_Touch(object sender, View.TouchEventArgs e, TableRow trOnlineEnquiry, string dbEmail, string restname, int widthInPx, float displayDensity)
         {
             EditText txtFirstName, txtEmail, txtPhone, txtcomments;
             Spinner ddlTime, ddlday;
@@ -494,7 +494,7 @@ namespace mitaVo
 
                 LinearLayout panelWidth = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.panelWidth);
 
-                panelWidth.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                panelWidth.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
                 txtFirstName = (EditText)view.FindViewById<EditText>(Resource.Id.txtFirst);
                 txtPhone = (EditText)view.FindViewById<EditText>(Resource.Id.txtPhone);

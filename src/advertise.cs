@@ -123,10 +123,10 @@ namespace mitaVo
 				
 				
 				var metrics = Resources.DisplayMetrics;
-				var widthInDp = metrics.WidthPixels;
-				var heightInDp = metrics.HeightPixels;
+				var widthInPx = metrics.WidthPixels;
+				var heightInPx = metrics.HeightPixels;
 				
-				if(widthInDp < 500)
+				if(widthInPx < 500)
 				{
 						
 						imgSubmit.LayoutParameters.Height = imgSubmit.Drawable.MinimumHeight*90/100;
@@ -142,7 +142,7 @@ namespace mitaVo
 					View layout = new View(this);
 					layout = LayoutInflater.Inflate(Resource.Layout.advertiseDialogueBox, null);
 					LinearLayout dialogueBoxPadding = layout.FindViewById<LinearLayout>(Resource.Id.linearLayout1);
-					dialogueBoxPadding.LayoutParameters.Width = (int)(((widthInDp/100)*80)+0.5f);
+					dialogueBoxPadding.LayoutParameters.Width = (int)(((widthInPx/100)*80)+0.5f);
 					
 					EditText txtFirstName = layout.FindViewById<EditText>(Resource.Id.txt_Email1);
 					EditText txtLastName = layout.FindViewById<EditText>(Resource.Id.editText7);

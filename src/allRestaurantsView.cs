@@ -130,11 +130,11 @@ namespace mitaVo
                 }
 
                 DisplayMetrics displayMetrics = Resources.DisplayMetrics;
-                int widthInDp = displayMetrics.WidthPixels;
-                int heightInDp = displayMetrics.HeightPixels;
+                int widthInPx = displayMetrics.WidthPixels;
+                int heightInPx = displayMetrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
                 // for Horizontal tablets
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     _imgAppView.LayoutParameters.Height = 400;
                     _imgAppView.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -464,7 +464,7 @@ namespace mitaVo
                             View view = new View(this);
                             view = LayoutInflater.Inflate(Resource.Layout.layoutReservetaion, null);
                             LinearLayout linearLayout = ((LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.layoutReservation));
-                            linearLayout.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            linearLayout.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
                             DatePicker dpReserve = view.FindViewById<DatePicker>(Resource.Id.dpReserve);
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -662,7 +662,7 @@ namespace mitaVo
                 Android.Views.View btnMap = (Android.Views.View)FindViewById<Button>(Resource.Id.btnMap);
                 Button btnLeaveReview = FindViewById<Button>(Resource.Id.btnLeaveReview);
 
-                int buttonWidth = (widthInDp / 2) - 15;
+                int buttonWidth = (widthInPx / 2) - 15;
 
                 gradientBG btnbg = new gradientBG();
                 btnMap.SetBackgroundDrawable(btnbg.getGradienBGCurved(
@@ -883,11 +883,11 @@ namespace mitaVo
                 _bannerImage.SetUrlDrawable(splashActivity.fileServerURL + bImg);
 
                 DisplayMetrics displayMetrics = Resources.DisplayMetrics;
-                int widthInDp = displayMetrics.WidthPixels;
-                int heightInDp = displayMetrics.HeightPixels;
+                int widthInPx = displayMetrics.WidthPixels;
+                int heightInPx = displayMetrics.HeightPixels;
                 // for Horizontal tablets
 
-                if (Resources.DisplayMetrics.Density < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (Resources.DisplayMetrics.Density < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     _bannerImage.LayoutParameters.Height = 400;
                     _bannerImage.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -109,12 +109,12 @@ namespace mitaVo
 				int deviceWidth = metrics.WidthPixels;
 				int deviceHeight = metrics.HeightPixels;
 
-				int widthInDp = deviceWidth;
-				int heightInDp = deviceHeight;
+				int widthInPx = deviceWidth;
+				int heightInPx = deviceHeight;
 				float displayDensity = this.Resources.DisplayMetrics.Density;
 
 				//resizing imageview for tablet
-				if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950) {
+				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950) {
 					imgBig.LayoutParameters.Height = 400;
 					imgBig.SetScaleType (ImageView.ScaleType.CenterCrop);
 
@@ -204,7 +204,7 @@ namespace mitaVo
 
 
 							var l1Params = l1.LayoutParameters;
-							l1Params.Width = (int)(widthInDp / 100 * 80 + 0.5f);
+							l1Params.Width = (int)(widthInPx / 100 * 80 + 0.5f);
 
 							var txtFirstName = view.FindViewById<EditText> (Resource.Id.res_custname);
 							var txtPhone = view.FindViewById<EditText> (Resource.Id.res_custphone);
@@ -518,12 +518,12 @@ namespace mitaVo
 				int deviceWidth = metrics.WidthPixels;
 				int deviceHeight = metrics.HeightPixels;
 
-				int widthInDp = deviceWidth;
-				int heightInDp = deviceHeight;
+				int widthInPx = deviceWidth;
+				int heightInPx = deviceHeight;
 				float displayDensity = this.Resources.DisplayMetrics.Density;
 
 				//resizing imageview for tablet
-				if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950) {
+				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950) {
 					_Banner_ImageView.LayoutParameters.Height = 400;
 					_Banner_ImageView.SetScaleType (ImageView.ScaleType.CenterCrop);
 				} else {

@@ -83,9 +83,9 @@ namespace mitaVo
                 txtwebsiteURL.Text = tmr.contentweb;
                 DisplayMetrics metrics = Resources.DisplayMetrics;
                 float displayDensity = Resources.DisplayMetrics.Density;
-                int heightInDp = metrics.HeightPixels;
-                int widthInDp = metrics.WidthPixels;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                int heightInPx = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     restLogo.LayoutParameters.Height = 400;
                     restLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -183,7 +183,7 @@ namespace mitaVo
                             View layout = new View(this);
                             layout = LayoutInflater.Inflate(Resource.Layout.tmplt_enquiry, null);
                             LinearLayout tmplt_enquiry_LL = layout.FindViewById<LinearLayout>(Resource.Id.tmplt_enquiry_LL);
-                            tmplt_enquiry_LL.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
+                            tmplt_enquiry_LL.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = layout.FindViewById<EditText>(Resource.Id.enquiryname);
                             EditText txtPhone = layout.FindViewById<EditText>(Resource.Id.enquiryphone);
@@ -294,7 +294,7 @@ namespace mitaVo
 
                 Button btnbook = this.FindViewById<Button>(Resource.Id.btnbook);
                 Button btnshare = this.FindViewById<Button>(Resource.Id.btnshare);
-                int buttonwidth = widthInDp / 2 - 15;
+                int buttonwidth = widthInPx / 2 - 15;
                 gradientBG YGB = new gradientBG();
                 btnbook.SetBackgroundDrawable(YGB.getGradienBGCurved("#e5e5e5", "#d4d4d4", YGB.ToPBottom, 10.0f));
                 btnshare.SetBackgroundDrawable(YGB.getGradienBGCurved("#e5e5e5", "#d4d4d4", YGB.ToPBottom, 10.0f));
@@ -479,10 +479,10 @@ namespace mitaVo
             {
                 imgBigBanner.SetUrlDrawable(splashActivity.fileServerURL + imgBigbanner);
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int heightInDp = metrics.HeightPixels;
-                int widthInDp = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgBigBanner.LayoutParameters.Height = 400;
                     imgBigBanner.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -98,11 +98,11 @@ namespace mitaVo
 				
 				
 				DisplayMetrics metrics = Resources.DisplayMetrics;
-      			int widthInDp = metrics.WidthPixels;
-      			int heightInDp = metrics.HeightPixels;
+      			int widthInPx = metrics.WidthPixels;
+      			int heightInPx = metrics.HeightPixels;
 				
 				float displayDensity = this.Resources.DisplayMetrics.Density;
-				if((displayDensity < 1.5) && (widthInDp >= 700) && (heightInDp >= 950)) 
+				if((displayDensity < 1.5) && (widthInPx >= 700) && (heightInPx >= 950)) 
 				{
 					im.LayoutParameters.Height = 400;
 					im.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -136,7 +136,7 @@ namespace mitaVo
 							AlertDialog.Builder builder = new AlertDialog.Builder(this);//Create custom alert dialog
 							var customView = new View(this);
 							customView = LayoutInflater.Inflate(Resource.Layout.viewCustomOnlineEnquiry,null);
-							customView.FindViewById<LinearLayout>(Resource.Id.customEnqDetLayout).LayoutParameters.Width = (int)(((widthInDp/100)*80) + 0.5f);
+							customView.FindViewById<LinearLayout>(Resource.Id.customEnqDetLayout).LayoutParameters.Width = (int)(((widthInPx/100)*80) + 0.5f);
 							EditText enqFirstName = customView.FindViewById<EditText>(Resource.Id.chkName);
 							EditText enqPhone		= customView.FindViewById<EditText>(Resource.Id.chkPhone);
 							EditText enqEmail		= customView.FindViewById<EditText>(Resource.Id.chkEmail);

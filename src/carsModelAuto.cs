@@ -177,11 +177,11 @@ namespace mitaVo
 			bool isTab = false;
 			WebView bannerAdView = FindViewById<WebView>(Resource.Id.bannerAdView);
 			DisplayMetrics metrics = Resources.DisplayMetrics;
-      		int widthInDp = metrics.WidthPixels;
-      		int heightInDp = metrics.HeightPixels;
+      		int widthInPx = metrics.WidthPixels;
+      		int heightInPx = metrics.HeightPixels;
 			float displayDensity = this.Resources.DisplayMetrics.Density;
 			bannerAdView.LayoutParameters.Height = (int) (90 * displayDensity + 0.5f);
-			if((displayDensity < 1.5) && (widthInDp >= 700) && (heightInDp >= 950)) 
+			if((displayDensity < 1.5) && (widthInPx >= 700) && (heightInPx >= 950)) 
 			{
 				isTab = true;
 				bannerAdView.LayoutParameters.Height = 160;

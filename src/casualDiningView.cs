@@ -37,7 +37,7 @@ namespace mitaVo
         t_mas_casual_dining tmr;
         TableRow trPhone;
         TableRow trOnlineEnquiry;
-        int widthInDp;
+        int widthInPx;
         float displayDensity;
         TextView txtRestName;
         string dbEmail;
@@ -128,10 +128,10 @@ namespace mitaVo
 				//image control
 				// to make the image portrait on MDPI phones
 				DisplayMetrics displayMetrics = this.Resources.DisplayMetrics;
-				widthInDp = displayMetrics.WidthPixels;
-				int heightInDp = displayMetrics.HeightPixels;
+				widthInPx = displayMetrics.WidthPixels;
+				int heightInPx = displayMetrics.HeightPixels;
 				displayDensity = this.Resources.DisplayMetrics.Density;
-				if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950) {
+				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950) {
 					appviewimg.LayoutParameters.Height = 400;
 					appviewimg.SetScaleType (ImageView.ScaleType.CenterCrop);
 					// make the screen a bit better to read
@@ -377,7 +377,7 @@ namespace mitaVo
 				View btnLeft = FindViewById<Button>(Resource.Id.btnLeft);
 				Button btnRight = FindViewById<Button>(Resource.Id.btnRight);
 				int variableWidth;
-				variableWidth = (widthInDp / 2) - 15;
+				variableWidth = (widthInPx / 2) - 15;
 
 				// set the colours of the buttons to add a bit of shine for whoever knows..
 				gradientBG gBG = new gradientBG();
@@ -585,10 +585,10 @@ namespace mitaVo
                 adBannerView.SetUrlDrawable(splashActivity.fileServerURL + imgPath);
 				
 				DisplayMetrics displayMetrics = this.Resources.DisplayMetrics;
-				int widthInDp = displayMetrics.WidthPixels;
-				int heightInDp = displayMetrics.HeightPixels;
+				int widthInPx = displayMetrics.WidthPixels;
+				int heightInPx = displayMetrics.HeightPixels;
 				float displayDensity = this.Resources.DisplayMetrics.Density;
-				if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950) {
+				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950) {
 					adBannerView.LayoutParameters.Height=400;
 					adBannerView.SetScaleType (ImageView.ScaleType.CenterCrop);
 				} else {
@@ -651,7 +651,7 @@ namespace mitaVo
                 view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
 
                 LinearLayout layout = view.FindViewById<LinearLayout>(Resource.Id.dlgreslayout);
-                layout.LayoutParameters.Width = (int)(((int)widthInDp/100)*80);
+                layout.LayoutParameters.Width = (int)(((int)widthInPx/100)*80);
 
                 EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtRestFirstName);
                 EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtRestLastName);

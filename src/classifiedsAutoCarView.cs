@@ -267,8 +267,8 @@ namespace mitaVo
             View linkEnquiry = (View)FindViewById(Resource.Id.trOnlineEnquiryLink);
 
             DisplayMetrics dm = Resources.DisplayMetrics;
-            int widthInDp = dm.WidthPixels;
-            int hightInDp = dm.HeightPixels;
+            int widthInPx = dm.WidthPixels;
+            int heightInPx = dm.HeightPixels;
             float displayDensity = Resources.DisplayMetrics.Density;
 
             string dummyImageURL = "";
@@ -316,7 +316,7 @@ namespace mitaVo
 
 
             ImageView carImageView = (ImageView)FindViewById(Resource.Id.ImgView);
-            carImageView.LayoutParameters.Height = (int)((hightInDp / 100 * 20) + 0.5f);
+            carImageView.LayoutParameters.Height = (int)((heightInPx / 100 * 20) + 0.5f);
             carImageView.SetScaleType(ImageView.ScaleType.FitXy);
 
             if (carImage == "")
@@ -509,7 +509,7 @@ namespace mitaVo
 
                         LinearLayout ll = (LinearLayout)view.FindViewById(Resource.Id.linearlayoutinquiry);
 
-                        ll.LayoutParameters.Width = (int)(((widthInDp / 100 * 80)) + 0.5f);
+                        ll.LayoutParameters.Width = (int)(((widthInPx / 100 * 80)) + 0.5f);
 
                         EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                         EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -517,11 +517,11 @@ namespace mitaVo
                         EditText txtEmail = view.FindViewById<EditText>(Resource.Id.txtEmail);
                         EditText txtDetails = view.FindViewById<EditText>(Resource.Id.txtDetails);
 
-                        txtFirstName.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
-                        txtLastName.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
-                        txtPhone.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
-                        txtEmail.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
-                        txtDetails.LayoutParameters.Width = (int)(((widthInDp / 100 * 70)) + 0.5f);
+                        txtFirstName.LayoutParameters.Width = (int)(((widthInPx / 100 * 70)) + 0.5f);
+                        txtLastName.LayoutParameters.Width = (int)(((widthInPx / 100 * 70)) + 0.5f);
+                        txtPhone.LayoutParameters.Width = (int)(((widthInPx / 100 * 70)) + 0.5f);
+                        txtEmail.LayoutParameters.Width = (int)(((widthInPx / 100 * 70)) + 0.5f);
+                        txtDetails.LayoutParameters.Width = (int)(((widthInPx / 100 * 70)) + 0.5f);
 
                         bool validFirstName = false;
                         bool validLastName = false;

@@ -235,7 +235,7 @@ namespace mitaVo
 
             DisplayMetrics metrics = Resources.DisplayMetrics;
             int widthInDp = (int)(metrics.WidthPixels / metrics.Density);
-            int heightInDp = metrics.HeightPixels;
+            int heightInPx = metrics.HeightPixels;
 
             float displayDensity = Resources.DisplayMetrics.Density;
 

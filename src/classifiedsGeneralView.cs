@@ -184,8 +184,8 @@ namespace mitaVo
 			TableLayout tlMoreDetailsContainer = FindViewById<TableLayout>(Resource.Id.tlMoreDetailsContainer);
 			
 			DisplayMetrics dMetrics = Resources.DisplayMetrics;
-            int widthInDp = dMetrics.WidthPixels;
-            int heightInDp = dMetrics.HeightPixels;
+            int widthInPx = dMetrics.WidthPixels;
+            int heightInPx = dMetrics.HeightPixels;
             float displayDensity = Resources.DisplayMetrics.Density;
 			
 			propViewList = classifiedsGeneralList.staticGeneralList.Where(x => x.accomid.ToString() == accomid).ToList();
@@ -245,7 +245,7 @@ namespace mitaVo
 			
 			if (telNo != "")
 			{
-				if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
 				{
 					tvTelNo.SetText(telNo, TextView.BufferType.Normal); 
 					
@@ -303,7 +303,7 @@ namespace mitaVo
 	            vGetReport = LayoutInflater.Inflate(Resource.Layout.classifiedGeneralViewEnquiry, null);
 	            
 	            LinearLayout loWidth = vGetReport.FindViewById<LinearLayout>(Resource.Id.loWidth);
-	            loWidth.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 80) + 0.5f);
+	            loWidth.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 80) + 0.5f);
 	            
 				EditText txtFirstName = vGetReport.FindViewById<EditText>(Resource.Id.txtFirstName);
 				EditText txtLastName = vGetReport.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -311,11 +311,11 @@ namespace mitaVo
 				EditText txtEmail = vGetReport.FindViewById<EditText>(Resource.Id.txtEmail);
 				EditText txtDetails = vGetReport.FindViewById<EditText>(Resource.Id.txtDetails);
 				
-				txtFirstName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
-	            txtLastName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
-	            txtPhone.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
-	            txtEmail.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
-	            txtDetails.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInDp/100 * 70) + 0.5f);
+				txtFirstName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 70) + 0.5f);
+	            txtLastName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 70) + 0.5f);
+	            txtPhone.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 70) + 0.5f);
+	            txtEmail.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 70) + 0.5f);
+	            txtDetails.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 70) + 0.5f);
 				
 				bool validFirstName = false;
 				bool validLastName = false;

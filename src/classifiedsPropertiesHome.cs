@@ -38,13 +38,13 @@ namespace mitaVo
                 WebView wvAdBanner = FindViewById<WebView>(Resource.Id.adBannerReferenceView);
                 
 				DisplayMetrics dMetrics = Resources.DisplayMetrics;
-	            int widthInDp = dMetrics.WidthPixels;
-	            int heightInDp = dMetrics.HeightPixels;
+	            int widthInPx = dMetrics.WidthPixels;
+	            int heightInPx = dMetrics.HeightPixels;
 	            float displayDensity = Resources.DisplayMetrics.Density;
 				
 				wvAdBanner.LayoutParameters.Height = (int)(90 * displayDensity + 0.5f);
 				
-				if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
 				{
 					isTablet = true;
 					wvAdBanner.LayoutParameters.Height = 160;

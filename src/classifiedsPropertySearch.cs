@@ -281,8 +281,8 @@ namespace mitaVo
 			GridView gvSearchBedrooms	= FindViewById<GridView>(Resource.Id.gvSearchBedrooms);
 
 			DisplayMetrics metrics 		= Resources.DisplayMetrics;
-			int widthInDp 				= metrics.WidthPixels;
-			int heightInDp 				= metrics.HeightPixels;
+			int widthInPx 				= metrics.WidthPixels;
+			int heightInPx 				= metrics.HeightPixels;
 
 			var tableProp  				= (TableLayout) FindViewById(Resource.Id.tableAccommodation);
 			var trPropBedCueRow 		= (TableRow) FindViewById(Resource.Id.trBedSpinnerAccCUE);

@@ -187,11 +187,11 @@ namespace mitaVo
             bool tabFlag = false;
             WebView _adBanner = this.FindViewById<WebView>(Resource.Id.dayNurBanner);
             var metrics = Resources.DisplayMetrics;
-            int widthInDp = metrics.WidthPixels;
-            int heightInDp = metrics.HeightPixels;
+            int widthInPx = metrics.WidthPixels;
+            int heightInPx = metrics.HeightPixels;
             float ratio = this.Resources.DisplayMetrics.Density;
             _adBanner.LayoutParameters.Height = (int)(90.0f * ratio + 0.5f);
-            if(ratio < 1.5 && widthInDp >= 700 && heightInDp >= 950) {
+            if(ratio < 1.5 && widthInPx >= 700 && heightInPx >= 950) {
                 tabFlag = true;
                 _adBanner.LayoutParameters.Height = 160;
             }
@@ -206,7 +206,7 @@ namespace mitaVo
 
             Button btnArea = this.FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
-            btnArea.LayoutParameters.Width = (widthInDp / 100) * 28;
+            btnArea.LayoutParameters.Width = (widthInPx / 100) * 28;
             if(!buttonHandlersAdded)
             btnArea.Click += delegate {
                 listCount.enableAutoScrollLoad = false;
@@ -216,7 +216,7 @@ namespace mitaVo
                 this.StartActivity(typeof(seacrhRentAirlinesTravel));
             };
             View btnAll = (View)FindViewById<Button>(Resource.Id.btnAll);
-            btnAll.LayoutParameters.Width = (widthInDp / 100) * 28;
+            btnAll.LayoutParameters.Width = (widthInPx / 100) * 28;
             if(!buttonHandlersAdded)
             btnAll.Click += delegate {
                 listCount.startCount = 0;
@@ -228,7 +228,7 @@ namespace mitaVo
             };
             Button btnAlpha = this.FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
-            btnAlpha.LayoutParameters.Width = (widthInDp / 100) * 28;
+            btnAlpha.LayoutParameters.Width = (widthInPx / 100) * 28;
             if(!buttonHandlersAdded)
             btnAlpha.Click += delegate {
                 listCount.enableAutoScrollLoad = false;

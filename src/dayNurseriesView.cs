@@ -82,10 +82,10 @@ namespace mitaVo
                 lnkWebsite.Text = tmr.contentWebsite;
 
                 var disMetrics = this.Resources.DisplayMetrics;
-                int widthInDp = disMetrics.WidthPixels;
+                int widthInPx = disMetrics.WidthPixels;
                 int DpIinPixel = disMetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && DpIinPixel >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && DpIinPixel >= 950)
                 {
                     NewsPic.LayoutParameters.Height = 400;
                     NewsPic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -161,7 +161,7 @@ namespace mitaVo
                            
 
                             LinearLayout ll = checkout_dialog.FindViewById<LinearLayout>(Resource.Id.linlayonlineenq);
-                            ll.LayoutParameters.Width = (int)(widthInDp / 100 * 80 + 0.5f);
+                            ll.LayoutParameters.Width = (int)(widthInPx / 100 * 80 + 0.5f);
 
                             var txtFirstName = checkout_dialog.FindViewById<EditText>(Resource.Id.txtFirstName);
                             var txtPhone = checkout_dialog.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -370,10 +370,10 @@ namespace mitaVo
             {
                 imgADNursery.SetUrlDrawable(splashActivity.fileServerURL + subphotpath);
                 var disMetrics = this.Resources.DisplayMetrics;
-                int widthInDp = disMetrics.WidthPixels; 
+                int widthInPx = disMetrics.WidthPixels; 
                 int DpIinPixel = disMetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;               
-                if (displayDensity < 1.5 && widthInDp >= 700 && DpIinPixel >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && DpIinPixel >= 950)
                 {
                     imgADNursery.LayoutParameters.Height = 400;
                     imgADNursery.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -102,11 +102,11 @@ namespace mitaVo
 
                 //use of static dp
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
                 //use of static dp
-                if ((displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950))
+                if ((displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950))
                 {
                     newsLogo.LayoutParameters.Height = 400;
                     newsLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -203,7 +203,7 @@ namespace mitaVo
 
                             LinearLayout linOuter = layout.FindViewById<LinearLayout>(Resource.Id.linOuter);
                             ///Use of static dp
-                            linOuter.LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
+                            linOuter.LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
                             ///Use of static dp
 
                             EditText txtFirstName = layout.FindViewById<EditText>(Resource.Id.txtFirstName);
@@ -322,7 +322,7 @@ namespace mitaVo
                 TableRow trForActions = this.FindViewById<TableRow>(Resource.Id.trShare);
                 Button theBtnShare = this.FindViewById<Button>(Resource.Id.gcshareButton);
                 Button theBtnWish = this.FindViewById<Button>(Resource.Id.gcbookWishListButton);
-                int btnWidth = ((widthInDp / 2) - 15);
+                int btnWidth = ((widthInPx / 2) - 15);
                 gradientBG objGrad = new gradientBG();
 
                 theBtnShare.SetBackgroundDrawable(objGrad.getGradienBGCurved("#e5e5e5", "#d4d4d4", objGrad.ToPBottom, 10));
@@ -515,10 +515,10 @@ namespace mitaVo
             {
                 adBannerImage.SetUrlDrawable(splashActivity.fileServerURL + imgPath);
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
 
-                if ((this.Resources.DisplayMetrics.Density < 1.5 && widthInDp >= 700 && heightInDp >= 950))
+                if ((this.Resources.DisplayMetrics.Density < 1.5 && widthInPx >= 700 && heightInPx >= 950))
                 {
                     adBannerImage.LayoutParameters.Height = 400;
                     adBannerImage.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -233,11 +233,11 @@ namespace mitaVo
             bool iflargedevice = false;
             WebView adBanner = FindViewById<WebView>(Resource.Id.webView1);
             var metrics = Resources.DisplayMetrics;
-            var widthInDp = metrics.WidthPixels;
-            var heightInDp = metrics.HeightPixels;
+            var widthInPx = metrics.WidthPixels;
+            var heightInPx = metrics.HeightPixels;
             var density = Resources.DisplayMetrics.Density;
             adBanner.LayoutParameters.Height = (int)(90 * density + 0.5f);
-            if (density < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+            if (density < 1.5 && widthInPx >= 700 && heightInPx >= 950)
             { iflargedevice = true; adBanner.LayoutParameters.Height = 160; }
 
 
@@ -251,7 +251,7 @@ namespace mitaVo
 
             // Event for each Button..............
             Button btnCuisine = FindViewById<Button>(Resource.Id.btnCuisine);
-            btnCuisine.SetText(btnCuisineText, TextView.BufferType.Normal); btnCuisine.LayoutParameters.Width = ((widthInDp / 100) * 28);
+            btnCuisine.SetText(btnCuisineText, TextView.BufferType.Normal); btnCuisine.LayoutParameters.Width = ((widthInPx / 100) * 28);
             if (!_btnHandlersSet) btnCuisine.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
@@ -263,7 +263,7 @@ namespace mitaVo
 
 
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
-            btnArea.SetText(btnAreaText, TextView.BufferType.Normal); btnArea.LayoutParameters.Width = ((widthInDp / 100) * 28);
+            btnArea.SetText(btnAreaText, TextView.BufferType.Normal); btnArea.LayoutParameters.Width = ((widthInPx / 100) * 28);
             if (!_btnHandlersSet) btnArea.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;
@@ -275,7 +275,7 @@ namespace mitaVo
 
 
             View btnFilter = FindViewById<Button>(Resource.Id.btnFilter);
-            btnFilter.LayoutParameters.Width = ((widthInDp / 100) * 28);
+            btnFilter.LayoutParameters.Width = ((widthInPx / 100) * 28);
             if (!_btnHandlersSet) btnFilter.Click += delegate
             {
                 listCount.startCount = 0; listCount.endCount = 0; listCount.enableAutoScrollLoad = true;
@@ -284,7 +284,7 @@ namespace mitaVo
             };
 
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
-            btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal); btnAlpha.LayoutParameters.Width = ((widthInDp / 100) * 28);
+            btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal); btnAlpha.LayoutParameters.Width = ((widthInPx / 100) * 28);
             if (!_btnHandlersSet) btnAlpha.Click += delegate
             {
                 listCount.enableAutoScrollLoad = false;

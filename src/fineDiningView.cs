@@ -119,10 +119,10 @@ namespace mitaVo
 
 
             DisplayMetrics metricsB = this.Resources.DisplayMetrics;
-            int widthInDp = metricsB.WidthPixels;
-            int heightInDp = metricsB.HeightPixels;
+            int widthInPx = metricsB.WidthPixels;
+            int heightInPx = metricsB.HeightPixels;
             float displayDensity = this.Resources.DisplayMetrics.Density;
-            if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+            if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
             {
                 //nexus 7 2 gen
                 splashDisplay.LayoutParameters.Height = 400;
@@ -469,7 +469,7 @@ namespace mitaVo
                         layout = LayoutInflater.Inflate(Resource.Layout.eoreserve_popup, null);
 
                         LinearLayout l1 = layout.FindViewById<LinearLayout>(Resource.Id.myLinearLayout);
-                        l1.LayoutParameters.Width = (int)(((widthInDp / 100) * 80 ) + 0.5f);
+                        l1.LayoutParameters.Width = (int)(((widthInPx / 100) * 80 ) + 0.5f);
                         //add text boxes
 
                         EditText txtFirstName = layout.FindViewById<EditText>(Resource.Id.txtFirstName);
@@ -636,7 +636,7 @@ namespace mitaVo
             TableRow tableRowDistance = FindViewById<TableRow>(Resource.Id.tableRow1);
             Android.Views.View btnHour = FindViewById<Button>(Resource.Id.btnLocation);
             Button btnMap = FindViewById<Button>(Resource.Id.btnNotify);
-            int btnWidth = widthInDp / 2 - 15;
+            int btnWidth = widthInPx / 2 - 15;
 
             gradientBG gBG = new gradientBG();
             btnHour.SetBackgroundDrawable(gBG.getGradienBGCurved("#" + "e5e5e5", "#" + "d4d4d4", gBG.ToPBottom, 10f));
@@ -830,10 +830,10 @@ namespace mitaVo
                 bannerADImage.SetUrlDrawable(splashActivity.fileServerURL + restImagePath);
 
                 DisplayMetrics metricsB = this.Resources.DisplayMetrics;
-                int widthInDp = metricsB.WidthPixels;
-                int heightInDp = metricsB.HeightPixels;
+                int widthInPx = metricsB.WidthPixels;
+                int heightInPx = metricsB.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     //nexus 7 2 gen
                     bannerADImage.LayoutParameters.Height = 400;

@@ -104,10 +104,10 @@ namespace mitaVo
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
               
-                int  widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int  widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity<1.5 && widthInDp>=700 && heightInDp >=950)
+                if (displayDensity<1.5 && widthInPx>=700 && heightInPx >=950)
                {
                     iv.LayoutParameters.Height= 400;
                     iv.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -193,7 +193,7 @@ namespace mitaVo
                         Spinner ddlTime, ddlDay;
                         ta = dialogView.FindViewById<LinearLayout>(Resource.Id.lin);
 
-                        ta.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                        ta.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
                         txtFirstName = dialogView.FindViewById<EditText>(Resource.Id.txtFirstName);
                         txtPhone = dialogView.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -335,7 +335,7 @@ txtFirstName.Text, txtRestName.Text, "", "");
                 checkIn = (Button)FindViewById<Button>(Resource.Id.checkIn);
                 checkOut = (Button)FindViewById<Button>(Resource.Id.checkOut);
 
-                int totWidth = (widthInDp / 2) - 15;
+                int totWidth = (widthInPx / 2) - 15;
                 GradientDrawable gsCheckIn, gsCheckOut;
                 gradientBG setBg = new gradientBG();
                 gsCheckIn = setBg.getGradienBGCurved("#e5e5e5", "#d4d4d4", setBg.ToPBottom, 10f);
@@ -531,10 +531,10 @@ txtFirstName.Text, txtRestName.Text, "", "");
                 ivAdBanner.SetUrlDrawable(splashActivity.fileServerURL + file_path);
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     ivAdBanner.LayoutParameters.Height = 400;
                     ivAdBanner.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -89,7 +89,7 @@ namespace mitaVo
 				}
 						
 				DisplayMetrics displaymetrics = Resources.DisplayMetrics;
-				int widthInDp = displaymetrics.WidthPixels;
+				int widthInPx = displaymetrics.WidthPixels;
 				int intHeight = displaymetrics.HeightPixels;
 				float displayDensity = Resources.DisplayMetrics.Density;
 				
@@ -97,7 +97,7 @@ namespace mitaVo
 				//simple adjustment to the layout used here
 
 				if (displayDensity < 1.5) {
-					if(widthInDp >= 700 && intHeight >= 950){
+					if(widthInPx >= 700 && intHeight >= 950){
 						imgRests.LayoutParameters.Height=400;
 						imgRests.SetScaleType (ImageView.ScaleType.CenterCrop);
 						txtRestNAme.Text = ca.stripTags(tmr.contentTelNo);
@@ -183,7 +183,7 @@ namespace mitaVo
 							viewContent = LayoutInflater.Inflate (Resource.Layout.RestrOnlineRsv, null);
 
 							LinearLayout ll = viewContent.FindViewById<LinearLayout> (Resource.Id.llViewMenu);
-							ll.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
+							ll.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
 							EditText txtFirstName = viewContent.FindViewById<EditText> (Resource.Id.txtFirstName);
 							EditText txtPhone = viewContent.FindViewById<EditText> (Resource.Id.txtPhone);
@@ -343,7 +343,7 @@ namespace mitaVo
 				Button btnShare = FindViewById<Button> (Resource.Id.btnShare);
 				
 				//set button width and color
-				int widthInButton = ((widthInDp / 2) - 15);
+				int widthInButton = ((widthInPx / 2) - 15);
 				gradientBG gBC = new gradientBG ();
 				
 				btnViewMap.SetBackgroundDrawable (gBC.getGradienBGCurved ("#e5e5e5", "#d4d4d4", gBC.ToPBottom, 10));
@@ -555,10 +555,10 @@ namespace mitaVo
 				imgAdBanner.SetUrlDrawable (splashActivity.fileServerURL + imgPathURL);
 						
 				DisplayMetrics displaymetrics = Resources.DisplayMetrics;
-				int widthInDp = displaymetrics.WidthPixels;
+				int widthInPx = displaymetrics.WidthPixels;
 				int intHeight = displaymetrics.HeightPixels;
 				
-				if (this.Resources.DisplayMetrics.Density < 1.5 && widthInDp >= 700 && intHeight >= 950) {
+				if (this.Resources.DisplayMetrics.Density < 1.5 && widthInPx >= 700 && intHeight >= 950) {
 					imgAdBanner.LayoutParameters.Height=400;
 					imgAdBanner.SetScaleType (ImageView.ScaleType.CenterCrop);
 				} else {

@@ -117,8 +117,8 @@ namespace mitaVo
                 Android.Util.DisplayMetrics metrics = Resources.DisplayMetrics;
                 float displayDensity = metrics.Density;
                 Android.Util.DisplayMetrics dm = Resources.DisplayMetrics;
-                int widthInDp = dm.WidthPixels;
-                int heightInDp = dm.HeightPixels;
+                int widthInPx = dm.WidthPixels;
+                int heightInPx = dm.HeightPixels;
                 TableLayout tlItems = FindViewById<TableLayout>(Resource.Id.tlItems);
                 int intRowItem = 1;
                 decimal total = 0;
@@ -161,9 +161,9 @@ namespace mitaVo
                     txtName.SetTypeface(null, TypefaceStyle.Bold);
 
 
-                    txtQuantity.SetWidth(((widthInDp / 100) * 8));
-                    txtName.SetWidth(((widthInDp / 100) * 62));
-                    txtPrice.SetWidth(((widthInDp / 100) * 30));
+                    txtQuantity.SetWidth(((widthInPx / 100) * 8));
+                    txtName.SetWidth(((widthInPx / 100) * 62));
+                    txtPrice.SetWidth(((widthInPx / 100) * 30));
 
                     txtPrice.SetTextColor(Android.Graphics.Color.Black);
 
@@ -174,10 +174,10 @@ namespace mitaVo
                     tr.AddView(txtRowNumber2);
 
                     //Padding
-                    int leftPadding = (int)((((widthInDp / 100) * 2) * displayDensity) + 0.5f);
-                    int topPadding = (int)((((heightInDp / 100) * 2) * displayDensity) + 0.5f);
-                    int rightPadding = (int)((((widthInDp / 100) * 2) * displayDensity) + 0.5f);
-                    int bottomPadding = (int)((((heightInDp / 100) * 2) * displayDensity) + 0.5f);
+                    int leftPadding = (int)((((widthInPx / 100) * 2) * displayDensity) + 0.5f);
+                    int topPadding = (int)((((heightInPx / 100) * 2) * displayDensity) + 0.5f);
+                    int rightPadding = (int)((((widthInPx / 100) * 2) * displayDensity) + 0.5f);
+                    int bottomPadding = (int)((((heightInPx / 100) * 2) * displayDensity) + 0.5f);
                     tr.SetPadding(leftPadding, topPadding, rightPadding, bottomPadding);
 
                     tbl.AddView(tr);
@@ -597,7 +597,7 @@ namespace mitaVo
                                     View viewInflated2 = new View(this);
 
                                     viewInflated2 = LayoutInflater.Inflate(Resource.Layout.Delivery, null);
-                                    viewInflated2.FindViewById<LinearLayout>(Resource.Id.bookNowPopUpLayout).LayoutParameters.Width = (int)((((widthInDp / 100) * 80)) + 0.5f);
+                                    viewInflated2.FindViewById<LinearLayout>(Resource.Id.bookNowPopUpLayout).LayoutParameters.Width = (int)((((widthInPx / 100) * 80)) + 0.5f);
                                     
                                     EditText txtFirstName = viewInflated2.FindViewById<EditText>(Resource.Id.txtFirstName);
                                     EditText txtLastName = viewInflated2.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -754,7 +754,7 @@ namespace mitaVo
                                     viewInflated2 = LayoutInflater.Inflate(Resource.Layout.Delivery, null);
                                     LinearLayout bookNowPopUpLayout = viewInflated2.FindViewById<LinearLayout>(Resource.Id.bookNowPopUpLayout);
                                     LinearLayout delAddress = viewInflated2.FindViewById<LinearLayout>(Resource.Id.delAddress); 
-                                    bookNowPopUpLayout.LayoutParameters.Width = (int)((((widthInDp / 100) * 80)) + 0.5f);
+                                    bookNowPopUpLayout.LayoutParameters.Width = (int)((((widthInPx / 100) * 80)) + 0.5f);
                                     EditText txtFirstName = viewInflated2.FindViewById<EditText>(Resource.Id.txtFirstName);
                                     EditText txtLastName = viewInflated2.FindViewById<EditText>(Resource.Id.txtLastName);
                                     EditText txtPhone = viewInflated2.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -85,8 +85,8 @@ namespace mitaVo
 
                 //Get screen aspect ratio
                 Android.Util.DisplayMetrics dm = this.Resources.DisplayMetrics;
-                int widthInDp = dm.WidthPixels;
-                int heightInDp = dm.HeightPixels;
+                int widthInPx = dm.WidthPixels;
+                int heightInPx = dm.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
 
                 TableLayout tableGSMain = FindViewById<TableLayout>(Resource.Id.tableGiftShop);
@@ -130,7 +130,7 @@ namespace mitaVo
                     //ad banner
                     this.showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         pic.LayoutParameters.Height = 400;
                         pic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -209,7 +209,7 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInDp / 2) - 15;
+                    int btnMargin = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -335,7 +335,7 @@ namespace mitaVo
                     //ad banner
                     this.showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         pic.LayoutParameters.Height = 400;
                         pic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -414,7 +414,7 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInDp / 2) - 15;
+                    int btnMargin = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -541,7 +541,7 @@ namespace mitaVo
                     //ad banner
                     this.showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         pic.LayoutParameters.Height = 400;
                         pic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -620,7 +620,7 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInDp / 2) - 15;
+                    int btnMargin = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -746,7 +746,7 @@ namespace mitaVo
                     //ad banner
                     this.showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         pic.LayoutParameters.Height = 400;
                         pic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -825,7 +825,7 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInDp / 2) - 15;
+                    int btnMargin = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -951,7 +951,7 @@ namespace mitaVo
                     //ad banner
                     this.showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         pic.LayoutParameters.Height = 400;
                         pic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -1030,7 +1030,7 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInDp / 2) - 15;
+                    int btnMargin = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -1156,7 +1156,7 @@ namespace mitaVo
                     //ad banner
                     this.showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         pic.LayoutParameters.Height = 400;
                         pic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -1235,7 +1235,7 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInDp / 2) - 15;
+                    int btnMargin = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -1361,7 +1361,7 @@ namespace mitaVo
                     //ad banner
                     this.showAdBanner(tmr.adimage, tmr.bannerLinkURL);
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         pic.LayoutParameters.Height = 400;
                         pic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -1440,7 +1440,7 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInDp / 2) - 15;
+                    int btnMargin = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -1566,7 +1566,7 @@ namespace mitaVo
                     //ad banner
                     this.showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
-                    if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                    if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                     {
                         pic.LayoutParameters.Height = 400;
                         pic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -1645,7 +1645,7 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInDp / 2) - 15;
+                    int btnMargin = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
@@ -1751,7 +1751,7 @@ namespace mitaVo
 
                             LinearLayout el = inflater.FindViewById<LinearLayout>(Resource.Id.emailLayout);
 
-                            int wit = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            int wit = (int)(((widthInPx / 100) * 80) + 0.5f);
                             el.LayoutParameters.Width = wit;
 
                             EditText txtFirstName = inflater.FindViewById<EditText>(Resource.Id.txtFirstName);

@@ -101,11 +101,11 @@ namespace mitaVo
                 }
 
                 Android.Util.DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgLogo.LayoutParameters.Height = 400;
                     imgLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -195,7 +195,7 @@ namespace mitaVo
                         View view = new View(this);
                         view = this.LayoutInflater.Inflate(Resource.Layout.smallform, null);
                         LinearLayout lnfrm = view.FindViewById<LinearLayout>(Resource.Id.linearLayoutOuterSF);
-                        lnfrm.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                        lnfrm.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
                         EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.textContactNameSF);
                         EditText txtPhone = view.FindViewById<EditText>(Resource.Id.textPhoneNumberSF);
                         EditText txtEmail = view.FindViewById<EditText>(Resource.Id.textEmailAddSF);
@@ -498,11 +498,11 @@ namespace mitaVo
             {
                 imgbanner.SetUrlDrawable(splashActivity.fileServerURL + imgPathNormalAd);
                 Android.Util.DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgbanner.LayoutParameters.Height = 400;
                     imgbanner.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -87,10 +87,10 @@ namespace mitaVo
                 }
                 // Resize less denser devices
                 var displayMetrics = Resources.DisplayMetrics;
-                int widthInDp = displayMetrics.WidthPixels;
-                int heightInDp = displayMetrics.HeightPixels;
+                int widthInPx = displayMetrics.WidthPixels;
+                int heightInPx = displayMetrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     homeDetailImage.LayoutParameters.Height = 400;
                     homeDetailImage.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -166,7 +166,7 @@ namespace mitaVo
                             View view = new View(this);
                             view = this.LayoutInflater.Inflate(Resource.Layout.reservationAlert, null);
                             var scrollView = view.FindViewById<LinearLayout>(Resource.Id.ScrollView1);
-                            var scrollwidth = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            var scrollwidth = (int)(((widthInPx / 100) * 80) + 0.5f);
                             scrollView.LayoutParameters.Width = scrollwidth;
                             // Populate popup view with details
                             var txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
@@ -246,14 +246,14 @@ namespace mitaVo
                 }
                 // Distance
                 var displayMetrics2 = Resources.DisplayMetrics;
-                 widthInDp = displayMetrics2.WidthPixels;
+                 widthInPx = displayMetrics2.WidthPixels;
                 int heightInDp2 = displayMetrics2.HeightPixels;
                  displayDensity = Resources.DisplayMetrics.Density;
                 TableLayout tl2 = FindViewById<TableLayout>(Resource.Id.homeDetailTableLayout);
                 TableRow tmrDistance = FindViewById<TableRow>(Resource.Id.TmrDistance);
                 Android.Views.View showDirection = FindViewById<Button>(Resource.Id.btnShowDirection);
                 Button btnNavigate = FindViewById<Button>(Resource.Id.btnNavigate);
-                var bottombtnWidth = (widthInDp / 2) - 15;
+                var bottombtnWidth = (widthInPx / 2) - 15;
                 var clickButton = new gradientBG();
                 showDirection.SetBackgroundDrawable(clickButton.getGradienBGCurved("#e5e5e5", "#d4d4d4", clickButton.ToPBottom, 10));
                 btnNavigate.SetBackgroundDrawable(clickButton.getGradienBGCurved("#e5e5e5", "#d4d4d4", clickButton.ToPBottom, 10));
@@ -432,10 +432,10 @@ namespace mitaVo
                 dchadimage.SetUrlDrawable(splashActivity.fileServerURL + imagePathRestLogo);
                 // Resize less denser devices
                 var displayMetrics = Resources.DisplayMetrics;
-                int widthInDp = displayMetrics.WidthPixels;
-                int heightInDp = displayMetrics.HeightPixels;
+                int widthInPx = displayMetrics.WidthPixels;
+                int heightInPx = displayMetrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     dchadimage.LayoutParameters.Height = 400;
                     dchadimage.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -131,11 +131,11 @@ namespace mitaVo
 
 
                 DisplayMetrics dm = Resources.DisplayMetrics;
-                int widthInDp = dm.WidthPixels;
-                int heightInDp = dm.HeightPixels;
+                int widthInPx = dm.WidthPixels;
+                int heightInPx = dm.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     theSheetLogo.LayoutParameters.Height = 400;
                     theSheetLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -228,7 +228,7 @@ namespace mitaVo
                             alertDialogBuilder.SetView(promptsView);
 
                             LinearLayout ll = promptsView.FindViewById<LinearLayout>(Resource.Id.requesterdetailsbar);
-                            ll.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
+                            ll.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
 
                             EditText txtFirstName = promptsView.FindViewById<EditText>(Resource.Id.CFirstName);
@@ -450,7 +450,7 @@ namespace mitaVo
                 Button leftButton = FindViewById<Button>(Resource.Id.shareButtonLeft);
                 Button rightButton = FindViewById<Button>(Resource.Id.shareButtonRight);
 
-                int widthForButton = (widthInDp / 2) - 15;
+                int widthForButton = (widthInPx / 2) - 15;
 
 
                 gradientBG gBG = new gradientBG();
@@ -579,11 +579,11 @@ namespace mitaVo
                 adimgview.SetUrlDrawable(splashActivity.fileServerURL + imageToLoad);
 
                 DisplayMetrics dm = Resources.DisplayMetrics;
-                int widthInDp = dm.WidthPixels;
-                int heightInDp = dm.HeightPixels;
+                int widthInPx = dm.WidthPixels;
+                int heightInPx = dm.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     adimgview.LayoutParameters.Height = 400;
                     adimgview.SetScaleType(ImageView.ScaleType.CenterCrop);

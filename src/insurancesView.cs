@@ -106,12 +106,12 @@ namespace mitaVo
                 txtInsWebsite.Text = tmr.contentWebsite;
                 showAdBanner(tmr.bannerImage, tmr.bannerLinkURL);
                 DisplayMetrics displaymetrics = Resources.DisplayMetrics;
-                int widthInDp = displaymetrics.WidthPixels;
+                int widthInPx = displaymetrics.WidthPixels;
                 int height = displaymetrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && height >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && height >= 950)
                 {
                     imgApp.LayoutParameters.Height = 400;
                     imgApp.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -192,7 +192,7 @@ namespace mitaVo
                             View v = new View(this);
                             v = LayoutInflater.Inflate(Resource.Layout.onlineenquiry, null);
                             LinearLayout linearLayout = v.FindViewById<LinearLayout>(Resource.Id.linearLayout_Resdialog2);
-                            linearLayout.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            linearLayout.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = v.FindViewById<EditText>(Resource.Id.inputfirstname);
                             EditText txtPhone = v.FindViewById<EditText>(Resource.Id.inputcontactno);
@@ -331,7 +331,7 @@ namespace mitaVo
 
                 Button btnViewMap = FindViewById<Button>(Resource.Id.btnInsViewMap);
 
-                int width = (widthInDp / 2) - 15;
+                int width = (widthInPx / 2) - 15;
 
                 gradientBG gb1 = new gradientBG();
 
@@ -453,11 +453,11 @@ namespace mitaVo
             {
                 imgAdBanner.SetUrlDrawable(splashActivity.fileServerURL + imgName2);
                 DisplayMetrics displaymetrics = Resources.DisplayMetrics;
-                int widthInDp = displaymetrics.WidthPixels;
+                int widthInPx = displaymetrics.WidthPixels;
                 int height = displaymetrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && height >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && height >= 950)
                 {
                     imgAdBanner.LayoutParameters.Height = 400;
                     imgAdBanner.SetScaleType(ImageView.ScaleType.CenterCrop);

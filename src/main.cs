@@ -86,8 +86,8 @@ namespace mitaVo
 		public Android.App.AlertDialog dialog;
 		public ImageView imgHeader;
 		float displayDensity;
-		int widthInDp;
-		int heightInDp;
+		int widthInPx;
+		int heightInPx;
 		Android.Graphics.Color color1
 		{
 			get
@@ -200,8 +200,8 @@ namespace mitaVo
 
 			//Display height and width
 			Android.Util.DisplayMetrics displayMetrics = Resources.DisplayMetrics; 
-			widthInDp = displayMetrics.WidthPixels ;
-			heightInDp = displayMetrics.HeightPixels ; 
+			widthInPx = displayMetrics.WidthPixels ;
+			heightInPx = displayMetrics.HeightPixels ; 
 			displayDensity = Resources.DisplayMetrics.Density;
 
 			new resumeService(this).onCreate();
@@ -218,8 +218,8 @@ namespace mitaVo
 				webViewBanner.LayoutParameters.Height = (int)(50 * displayDensity + 0.5f);
 
 				//Adjust parameters of ad banner based on device display width/resulotion
-				if (widthInDp > 500 & displayDensity < 1.5 ) { 
-					if (widthInDp >= 700 & heightInDp >= 950) { //hd colors 7
+				if (widthInPx > 500 & displayDensity < 1.5 ) { 
+					if (widthInPx >= 700 & heightInPx >= 950) { //hd colors 7
 						largerSize = true;
 						webViewBanner.LayoutParameters.Height = 100;
 					}
@@ -284,13 +284,13 @@ namespace mitaVo
 			View header = LayoutInflater.Inflate(Resource.Layout.homeHeader, null);
 			imgHeader = (ImageView) header.FindViewById(Resource.Id.imgHeader);
 			imgHeader.SetUrlDrawable (splashActivity.fileServerURL + "/images/apphomeicons/seeDubaiHeader.png");
-			imgHeader.LayoutParameters.Width = (int)(widthInDp);
+			imgHeader.LayoutParameters.Width = (int)(widthInPx);
 			imgHeader.LayoutParameters.Height = (int)(149 * displayDensity + 0.5f );
 
-			if (widthInDp > 500) { 					
-				if (displayDensity < 1.5 & widthInDp >= 700 & heightInDp >= 950) { //hd colors 7
+			if (widthInPx > 500) { 					
+				if (displayDensity < 1.5 & widthInPx >= 700 & heightInPx >= 950) { //hd colors 7
 					imgHeader.LayoutParameters.Height = (int)(302.72 * displayDensity + 0.5 );
-				} else if (widthInDp >= 500) { //normal
+				} else if (widthInPx >= 500) { //normal
 					imgHeader.LayoutParameters.Height = (int)(181.33 * displayDensity + 0.5);
 				} 
 			}
@@ -310,10 +310,10 @@ namespace mitaVo
 			Button BtnTerms = footer.FindViewById<Button> (Resource.Id.btnTerms);
 			Button BtnDisclaimer = footer.FindViewById<Button> (Resource.Id.btnDisclaimer);
 
-			BtnAbout.LayoutParameters.Width = widthInDp / 4 - 20;
-			BtnJoinUs.LayoutParameters.Width = widthInDp / 4 - 20;
-			BtnTerms.LayoutParameters.Width = widthInDp / 4 - 20;
-			BtnDisclaimer.LayoutParameters.Width = widthInDp / 4 + 60;
+			BtnAbout.LayoutParameters.Width = widthInPx / 4 - 20;
+			BtnJoinUs.LayoutParameters.Width = widthInPx / 4 - 20;
+			BtnTerms.LayoutParameters.Width = widthInPx / 4 - 20;
+			BtnDisclaimer.LayoutParameters.Width = widthInPx / 4 + 60;
 
 			BtnAbout.Click += delegate(object sender, EventArgs e) {
 				resumeService.backClass = this;
@@ -331,7 +331,7 @@ namespace mitaVo
 				layout = LayoutInflater.Inflate (Resource.Layout.joinusForm, null);
 
 				LinearLayout layoutjoinus = layout.FindViewById<LinearLayout> (Resource.Id.layoutjoinus);
-				layoutjoinus.LayoutParameters.Width = (int)((widthInDp/100) * 80 + 0.5f);
+				layoutjoinus.LayoutParameters.Width = (int)((widthInPx/100) * 80 + 0.5f);
 				
 				EditText txtFirstName = layout.FindViewById<EditText> (Resource.Id.txtFirstName);
 				EditText txtLastName = layout.FindViewById<EditText> (Resource.Id.txtLastName);

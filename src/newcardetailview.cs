@@ -125,10 +125,10 @@ namespace mitaVo
                 showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
                 DisplayMetrics xmetrics = this.Resources.DisplayMetrics;
-                int widthInDp = xmetrics.WidthPixels;
+                int widthInPx = xmetrics.WidthPixels;
                 int heightInDpx = xmetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDpx >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInDpx >= 950)
                 {
                     //apply for N5
                     imgBig.LayoutParameters.Height = 400;
@@ -250,7 +250,7 @@ namespace mitaVo
                             v = LayoutInflater.Inflate(Resource.Layout.onlineres, null);
 
                             LinearLayout linint = v.FindViewById<LinearLayout>(Resource.Id.asd);
-                            linint.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            linint.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = v.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = v.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -420,7 +420,7 @@ namespace mitaVo
                 Button btnGetDirn = FindViewById<Button>(Resource.Id.btnShare);
 
                 int btnwidth;
-                btnwidth = (widthInDp / 2) - 15;
+                btnwidth = (widthInPx / 2) - 15;
                 gradientBG gradientBackground = new gradientBG();
                 btnView.SetBackgroundDrawable(gradientBackground.getGradienBGCurved("#e5e5e5", "#d4d4d4", gradientBackground.ToPBottom, 10));
                 btnGetDirn.SetBackgroundDrawable(gradientBackground.getGradienBGCurved("#e5e5e5", "#d4d4d4", gradientBackground.ToPBottom, 10));

@@ -304,8 +304,8 @@ namespace mitaVo
           
 
             var metrics = Resources.DisplayMetrics;
-            var widthInDp = metrics.WidthPixels;
-            var heightInDp = metrics.HeightPixels;
+            var widthInPx = metrics.WidthPixels;
+            var heightInPx = metrics.HeightPixels;
             var displayDensity = Resources.DisplayMetrics.Density;
 
             propViewList = (from x in classifiedsPropertyList.staticPropList where x.accomid.ToString() == accomid select x).ToList();
@@ -324,7 +324,7 @@ namespace mitaVo
             //Check more images. 
             ImageView imgMore = FindViewById<ImageView>(Resource.Id.imgMore);
             imgMore.SetUrlDrawable(stat.more_img);
-            imgMore.LayoutParameters.Height = (int)(heightInDp / 100 * 20 * displayDensity + 0.5f);
+            imgMore.LayoutParameters.Height = (int)(heightInPx / 100 * 20 * displayDensity + 0.5f);
             imgMore.SetScaleType(ImageView.ScaleType.FitXy); //FitXy, FitCenter
 
             TextView txtTitle = FindViewById<TextView>(Resource.Id.txtTitle);
@@ -468,7 +468,7 @@ namespace mitaVo
                     var viewMapster = new View(this);
                     viewMapster = LayoutInflater.Inflate(Resource.Layout.onlineBooking, null);
                     LinearLayout bookLayout = viewMapster.FindViewById<LinearLayout>(Resource.Id.bookLayout);
-                    bookLayout.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
+                    bookLayout.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
                     var txtFirstName = viewMapster.FindViewById<EditText>(Resource.Id.txtFirstName);
                     var txtLastName = viewMapster.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -476,11 +476,11 @@ namespace mitaVo
                     var txtEmail = viewMapster.FindViewById<EditText>(Resource.Id.txtEmail);
                     var txtDetails = viewMapster.FindViewById<EditText>(Resource.Id.txtDetails);
 
-                    txtFirstName.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
-                    txtLastName.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
-                    txtPhone.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
-                    txtEmail.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
-                    txtDetails.LayoutParameters.Width = (int)(widthInDp / 100 * 70 + 0.5f);
+                    txtFirstName.LayoutParameters.Width = (int)(widthInPx / 100 * 70 + 0.5f);
+                    txtLastName.LayoutParameters.Width = (int)(widthInPx / 100 * 70 + 0.5f);
+                    txtPhone.LayoutParameters.Width = (int)(widthInPx / 100 * 70 + 0.5f);
+                    txtEmail.LayoutParameters.Width = (int)(widthInPx / 100 * 70 + 0.5f);
+                    txtDetails.LayoutParameters.Width = (int)(widthInPx / 100 * 70 + 0.5f);
 
                     bool validFirstName = false;
                     bool validLastName = false;
@@ -588,8 +588,8 @@ namespace mitaVo
         void displayPropertyOtherImages(string propImageURL)
         {
             var metrics = Resources.DisplayMetrics;
-            var widthInDp = metrics.WidthPixels;
-            var heightInDp = metrics.HeightPixels;
+            var widthInPx = metrics.WidthPixels;
+            var heightInPx = metrics.HeightPixels;
             var displayDensity = Resources.DisplayMetrics.Density;
 
             var propImageLoc = FindViewById<TableRow>(Resource.Id.propImageLoc); //table row in case we need to add more images.
@@ -602,8 +602,8 @@ namespace mitaVo
 
             txtImgSubURL.SetText(propImageURL, TextView.BufferType.Normal);
 
-            propImage.LayoutParameters.Height = (int)((heightInDp / 100) * 15 * displayDensity + 0.5f);
-            propImage.LayoutParameters.Width = (int)((widthInDp / 100) * 33 * displayDensity + 0.5f);
+            propImage.LayoutParameters.Height = (int)((heightInPx / 100) * 15 * displayDensity + 0.5f);
+            propImage.LayoutParameters.Width = (int)((widthInPx / 100) * 33 * displayDensity + 0.5f);
 
             propImage.SetUrlDrawable(propImageURL);
             propImageLoc.AddView(viewPropImage);

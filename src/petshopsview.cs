@@ -70,9 +70,9 @@ namespace mitaVo
                 TextView txtGWebsite = FindViewById<TextView>(Resource.Id.txtGWebsite);
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = (int)metrics.WidthPixels;
+                int widthInPx = (int)metrics.WidthPixels;
 
-                int heightInDp = (int)metrics.HeightPixels;
+                int heightInPx = (int)metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
                 TableLayout tl = FindViewById<TableLayout>(Resource.Id.tableLayout1);
@@ -122,7 +122,7 @@ namespace mitaVo
 
                 showAdBanner(tmr.bannerimage, tmr.bannerlinkURL);
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     shopsImage.LayoutParameters.Height = 400;
                     shopsImage.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -253,7 +253,7 @@ namespace mitaVo
                             promptView2 = this.LayoutInflater.Inflate(Resource.Layout.smallformdialog, null);
 
                             LinearLayout llphotosOf = (LinearLayout)promptView2.FindViewById(Resource.Id.llphotosOf);
-                            llphotosOf.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            llphotosOf.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = promptView2.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = promptView2.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -379,7 +379,7 @@ namespace mitaVo
                 TableRow trDistance = FindViewById<TableRow>(Resource.Id.trDistance);
                 TableLayout tlDistance = FindViewById<TableLayout>(Resource.Id.tableLayout1);
                 Button btnFeedback = FindViewById<Button>(Resource.Id.btnFeedback);
-                int widthPx = (int)(widthInDp / 2.0f - 15);
+                int widthPx = (int)(widthInPx / 2.0f - 15);
 
                 //add Gradient BG
                 gradientBG gb = new gradientBG();
@@ -510,12 +510,12 @@ namespace mitaVo
                 adBanner.SetUrlDrawable(splashActivity.fileServerURL + pPath);
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = (int)metrics.WidthPixels;
+                int widthInPx = (int)metrics.WidthPixels;
 
-                int heightInDp = (int)metrics.HeightPixels;
+                int heightInPx = (int)metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     adBanner.LayoutParameters.Height = 400;
                     adBanner.SetScaleType(ImageView.ScaleType.CenterCrop);

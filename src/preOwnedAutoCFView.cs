@@ -292,8 +292,8 @@ namespace mitaVo
 
 
             DisplayMetrics metrics = this.Resources.DisplayMetrics;
-            int widthInDp = metrics.WidthPixels;
-            int heightInDp = metrics.HeightPixels;
+            int widthInPx = metrics.WidthPixels;
+            int heightInPx = metrics.HeightPixels;
             float displayDensity = this.Resources.DisplayMetrics.Density;
 
             string noImageUrlCheck = Constants.noImageEQ;
@@ -310,7 +310,7 @@ namespace mitaVo
 
 
             ImageView labic = FindViewById<ImageView>(Resource.Id.azicCarImagePreview);
-            labic.LayoutParameters.Height = (int)(((heightInDp / 100) * 20 * displayDensity) + 0.5f);
+            labic.LayoutParameters.Height = (int)(((heightInPx / 100) * 20 * displayDensity) + 0.5f);
             labic.SetScaleType(ImageView.ScaleType.FitXy);
 
 
@@ -338,7 +338,7 @@ namespace mitaVo
             ivwhatsonpord2spon.SetUrlDrawable(sponImage);
 
 
-            if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+            if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
             {
                 labic.LayoutParameters.Height = 400;
 
@@ -518,18 +518,18 @@ namespace mitaVo
                         layoutOnlineEnquiry = LayoutInflater.Inflate(Resource.Layout.online_enquiry, null);
 
                         LinearLayout linLayoutOnlineEnquiry = layoutOnlineEnquiry.FindViewById<LinearLayout>(Resource.Id.oeLinLayOnlineEnquiry);
-                        linLayoutOnlineEnquiry.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                        linLayoutOnlineEnquiry.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
                         EditText txtFirstName = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtFirstName);
                         EditText txtLastName = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtLastName);
                         EditText txtPhone = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtPhone);
                         EditText txtEmail = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtEmail);
                         EditText txtDetails = layoutOnlineEnquiry.FindViewById<EditText>(Resource.Id.oeTxtDetails);
 
-                        txtFirstName.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
-                        txtLastName.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
-                        txtPhone.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
-                        txtEmail.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
-                        txtDetails.LayoutParameters.Width = (int)(((widthInDp / 100) * 70) + 0.5f);
+                        txtFirstName.LayoutParameters.Width = (int)(((widthInPx / 100) * 70) + 0.5f);
+                        txtLastName.LayoutParameters.Width = (int)(((widthInPx / 100) * 70) + 0.5f);
+                        txtPhone.LayoutParameters.Width = (int)(((widthInPx / 100) * 70) + 0.5f);
+                        txtEmail.LayoutParameters.Width = (int)(((widthInPx / 100) * 70) + 0.5f);
+                        txtDetails.LayoutParameters.Width = (int)(((widthInPx / 100) * 70) + 0.5f);
 
                         bool validFirstName = false;
                         bool validLastName = false;

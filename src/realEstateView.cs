@@ -129,13 +129,13 @@ namespace mitaVo
                 }
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
 
 
                 float displayDensity = this.Resources.DisplayMetrics.Density;
 
-               if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+               if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     img.LayoutParameters.Height = 400;
 
@@ -251,7 +251,7 @@ namespace mitaVo
                             View view = new View(this);
                             view = this.LayoutInflater.Inflate(Resource.Layout.onlineenquiry, null);
 
-                            view.FindViewById<LinearLayout>(Resource.Id.onlineenquiry).LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
+                            view.FindViewById<LinearLayout>(Resource.Id.onlineenquiry).LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone1 = view.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -86,10 +86,10 @@ namespace mitaVo
 				} 
 
 				DisplayMetrics metrics = Resources.DisplayMetrics;
-				int widthInDp = metrics.WidthPixels;
-				int heightInDp = metrics.HeightPixels;
+				int widthInPx = metrics.WidthPixels;
+				int heightInPx = metrics.HeightPixels;
 				float displayDensity = (float)this.Resources.DisplayMetrics.Density;
-				if (displayDensity < (float)1.5 && widthInDp >= 700 && heightInDp >= 950) {
+				if (displayDensity < (float)1.5 && widthInPx >= 700 && heightInPx >= 950) {
 					imgRest1.LayoutParameters.Height = 400;
 					imgRest1.SetScaleType (ImageView.ScaleType.CenterCrop);
 
@@ -188,7 +188,7 @@ namespace mitaVo
 							View dialogView = new View (this);
 							dialogView = this.LayoutInflater.Inflate (Resource.Layout.onlineEnquiry, null);
 							LinearLayout ll = dialogView.FindViewById<LinearLayout> (Resource.Id.customlayout);
-							ll.LayoutParameters.Width = (int)((widthInDp / 100 * 80) + 0.5f);
+							ll.LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
 
 							EditText txtFirstName = dialogView.FindViewById<EditText> (Resource.Id.txtFirstName);											
 							EditText txtPhone = dialogView.FindViewById<EditText> (Resource.Id.txtPhone);
@@ -552,10 +552,10 @@ namespace mitaVo
 				UrlImageViewHelper.ExtensionMethods.SetUrlDrawable (imaAdBanner, splashActivity.fileServerURL + img1);
 
 				DisplayMetrics metrics = Resources.DisplayMetrics;
-				int widthInDp = metrics.WidthPixels;
-				int heightInDp = metrics.HeightPixels;
+				int widthInPx = metrics.WidthPixels;
+				int heightInPx = metrics.HeightPixels;
 				float displayDensity = (float)this.Resources.DisplayMetrics.Density;
-				if (displayDensity < (float)1.5 && widthInDp >= 700 && heightInDp >= 950) {
+				if (displayDensity < (float)1.5 && widthInPx >= 700 && heightInPx >= 950) {
 					imaAdBanner.LayoutParameters.Height = 400;
 					imaAdBanner.SetScaleType (ImageView.ScaleType.CenterCrop);
 				} else {

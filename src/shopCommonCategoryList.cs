@@ -224,13 +224,13 @@ namespace mitaVo
             string adBannerCode = "BAN9"; bool adBannerDisable = false;
             WebView content_ad = FindViewById<WebView>(Resource.Id.content_ad);
             var metrics = Resources.DisplayMetrics;
-            var widthInDp = metrics.WidthPixels;
-            var heightInDp = metrics.HeightPixels;
+            var widthInPx = metrics.WidthPixels;
+            var heightInPx = metrics.HeightPixels;
             var density = Resources.DisplayMetrics.Density;
             content_ad.LayoutParameters.Height = (int)(90 * density + 0.5f);
             if (density < 1.5)
             {
-                if (widthInDp >= 700 && heightInDp >= 950)
+                if (widthInPx >= 700 && heightInPx >= 950)
                 {
                     adBannerDisable = true;
                     content_ad.LayoutParameters.Height = 160;

@@ -86,10 +86,10 @@ namespace mitaVo
                 else if (photourl == "/images/AppShopImages/")
                     imgTravel.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
                 DisplayMetrics outMetrics = Resources.DisplayMetrics;
-                int widthInDp = outMetrics.WidthPixels;
-                int heightInDp = outMetrics.HeightPixels;
+                int widthInPx = outMetrics.WidthPixels;
+                int heightInPx = outMetrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgTravel.LayoutParameters.Height = 400;
                     imgTravel.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -161,7 +161,7 @@ namespace mitaVo
 
                             // make layout responsive
                             // the inflated layout should be 80% of total width
-                            int widthPx = (int)(widthInDp / 100 * 80 + 0.5f);
+                            int widthPx = (int)(widthInPx / 100 * 80 + 0.5f);
                             LinearLayout lay = view.FindViewById<LinearLayout>(Resource.Id.LinearLayoutContUs);
                             lay.LayoutParameters.Width = widthPx;
 
@@ -358,7 +358,7 @@ namespace mitaVo
                     View vw = FindViewById<Button>(Resource.Id.btnDirections);
                     Button btShare = FindViewById<Button>(Resource.Id.btnShare);
                     //set a border view
-                    int finalWidth = widthInDp / 2 - 15;
+                    int finalWidth = widthInPx / 2 - 15;
 
                     gradientBG g = new gradientBG();
                     vw.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));

@@ -110,10 +110,10 @@ namespace mitaVo
                 }
 
                 DisplayMetrics metrics = this.Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels; //width of device
-                int heightInDp = metrics.HeightPixels; //height of device
+                int widthInPx = metrics.WidthPixels; //width of device
+                int heightInPx = metrics.HeightPixels; //height of device
                 float displayDensity = this.Resources.DisplayMetrics.Density; //density of device
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     image.LayoutParameters.Height = 400;
                     image.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -223,7 +223,7 @@ namespace mitaVo
                             View alertView = new View(this);
                             alertView = LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
                             var linearLayout1 = alertView.FindViewById<LinearLayout>(Resource.Id.linearLayout1);
-                            linearLayout1.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            linearLayout1.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
                             var txtFirstName = alertView.FindViewById<EditText>(Resource.Id.txtFirstName);
                             var txtCusPhone = alertView.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -331,7 +331,7 @@ namespace mitaVo
                 var btnFullDetails = FindViewById<Button>(Resource.Id.btnFullDetails);
                 Button btnMap = FindViewById<Button>(Resource.Id.btnMap);
 
-                int btnWidth = (widthInDp / 2) - 15;
+                int btnWidth = (widthInPx / 2) - 15;
                 gradientBG llGradientBG = new gradientBG();
                 btnFullDetails.SetBackgroundDrawable(llGradientBG.getGradienBGCurved("#e5e5e5", "#d4d4d4", llGradientBG.ToPBottom,10.0f));
                 btnMap.SetBackgroundDrawable(llGradientBG.getGradienBGCurved("#e5e5e5", "#d4d4d4", llGradientBG.ToPBottom, 10.0f));

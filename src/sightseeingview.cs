@@ -100,10 +100,10 @@ namespace mitaVo
                 }
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInDp = metrics.WidthPixels;
-                int heightInDp = metrics.HeightPixels;
+                int widthInPx = metrics.WidthPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     RestroDetImg.LayoutParameters.Height = 400;
                     RestroDetImg.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -189,7 +189,7 @@ namespace mitaVo
                             viewlayout = this.LayoutInflater.Inflate(Resource.Layout.onlineEnquiryForm, null);
 
                             LinearLayout onlineEnquiryLyt = viewlayout.FindViewById<LinearLayout>(Resource.Id.onlineEnquiryLyt);
-                            onlineEnquiryLyt.LayoutParameters.Width = (int)((widthInDp / 100) * 80 + 0.5f);
+                            onlineEnquiryLyt.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = viewlayout.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = viewlayout.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -117,11 +117,11 @@ namespace mitaVo
 
                 DisplayMetrics displaymetrics = this.Resources.DisplayMetrics;
 
-                int widthInDp = displaymetrics.WidthPixels;
-                int heightInDp = displaymetrics.HeightPixels;
+                int widthInPx = displaymetrics.WidthPixels;
+                int heightInPx = displaymetrics.HeightPixels;
                 var displayDensity = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     RestImg.LayoutParameters.Height = 400;
                     RestImg.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -222,7 +222,7 @@ namespace mitaVo
                             v = this.LayoutInflater.Inflate(Resource.Layout.onlineForm, null);
 
                             LinearLayout container = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.linearOnlineForm);
-                            container.LayoutParameters.Width = (int)((((widthInDp / 100) * 80)) + 0.5f);
+                            container.LayoutParameters.Width = (int)((((widthInPx / 100) * 80)) + 0.5f);
 
                             EditText txtFirstName = (EditText)v.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = (EditText)v.FindViewById<EditText>(Resource.Id.txtPhone);

@@ -98,11 +98,11 @@ namespace mitaVo
                 }
 
                 DisplayMetrics displayMetrics = Resources.DisplayMetrics;
-                int widthInDp = displayMetrics.WidthPixels;
-                int heightInDp = displayMetrics.HeightPixels;
+                int widthInPx = displayMetrics.WidthPixels;
+                int heightInPx = displayMetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     icon.LayoutParameters.Height = 400;
                     icon.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -201,7 +201,7 @@ namespace mitaVo
                             view = LayoutInflater.Inflate(Resource.Layout.theme_nights_reservation, null);
 
                             LinearLayout tblSaveCard = view.FindViewById<LinearLayout>(Resource.Id.trReserv);
-                            tblSaveCard.LayoutParameters.Width = (int)(((widthInDp / 100) * 80) + 0.5f);
+                            tblSaveCard.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtLastName);
@@ -333,7 +333,7 @@ namespace mitaVo
                 Android.Views.View divMapLoc = (Android.Views.View)FindViewById<Button>(Resource.Id.btnGetDirection);
                 Button btnShare = FindViewById<Button>(Resource.Id.btnShare);
 
-                int halfImageWidth = widthInDp / 2 - 15;
+                int halfImageWidth = widthInPx / 2 - 15;
                 gradientBG gbg = new gradientBG();
                 divMapLoc.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
                 btnShare.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
@@ -555,11 +555,11 @@ namespace mitaVo
                 iconBanner.SetUrlDrawable(splashActivity.fileServerURL + fileName1);
 
                 DisplayMetrics displayMetrics = Resources.DisplayMetrics;
-                int widthInDp = displayMetrics.WidthPixels;
-                int heightInDp = displayMetrics.HeightPixels;
+                int widthInPx = displayMetrics.WidthPixels;
+                int heightInPx = displayMetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensity < 1.5 && widthInDp >= 700 && heightInDp >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     iconBanner.LayoutParameters.Height = 400;
                     iconBanner.SetScaleType(ImageView.ScaleType.CenterCrop);
