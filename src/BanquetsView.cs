@@ -276,7 +276,7 @@ namespace mitaVo
                 float displayDensity1 = this.Resources.DisplayMetrics.Density;
                 TableLayout tll = FindViewById<TableLayout>(Resource.Id.tl);
                 TableRow trDistance = this.FindViewById<TableRow>(Resource.Id.trdistance);
-                Android.Views.View btnShareCheckout = (Android.Views.View)FindViewById<Button>(Resource.Id.trShareCheckout);
+                Android.Views.View btnShareCheckout = FindViewById<Button>(Resource.Id.trShareCheckout);
                 Android.Views.View btnShowMap = FindViewById<Button>(Resource.Id.trMap);
                 int traWidth = widthInDp1 / 2 - 15;
 

@@ -325,7 +325,7 @@ namespace mitaVo
 
                 TableLayout mainTable = FindViewById<TableLayout>(Resource.Id.MainTable);
                 TableRow tRowGAddOne = FindViewById<TableRow>(Resource.Id.TableRowGoogleAddOne);
-                View directionBtn = (View)FindViewById<Button>(Resource.Id.directionButton);
+                View directionBtn = FindViewById<Button>(Resource.Id.directionButton);
                 Button callBtn = FindViewById<Button>(Resource.Id.emailButton);
                 int widths = (horzSize / 2) - 15;
 

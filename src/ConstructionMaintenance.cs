@@ -105,7 +105,7 @@ namespace mitaVo
 			if (screenDensity < 1.5 && width >=700 && height >= 950) // for galaxy tabs
 			{
 				isTab = true;
-				webviewImage.LayoutParameters.Height = (int)(160);
+				webviewImage.LayoutParameters.Height = 160;
 			}
 			adBannerHandler _abh = new adBannerHandler();
 			_abh.getAdbannerlink(bannerID);
@@ -431,7 +431,7 @@ namespace mitaVo
             if (screenDensity < 1.5 && width >= 700 && height >= 950) // for galaxy tabs
             {
                 isTab = true;
-                webviewImage.LayoutParameters.Height = (int)(160);
+                webviewImage.LayoutParameters.Height = 160;
             }
             adBannerHandler _abh = new adBannerHandler();
             _abh.getAdbannerlink(bannerID);

@@ -292,7 +292,7 @@ namespace mitaVo
 					var trdirView = FindViewById<TableLayout>(Resource.Id.tlCompDet);
 					var trLocation = FindViewById<TableRow>(Resource.Id.trLocation);
 					var btnLoc = FindViewById<Button>(Resource.Id.btnLocatorMap);
-					var ViewBorder = (View)FindViewById<Button>(Resource.Id.btnBorderLayout);
+					var ViewBorder = FindViewById<Button>(Resource.Id.btnBorderLayout);
 					
 					
 					int ButtonWidth=widthInPx/2-15;

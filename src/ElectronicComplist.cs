@@ -241,7 +241,7 @@ namespace mitaVo
 				StartActivity (typeof(TransSearch));
 			};			
 
-			View btnAll = (View)FindViewById<Button>(Resource.Id.btnAll);
+			View btnAll = FindViewById<Button>(Resource.Id.btnAll);
 			btnAll.LayoutParameters.Width =(width / 100)*28;
 
 			if (!_btnHandlersSet) btnAll.Click += delegate {

@@ -320,7 +320,7 @@ namespace mitaVo
 
                 TableLayout orderlist_top = FindViewById<TableLayout>(Resource.Id.tableLayoutMain);
                 TableRow rw1 = FindViewById<TableRow>(Resource.Id.tblrow_distance);
-                View s1 = (View)FindViewById<Button>(Resource.Id.btn_restBack_1);
+                View s1 = FindViewById<Button>(Resource.Id.btn_restBack_1);
                 Button s2 = FindViewById<Button>(Resource.Id.btn_restMap_1);
                 
                 int incWidth1 = (widthInPx / 2) - 15;

@@ -222,15 +222,15 @@ namespace mitaVo
 
                             v = this.LayoutInflater.Inflate(Resource.Layout.onlineForm, null);
 
-                            LinearLayout container = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.linearOnlineForm);
+                            LinearLayout container = v.FindViewById<LinearLayout>(Resource.Id.linearOnlineForm);
                             container.LayoutParameters.Width = (int)((((widthInPx / 100) * 80)) + 0.5f);
 
-                            EditText txtFirstName = (EditText)v.FindViewById<EditText>(Resource.Id.txtFirstName);
-                            EditText txtPhone = (EditText)v.FindViewById<EditText>(Resource.Id.txtPhone);
-                            EditText txtEmail = (EditText)v.FindViewById<EditText>(Resource.Id.txtEmail);
+                            EditText txtFirstName = v.FindViewById<EditText>(Resource.Id.txtFirstName);
+                            EditText txtPhone = v.FindViewById<EditText>(Resource.Id.txtPhone);
+                            EditText txtEmail = v.FindViewById<EditText>(Resource.Id.txtEmail);
                             DatePicker txtdate = (DatePicker)v.FindViewById(Resource.Id.dpResdate);
                             Spinner ddlday = (Spinner)v.FindViewById(Resource.Id.ddlday);
-                            EditText txtcomments = (EditText)v.FindViewById<EditText>(Resource.Id.txtComments);
+                            EditText txtcomments = v.FindViewById<EditText>(Resource.Id.txtComments);
                             Spinner ddlTime = (Spinner)v.FindViewById(Resource.Id.ddlResTime);
 
                             var TimeList = new string[] { "08:00 AM", "08:30 AM", "09:00 AM", "09:30 AM", "10:00 AM", "10:30 AM", "11:00 AM", "11:30 AM", "12:00 PM", "12:30 PM", "01:00 PM", "01:30PM", "02:00 PM", "02:30 PM", "03:00 PM", "03:30 PM", "04:00 PM", "04:30 PM", "05:00 PM", "05:30 PM", "06:00 PM", "06:30 PM", "07:00 PM", "07:30 PM", "08:00 PM", "08:30 PM", "09:00 PM" };
@@ -338,12 +338,12 @@ namespace mitaVo
                 int heightInDp4 = displaymetrics1.HeightPixels;
                 var displayDensity4 = this.Resources.DisplayMetrics.Density;
 
-                TableLayout tl = (TableLayout)FindViewById<TableLayout>(Resource.Id.tableLayout1);
+                TableLayout tl = FindViewById<TableLayout>(Resource.Id.tableLayout1);
 
-                TableRow trMaps = (TableRow)FindViewById<TableRow>(Resource.Id.trMap);
+                TableRow trMaps = FindViewById<TableRow>(Resource.Id.trMap);
 
-                View btnMap = (View)FindViewById<Button>(Resource.Id.btnMaps);
-                Button btnCheckoutform = (Button)FindViewById<Button>(Resource.Id.btnCheckoutform);
+                View btnMap = FindViewById<Button>(Resource.Id.btnMaps);
+                Button btnCheckoutform = FindViewById<Button>(Resource.Id.btnCheckoutform);
 
                 int resultWidth4 = ((widthInDp4) / 2) - 15;
 
@@ -396,12 +396,12 @@ namespace mitaVo
 
                     v = this.LayoutInflater.Inflate(Resource.Layout.checkoutForm, null);
 
-                    LinearLayout container = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.CheckoutLiner);
+                    LinearLayout container = v.FindViewById<LinearLayout>(Resource.Id.CheckoutLiner);
 
-                    Button fb = (Button)v.FindViewById<Button>(Resource.Id.fbshare);
-                    Button twtr = (Button)v.FindViewById<Button>(Resource.Id.twitshare);
-                    Button mail = (Button)v.FindViewById<Button>(Resource.Id.mailshare);
-                    Button wtsapp = (Button)v.FindViewById<Button>(Resource.Id.wtsappshare);
+                    Button fb = v.FindViewById<Button>(Resource.Id.fbshare);
+                    Button twtr = v.FindViewById<Button>(Resource.Id.twitshare);
+                    Button mail = v.FindViewById<Button>(Resource.Id.mailshare);
+                    Button wtsapp = v.FindViewById<Button>(Resource.Id.wtsappshare);
 
                     ImageView imgCheckout = FindViewById<ImageView>(Resource.Id.imgRestr);
                     string nameCheckout = tmr.contentName;

@@ -122,7 +122,7 @@ namespace mitaVo
                 Android.Widget.TableRow trMenu = FindViewById<Android.Widget.TableRow>(Resource.Id.trMenu);
                 TableLayout tl = FindViewById<TableLayout>(Resource.Id.dataLayout);
                 TableLayout tl_details = FindViewById<TableLayout>(Resource.Id.subViewLayoutDetais);
-                View lineSep = (View)FindViewById<View>(Resource.Id.seperatorLine);
+                View lineSep = FindViewById<View>(Resource.Id.seperatorLine);
                 trPhone.SetBackgroundColor(Constants.callBackColor);
                 trPhone.Touch += (sender, e) =>
                 {
@@ -183,13 +183,13 @@ namespace mitaVo
                             LinearLayout colLayout = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.colLayout);
                             colLayout.LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
 
-                            var txtFirstName = (EditText)v.FindViewById<EditText>(Resource.Id.txtName);
-                            var txtPhone = (EditText)v.FindViewById<EditText>(Resource.Id.txtPhone);
-                            var txtEmail = (EditText)v.FindViewById<EditText>(Resource.Id.txtEmail);
-                            var datePicker1 = (DatePicker)v.FindViewById<DatePicker>(Resource.Id.datePicker1);
-                            var ddlday = (Spinner)v.FindViewById<Spinner>(Resource.Id.spinday);
-                            var txtcomments = (EditText)v.FindViewById<EditText>(Resource.Id.txtcomments);
-                            var ddlTime = (Spinner)v.FindViewById<Spinner>(Resource.Id.timePicker1);
+                            var txtFirstName = v.FindViewById<EditText>(Resource.Id.txtName);
+                            var txtPhone = v.FindViewById<EditText>(Resource.Id.txtPhone);
+                            var txtEmail = v.FindViewById<EditText>(Resource.Id.txtEmail);
+                            var datePicker1 = v.FindViewById<DatePicker>(Resource.Id.datePicker1);
+                            var ddlday = v.FindViewById<Spinner>(Resource.Id.spinday);
+                            var txtcomments = v.FindViewById<EditText>(Resource.Id.txtcomments);
+                            var ddlTime = v.FindViewById<Spinner>(Resource.Id.timePicker1);
                             string[] items1 = new string[] { "08:00 AM", "08:30 AM", "09:00 AM", "09:30 AM", "10:00 AM", "10:30 AM", "11:00 AM", "11:30 AM", "12:00 PM", "12:30 PM", "01:00 PM", "01:30PM", "02:00 PM", "02:30 PM", "03:00 PM", "03:30 PM", "04:00 PM", "04:30 PM", "05:00 PM", "05:30 PM", "06:00 PM", "06:30 PM", "07:00 PM", "07:30 PM", "08:00 PM", "08:30 PM", "09:00 PM" };
                             ArrayAdapter<string> adapterTime = new ArrayAdapter<string>(this, Android.Resource.Layout.SimpleSpinnerDropDownItem, items1);
                             ddlTime.Adapter = adapterTime;
@@ -275,7 +275,7 @@ namespace mitaVo
                 float _displayDensity = Resources.DisplayMetrics.Density;
                 TableLayout _tl = FindViewById<TableLayout>(Resource.Id.dataLayout);
                 TableRow _trDistance = FindViewById<TableRow>(Resource.Id.trDistance);
-                View btnDirections = (View)FindViewById<Button>(Resource.Id.btnDirections);
+                View btnDirections = FindViewById<Button>(Resource.Id.btnDirections);
                 Button btnShare = FindViewById<Button>(Resource.Id.btnShare);
                 int btnWidth = (_widthInDp / 2) - 15;
                 gradientBG gBG = new gradientBG();

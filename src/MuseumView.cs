@@ -261,19 +261,19 @@ namespace mitaVo
 					shareController sc = new shareController ();
 
 
-					((Android.Views.View)btnSampleConsult).Click+=(object shs1, EventArgs ehs1) => {
+					btnSampleConsult.Click+=(object shs1, EventArgs ehs1) => {
 						ci.showMsg(this, "Coming Soon");
 					};
 
-					((Android.Views.View)btnSampleInvite).Click+=(object shs, EventArgs ehs) => {
+					btnSampleInvite.Click+=(object shs, EventArgs ehs) => {
 						ci.showMsg(this, "Coming Soon");
 					};
 
-					((Android.Views.View)btnSampleEmail).Click+=(object shs, EventArgs ehs) => {
+					btnSampleEmail.Click+=(object shs, EventArgs ehs) => {
 						sc.shareinEmail(this,nameCheckout,imgCheckout);
 					};
 
-					((Android.Views.View)btnSampleWhatsApp).Click+=(object shs, EventArgs ehs) => {
+					btnSampleWhatsApp.Click+=(object shs, EventArgs ehs) => {
 						sc.shareinWhatssApp(this,nameCheckout);
 					};
 

@@ -53,7 +53,7 @@ namespace mitaVo
 
 		public override long GetItemId (int position)
 		{
-			return (long)position;
+			return position;
 		}
 
 

@@ -271,7 +271,7 @@ namespace mitaVo
 			webviewImage.LayoutParameters.Height = (int)(90.0 * yInches + 0.5);
 			if (yInches < 1.5 && width >= 700 && height >= 950)  {
 				isTablet = true; 
-				webviewImage.LayoutParameters.Height = (int)(160);
+				webviewImage.LayoutParameters.Height = 160;
 			}
 
 			adBannerHandler adbanner = new adBannerHandler ();

@@ -375,7 +375,7 @@ namespace mitaVo
                 Button btnKnwRoute = (Button)FindViewById(Resource.Id.btnKnwRoute);
                 Button btnGetDir = (Button)FindViewById(Resource.Id.btnGetDir);
 
-                int buttonwidth = (int)(widthInPx / 2) - 15; // For 320 Px screens use this
+                int buttonwidth = (widthInPx / 2) - 15; // For 320 Px screens use this
 
                 gradientBG g = new gradientBG();
                 btnGetDir.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));

@@ -149,7 +149,7 @@ namespace mitaVo
             String bannerOutputURL = adBannerHandler.bannerLinkURL;
             if (ext) { abh.showTabAdBanner(this, adBanner, thisconType); } else { abh.showAdBanner(this, adBanner, thisconType); }
             //Define Back Button
-            var btnBack = (View)FindViewById<Button>(Resource.Id.btnBackContentType);
+            var btnBack = FindViewById<Button>(Resource.Id.btnBackContentType);
             btnBack.LayoutParameters.Width = (width1 / 100) * 40;
             if (!_buttonsBound)
             btnBack.Click += (sender, args) =>

@@ -167,7 +167,7 @@ namespace mitaVo
                 TableRow trbtnBookmark = FindViewById<TableRow>(Resource.Id.trbtnBookmark);
 
                 View btnShare = FindViewById<Button>(Resource.Id.btnShare);
-                Button btnMap = (Button)FindViewById<Button>(Resource.Id.btnMap);
+                Button btnMap = FindViewById<Button>(Resource.Id.btnMap);
 
                 
                 int shareWidth = ((widthInPx/2) -15);
@@ -220,11 +220,11 @@ namespace mitaVo
                     View viewShare = new View(this);
                     viewShare = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
 
-                    LinearLayout shareInFacebook = (LinearLayout)viewShare.FindViewById<LinearLayout>(Resource.Id.lnrfacebook);
-                    Button btnFacebook = (Button)viewShare.FindViewById<Button>(Resource.Id.btn_facebook);
-                    Button btnTwitter = (Button)viewShare.FindViewById<Button>(Resource.Id.btn_twitter);
-                    Button btnEmail = (Button)viewShare.FindViewById<Button>(Resource.Id.btn_email);
-                    Button btnWhatsApp = (Button)viewShare.FindViewById<Button>(Resource.Id.btn_whatsapp);
+                    LinearLayout shareInFacebook = viewShare.FindViewById<LinearLayout>(Resource.Id.lnrfacebook);
+                    Button btnFacebook = viewShare.FindViewById<Button>(Resource.Id.btn_facebook);
+                    Button btnTwitter = viewShare.FindViewById<Button>(Resource.Id.btn_twitter);
+                    Button btnEmail = viewShare.FindViewById<Button>(Resource.Id.btn_email);
+                    Button btnWhatsApp = viewShare.FindViewById<Button>(Resource.Id.btn_whatsapp);
 
                     ImageView imgCheckout = FindViewById<ImageView>(Resource.Id.imgViewTransport);
                     string nameCheckout = tmr.contentName;
@@ -492,16 +492,16 @@ namespace mitaVo
                 View view = new View(this);
                 view = this.LayoutInflater.Inflate(Resource.Layout.popupFitnessEnquiry, null);
 
-                LinearLayout panelWidth = (LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.panelWidth);
+                LinearLayout panelWidth = view.FindViewById<LinearLayout>(Resource.Id.panelWidth);
 
                 panelWidth.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
-                txtFirstName = (EditText)view.FindViewById<EditText>(Resource.Id.txtFirst);
-                txtPhone = (EditText)view.FindViewById<EditText>(Resource.Id.txtPhone);
-                txtEmail = (EditText)view.FindViewById<EditText>(Resource.Id.txtEmail);
-                ddlday = (Spinner)view.FindViewById<Spinner>(Resource.Id.ddlday);
-                txtcomments = (EditText)view.FindViewById<EditText>(Resource.Id.txtcomments);
-                ddlTime = (Spinner)view.FindViewById<Spinner>(Resource.Id.ddlTime);
+                txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirst);
+                txtPhone = view.FindViewById<EditText>(Resource.Id.txtPhone);
+                txtEmail = view.FindViewById<EditText>(Resource.Id.txtEmail);
+                ddlday = view.FindViewById<Spinner>(Resource.Id.ddlday);
+                txtcomments = view.FindViewById<EditText>(Resource.Id.txtcomments);
+                ddlTime = view.FindViewById<Spinner>(Resource.Id.ddlTime);
 
                 string[] arrTime = { "08:00 AM", "08:30 AM", "09:00 AM", "09:30 AM", "10:00 AM", "10:30 AM", "11:00 AM", "11:30 AM", "12:00 PM", "12:30 PM",
                 "01:00 PM", "01:30PM", "02:00 PM", "02:30 PM", "03:00 PM", "03:30 PM", "04:00 PM", "04:30 PM", "05:00 PM", "05:30 PM", "06:00 PM", "06:30 PM", "07:00 PM", "07:30 PM", "08:00 PM", "08:30 PM", "09:00 PM" };

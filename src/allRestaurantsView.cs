@@ -659,7 +659,7 @@ namespace mitaVo
 
                 TableLayout trReserveTable = FindViewById<TableLayout>(Resource.Id.detailsTable);
                 TableRow trDistance = FindViewById<TableRow>(Resource.Id.trDistance);
-                Android.Views.View btnMap = (Android.Views.View)FindViewById<Button>(Resource.Id.btnMap);
+                Android.Views.View btnMap = FindViewById<Button>(Resource.Id.btnMap);
                 Button btnLeaveReview = FindViewById<Button>(Resource.Id.btnLeaveReview);
 
                 int buttonWidth = (widthInPx / 2) - 15;

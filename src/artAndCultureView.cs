@@ -160,7 +160,7 @@ namespace mitaVo
 				int width = displaymetrics.WidthPixels;
 
 				var Trnav = FindViewById<TableRow> (Resource.Id.trnav);
-				var viewnav = (Android.Views.View)FindViewById<Button> (Resource.Id.btnnav);
+				var viewnav = FindViewById<Button> (Resource.Id.btnnav);
 				var btnShare = FindViewById<Button> (Resource.Id.btnShare);
 				int newwith = (width / 2) - 15 ;
 				var gradAObj = new gradientBG ();

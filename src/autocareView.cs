@@ -308,9 +308,9 @@ namespace mitaVo
 				TableLayout tl = FindViewById<TableLayout> (Resource.Id.adv_tlShop_table);
 
 				TableRow trDistance = FindViewById<TableRow> (Resource.Id.adv_tlShop_row2);
-				Button _btnRes = (Button)FindViewById<Button> (Resource.Id.adbtnRes);
+				Button _btnRes = FindViewById<Button> (Resource.Id.adbtnRes);
 
-				Button _btnMap = (Button)FindViewById<Button> (Resource.Id.adbtnMap);
+				Button _btnMap = FindViewById<Button> (Resource.Id.adbtnMap);
 				//Get Width and Height 
 				int dpWidth = deviceWidth / 2 - 15;
 
@@ -360,10 +360,10 @@ namespace mitaVo
 
 					var l1 = view.FindViewById<LinearLayout> (Resource.Id.aucare_llRsescreengeneral);
 
-					Button _btnRescall = (Button)view.FindViewById<Button> (Resource.Id.aucare_btncallRes);
-					Button _btnRescancel = (Button)view.FindViewById<Button> (Resource.Id.aucare_btncancelRes);
-					Button _btnRessharemail = (Button)view.FindViewById<Button> (Resource.Id.aucare_btnshareemail);
-					Button _btnRessharewhats = (Button)view.FindViewById<Button> (Resource.Id.aucare_btnsharewhats);
+					Button _btnRescall = view.FindViewById<Button> (Resource.Id.aucare_btncallRes);
+					Button _btnRescancel = view.FindViewById<Button> (Resource.Id.aucare_btncancelRes);
+					Button _btnRessharemail = view.FindViewById<Button> (Resource.Id.aucare_btnshareemail);
+					Button _btnRessharewhats = view.FindViewById<Button> (Resource.Id.aucare_btnsharewhats);
 
 					var imgCheckout = FindViewById<ImageView> (Resource.Id.ad_imgCheckout);
 					String nameCheckout = tmr.contentName;

@@ -249,7 +249,7 @@ namespace mitaVo
             if ((getDeviceDensity < 1.5) && (ddWidth >= 700) && (ddHeight >= 950))
             {
                 extrawidth = true;
-                ad.LayoutParameters.Height = (int)(160);
+                ad.LayoutParameters.Height = 160;
             }
 
             var adHandler = new adBannerHandler();
@@ -268,7 +268,7 @@ namespace mitaVo
 
             var btnArea = FindViewById<Button>(Resource.Id.button2);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
-            btnArea.LayoutParameters.Width = (int)(ddWidth / 100) * 28;
+            btnArea.LayoutParameters.Width = (ddWidth / 100) * 28;
             if (!_handlersAttached)
             btnArea.Click += (object e, EventArgs o) =>
             {
@@ -280,7 +280,7 @@ namespace mitaVo
             };
 
             var btnView = FindViewById<Button>(Resource.Id.button3);
-            btnView.LayoutParameters.Width = (int)(ddWidth / 100) * 28;
+            btnView.LayoutParameters.Width = (ddWidth / 100) * 28;
             if (!_handlersAttached)
             btnView.Click += (object e, EventArgs o) =>
             {
@@ -295,7 +295,7 @@ namespace mitaVo
 
             var btnAlpha = FindViewById<Button>(Resource.Id.button1);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
-            btnAlpha.LayoutParameters.Width = (int)(ddWidth / 100) * 28;
+            btnAlpha.LayoutParameters.Width = (ddWidth / 100) * 28;
             if (!_handlersAttached)
             btnAlpha.Click += (object e, EventArgs o) =>
             {

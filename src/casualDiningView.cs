@@ -651,7 +651,7 @@ namespace mitaVo
                 view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
 
                 LinearLayout layout = view.FindViewById<LinearLayout>(Resource.Id.dlgreslayout);
-                layout.LayoutParameters.Width = (int)(((int)widthInPx/100)*80);
+                layout.LayoutParameters.Width = (widthInPx/100)*80;
 
                 EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtRestFirstName);
                 EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtRestLastName);

@@ -145,13 +145,13 @@ namespace mitaVo
 
 			//dimension setting
 			var densityDPI = Resources.DisplayMetrics.Density;
-			((View)webviewImage).LayoutParameters.Height = (int)(90f * densityDPI + 0.5f);
+			webviewImage.LayoutParameters.Height = (int)(90f * densityDPI + 0.5f);
 
 			if (densityDPI < 1.5 && width >= 700 && height >= 950)
 			{
 				isDevice = true;
 
-				((View)webviewImage).LayoutParameters.Height = 160;
+				webviewImage.LayoutParameters.Height = 160;
 			}
 
 			//function handlers

@@ -306,8 +306,8 @@ namespace mitaVo
             WebView web = FindViewById<WebView>(Resource.Id.wvClassifiedAutoCarListingAdBanner);
 
             DisplayMetrics display = this.Resources.DisplayMetrics;
-            int width = (int)display.WidthPixels;
-            int height = (int)display.HeightPixels;
+            int width = display.WidthPixels;
+            int height = display.HeightPixels;
             float density = this.Resources.DisplayMetrics.Density;
 
             web.LayoutParameters.Height = (int)(90 * density + 0.5f);

@@ -126,8 +126,8 @@ namespace mitaVo
         private void displayList()
         {
             DisplayMetrics display = this.Resources.DisplayMetrics;
-            int width = (int)display.WidthPixels;
-            int height = (int)display.HeightPixels;
+            int width = display.WidthPixels;
+            int height = display.HeightPixels;
             float density = this.Resources.DisplayMetrics.Density;
 
             Title = "Search Number Plates";

@@ -255,16 +255,16 @@ namespace mitaVo
             TableRow rlrowPhone = (TableRow)FindViewById(Resource.Id.trPhoneNo);
             TableRow rlrowOnlineEnquiry = (TableRow)FindViewById(Resource.Id.trOnlineEnquiry);
 
-            View linkMake = (View)FindViewById(Resource.Id.trMakeLink);
-            View linkEngine = (View)FindViewById(Resource.Id.trEngineLink);
-            View linkColor = (View)FindViewById(Resource.Id.trColorLink);
-            View linkKilometer = (View)FindViewById(Resource.Id.trKilometerLink);
-            View linkPrice = (View)FindViewById(Resource.Id.trPriceLink);
-            View linkYear = (View)FindViewById(Resource.Id.trYearLink);
-            View linkLocation = (View)FindViewById(Resource.Id.trLocationLink);
-            View linkMobile = (View)FindViewById(Resource.Id.trMobileLink);
-            View linkPhone = (View)FindViewById(Resource.Id.trPhoneLink);
-            View linkEnquiry = (View)FindViewById(Resource.Id.trOnlineEnquiryLink);
+            View linkMake = FindViewById(Resource.Id.trMakeLink);
+            View linkEngine = FindViewById(Resource.Id.trEngineLink);
+            View linkColor = FindViewById(Resource.Id.trColorLink);
+            View linkKilometer = FindViewById(Resource.Id.trKilometerLink);
+            View linkPrice = FindViewById(Resource.Id.trPriceLink);
+            View linkYear = FindViewById(Resource.Id.trYearLink);
+            View linkLocation = FindViewById(Resource.Id.trLocationLink);
+            View linkMobile = FindViewById(Resource.Id.trMobileLink);
+            View linkPhone = FindViewById(Resource.Id.trPhoneLink);
+            View linkEnquiry = FindViewById(Resource.Id.trOnlineEnquiryLink);
 
             DisplayMetrics dm = Resources.DisplayMetrics;
             int widthInPx = dm.WidthPixels;

@@ -227,11 +227,11 @@ namespace mitaVo
             TableRow trOnlineEnquiry = FindViewById<TableRow>(Resource.Id.trOnlineEnquiry);
 
 
-            View line_trPriceLine = (View)FindViewById<View>(Resource.Id.trPriceLine);
-            View line_trLocationLine = (View)FindViewById<View>(Resource.Id.trLocationLine);
-            View line_trMobileLine = (View)FindViewById<View>(Resource.Id.trMobileLine);
-            View line_trPhoneLine = (View)FindViewById<View>(Resource.Id.trPhoneLine);
-            View line_trOnlineEnquiryLine = (View)FindViewById<View>(Resource.Id.trOnlineEnquiryLine);
+            View line_trPriceLine = FindViewById<View>(Resource.Id.trPriceLine);
+            View line_trLocationLine = FindViewById<View>(Resource.Id.trLocationLine);
+            View line_trMobileLine = FindViewById<View>(Resource.Id.trMobileLine);
+            View line_trPhoneLine = FindViewById<View>(Resource.Id.trPhoneLine);
+            View line_trOnlineEnquiryLine = FindViewById<View>(Resource.Id.trOnlineEnquiryLine);
 
             DisplayMetrics metrics = Resources.DisplayMetrics;
             int widthInDp = (int)(metrics.WidthPixels / metrics.Density);
@@ -272,7 +272,7 @@ namespace mitaVo
             LinearLayout linearLayoutPrice = FindViewById<LinearLayout>(Resource.Id.linearLayout);
             LinearLayout linearLayoutNP = FindViewById<LinearLayout>(Resource.Id.linearLayoutNP);
             LinearLayout linearLayout = FindViewById<LinearLayout>(Resource.Id.linearLayoutNPOuter);
-            float curveRadius = (float)(5 * displayDensity) * 0.5f;
+            float curveRadius = 5 * displayDensity * 0.5f;
             gradientBG BG = new gradientBG();
             linearLayoutNP.SetBackgroundDrawable(BG.getGradienBGCurved("#dba422", "#d39903", BG.ToPBottom, curveRadius));
             linearLayoutPrice.SetBackgroundDrawable(BG.getGradienBGCurved("#dba422", "#d39903", BG.ToPBottom, curveRadius));

@@ -261,7 +261,7 @@ namespace mitaVo
 			if(_density < 1.5 && widthInPixels >= 700 && heightInPixels >= 950)
 			{
 				_isTab = true;
-				_webview.LayoutParameters.Height = (int) 160;
+				_webview.LayoutParameters.Height = 160;
 			}
 
 			var _adban = new adBannerHandler ();

@@ -215,7 +215,7 @@ namespace mitaVo
                 seacrhRentAirlinesTravel.searchField = "area";
                 this.StartActivity(typeof(seacrhRentAirlinesTravel));
             };
-            View btnAll = (View)FindViewById<Button>(Resource.Id.btnAll);
+            View btnAll = FindViewById<Button>(Resource.Id.btnAll);
             btnAll.LayoutParameters.Width = (widthInPx / 100) * 28;
             if(!buttonHandlersAdded)
             btnAll.Click += delegate {

@@ -279,7 +279,7 @@ namespace mitaVo
 
                 TableLayout tlmain = FindViewById<TableLayout>(Resource.Id.tlMain);
                 TableRow trbtnmap = FindViewById<TableRow>(Resource.Id.lvmap);
-                View btnmap = (View)FindViewById<Button>(Resource.Id.btnMap);
+                View btnmap = FindViewById<Button>(Resource.Id.btnMap);
                 Button btnshare = FindViewById<Button>(Resource.Id.btnShare);
                 int btnWidth = (widthInDp1 / 2) - 15;
                 gradientBG tmp = new gradientBG();

@@ -648,7 +648,7 @@ namespace mitaVo
                 view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
 
                 LinearLayout layout = view.FindViewById<LinearLayout>(Resource.Id.dlgreslayout);
-                layout.LayoutParameters.Width = (int)((((int)widthInPx/100)*80) + 0.5f);
+                layout.LayoutParameters.Width = (int)(((widthInPx/100)*80) + 0.5f);
 
                 EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtRestFirstName);
                 EditText txtLastName = view.FindViewById<EditText>(Resource.Id.txtRestLastName);

@@ -273,7 +273,7 @@ namespace mitaVo
                 StartActivity(typeof(eoSearch));
             };
 
-            View btnReset = (View)FindViewById<Button>(Resource.Id.btnReset);
+            View btnReset = FindViewById<Button>(Resource.Id.btnReset);
             btnReset.LayoutParameters.Width = (int)((wpixels / 100) * 33.3);
 
             if (!_buttonsBound)

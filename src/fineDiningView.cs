@@ -631,7 +631,7 @@ namespace mitaVo
 
             chkMenu(mtm, txtRestName.Text);
 
-            TableLayout myTableLayout = (TableLayout)FindViewById<TableLayout>(Resource.Id.mytablelayout);
+            TableLayout myTableLayout = FindViewById<TableLayout>(Resource.Id.mytablelayout);
             
             TableRow tableRowDistance = FindViewById<TableRow>(Resource.Id.tableRow1);
             Android.Views.View btnHour = FindViewById<Button>(Resource.Id.btnLocation);

@@ -327,7 +327,7 @@ namespace mitaVo
                                     StartActivity(typeof(seacrhRentAirlinesTravel));
                	};
 
-            View btnClear = (View)FindViewById<Button>(Resource.Id.filterClearButton);
+            View btnClear = FindViewById<Button>(Resource.Id.filterClearButton);
             btnClear.LayoutParameters.Width = screenWidth / 100 * 28;
 
             if (!_btnHandlersSet) btnClear.Click += delegate

@@ -122,7 +122,7 @@ namespace mitaVo
         
                 TableRow trWeb, trPhone,trTime;
            
-                trPhone = (TableRow)FindViewById<TableRow>(Resource.Id.trPhone);
+                trPhone = FindViewById<TableRow>(Resource.Id.trPhone);
                 trPhone.SetBackgroundColor(Constants.callBackColor);
                 trPhone.Touch += (sender, e) =>
                 {
@@ -143,7 +143,7 @@ namespace mitaVo
 
                 TableLayout tl1;
                 tl1 = FindViewById<TableLayout>(Resource.Id.tableLayout2);
-                trWeb = (TableRow)FindViewById<TableRow>(Resource.Id.trWeb);
+                trWeb = FindViewById<TableRow>(Resource.Id.trWeb);
                 if (txtWebsite.Text == "" || txtWebsite.Text == null)
                 {
                     tl1.RemoveView(trWeb);
@@ -173,7 +173,7 @@ namespace mitaVo
                    
                 }
                 chkMenu(tl1, txtRestName.Text);
-                trTime = (TableRow)FindViewById<TableRow>(Resource.Id.trTime);
+                trTime = FindViewById<TableRow>(Resource.Id.trTime);
                 trTime.Touch += (sender, e) =>
                 {
                     if (e.Event.Action == MotionEventActions.Down)
@@ -332,8 +332,8 @@ txtFirstName.Text, txtRestName.Text, "", "");
                 TableRow trDistance;
                 trDistance = FindViewById<TableRow>(Resource.Id.trDistance);
                 Button checkIn, checkOut;
-                checkIn = (Button)FindViewById<Button>(Resource.Id.checkIn);
-                checkOut = (Button)FindViewById<Button>(Resource.Id.checkOut);
+                checkIn = FindViewById<Button>(Resource.Id.checkIn);
+                checkOut = FindViewById<Button>(Resource.Id.checkOut);
 
                 int totWidth = (widthInPx / 2) - 15;
                 GradientDrawable gsCheckIn, gsCheckOut;
@@ -391,10 +391,10 @@ txtFirstName.Text, txtRestName.Text, "", "");
                     LinearLayout layout;
                     layout = dialogView.FindViewById<LinearLayout>(Resource.Id.linDialog);
                     Button email, messag, facebook, twitter;
-                    facebook = (Button)dialogView.FindViewById<Button>(Resource.Id.facebookbtn);
-                    twitter = (Button)dialogView.FindViewById<Button>(Resource.Id.twitterbtn);
-                    email = (Button)dialogView.FindViewById<Button>(Resource.Id.emailbtn);
-                    messag = (Button)dialogView.FindViewById<Button>(Resource.Id.messagebtn);
+                    facebook = dialogView.FindViewById<Button>(Resource.Id.facebookbtn);
+                    twitter = dialogView.FindViewById<Button>(Resource.Id.twitterbtn);
+                    email = dialogView.FindViewById<Button>(Resource.Id.emailbtn);
+                    messag = dialogView.FindViewById<Button>(Resource.Id.messagebtn);
 
                     ImageView imgCheckout;
                     string nameCheckout;
@@ -488,7 +488,7 @@ txtFirstName.Text, txtRestName.Text, "", "");
                 availSampleMenu = false;
             }
             TableRow trSampleMenu;
-            trSampleMenu = (TableRow)FindViewById<TableRow>(Resource.Id.trSampleMenu);
+            trSampleMenu = FindViewById<TableRow>(Resource.Id.trSampleMenu);
             if (availSampleMenu == true)
             {
                 trSampleMenu.Touch += (sender, e) =>

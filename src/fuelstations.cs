@@ -297,7 +297,7 @@ namespace mitaVo
                 StartActivity(typeof(TransSearch));
             };
 
-            View btnshowAll = (View)base.FindViewById<Button>(Resource.Id.btnshowAll);
+            View btnshowAll = base.FindViewById<Button>(Resource.Id.btnshowAll);
             btnshowAll.LayoutParameters.Width = (screenWidth / 100) * 28;
             if (!_btnHandlersSet) btnshowAll.Click += (e, o) =>
             {

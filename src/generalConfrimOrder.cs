@@ -231,9 +231,9 @@ namespace mitaVo
                             txtRemove.SetBackgroundColor(Android.Graphics.Color.Transparent);
                             int rowIndex = Convert.ToInt16(txtRowNumber2ForDelete.Text) - 1;
                             TableRow totalTR = (TableRow)((TableLayout)((TableRow)tlItems.GetChildAt(rowIndex)).GetChildAt(0)).GetChildAt(0);
-                            TextView txtView3 = (TextView)((TableRow)totalTR).GetChildAt(1);
+                            TextView txtView3 = (TextView)totalTR.GetChildAt(1);
 
-                            TextView itemNumber3 = (TextView)((TableRow)totalTR).GetChildAt(4);
+                            TextView itemNumber3 = (TextView)totalTR.GetChildAt(4);
                             generalOrderOnline.staticOrderItemsList.RemoveAt(Convert.ToInt16(itemNumber3.Text));
                             StartActivity(typeof(generalConfrimOrder));
                             Finish();
@@ -259,9 +259,9 @@ namespace mitaVo
 
                             int rowIndex = Convert.ToInt16(txtRowNumber2ForDelete.Text) - 1;
                             TableRow totalTR = (TableRow)((TableLayout)((TableRow)tlItems.GetChildAt(rowIndex)).GetChildAt(0)).GetChildAt(0);
-                            TextView txtView3 = (TextView)((TableRow)totalTR).GetChildAt(1);
+                            TextView txtView3 = (TextView)totalTR.GetChildAt(1);
 
-                            txtDtRowItem = (TextView)((TableRow)totalTR).GetChildAt(4);
+                            txtDtRowItem = (TextView)totalTR.GetChildAt(4);
 
 
 
@@ -274,7 +274,7 @@ namespace mitaVo
                             viewInflated = LayoutInflater.Inflate(Resource.Layout.BookNowDetails, null);
                             editQuantity = viewInflated.FindViewById<EditText>(Resource.Id.editQuantity);
 
-                            TextView txtQuantityCell = (TextView)((TableRow)totalTR).GetChildAt(0);
+                            TextView txtQuantityCell = (TextView)totalTR.GetChildAt(0);
                             editQuantity.Text = txtQuantityCell.Text;
 
 

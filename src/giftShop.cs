@@ -1107,7 +1107,7 @@ namespace mitaVo
 
 			// Get our button from the layout resource,
 			// and attach an event to it
-			View button2 = (View)FindViewById<Button>(Resource.Id.btnReset);
+			View button2 = FindViewById<Button>(Resource.Id.btnReset);
 			button2.LayoutParameters.Width = (width / 100) * 28;
 
 			if (!_buttonsWired)

@@ -335,7 +335,7 @@ namespace mitaVo
 
 
 
-            View btnRefresh = (View)FindViewById<Button>(Resource.Id.refreshButtonFurniture);
+            View btnRefresh = FindViewById<Button>(Resource.Id.refreshButtonFurniture);
             btnRefresh.LayoutParameters.Width = (width / 100) * 28;
 
             if (!_buttonsBound) btnRefresh.Click += (object e, EventArgs o) =>

@@ -297,7 +297,7 @@ namespace mitaVo
 
                 TableLayout tlshare = FindViewById<TableLayout>(Resource.Id.tableInfo);
                 TableRow trshare = FindViewById<TableRow>(Resource.Id.tableRowSc);
-                View vchan = (View)FindViewById<Button>(Resource.Id.btnRedeem);
+                View vchan = FindViewById<Button>(Resource.Id.btnRedeem);
                 Button btnChkIn = FindViewById<Button>(Resource.Id.checkBtn);
 
                 int scWidtha = scWidth / 2 - 15;

@@ -207,10 +207,10 @@ namespace mitaVo
             string bannerAppHeading = "SASINS2";
             bool isTablet = false;
             WebView wv1 = FindViewById<WebView>(Resource.Id.insurancesAdView);
-            DisplayMetrics dm = (DisplayMetrics)this.Resources.DisplayMetrics;
+            DisplayMetrics dm = this.Resources.DisplayMetrics;
             int NowidthPixels = dm.WidthPixels;
             int NoheightPixels = dm.HeightPixels;
-            float density = (float)Resources.DisplayMetrics.Density;
+            float density = Resources.DisplayMetrics.Density;
             wv1.LayoutParameters.Height = (int)((90 * density) + 0.5f);
             
             if (density < 1.5 && NowidthPixels >= 700 && NoheightPixels >= 950)

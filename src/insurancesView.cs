@@ -327,7 +327,7 @@ namespace mitaVo
                 TableLayout tlr1 = FindViewById<TableLayout>(Resource.Id.tlrIns);
                 var trDistance = FindViewById<TableRow>(Resource.Id.trInsDistance);
 
-                Button btnwriteReview = (Button)FindViewById<Button>(Resource.Id.btnInsWriteReview);
+                Button btnwriteReview = FindViewById<Button>(Resource.Id.btnInsWriteReview);
 
                 Button btnViewMap = FindViewById<Button>(Resource.Id.btnInsViewMap);
 

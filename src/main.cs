@@ -284,7 +284,7 @@ namespace mitaVo
 			View header = LayoutInflater.Inflate(Resource.Layout.homeHeader, null);
 			imgHeader = (ImageView) header.FindViewById(Resource.Id.imgHeader);
 			imgHeader.SetUrlDrawable (splashActivity.fileServerURL + "/images/apphomeicons/seeDubaiHeader.png");
-			imgHeader.LayoutParameters.Width = (int)(widthInPx);
+			imgHeader.LayoutParameters.Width = widthInPx;
 			imgHeader.LayoutParameters.Height = (int)(149 * displayDensity + 0.5f );
 
 			if (widthInPx > 500) { 					

@@ -423,7 +423,7 @@ namespace mitaVo
 
             if (listCount.enableAutoScrollLoad)
             {
-                _axListView.SetSelection((int)listCount.startCount - 1);
+                _axListView.SetSelection(listCount.startCount - 1);
             }
 
             string _axBannerID = "BAN7";
@@ -503,7 +503,7 @@ namespace mitaVo
 
             if (listCount.enableAutoScrollLoad)
             {
-                _axListView.SetSelection((int)listCount.startCount - 1);
+                _axListView.SetSelection(listCount.startCount - 1);
             }
 
             string _axBannerID = "BAN7";

@@ -416,7 +416,7 @@ namespace mitaVo
                 //Button region
                 TableLayout innrT1 = FindViewById<TableLayout>(Resource.Id.tblContactInfo);
                 TableRow trback4 = FindViewById<TableRow>(Resource.Id.trDistance);
-                View btnView = (View)FindViewById<Button>(Resource.Id.btnviewfullsize);
+                View btnView = FindViewById<Button>(Resource.Id.btnviewfullsize);
                 Button btnGetDirn = FindViewById<Button>(Resource.Id.btnShare);
 
                 int btnwidth;
@@ -468,11 +468,11 @@ namespace mitaVo
 
                     v = LayoutInflater.Inflate(Resource.Layout.shareDialog, null);
 
-                    LinearLayout ly = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.shareinSMS);
-                    Button btnShareinSMS = (Button)v.FindViewById<Button>(Resource.Id.btnShareinSMS);
-                    Button btnShareinEmail = (Button)v.FindViewById<Button>(Resource.Id.btnShareinEmail);
-                    Button btnShareinFB = (Button)v.FindViewById<Button>(Resource.Id.btnShareinFB);
-                    Button btnShareinWhatssapp = (Button)v.FindViewById<Button>(Resource.Id.btnShareinWhatssapp);
+                    LinearLayout ly = v.FindViewById<LinearLayout>(Resource.Id.shareinSMS);
+                    Button btnShareinSMS = v.FindViewById<Button>(Resource.Id.btnShareinSMS);
+                    Button btnShareinEmail = v.FindViewById<Button>(Resource.Id.btnShareinEmail);
+                    Button btnShareinFB = v.FindViewById<Button>(Resource.Id.btnShareinFB);
+                    Button btnShareinWhatssapp = v.FindViewById<Button>(Resource.Id.btnShareinWhatssapp);
 
                     //Getting image
                     ImageView imgCheckout = FindViewById<ImageView>(Resource.Id.img);

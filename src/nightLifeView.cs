@@ -77,7 +77,7 @@ namespace mitaVo
 
                 adBannerHandler abh1 = new adBannerHandler();
                 txtNLName.Text = abh1.stripADTxt(tmr.nlname);
-                txtReturn.Text = txtReturn.Text + " " + (String)txtNLName.Text;
+                txtReturn.Text = txtReturn.Text + " " + txtNLName.Text;
                 txtReturn.SetTextColor(Constants.telNoBackColor);
                 txtTelNo.SetTextColor(Constants.telNoBackColor);
                 txtOLArea.Text = abh1.stripTags(tmr.nlarea);
@@ -107,7 +107,7 @@ namespace mitaVo
                 ISpanned marked_up = Html.FromHtml(tmr.nldescription);
 
                 // Assign the text view's text.
-                txtDescription.TextFormatted = (Java.Lang.ICharSequence)marked_up;
+                txtDescription.TextFormatted = marked_up;
 
                 String logoPath = Path.GetFileName(tmr.nlappheaderimgurl);
 
@@ -135,7 +135,7 @@ namespace mitaVo
 
                 if (displayDensity < 1.5 && actualWidth >= 700 && actualHeight >= 950)
                 {
-                    imgDetailView.LayoutParameters.Height = (int)(400);
+                    imgDetailView.LayoutParameters.Height = 400;
                     imgDetailView.SetScaleType(ImageView.ScaleType.CenterCrop);
                     txtReturn.Text = abh1.stripTags(tmr.nltelno);
                 }
@@ -611,7 +611,7 @@ namespace mitaVo
 
                 if (displayDensity < 1.5 && actualWidth >= 700 && actualHeight >= 950)
                 {
-                    imgAD.LayoutParameters.Height = (int)(400);
+                    imgAD.LayoutParameters.Height = 400;
                     imgAD.SetScaleType(ImageView.ScaleType.CenterCrop);
                 }
                 else

@@ -70,9 +70,9 @@ namespace mitaVo
                 TextView txtGWebsite = FindViewById<TextView>(Resource.Id.txtGWebsite);
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInPx = (int)metrics.WidthPixels;
+                int widthInPx = metrics.WidthPixels;
 
-                int heightInPx = (int)metrics.HeightPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
                 TableLayout tl = FindViewById<TableLayout>(Resource.Id.tableLayout1);
@@ -510,9 +510,9 @@ namespace mitaVo
                 adBanner.SetUrlDrawable(splashActivity.fileServerURL + pPath);
 
                 DisplayMetrics metrics = Resources.DisplayMetrics;
-                int widthInPx = (int)metrics.WidthPixels;
+                int widthInPx = metrics.WidthPixels;
 
-                int heightInPx = (int)metrics.HeightPixels;
+                int heightInPx = metrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
 
                 if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)

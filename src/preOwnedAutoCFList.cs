@@ -292,7 +292,7 @@ namespace mitaVo
 			listAdapter = new custompreownedAutoCFList(this,_contentName);
 			
 			ListView autoList;
-			autoList =(ListView) FindViewById<ListView>(Resource.Id.autoListView1);
+			autoList =FindViewById<ListView>(Resource.Id.autoListView1);
 			
 			autoList.Adapter = listAdapter;
 			autoList.ItemClick -= listView_ItemClick;
@@ -315,7 +315,7 @@ namespace mitaVo
 			WebView adView;
 
 			//start Check WebView Size applicable to Phone and Table size.
-			adView =(WebView) FindViewById<WebView>(Resource.Id.webView2);
+			adView =FindViewById<WebView>(Resource.Id.webView2);
 
 
 			//New Method for resolution

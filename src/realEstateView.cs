@@ -378,8 +378,8 @@ namespace mitaVo
 
                 TableLayout rootView1 = FindViewById<TableLayout>(Resource.Id.realestateroot);
                 TableRow trlocationservice = FindViewById<TableRow>(Resource.Id.trlocationservice);
-                Button btnMap = (Button)FindViewById<Button>(Resource.Id.btnMap);
-                Button btnEmail = (Button)FindViewById<Button>(Resource.Id.btnEmail);
+                Button btnMap = FindViewById<Button>(Resource.Id.btnMap);
+                Button btnEmail = FindViewById<Button>(Resource.Id.btnEmail);
 
 
                 int widthInDp1 = metrics.WidthPixels;
@@ -422,15 +422,15 @@ namespace mitaVo
 
 
                     LinearLayout locationservicemailink = view.FindViewById<LinearLayout>(Resource.Id.locationservicemailink);
-                    Button btnFacebook = (Button)view.FindViewById<Button>(Resource.Id.btnFacebook);
-                    Button btnTwitter = (Button)view.FindViewById<Button>(Resource.Id.btnTwitter);
+                    Button btnFacebook = view.FindViewById<Button>(Resource.Id.btnFacebook);
+                    Button btnTwitter = view.FindViewById<Button>(Resource.Id.btnTwitter);
 
 
-                    Button btnShareEmail = (Button)view.FindViewById<Button>(Resource.Id.btnShareEmail);
-                    Button btnWhatssApp = (Button)view.FindViewById<Button>(Resource.Id.btnWhatssApp);
+                    Button btnShareEmail = view.FindViewById<Button>(Resource.Id.btnShareEmail);
+                    Button btnWhatssApp = view.FindViewById<Button>(Resource.Id.btnWhatssApp);
 
                     ImageView imgCheckout = FindViewById<ImageView>(Resource.Id.imgView);
-                    string nameCheckout = (string)re.RETitle;
+                    string nameCheckout = re.RETitle;
 
                     shareController objshareController = new shareController();
 
@@ -470,7 +470,7 @@ namespace mitaVo
 
 
                         var restrNameobj = FindViewById<TextView>(Resource.Id.txtRestName);
-                        string restName = (string)restrNameobj.Text;
+                        string restName = restrNameobj.Text;
 
                         mapView.nlati = re.loclat;
                         mapView.nlongi = re.loclong;

@@ -88,7 +88,7 @@ namespace mitaVo
 				DisplayMetrics metrics = Resources.DisplayMetrics;
 				int widthInPx = metrics.WidthPixels;
 				int heightInPx = metrics.HeightPixels;
-				float displayDensity = (float)this.Resources.DisplayMetrics.Density;
+				float displayDensity = this.Resources.DisplayMetrics.Density;
 				if (displayDensity < (float)1.5 && widthInPx >= 700 && heightInPx >= 950) {
 					imgRest1.LayoutParameters.Height = 400;
 					imgRest1.SetScaleType (ImageView.ScaleType.CenterCrop);
@@ -374,9 +374,9 @@ namespace mitaVo
 				TableLayout tlrdetails = FindViewById<TableLayout> (Resource.Id.tableLayoutSampleMenu);
 
 				TableRow trDistance = FindViewById<TableRow> (Resource.Id.trDistance);
-				Button btnCall = (Button)FindViewById<Button> (Resource.Id.btnCall);
+				Button btnCall = FindViewById<Button> (Resource.Id.btnCall);
 			
-				Button btnBook = (Button)FindViewById<Button> (Resource.Id.btnBook);
+				Button btnBook = FindViewById<Button> (Resource.Id.btnBook);
 				int w_btns = (screenWidth / 2) - 15;
 
 
@@ -554,7 +554,7 @@ namespace mitaVo
 				DisplayMetrics metrics = Resources.DisplayMetrics;
 				int widthInPx = metrics.WidthPixels;
 				int heightInPx = metrics.HeightPixels;
-				float displayDensity = (float)this.Resources.DisplayMetrics.Density;
+				float displayDensity = this.Resources.DisplayMetrics.Density;
 				if (displayDensity < (float)1.5 && widthInPx >= 700 && heightInPx >= 950) {
 					imaAdBanner.LayoutParameters.Height = 400;
 					imaAdBanner.SetScaleType (ImageView.ScaleType.CenterCrop);

@@ -216,7 +216,7 @@ namespace mitaVo
                     float denstyD = Resources.DisplayMetrics.Density;
                     TableLayout tblMain = FindViewById<TableLayout>(Resource.Id.tblMain);
                     TableRow trDist = FindViewById<TableRow>(Resource.Id.trDist);
-                    var btnMap = (View)FindViewById<Button>(Resource.Id.btnMap);
+                    var btnMap = FindViewById<Button>(Resource.Id.btnMap);
                     var btnSandR = FindViewById<Button>(Resource.Id.btnSandR);
                     int btnWid = (widthD / 2) - 15;
                     gradientBG gbg = new gradientBG();

@@ -468,7 +468,7 @@ namespace mitaVo
 
 					TableLayout table1 = FindViewById<TableLayout> (Resource.Id.TableLayout1);
 
-					Button btnMapp = (Button)FindViewById<Button> (Resource.Id.btnMapp);
+					Button btnMapp = FindViewById<Button> (Resource.Id.btnMapp);
 					Button shshare =  FindViewById<Button> (Resource.Id.idShareShopping);
 					int btnwidthhalf = w / 2 - 15;
 					gradientBG gb = new gradientBG ();
@@ -511,7 +511,7 @@ namespace mitaVo
 						Button btnEmailM  = AppShareStoreLayout.FindViewById<Button> (Resource.Id.btnEmailM);
 						Button btnWApp  = AppShareStoreLayout.FindViewById<Button> (Resource.Id.btnWApp);
 
-						ImageView imgCheckout = (ImageView)FindViewById<ImageView>(Resource.Id.shopImg);
+						ImageView imgCheckout = FindViewById<ImageView>(Resource.Id.shopImg);
 						string nameCheckout = tmr.shoptitle;
 
 						shareController sc = new shareController ();

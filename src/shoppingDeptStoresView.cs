@@ -352,7 +352,7 @@ namespace mitaVo
                 //map event
                 btnMap.Click += delegate
                 {
-                    TextView mapBtn = (TextView)this.FindViewById<TextView>(Resource.Id.txtRestName);
+                    TextView mapBtn = this.FindViewById<TextView>(Resource.Id.txtRestName);
 
                     String mapName = mapBtn.Text;
                     if (!cd.availMap())

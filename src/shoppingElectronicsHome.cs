@@ -110,7 +110,7 @@ namespace mitaVo
             if (logicalDisplayDensity < 1.5 && width >= 700 && height >= 950)
             {
                 isTablet = true;
-                webviewImage.LayoutParameters.Height = (int)(160);
+                webviewImage.LayoutParameters.Height = 160;
             }
             adBannerHandler adb = new adBannerHandler();
             adb.getAdbannerlink(bannerID);

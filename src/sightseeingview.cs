@@ -195,9 +195,9 @@ namespace mitaVo
                             EditText txtPhone = viewlayout.FindViewById<EditText>(Resource.Id.txtPhone);
                             EditText txtEmail = viewlayout.FindViewById<EditText>(Resource.Id.txtEmail);
                             DatePicker txtDate = viewlayout.FindViewById<DatePicker>(Resource.Id.tpDate);
-                            Spinner ddlday = (Spinner)viewlayout.FindViewById<Spinner>(Resource.Id.ddlday);
+                            Spinner ddlday = viewlayout.FindViewById<Spinner>(Resource.Id.ddlday);
                             EditText txtcomments = viewlayout.FindViewById<EditText>(Resource.Id.txtcomments);
-                            Spinner ddlTime = (Spinner)viewlayout.FindViewById<Spinner>(Resource.Id.tpTime);
+                            Spinner ddlTime = viewlayout.FindViewById<Spinner>(Resource.Id.tpTime);
 
                             string[] choiceTime = {"10:00 AM", "10:30 AM", "11:00 AM", "11:30 AM", "12:00 PM", "12:30 PM",
                                                       "01:00 PM", "01:30PM", "02:00 PM", "02:30 PM", 

@@ -222,7 +222,7 @@ namespace mitaVo
 
 			Button btnArea = FindViewById<Button>(Resource.Id.buttonArea);
 			btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
-			btnArea.LayoutParameters.Width = (int)((width/100)*33);
+			btnArea.LayoutParameters.Width = (width/100)*33;
 			bool attachHandlers = !_handlersAttached;
 			_handlersAttached = true;
 			if (attachHandlers)
@@ -235,8 +235,8 @@ namespace mitaVo
 				StartActivity(typeof(seacrhRentAirlinesTravel));
 			};
 
-			Android.Views.View btnClearVadi = (View)FindViewById <Button>(Resource.Id.buttonClear);
-			btnClearVadi.LayoutParameters.Width = ((int)((width/100)*33));
+			Android.Views.View btnClearVadi = FindViewById <Button>(Resource.Id.buttonClear);
+			btnClearVadi.LayoutParameters.Width = ((width/100)*33);
 			if (attachHandlers)
 			btnClearVadi.Click += delegate { 					
 				listCount.startCount=0;
@@ -249,7 +249,7 @@ namespace mitaVo
 				
 			Button btnAlpha = FindViewById<Button>(Resource.Id.buttonAlpha);
 			btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
-			btnAlpha.LayoutParameters.Width = ((int)((width/100)*28)) ;
+			btnAlpha.LayoutParameters.Width = ((width/100)*28) ;
 			if (attachHandlers)
 			btnAlpha.Click += delegate {
 				listCount.enableAutoScrollLoad = false;

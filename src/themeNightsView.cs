@@ -330,7 +330,7 @@ namespace mitaVo
 
                 TableLayout mainLayout = FindViewById<TableLayout>(Resource.Id.tableSeeDetails);
                 TableRow trMapLoc = FindViewById<TableRow>(Resource.Id.trMapLoc);
-                Android.Views.View divMapLoc = (Android.Views.View)FindViewById<Button>(Resource.Id.btnGetDirection);
+                Android.Views.View divMapLoc = FindViewById<Button>(Resource.Id.btnGetDirection);
                 Button btnShare = FindViewById<Button>(Resource.Id.btnShare);
 
                 int halfImageWidth = widthInPx / 2 - 15;
