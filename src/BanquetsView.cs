@@ -55,8 +55,7 @@ namespace mitaVo
                 //populate event data
                 banquetViewList = BanquetsList._azureList.Where(x => x.contentId.ToString() == cID && x.IsVerified == true && x.IsMobClient == true).ToList();
 
-                Banqueting_Caterers tmr = new Banqueting_Caterers();
-                tmr = banquetViewList[0];
+                Banqueting_Caterers tmr = banquetViewList[0];
 
                 adBannerHandler addh = new adBannerHandler();
                 txtRestName.Text = addh.stripADTxt(tmr.contentName);
@@ -169,8 +168,7 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
 
                             AlertDialog.Builder window = new AlertDialog.Builder(this);
-                            Android.Views.View dialogView = new Android.Views.View(this);
-                            dialogView = this.LayoutInflater.Inflate(Resource.Layout.donoteat_reservation, null);
+                            Android.Views.View dialogView = this.LayoutInflater.Inflate(Resource.Layout.donoteat_reservation, null);
                             LinearLayout layout = dialogView.FindViewById<LinearLayout>(Resource.Id.scrollall1);
                             layout.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
                             EditText txtFirstName = dialogView.FindViewById<EditText>(Resource.Id.txtFirstName);
@@ -308,8 +306,7 @@ namespace mitaVo
                 btnShareCheckout.Click += (object e, EventArgs o) =>
                 {
                     AlertDialog.Builder window = new AlertDialog.Builder(this);
-                    Android.Views.View dialogView = new Android.Views.View(this);
-                    dialogView = this.LayoutInflater.Inflate(Resource.Layout.checkout_popup, null);
+                    Android.Views.View dialogView = this.LayoutInflater.Inflate(Resource.Layout.checkout_popup, null);
                     LinearLayout layout = dialogView.FindViewById<LinearLayout>(Resource.Id.popup);
 
                     Button btnCheckviaDalteRen = dialogView.FindViewById<Button>(Resource.Id.checkviadalteren);
@@ -393,17 +390,16 @@ namespace mitaVo
             parameters.Add("contentType", conType.Replace("'", "''"));
             parameters.Add("contentID", cID);
 
-            IEnumerable<t_mas_Banqueting_Caterers_SERVICES_MENU> results;
+            IEnumerable<t_mas_Banqueting_Caterers_SERVICES_MENU> sampleMenuItem;
             try
             {
-                results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Banqueting_Caterers_SERVICES_MENU>>("banqmenuapi", System.Net.Http.HttpMethod.Post, parameters);
+                sampleMenuItem = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Banqueting_Caterers_SERVICES_MENU>>("banqmenuapi", System.Net.Http.HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            var sampleMenuItem = results;
             sampleMenuList = new List<t_mas_Banqueting_Caterers_SERVICES_MENU>();
             for (int i = 0; i < sampleMenuItem.Count(); i++)
             {

@@ -71,8 +71,7 @@ namespace mitaVo
                 busViewList = (from s in BusinessServicesList._azureList
                  where (s.contentId).ToString() == cID && s.IsVerified == true && s.IsMobClient == true
                  select s).ToList();
-                business_services tmr = new business_services();
-                tmr = busViewList[0];
+                business_services tmr = busViewList[0];
 
 
                 adBannerHandler ab = new adBannerHandler();
@@ -183,8 +182,7 @@ namespace mitaVo
 
                             AlertDialog.Builder alertDiag = new AlertDialog.Builder(this);
 
-                            View view = new View(this);
-                            view = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
+                            View view = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
 
                             LinearLayout popUpTable = view.FindViewById<LinearLayout>(Resource.Id.popUpTable);
                             popUpTable.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
@@ -440,17 +438,16 @@ namespace mitaVo
             parameter.Add("contentType", conType.Replace("'", "''").ToString());
             parameter.Add("contentID", cID);
 
-            IEnumerable<t_mas_business_services_SERVICES_MENU> resultantTable1;
+            IEnumerable<t_mas_business_services_SERVICES_MENU> kloutlets;
             try
             {
-                resultantTable1 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_business_services_SERVICES_MENU>>("busmenuapi", HttpMethod.Post, parameter); //the api file name is the first parameter, the method type = POST, parameter pass the liquery
+                kloutlets = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_business_services_SERVICES_MENU>>("busmenuapi", HttpMethod.Post, parameter); //the api file name is the first parameter, the method type = POST, parameter pass the liquery
             }
             catch (Exception ex)
             {
                 Log.Warn("BusinessServicesView", ex.Message);
-                resultantTable1 = Enumerable.Empty<t_mas_business_services_SERVICES_MENU>();
+                kloutlets = Enumerable.Empty<t_mas_business_services_SERVICES_MENU>();
             }
-            IEnumerable<t_mas_business_services_SERVICES_MENU> kloutlets = resultantTable1; //var kloutlets now holds the table stream of data
 
 
             sampleMenuList = new List<t_mas_business_services_SERVICES_MENU>();

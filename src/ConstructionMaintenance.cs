@@ -52,10 +52,10 @@ namespace mitaVo
         {            
             Dictionary<string, string> dt_values = new Dictionary<string, string>();
 			dt_values.Add("section", "Construction");
-			IEnumerable<T_MAS_SUB_SECTIONS> __azureList;
+			IEnumerable<T_MAS_SUB_SECTIONS> _azureList;
 			try
 			{
-				__azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, dt_values);
+				_azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, dt_values);
 			}
 			catch (System.Exception e)
 			{
@@ -63,7 +63,6 @@ namespace mitaVo
 				_progDialog.Hide();
 				return;
 			}
-			var _azureList = __azureList;
 			_contentName = new List<ElectcontentList>();
             for (int cnt = 0; cnt < _azureList.Count(); cnt++)
             {
@@ -309,10 +308,10 @@ namespace mitaVo
             dt_values.Add("contentType", conType.Replace("'", "''"));
             dt_values.Add("searchArea", area.Replace("'", "''"));
             dt_values.Add("searchAlpha", alpha.Replace("'", "''"));
-            IEnumerable<construction_maintenance> __azureList;
+            IEnumerable<construction_maintenance> _azureList;
             try
             {
-                __azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<construction_maintenance>>("constructionapi", System.Net.Http.HttpMethod.Post, dt_values);
+                _azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<construction_maintenance>>("constructionapi", System.Net.Http.HttpMethod.Post, dt_values);
             }
             catch (System.Exception e)
             {
@@ -320,7 +319,6 @@ namespace mitaVo
                 _progDialog.Hide();
                 return;
             }
-            var _azureList = __azureList;
 
             if (_azureList.Count() == 0)
             {

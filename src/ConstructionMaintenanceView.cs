@@ -101,8 +101,7 @@ namespace mitaVo
 				TextView txtRestWebsite = FindViewById<TextView>(Resource.Id.restWeb);
 				
 				constructionViewList=ConstructionMaintenanceList._azureList.Where(x => x.contentId.ToString() == cID && x.IsVerified == true && x.IsMobClient == true).ToList();
-				construction_maintenance tmr=new construction_maintenance();
-				tmr=constructionViewList[0];
+				construction_maintenance tmr=constructionViewList[0];
 			
 				contentName=tmr.contentName;
 				contentLocation=tmr.contentLocation;				
@@ -253,9 +252,8 @@ namespace mitaVo
 							
 							//all enquiry process goes here
 							var builder = new AlertDialog.Builder(this);
-							View view = new View(this);
 
-							view = LayoutInflater.Inflate(Resource.Layout.activitylistviewonlinereservation, null);
+							View view = LayoutInflater.Inflate(Resource.Layout.activitylistviewonlinereservation, null);
 							//width of enquiry form
 							LinearLayout myLayout=view.FindViewById<LinearLayout>(Resource.Id.rreservetop);
 							myLayout.LayoutParameters.Width = (int)(widthInPx/100*80+0.5f);
@@ -447,9 +445,8 @@ namespace mitaVo
 					
 					
 					var builder = new AlertDialog.Builder(this);
-					View view = new View(this);
 
-						view = LayoutInflater.Inflate(Resource.Layout.activitylistviewonlinesharer, null);
+						View view = LayoutInflater.Inflate(Resource.Layout.activitylistviewonlinesharer, null);
 					LinearLayout myLayoutforShare=view.FindViewById<LinearLayout>(Resource.Id.rsharertop);
 					Button sharethruFb=view.FindViewById<Button>(Resource.Id.facebookShare);
 					Button sharethruTwitter=view.FindViewById<Button>(Resource.Id.twitterShare);
@@ -560,15 +557,14 @@ namespace mitaVo
 			jsonParam.Add("contentType", conType.Replace("'","''"));
 			jsonParam.Add("contentID", cID);
 			//call async function					
-			IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> query;
+			IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> entm;
 			try{
-				query = await splashActivity.MobileService
+				entm = await splashActivity.MobileService
 					.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", System.Net.Http.HttpMethod.Post, jsonParam);
 			}catch(Exception){
-				query = Enumerable.Empty<t_mas_Home_Improvement_SERVICES_MENU>();
+				entm = Enumerable.Empty<t_mas_Home_Improvement_SERVICES_MENU>();
 			}
 			
-			IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> entm = query;
 			
 
 				

@@ -69,8 +69,7 @@ namespace mitaVo
 				var txtWebsite=FindViewById<TextView>(Resource.Id.txtWebSite);
 				
 				ElectronicsViewList=(from x in ElectronicComplist._generalazureList where x.contentID.ToString()==cID && x.IsVerified==true && x.IsMobClient==true && x.contentType==contype.ToString() select x).ToList();
-				var tmr = new t_mas_electronicsServices();
-				tmr = ElectronicsViewList[0];
+				var tmr = ElectronicsViewList[0];
 				var ad = new adBannerHandler();
 				txtRestName.Text= ad.stripADTxt(tmr.contentName);
 				txtPhoneNo.Text=txtPhoneNo.Text + " " + txtRestName.Text;
@@ -192,8 +191,7 @@ namespace mitaVo
 								trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
 								var dialogb = new AlertDialog.Builder(this);
-								var viewin = new View(this);
-								viewin = this.LayoutInflater.Inflate(Resource.Layout.Enquiry, null);
+								var viewin = this.LayoutInflater.Inflate(Resource.Layout.Enquiry, null);
 								var ll=viewin.FindViewById<LinearLayout>(Resource.Id.llEnquiry);
 								ll.LayoutParameters.Width  = (int)(widthInPx /100 *80 + 0.5f);
 								
@@ -318,8 +316,7 @@ namespace mitaVo
 					//Share Intent
 					ViewBorder.Click+=(object e, EventArgs o) => {
 						var dialogb = new AlertDialog.Builder(this);
-						var viewin = new View(this);
-						viewin = this.LayoutInflater.Inflate(Resource.Layout.prompts, null);
+						var viewin = this.LayoutInflater.Inflate(Resource.Layout.prompts, null);
 						var ll=viewin.FindViewById<LinearLayout>(Resource.Id.llShare);
 
 						var btnShareUBER = viewin.FindViewById<Button>(Resource.Id.RbtnUBER);
@@ -407,15 +404,14 @@ namespace mitaVo
 			prms.Add("section","Electronics");
 			prms.Add("contentid",cID);
 			prms.Add("contype",contype.Replace("'", "''"));
-			IEnumerable<T_MAS_FURNITURES_MENU_JSON> mwlist;
+			IEnumerable<T_MAS_FURNITURES_MENU_JSON> v;
 			try {
-				mwlist = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi",HttpMethod.Post,prms);
+				v = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi",HttpMethod.Post,prms);
 			} catch (Exception ex) {
 				Log.Error("ElectronicCompView", ex.ToString());
-				mwlist = Enumerable.Empty<T_MAS_FURNITURES_MENU_JSON>();
+				v = Enumerable.Empty<T_MAS_FURNITURES_MENU_JSON>();
 			}
 			
-			var v = mwlist;
 		
 			sampleMenuList = new List<t_mas_electronicsServices_menu>();
 			for (int i = 0; i < v.Count(); i++) {

@@ -68,8 +68,7 @@ namespace mitaVo
                 {
                     FamilyFunViewList = (from x in commonlist._FamFunList where (x.contentId).ToString() == cID && x.IsVerified && x.isMobClient select x).ToList();
 
-                    Family_Fun FamFun = new Family_Fun();
-                    FamFun = FamilyFunViewList[0];
+                    Family_Fun FamFun = FamilyFunViewList[0];
                    
                    
                     adBannerHandler ab1 = new adBannerHandler();
@@ -223,8 +222,7 @@ namespace mitaVo
                             {
                                 trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
                                 AlertDialog.Builder _builder = new AlertDialog.Builder(this);
-                                View alertView = new View(this);
-                                alertView = LayoutInflater.Inflate(Resource.Layout.customOnlineEnquiry, null);
+                                View alertView = LayoutInflater.Inflate(Resource.Layout.customOnlineEnquiry, null);
                                 LinearLayout innerLayout = alertView.FindViewById<LinearLayout>(Resource.Id.lin11);
                                 innerLayout.LayoutParameters.Width = (widthInPx / 100) * 80;
                                 EditText txtFirstName = alertView.FindViewById<EditText>(Resource.Id.txtReservationFirstName);
@@ -421,8 +419,7 @@ namespace mitaVo
                 btCall.Click += delegate
                 {
                     AlertDialog.Builder _builder = new AlertDialog.Builder(this);
-                    View alertView = new View(this);
-                    alertView = LayoutInflater.Inflate(Resource.Layout.mySocial_share, null);
+                    View alertView = LayoutInflater.Inflate(Resource.Layout.mySocial_share, null);
                     LinearLayout innerLayout = alertView.FindViewById<LinearLayout>(Resource.Id.lin1);
 
                     Button btnFacebook = alertView.FindViewById<Button>(Resource.Id.btnShareFacebook);

@@ -83,8 +83,7 @@ namespace mitaVo
 				TextView txtlocatn = FindViewById<TextView>(Resource.Id.txtlocatn);
 				TextView txtaddr = FindViewById<TextView>(Resource.Id.txtaddr);
 
-				T_MAS_BANKS tmr = new T_MAS_BANKS ();
-				tmr = financeViewList [0];
+				T_MAS_BANKS tmr = financeViewList [0];
 
 				adBannerHandler clean = new adBannerHandler ();
 
@@ -203,9 +202,8 @@ namespace mitaVo
 							trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
 							AlertDialog.Builder builder = new AlertDialog.Builder(this);
-							View view = new View(this);
 
-							view = this.LayoutInflater.Inflate(Resource.Layout.contactform, null);
+							View view = this.LayoutInflater.Inflate(Resource.Layout.contactform, null);
 
 							view.FindViewById<LinearLayout>(Resource.Id.frmlay).LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
 
@@ -364,8 +362,7 @@ namespace mitaVo
 				btnCheckout.Click +=  delegate
 				{
 					AlertDialog.Builder builder2 = new AlertDialog.Builder(this);
-					View view1 = new View(this);
-					view1 = this.LayoutInflater.Inflate(Resource.Layout.layout_checkout, null);
+					View view1 = this.LayoutInflater.Inflate(Resource.Layout.layout_checkout, null);
 
 					LinearLayout checkout_layout = view1.FindViewById<LinearLayout> (Resource.Id.checkout_layout);
 					Button btnSms = view1.FindViewById<Button>(Resource.Id.btnSMS);
@@ -456,10 +453,10 @@ namespace mitaVo
 				{ "contype" , conType.Replace("'","''")  }
 			};
 
-			IEnumerable<T_MAS_BANKS_MENU_JSON> sampleMenuArray;
+			IEnumerable<T_MAS_BANKS_MENU_JSON> itemsSampleMenu;
 			try
 			{
-				sampleMenuArray = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_BANKS_MENU_JSON>>
+				itemsSampleMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_BANKS_MENU_JSON>>
 					("samplemenuapiairlinetravelrent", System.Net.Http.HttpMethod.Post, dict);
 			}
 			catch (Exception ex)
@@ -468,7 +465,6 @@ namespace mitaVo
 				return;
 			}
 
-			IEnumerable<T_MAS_BANKS_MENU_JSON> itemsSampleMenu = sampleMenuArray;
 
 			sampleMenuList = new List<T_MAS_BANKS_MENU>();
 			for (int j = 0; j < itemsSampleMenu.Count(); j++)

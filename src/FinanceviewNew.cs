@@ -92,8 +92,7 @@ namespace mitaVo
             {
                 financeViewList = FinanceList._bankList.Where(x => x.bankId.ToString() == cID && x.IsVerified == true && x.IsMobClient == true && x.Type == conType).ToList();
 
-                T_MAS_BANKS tmr = new T_MAS_BANKS();
-                tmr = financeViewList[0];
+                T_MAS_BANKS tmr = financeViewList[0];
 
                 TextView txtname = FindViewById<TextView>(Resource.Id.txtName);
                 TextView txtadd = FindViewById<TextView>(Resource.Id.txtadd);
@@ -268,8 +267,7 @@ namespace mitaVo
 
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
 
-                    View layout = new View(this);
-                    layout = this.LayoutInflater.Inflate(Resource.Layout.shareOptions, null);
+                    View layout = this.LayoutInflater.Inflate(Resource.Layout.shareOptions, null);
                     LinearLayout rlholder = layout.FindViewById<LinearLayout>(Resource.Id.rlholder);
 
                     Button shareFb = layout.FindViewById<Button>(Resource.Id.btnfb);

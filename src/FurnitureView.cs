@@ -70,8 +70,7 @@ namespace mitaVo
 
                 furnitureViewList = FurnitureList._azureList.Where(x => x.id.ToString() == cID && x.IsVerified == true && x.IsMobClient == true && x.contentType == contype.ToString()).ToList();
 
-                T_MAS_FURNITURES tmr = new T_MAS_FURNITURES();
-                tmr = furnitureViewList[0];
+                T_MAS_FURNITURES tmr = furnitureViewList[0];
 
                 adBannerHandler ab = new adBannerHandler();
 
@@ -210,8 +209,7 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View layout = new View(this);
-                            layout = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiryDialog, null);
+                            View layout = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiryDialog, null);
                             LinearLayout ll11 = layout.FindViewById<LinearLayout>(Resource.Id.onlineEnquiryLayout);
                             ll11.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
                             EditText firstName = layout.FindViewById<EditText>(Resource.Id.firstName);
@@ -366,8 +364,7 @@ namespace mitaVo
                 s1.Click += delegate
                                               {
                                                   AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                                                  View layout = new View(this);
-                                                  layout = this.LayoutInflater.Inflate(Resource.Layout.popup, null);
+                                                  View layout = this.LayoutInflater.Inflate(Resource.Layout.popup, null);
                                                   LinearLayout ll11111 = layout.FindViewById<LinearLayout>(Resource.Id.popupLayout);
                                                   Button facebook = layout.FindViewById<Button>(Resource.Id.facebook);
 
@@ -448,17 +445,16 @@ namespace mitaVo
 
 
             // Get menu records
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> menuServiceTable;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> menuServiceTableItems;
             try
             {
-                menuServiceTable = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
+                menuServiceTableItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
             }
             catch
             {
                 tl.RemoveView(FindViewById<TableRow>(Resource.Id.tblrow_restSampleMenu));
                 return;
             }
-            var menuServiceTableItems = menuServiceTable as IEnumerable<T_MAS_FURNITURES_MENU_JSON>;
 
             sampleMenuList = new List<T_MAS_FURNITURES_MENU>();
             for (int i = 0; i < menuServiceTableItems.Count(); i++)

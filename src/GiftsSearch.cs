@@ -369,13 +369,11 @@ namespace mitaVo
                 return;
             }
 
-            var azureTableContentItems = eosearchdataFromAzure;
-
             searchList = new List<giftssearch>();
-            for (int i = 0; i < azureTableContentItems.Count(); i++)
+            for (int i = 0; i < eosearchdataFromAzure.Count(); i++)
             {
                 giftssearch temp = new giftssearch();
-                temp.searchItem = azureTableContentItems.ElementAt(i).searchItem;
+                temp.searchItem = eosearchdataFromAzure.ElementAt(i).searchItem;
                 
                 searchList.Add(temp);
             }

@@ -78,9 +78,8 @@ namespace mitaVo
                 HBViewList = HairNbeauty_List._HBList
                     .Where(x => x.contentID.ToString() == cID && x.IsVerified == true && x.isMobClient == true).ToList();
 
-                T_MAS_HAIR_BEAUTY tmr = new T_MAS_HAIR_BEAUTY();
 
-                tmr = HBViewList[0];
+                T_MAS_HAIR_BEAUTY tmr = HBViewList[0];
 
                 adBannerHandler ABh = new adBannerHandler();
 
@@ -218,9 +217,8 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View v = new View(this);
 
-                            v = this.LayoutInflater.Inflate(Resource.Layout.onlineForm, null);
+                            View v = this.LayoutInflater.Inflate(Resource.Layout.onlineForm, null);
 
                             LinearLayout container = v.FindViewById<LinearLayout>(Resource.Id.linearOnlineForm);
                             container.LayoutParameters.Width = (int)((((widthInPx / 100) * 80)) + 0.5f);
@@ -392,9 +390,8 @@ namespace mitaVo
                 btnCheckoutform.Click += (e, o) =>
                 {
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    View v = new View(this);
 
-                    v = this.LayoutInflater.Inflate(Resource.Layout.checkoutForm, null);
+                    View v = this.LayoutInflater.Inflate(Resource.Layout.checkoutForm, null);
 
                     LinearLayout container = v.FindViewById<LinearLayout>(Resource.Id.CheckoutLiner);
 
@@ -477,18 +474,16 @@ namespace mitaVo
                 { { "section", "hair and beauty" }, { "compid", cID },
                   { "contype", type } };
 
-            IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json> restRestrAreasList;
+            IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json> x;
             try
             {
-                restRestrAreasList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+                x = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Log.Error("HairNbeautyView", ex.Message);
-                restRestrAreasList = new List<T_MAS_HAIR_BEAUTY_MENU_json>();
+                x = new List<T_MAS_HAIR_BEAUTY_MENU_json>();
             }
-
-            IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json> x = restRestrAreasList;
 
             sampleMenuList = new List<T_MAS_HAIR_BEAUTY_MENU>();
 

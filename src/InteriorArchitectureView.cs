@@ -64,8 +64,7 @@ namespace mitaVo
                 InteriorDesignViewList = InteriorDesignList._azureList.Where(x => x.contentID.ToString() == cID && x.IsVerified == true
                                             && x.IsMobClient == true).ToList();
 
-                T_MAS_INTERIOR_ARCHITECTURE tmr = new T_MAS_INTERIOR_ARCHITECTURE();
-                tmr = InteriorDesignViewList[0];
+                T_MAS_INTERIOR_ARCHITECTURE tmr = InteriorDesignViewList[0];
 
                 adBannerHandler abh1 = new adBannerHandler();
                 txtRestName.Text = abh1.stripADTxt(tmr.contentName);
@@ -169,8 +168,7 @@ namespace mitaVo
 
                             AlertDialog.Builder mDialog = new AlertDialog.Builder(this);
 
-                            View view = new View(this);
-                            view = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
+                            View view = this.LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
 
                             LinearLayout layout = (LinearLayout)view.FindViewById(Resource.Id.llOnlineEnquiry);
                             layout.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
@@ -335,8 +333,7 @@ namespace mitaVo
                 {
                     Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
 
-                    View view = new View(this);
-                    view = this.LayoutInflater.Inflate(Resource.Layout.loginoptions, null);
+                    View view = this.LayoutInflater.Inflate(Resource.Layout.loginoptions, null);
                     LinearLayout layout = (LinearLayout)view.FindViewById(Resource.Id.shareoptionmain);
                     Button fb = view.FindViewById<Button>(Resource.Id.fb);
                     Button twitter = view.FindViewById<Button>(Resource.Id.twitter);
@@ -426,17 +423,15 @@ namespace mitaVo
             parameters.Add("contentID", cID);
             parameters.Add("contentType", conType.Replace("'", "''"));
 
-            IEnumerable<t_mas_interior_architecture_Menu> result;
+            IEnumerable<t_mas_interior_architecture_Menu> dataa;
             try
             {
-                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_interior_architecture_Menu>>("intdesignmenu", HttpMethod.Post, parameters);
+                dataa = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_interior_architecture_Menu>>("intdesignmenu", HttpMethod.Post, parameters);
             }
             catch (Exception)
             {
-                result = Enumerable.Empty<t_mas_interior_architecture_Menu>();
+                dataa = Enumerable.Empty<t_mas_interior_architecture_Menu>();
             }
-
-            IEnumerable<t_mas_interior_architecture_Menu> dataa = result;
 
             sampleMenuList = new List<t_mas_interior_architecture_Menu>();
 

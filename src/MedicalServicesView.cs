@@ -65,8 +65,7 @@ namespace mitaVo
 
                 #region read from database
                 medViewList = MedicalServicesList._azureList.Where(x => x.contentId.ToString() == cID && x.IsVerified == true && x.IsMobClient==true).ToList();
-                var tmr = new Medical_Services();
-                tmr = medViewList[0];
+                var tmr = medViewList[0];
 
                 adBannerHandler ahb = new adBannerHandler();
                 txtRestName.Text = ahb.stripADTxt(tmr.contentName);
@@ -178,9 +177,8 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
                             AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                            View v = new View(this);
-                            v = LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
-                            LinearLayout colLayout = (LinearLayout)v.FindViewById<LinearLayout>(Resource.Id.colLayout);
+                            View v = LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
+                            LinearLayout colLayout = v.FindViewById<LinearLayout>(Resource.Id.colLayout);
                             colLayout.LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
 
                             var txtFirstName = v.FindViewById<EditText>(Resource.Id.txtName);
@@ -299,8 +297,7 @@ namespace mitaVo
                 #region RecommendThis
                 btnDirections.Click += (e, o) => {
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                    View v = new View(this);
-                    v = LayoutInflater.Inflate(Resource.Layout.ShareView, null);
+                    View v = LayoutInflater.Inflate(Resource.Layout.ShareView, null);
                     Android.Widget.Button btnFB = v.FindViewById<Android.Widget.Button>(Resource.Id.btnFB);
                     Android.Widget.Button btnTW = v.FindViewById<Android.Widget.Button>(Resource.Id.btnTW);
                     Android.Widget.Button btnEM = v.FindViewById<Android.Widget.Button>(Resource.Id.btnEmail);

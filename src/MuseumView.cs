@@ -94,8 +94,7 @@ namespace mitaVo
 
 				}
 
-				General_Table gt = new General_Table();
-				gt=generaltableViewList[0];
+				General_Table gt = generaltableViewList[0];
 
 				adBannerHandler abh1 = new adBannerHandler ();
 				tt.Text = abh1.stripADTxt (gt.company_Name);
@@ -248,8 +247,7 @@ namespace mitaVo
 				coreCheckIn.Click+=(object sender, EventArgs e) => 
 				{
 					AlertDialog.Builder cibuilder = new AlertDialog.Builder(this);  
-					Android.Views.View coreSampleMenu =new Android.Views.View(this);
-					coreSampleMenu=LayoutInflater.Inflate(Resource.Layout.sampleMenu, null); 
+					Android.Views.View coreSampleMenu =LayoutInflater.Inflate(Resource.Layout.sampleMenu, null);
 					LinearLayout shareWhatsApp=coreSampleMenu.FindViewById<LinearLayout> ( Resource.Id.shareWhatsApp );
 					Button btnSampleConsult = coreSampleMenu.FindViewById<Button> ( Resource.Id.btnSampleConsult );
 					Button btnSampleInvite = coreSampleMenu.FindViewById<Button> ( Resource.Id.btnSampleInvite );

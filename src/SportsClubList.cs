@@ -151,16 +151,15 @@ namespace mitaVo
 			{ "searchAlpha", alpha.Replace ("'", "''") },
 			};
 
-			IEnumerable<sportsS> getResult;
+			IEnumerable<sportsS> result;
 			try {
-				getResult = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<sportsS>> ("sportsapi", HttpMethod.Post, parameters);
+				result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<sportsS>> ("sportsapi", HttpMethod.Post, parameters);
 			} catch (System.Exception ex) {
 				System.Console.WriteLine (ex.ToString ());
 				_progDialog.Hide ();
 				return;
 			}
 
-			var result = getResult;
 			if (result.Count () == 0) {
 				listCount.enableAutoScrollLoad = false;
 			} else {

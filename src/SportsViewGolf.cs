@@ -97,8 +97,7 @@ namespace mitaVo
 
                 sportsViewList = SportsClubList._azureList.Where(x => x.contentID.ToString() == cID && x.IsVerified == true && x.IsMobClient == true && x.contentType == contype.ToString()).ToList();
 
-                sports tmr = new sports();
-                tmr = sportsViewList[0];
+                sports tmr = sportsViewList[0];
 
                 //Bind Function
                 adBannerHandler abh = new adBannerHandler();
@@ -245,8 +244,7 @@ namespace mitaVo
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
 
-                            var _tbler = new View(this);
-                            _tbler = LayoutInflater.Inflate(Resource.Layout.SportsGolfCheckoutTemplate, null);
+                            var _tbler = LayoutInflater.Inflate(Resource.Layout.SportsGolfCheckoutTemplate, null);
 
                             LinearLayout lytfooterL = _tbler.FindViewById<LinearLayout>(Resource.Id.lytfooterL);
                             lytfooterL.LayoutParameters.Width = (int)(widthInPx / 100 * 80 + 0.5f);
@@ -417,8 +415,7 @@ namespace mitaVo
                 btnGetDir.Click += delegate
                 {
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    var _reflect = new View(this);
-                    _reflect = LayoutInflater.Inflate(Resource.Layout.reflection_popup, null);
+                    var _reflect = LayoutInflater.Inflate(Resource.Layout.reflection_popup, null);
 
                     LinearLayout reflectionLyt = _reflect.FindViewById<LinearLayout>(Resource.Id.socialMediaLyrtID);
 

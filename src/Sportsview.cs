@@ -72,8 +72,7 @@ namespace mitaVo
                           && x.contentType == contype.ToString()
                     ).ToList();
 
-                var tmr = new sports();
-                tmr = sportsViewList[0];
+                var tmr = sportsViewList[0];
                 adBannerHandler adh = new adBannerHandler();
                 txtRestName.Text = adh.stripADTxt(tmr.contentName);
 
@@ -223,8 +222,7 @@ namespace mitaVo
 
                             var objDialog = new AlertDialog.Builder(this);
 
-                            View dialogViewEmail = new View(this);
-                            dialogViewEmail = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
+                            View dialogViewEmail = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
 
                             LinearLayout llDialog = dialogViewEmail.FindViewById<LinearLayout>(Resource.Id.llEnquiry);
                             llDialog.LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
@@ -420,8 +418,7 @@ namespace mitaVo
                 {
                     Android.App.AlertDialog.Builder objDialog = new Android.App.AlertDialog.Builder(this);
 
-                    View docView = new View(this);
-                    docView = LayoutInflater.Inflate(Resource.Layout.shareBox, null);
+                    View docView = LayoutInflater.Inflate(Resource.Layout.shareBox, null);
                     docView.FindViewById<LinearLayout>(Resource.Id.shareBoxLayoutAbsolute);
                     Button ShareFB = docView.FindViewById<Button>(Resource.Id.shareFB);
                     Button ShareTW = docView.FindViewById<Button>(Resource.Id.shareTW);
@@ -517,19 +514,18 @@ namespace mitaVo
 		    };
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> resTables;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> result;
             try
             {
-                resTables = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>
                     ("generalservicesapi", HttpMethod.Post, values);
             }
             catch (Exception ex)
             {
                 Log.Error("Sportsview", ex.Message);
-                resTables = new List<T_MAS_FURNITURES_MENU_JSON>();
+                result = new List<T_MAS_FURNITURES_MENU_JSON>();
             }
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> result = resTables;
 
 
             sampleMenuList = new List<t_mas_sports_SERVICES_MENU>();

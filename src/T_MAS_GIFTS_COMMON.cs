@@ -237,7 +237,6 @@ namespace mitaVo
         {
             get
             {
-                int _ = _priorityNo;
                 return _priorityNo;
             }
             set { _priorityNo = value; }
@@ -248,7 +247,6 @@ namespace mitaVo
         {
             get
             {
-                bool _ = _IsVerified;
                 return _IsVerified;
             }
             set { _IsVerified = value; }
@@ -259,7 +257,6 @@ namespace mitaVo
         {
             get
             {
-                bool _ = _isclient;
                 return _isclient;
             }
             set { _isclient = value; }
@@ -326,7 +323,6 @@ namespace mitaVo
         {
             get
             {
-                bool _ = _ismobclient;
                 return _ismobclient;
             }
             set { _ismobclient = value; }
@@ -337,7 +333,6 @@ namespace mitaVo
         {
             get
             {
-                int _ = _mobpriorityno;
                 return _mobpriorityno;
             }
             set { _mobpriorityno = value; }
@@ -376,7 +371,6 @@ namespace mitaVo
         {
             get
             {
-                double _ = _loclat;
                 return _loclat;
             }
             set { _loclat = value; }
@@ -387,7 +381,6 @@ namespace mitaVo
         {
             get
             {
-                double _ = _loclong;
                 return _loclong;
             }
             set { _loclong = value; }

@@ -326,7 +326,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._priorityNo;
                 return this._priorityNo;
 
             }
@@ -392,7 +391,6 @@ namespace mitaVo
             }
             get
             {
-                var temp = this._isverified;
                 return this._isverified;
 
             }
@@ -411,7 +409,6 @@ namespace mitaVo
 
             get
             {
-                var temp = this._isclient;
                 return this._isclient;
 
             }
@@ -522,7 +519,6 @@ namespace mitaVo
 
             get
             {
-                var temp = this._ismobclient;
                 return this._ismobclient;
 
             }
@@ -542,7 +538,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._mobpriorityno;
                 return this._mobpriorityno;
 
 
@@ -603,7 +598,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._loclat;
                 return this._loclat;
             }
 
@@ -621,7 +615,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._loclong;
                 return this._loclong;
             }
             set
@@ -637,7 +630,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._bar;
                 return this._bar;
             }
             set
@@ -889,7 +881,6 @@ namespace mitaVo
 
             get
             {
-                var temp = this._interestview;
                 return this._interestview;
             }
             set

@@ -284,7 +284,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._priorityNo;
                 return this._priorityNo;
             }
             set
@@ -337,7 +336,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._isverified;
                 return this._isverified;
 
             }
@@ -353,7 +351,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._isclient;
                 return this._isclient;
 
             }
@@ -471,7 +468,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._ismobclient;
                 return this._ismobclient;
 
             }
@@ -489,7 +485,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._mobpriorityno;
                 return this._mobpriorityno;
 
 
@@ -550,7 +545,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._loclat;
                 return this._loclat;
             }
             set
@@ -565,7 +559,6 @@ namespace mitaVo
         {
             get
             {
-                var temp = this._loclong;
                 return this._loclong;
             }
             set
@@ -581,7 +574,6 @@ namespace mitaVo
 
             get
             {
-                var temp = this._bar;
                 return this._bar;
             }
             set
@@ -830,7 +822,6 @@ namespace mitaVo
 
             get
             {
-                var temp = this._interestview;
                 return this._interestview;
             }
             set

@@ -323,7 +323,6 @@ namespace mitaVo
         {
             get
             {
-                int _ = _PriorityNo;
                 return _PriorityNo;
             }
             set { _PriorityNo = value; }
@@ -334,7 +333,6 @@ namespace mitaVo
         {
             get
             {
-                bool _ = _IsVerified;
                 return _IsVerified;
             }
             set { _IsVerified = value; }
@@ -345,7 +343,6 @@ namespace mitaVo
         {
             get
             {
-                bool _ = _IsClient;
                 return _IsClient;
             }
             set { _IsClient = value; }
@@ -404,7 +401,6 @@ namespace mitaVo
         {
             get
             {
-                int _ = _mobilepriorityNo;
                 return _mobilepriorityNo;
             }
             set { _mobilepriorityNo = value; }

@@ -187,15 +187,13 @@ namespace mitaVo
                 return;
             }
 
-            IEnumerable<TransSerSearch_json> searchResult1 = searchResult;
-
             searchList = new List<TransSerSearch>();
 
-            for (var i = 0; i < searchResult1.Count(); i++)
+            for (var i = 0; i < searchResult.Count(); i++)
             {
                 var sres = new TransSerSearch()
                 {
-                    searchItem = searchResult1.ElementAt(i).searchItem,
+                    searchItem = searchResult.ElementAt(i).searchItem,
                 }
 
                 ;

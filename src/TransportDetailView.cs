@@ -64,8 +64,7 @@ namespace mitaVo
                 
                 tranSerViewList = TransportList._azureList.Where(x => x.contentID.ToString() == cID  && x.IsVerified == true && x.IsMobClient == true && x.contentType==contype.ToString()).ToList();
 
-                t_mas_transportServices tmr = new t_mas_transportServices();
-                tmr = tranSerViewList[0];
+                t_mas_transportServices tmr = tranSerViewList[0];
 
 				adBannerHandler abhh = new adBannerHandler ();
 				txtRestName.Text = abhh.stripADTxt(tmr.contentName);
@@ -217,8 +216,7 @@ namespace mitaVo
                 btnShare.Click += delegate
                 {
                     AlertDialog.Builder shareBuilder = new AlertDialog.Builder(this);
-                    View viewShare = new View(this);
-                    viewShare = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                    View viewShare = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
 
                     LinearLayout shareInFacebook = viewShare.FindViewById<LinearLayout>(Resource.Id.lnrfacebook);
                     Button btnFacebook = viewShare.FindViewById<Button>(Resource.Id.btn_facebook);
@@ -301,10 +299,10 @@ namespace mitaVo
             
             };
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> job;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> list;
             try
             {
-                job = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                list = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
@@ -312,7 +310,6 @@ namespace mitaVo
                 return;
             }
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> list = job as IEnumerable<T_MAS_FURNITURES_MENU_JSON>;
             sampleMenuList = new List<t_mas_transportServices_menu>();
             for (int i = 0; i < list.Count(); i++)
             {
@@ -489,8 +486,7 @@ namespace mitaVo
                 
                 trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                View view = new View(this);
-                view = this.LayoutInflater.Inflate(Resource.Layout.popupFitnessEnquiry, null);
+                View view = this.LayoutInflater.Inflate(Resource.Layout.popupFitnessEnquiry, null);
 
                 LinearLayout panelWidth = view.FindViewById<LinearLayout>(Resource.Id.panelWidth);
 

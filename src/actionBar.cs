@@ -29,8 +29,7 @@ namespace mitaVo
             actionbar.DisplayOptions = ActionBarDisplayOptions.ShowCustom;
             ColorDrawable colordrawable_white = new ColorDrawable(new Color(37, 50, 105));
             actionbar.SetBackgroundDrawable(colordrawable_white);
-            View customeActionView = new View(context);
-            customeActionView = activity.LayoutInflater.Inflate(Resource.Layout.actionBar, null);
+            View customeActionView = activity.LayoutInflater.Inflate(Resource.Layout.actionBar, null);
             var customeActionView_relLayout = customeActionView.FindViewById<RelativeLayout>(Resource.Id.customAction_relativeLayout);
             var customeActionView_textview = customeActionView.FindViewById<TextView>(Resource.Id.customAction_textView);
             customeActionView_textview.SetText(activity.Title, TextView.BufferType.Normal);

@@ -139,8 +139,7 @@ namespace mitaVo
 					
 					float pxDensity = Resources.DisplayMetrics.Density;
 					AlertDialog.Builder builder = new AlertDialog.Builder(this);
-					View layout = new View(this);
-					layout = LayoutInflater.Inflate(Resource.Layout.advertiseDialogueBox, null);
+					View layout = LayoutInflater.Inflate(Resource.Layout.advertiseDialogueBox, null);
 					LinearLayout dialogueBoxPadding = layout.FindViewById<LinearLayout>(Resource.Id.linearLayout1);
 					dialogueBoxPadding.LayoutParameters.Width = (int)(((widthInPx/100)*80)+0.5f);
 					

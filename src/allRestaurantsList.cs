@@ -108,10 +108,10 @@ namespace mitaVo
                     { "searchCuisine", cuisine.Replace("'","''") },
                      { "searchAlpha", alpha.Replace("'","''") }
                 };
-            IEnumerable<allRestaurantsListItem> dr;
+            IEnumerable<allRestaurantsListItem> _azureQuery;
             try
             {
-                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<allRestaurantsListItem>>("allrestaurantsapi",HttpMethod.Post,inputdetails) ;
+                _azureQuery = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<allRestaurantsListItem>>("allrestaurantsapi",HttpMethod.Post,inputdetails) ;
             }
             catch (Exception _apiException)
             {
@@ -119,8 +119,6 @@ namespace mitaVo
                 _progDialog.Hide();
                 return;
             }
-            IEnumerable<allRestaurantsListItem>  _azureQuery;
-            _azureQuery =  dr;
 
             if( _azureQuery.Count() == 0)
             {

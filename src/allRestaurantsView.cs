@@ -78,8 +78,7 @@ namespace mitaVo
                 ).ToList<t_mas_casual_dining>();
 
 
-                t_mas_casual_dining tmr = new t_mas_casual_dining();
-                tmr = casualDiningViewList[0];
+                t_mas_casual_dining tmr = casualDiningViewList[0];
                 
                 adBannerHandler abh = new adBannerHandler(); 
 
@@ -461,9 +460,8 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View view = new View(this);
-                            view = LayoutInflater.Inflate(Resource.Layout.layoutReservetaion, null);
-                            LinearLayout linearLayout = ((LinearLayout)view.FindViewById<LinearLayout>(Resource.Id.layoutReservation));
+                            View view = LayoutInflater.Inflate(Resource.Layout.layoutReservetaion, null);
+                            LinearLayout linearLayout = view.FindViewById<LinearLayout>(Resource.Id.layoutReservation);
                             linearLayout.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
                             DatePicker dpReserve = view.FindViewById<DatePicker>(Resource.Id.dpReserve);
                             EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.txtFirstName);
@@ -686,8 +684,7 @@ namespace mitaVo
 
                 btnLeaveReview.Click += delegate {
                     var builder = new AlertDialog.Builder(this);
-                    Android.Views.View socialAlert = new Android.Views.View(this);
-                    socialAlert = LayoutInflater.Inflate(Resource.Layout.layoutCheckoutSocial, null);
+                    Android.Views.View socialAlert = LayoutInflater.Inflate(Resource.Layout.layoutCheckoutSocial, null);
                     var LayoutSocialAlert = socialAlert.FindViewById<LinearLayout>(Resource.Id.layoutCheckoutAsSocialWrapper);
                     var socialTwitter = socialAlert.FindViewById<Button>(Resource.Id.btnSocialTwitter);
                     var socialFacebook = socialAlert.FindViewById<Button>(Resource.Id.btnSocialFacebook);

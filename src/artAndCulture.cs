@@ -104,10 +104,10 @@ namespace mitaVo
             parameters.Add("searchArea", artAndCulture.area.Replace("'", "''"));
             parameters.Add("searchAlpha", artAndCulture.alpha.Replace("'", "''"));
 
-            IEnumerable<T_MAS_ATTRACTIONS> dr;
+            IEnumerable<T_MAS_ATTRACTIONS> result;
             try
             {
-                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_ATTRACTIONS>>("attractionsapi", System.Net.Http.HttpMethod.Post, parameters);
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_ATTRACTIONS>>("attractionsapi", System.Net.Http.HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
@@ -115,8 +115,6 @@ namespace mitaVo
                 _progDialog.Hide();
                 return;
             }
-
-            var result = dr;
 
             if (result.Count() == 0) {
                 listCount.enableAutoScrollLoad = false;

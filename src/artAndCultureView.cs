@@ -50,8 +50,7 @@ namespace mitaVo
 				TextView txtWebsiteBtn = this.FindViewById<TextView> (Resource.Id.txtWebsite);
 				TextView txtcontentsDescription = this.FindViewById<TextView> (Resource.Id.txtDescription);
 
-				T_MAS_ATTRACTIONS tmr = new T_MAS_ATTRACTIONS ();
-				tmr = attViewList [0];
+				T_MAS_ATTRACTIONS tmr = attViewList [0];
 				var adbanner = new adBannerHandler ();
 
 				txttitleBar.Text = adbanner.stripADTxt (tmr.contentName);
@@ -180,8 +179,7 @@ namespace mitaVo
 				}
 				viewnav.Click += (e, o) => {
 					AlertDialog.Builder checkout = new AlertDialog.Builder (this);
-					var view = new View (this);
-					view = this.LayoutInflater.Inflate (Resource.Layout.checkout, null);
+					var view = this.LayoutInflater.Inflate (Resource.Layout.checkout, null);
 					LinearLayout lnLayout = view.FindViewById<LinearLayout> (Resource.Id.linearLayout1Checkout);
 					Button btnApple = view.FindViewById<Button> (Resource.Id.checkout1);
 					Button btnGoogle = view.FindViewById<Button> (Resource.Id.checkout2);

@@ -74,8 +74,7 @@ namespace mitaVo
 				TextView ad_tab_webSite = FindViewById<TextView> (Resource.Id.ad_tab_webSite);
 
 				generalViewList = autocarelist._generalazureList.Where (x => x.contentID.ToString() == cID && x.IsVerified == true && x.IsMobClient == true && x.contentType == contype.ToString ()).ToList ();
-				t_mas_auto_care tmr = new t_mas_auto_care ();
-				tmr = generalViewList [0];
+				t_mas_auto_care tmr = generalViewList [0];
 
 				var ab_dt = new adBannerHandler ();
 				txtRestName.Text = ab_dt.stripADTxt (tmr.contentName);
@@ -87,8 +86,7 @@ namespace mitaVo
 				ad_Cuisine.Text = ab_dt.stripTags (tmr.contentArea);
 				ad_tab_webSite.Text = tmr.contentWeb;
 				ad_tab_Location.Text = ab_dt.stripTags (tmr.contentLocation);
-				var cHrs = "";
-				cHrs = ab_dt.castconvert (tmr.contentHours);
+				var cHrs = ab_dt.castconvert (tmr.contentHours);
 				cHrs = ab_dt.stripTags (cHrs);
 				txtHours.Text = cHrs;
 				txtDesc.Text = ab_dt.stripTags (tmr.contentDescription);
@@ -109,12 +107,10 @@ namespace mitaVo
 				int deviceWidth = metrics.WidthPixels;
 				int deviceHeight = metrics.HeightPixels;
 
-				int widthInPx = deviceWidth;
-				int heightInPx = deviceHeight;
 				float displayDensity = this.Resources.DisplayMetrics.Density;
 
 				//resizing imageview for tablet
-				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950) {
+				if (displayDensity < 1.5 && deviceWidth >= 700 && deviceHeight >= 950) {
 					imgBig.LayoutParameters.Height = 400;
 					imgBig.SetScaleType (ImageView.ScaleType.CenterCrop);
 
@@ -198,13 +194,12 @@ namespace mitaVo
 
 							//POP UP----BEGIN
 							AlertDialog.Builder alert = new AlertDialog.Builder (this);
-							View view = new View (this);
-							view = this.LayoutInflater.Inflate (Resource.Layout.Reservation, null);
+							View view = this.LayoutInflater.Inflate (Resource.Layout.Reservation, null);
 							var l1 = view.FindViewById<LinearLayout> (Resource.Id.res_con);
 
 
 							var l1Params = l1.LayoutParameters;
-							l1Params.Width = (int)(widthInPx / 100 * 80 + 0.5f);
+							l1Params.Width = (int)(deviceWidth / 100 * 80 + 0.5f);
 
 							var txtFirstName = view.FindViewById<EditText> (Resource.Id.res_custname);
 							var txtPhone = view.FindViewById<EditText> (Resource.Id.res_custphone);
@@ -355,8 +350,7 @@ namespace mitaVo
 
 					AlertDialog.Builder alert = new AlertDialog.Builder (this);
 
-					View view = new View (this);
-					view = this.LayoutInflater.Inflate (Resource.Layout.autocaresharecalllayout, null);
+					View view = this.LayoutInflater.Inflate (Resource.Layout.autocaresharecalllayout, null);
 
 					var l1 = view.FindViewById<LinearLayout> (Resource.Id.aucare_llRsescreengeneral);
 
@@ -518,12 +512,10 @@ namespace mitaVo
 				int deviceWidth = metrics.WidthPixels;
 				int deviceHeight = metrics.HeightPixels;
 
-				int widthInPx = deviceWidth;
-				int heightInPx = deviceHeight;
 				float displayDensity = this.Resources.DisplayMetrics.Density;
 
 				//resizing imageview for tablet
-				if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950) {
+				if (displayDensity < 1.5 && deviceWidth >= 700 && deviceHeight >= 950) {
 					_Banner_ImageView.LayoutParameters.Height = 400;
 					_Banner_ImageView.SetScaleType (ImageView.ScaleType.CenterCrop);
 				} else {

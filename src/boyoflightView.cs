@@ -54,8 +54,7 @@ namespace mitaVo
                                     where (x.AirLineorder.ToString() == cID && x.Isverified == true && x.IsMobClient == true)
                                     select x).ToList();
 
-                Airlines tmr = new Airlines();
-                tmr = AirlinesViewList[0];
+                Airlines tmr = AirlinesViewList[0];
                 adBannerHandler chkAD = new adBannerHandler();
                 txtRestName.Text = chkAD.stripADTxt(tmr.AirLineTitle);
                 txtCapital.Text = txtCapital.Text + " " + txtRestName.Text;
@@ -180,8 +179,7 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View layout = new View(this);
-                            layout = LayoutInflater.Inflate(Resource.Layout.tmplt_enquiry, null);
+                            View layout = LayoutInflater.Inflate(Resource.Layout.tmplt_enquiry, null);
                             LinearLayout tmplt_enquiry_LL = layout.FindViewById<LinearLayout>(Resource.Id.tmplt_enquiry_LL);
                             tmplt_enquiry_LL.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
@@ -316,8 +314,7 @@ namespace mitaVo
                 btnshare.Click += delegate
                 {
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    View layout = new View(this);
-                    layout = LayoutInflater.Inflate(Resource.Layout.tmplt_sharing, null);
+                    View layout = LayoutInflater.Inflate(Resource.Layout.tmplt_sharing, null);
                     TextView txtEmail = layout.FindViewById<TextView>(Resource.Id.txtEmail);
                     TextView txtWhatsApp = layout.FindViewById<TextView>(Resource.Id.txtWhatsApp);
                     TextView txtfacebook = layout.FindViewById<TextView>(Resource.Id.txtfacebook);

@@ -67,8 +67,7 @@ namespace mitaVo
 				             	where x.contentID.ToString() == cID && x.model.ToString() == contype.ToString()
 				             	select x).ToList());
 				
-				t_trn_bcn_car_models showRest = new t_trn_bcn_car_models();
-				showRest = CarModelViewList[0];
+				t_trn_bcn_car_models showRest = CarModelViewList[0];
 				
 				adBannerHandler clsAdHandler = new adBannerHandler();
 				
@@ -134,8 +133,7 @@ namespace mitaVo
 							
 							
 							AlertDialog.Builder builder = new AlertDialog.Builder(this);//Create custom alert dialog
-							var customView = new View(this);
-							customView = LayoutInflater.Inflate(Resource.Layout.viewCustomOnlineEnquiry,null);
+							var customView = LayoutInflater.Inflate(Resource.Layout.viewCustomOnlineEnquiry,null);
 							customView.FindViewById<LinearLayout>(Resource.Id.customEnqDetLayout).LayoutParameters.Width = (int)(((widthInPx/100)*80) + 0.5f);
 							EditText enqFirstName = customView.FindViewById<EditText>(Resource.Id.chkName);
 							EditText enqPhone		= customView.FindViewById<EditText>(Resource.Id.chkPhone);

@@ -84,7 +84,6 @@ namespace mitaVo
 
 				// need to resolve with temporary table to allow for additional fields.
 				// until then we only show the first row returned
-				tmr = new t_mas_casual_dining ();
 				tmr = casualDiningViewList [0];
 
 				adBannerHandler aBH = new adBannerHandler ();
@@ -503,23 +502,22 @@ namespace mitaVo
 				Log.Error("casualDiningView", ex.Message);
 				response = new List<t_mas_casual_dining_sample_menu_json>();
 			}
-			IEnumerable<t_mas_casual_dining_sample_menu_json> tmr = response;
             sampleMenuList = new List<t_mas_casual_dining_sample_menu>();
-            for (int j = 0; j < tmr.Count(); j++)
+            for (int j = 0; j < response.Count(); j++)
             {
                 try
                 {
                     t_mas_casual_dining_sample_menu sampleMenuItem = new t_mas_casual_dining_sample_menu();
-                    sampleMenuItem.ID = tmr.ElementAt(j).ID;
-                    sampleMenuItem.restrID = tmr.ElementAt(j).restrID;
-                    sampleMenuItem.menuTitle = tmr.ElementAt(j).menuTitle;
-                    sampleMenuItem.menuName = tmr.ElementAt(j).menuName;
-                    sampleMenuItem.menuPrice = tmr.ElementAt(j).menuPrice;
-                    sampleMenuItem.priority = tmr.ElementAt(j).priority;
-                    sampleMenuItem.menuDesc = tmr.ElementAt(j).menuDesc;
-                    sampleMenuItem.menuSecDesc = tmr.ElementAt(j).menuSecDesc;
-                    sampleMenuItem.menuType = tmr.ElementAt(j).menuType;
-                    sampleMenuItem.menuTypePriority = tmr.ElementAt(j).menuTypePriority;
+                    sampleMenuItem.ID = response.ElementAt(j).ID;
+                    sampleMenuItem.restrID = response.ElementAt(j).restrID;
+                    sampleMenuItem.menuTitle = response.ElementAt(j).menuTitle;
+                    sampleMenuItem.menuName = response.ElementAt(j).menuName;
+                    sampleMenuItem.menuPrice = response.ElementAt(j).menuPrice;
+                    sampleMenuItem.priority = response.ElementAt(j).priority;
+                    sampleMenuItem.menuDesc = response.ElementAt(j).menuDesc;
+                    sampleMenuItem.menuSecDesc = response.ElementAt(j).menuSecDesc;
+                    sampleMenuItem.menuType = response.ElementAt(j).menuType;
+                    sampleMenuItem.menuTypePriority = response.ElementAt(j).menuTypePriority;
                     
                     sampleMenuList.Add(sampleMenuItem);
                 }
@@ -647,8 +645,7 @@ namespace mitaVo
 
                 //Create a new alert dialog form to take user details
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
-                View view = new View(this);
-                view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
+                View view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
 
                 LinearLayout layout = view.FindViewById<LinearLayout>(Resource.Id.dlgreslayout);
                 layout.LayoutParameters.Width = (widthInPx/100)*80;

@@ -84,17 +84,16 @@ namespace mitaVo
 		{
 			Dictionary<string, string> parameters = new Dictionary<string, string>();
 			parameters.Add("section", sectionType.Replace("'", "''"));
-			IEnumerable<T_MAS_SUB_SECTIONS> dt;
+			IEnumerable<T_MAS_SUB_SECTIONS> _azureList1;
 			try
 			{
-				dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", HttpMethod.Post, parameters);
+				_azureList1 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", HttpMethod.Post, parameters);
 			}
 			catch (Exception)
 			{
 				_progDialog.Hide();
 				return;
 			}
-			var _azureList1 = dt;
 			_contentName = new List<ElectcontentList>();
 			for (int i = 0; i < _azureList1.Count(); i++)
 			{

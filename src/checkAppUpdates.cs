@@ -69,8 +69,7 @@ namespace mitaVo
 				{
 					Activity activityName = (Activity)context;
 					AlertDialog.Builder alertDiag = new AlertDialog.Builder(context);
-					View view = new View(context);
-					view = activityName.LayoutInflater.Inflate(Resource.Layout.customdialogUpdate, null);
+					View view = activityName.LayoutInflater.Inflate(Resource.Layout.customdialogUpdate, null);
 
 					TextView messageText1 = view.FindViewById<TextView>(Resource.Id.txtDia1);
 					TextView messageText2 = view.FindViewById<TextView>(Resource.Id.txtDia2);

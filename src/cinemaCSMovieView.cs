@@ -76,8 +76,7 @@ namespace mitaVo
 				string movieName = Intent.GetStringExtra ("movieName");
 				movieName = movieName.Replace("'","''");
 				//Using Linq-to-objects, get the movie requested from the list
-				T_MAS_NEXT_MOVIES movieOnlyDt = new T_MAS_NEXT_MOVIES ();
-				movieOnlyDt = ((from x in cinemasHome._upcomingMoviesList where x.movieName.Replace("'","''") == movieName select x)
+				T_MAS_NEXT_MOVIES movieOnlyDt = ((from x in cinemasHome._upcomingMoviesList where x.movieName.Replace("'","''") == movieName select x)
 					.ToList ())[0];
 
 				_moviesComingSoon = ((from x in cinemasHome._upcomingMoviesList where x.movieName.Replace("'","''") == movieName  select x)
@@ -223,8 +222,7 @@ namespace mitaVo
 				gradientBG gBG = new gradientBG ();
 				imgShare.Click += delegate(object e, EventArgs o) {
 					AlertDialog.Builder builder = new AlertDialog.Builder(this); 
-					View dialogContent = new View(this); 
-					dialogContent = LayoutInflater.Inflate(Resource.Layout.movieBannerClick, null);
+					View dialogContent = LayoutInflater.Inflate(Resource.Layout.movieBannerClick, null);
 
 					dialogContent.FindViewById<LinearLayout>(Resource.Id.movieBannerClick);
 
@@ -347,8 +345,7 @@ namespace mitaVo
 			var scale = this.Resources.DisplayMetrics.Density;
 
 			AlertDialog.Builder builder = new AlertDialog.Builder(this); 
-			View dialogContent = new View(this); 
-			dialogContent = LayoutInflater.Inflate(Resource.Layout.customMoviewDesign, null);
+			View dialogContent = LayoutInflater.Inflate(Resource.Layout.customMoviewDesign, null);
 
 			TableLayout tblMovie = dialogContent.FindViewById<TableLayout>(Resource.Id.customMviewDesign);
 			tblMovie.LayoutParameters.Width = (int)((screenWidthPIxel / 100) * 80 + 0.5f);
@@ -398,8 +395,7 @@ namespace mitaVo
 			var scale = this.Resources.DisplayMetrics.Density;
 
 			AlertDialog.Builder builder = new AlertDialog.Builder(this); 
-			View dialogContent = new View(this); 
-			dialogContent = LayoutInflater.Inflate(Resource.Layout.customMoviewDesign, null);
+			View dialogContent = LayoutInflater.Inflate(Resource.Layout.customMoviewDesign, null);
 
 			TableLayout tblMovie = dialogContent.FindViewById<TableLayout>(Resource.Id.customMviewDesign);
 			tblMovie.LayoutParameters.Width = (int)((screenWidthPIxel / 100) * 80 + 0.5f);

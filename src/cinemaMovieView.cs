@@ -70,8 +70,7 @@ namespace mitaVo
                 float screenDensity = this.Resources.DisplayMetrics.Density;
 
                 string movieName = Intent.GetStringExtra("movieName");
-                T_MAS_CINEMA_MOVIES dt = new T_MAS_CINEMA_MOVIES();
-                dt = cinemasHome._nowShowingMoviesList.Where(x => x.movieName == movieName).ToList()[0];
+                T_MAS_CINEMA_MOVIES dt = cinemasHome._nowShowingMoviesList.Where(x => x.movieName == movieName).ToList()[0];
                 _moviesNowShowing = cinemasHome._nowShowingMoviesList.Where(x => x.movieName == movieName).ToList();
 
                 _movie = new List<movie>();
@@ -222,8 +221,7 @@ namespace mitaVo
                 {
                     AlertDialog.Builder builder1 = new AlertDialog.Builder(this);
 
-                    View inflatedView = new View(this);
-                    inflatedView = LayoutInflater.Inflate(Resource.Layout.sharePage, null);
+                    View inflatedView = LayoutInflater.Inflate(Resource.Layout.sharePage, null);
 
                     LinearLayout leBase = inflatedView.FindViewById<LinearLayout>(Resource.Id.lescBase);
 
@@ -369,9 +367,7 @@ namespace mitaVo
             //customerdialog
 
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-            View dialogView = new View(this);
-
-            dialogView = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
+            View dialogView = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
 
 
             TableLayout tlMsgBase = dialogView.FindViewById<TableLayout>(Resource.Id.tlMsgBase);
@@ -424,12 +420,9 @@ namespace mitaVo
             float screenDensity = this.Resources.DisplayMetrics.Density;
 
             //customerdialog
-            String _message = Message;
 
             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-            View dialogView = new View(this);
-
-            dialogView = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
+            View dialogView = LayoutInflater.Inflate(Resource.Layout.customDialog, null);
 
             TableLayout tlMsgBase = dialogView.FindViewById<TableLayout>(Resource.Id.tlMsgBase);
             tlMsgBase.LayoutParameters.Width = (int)((screenWidth / 100 * 80) + 0.5f);
@@ -448,7 +441,7 @@ namespace mitaVo
             TextView tvMsg = new TextView(this);
 
             tvMsg.SetWidth((screenWidth / 100) * 90);
-            tvMsg.SetText(_message, TextView.BufferType.Normal);
+            tvMsg.SetText(Message, TextView.BufferType.Normal);
             tvMsg.SetTextColor(Color.White);
 
             trMsg.AddView(tvMsg);

@@ -161,8 +161,7 @@ namespace mitaVo
 
 			//entry 1
 			foreach (var item in nowShowingMoviesList) {
-				View view = new View(this);
-				view = LayoutInflater.Inflate(Resource.Layout.data_cinemaNowShowingMovies, null);
+				View view = LayoutInflater.Inflate(Resource.Layout.data_cinemaNowShowingMovies, null);
 
 				//getting the controls
 				ImageView imgEvent = view.FindViewById<ImageView>(Resource.Id.imgEvent);
@@ -215,8 +214,7 @@ namespace mitaVo
 
 			//entry2
 			foreach (var item in upcomingMoviesList) {
-				View view = new View(this);
-				view = LayoutInflater.Inflate(Resource.Layout.data_cinemaNowShowingMovies, null);
+				View view = LayoutInflater.Inflate(Resource.Layout.data_cinemaNowShowingMovies, null);
 
 				//getting the controls
 				ImageView imgEvent = view.FindViewById<ImageView>(Resource.Id.imgEvent);

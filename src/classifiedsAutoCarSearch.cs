@@ -83,17 +83,16 @@ namespace mitaVo
 		{
 			var parameters0 = new System.Collections.Generic.Dictionary<string, string>();
 			parameters0.Add("autotype", _autoType.Replace("'","''"));
-			IEnumerable<cfAutoMakeLogoCount_json> result0;
+			IEnumerable<cfAutoMakeLogoCount_json> loadedItems0;
 			try
 			{
-				result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoMakeLogoCount_json>>("cfautomakelogocountapi", HttpMethod.Post, parameters0);
+				loadedItems0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoMakeLogoCount_json>>("cfautomakelogocountapi", HttpMethod.Post, parameters0);
 			}
 			catch (Exception)
 			{
 				_progDialog.Hide();
 				return;
 			}
-			var loadedItems0 = result0;
 			
 			makeLogoCountList = new List<cfAutoMakeLogoCount>();
 			for (int i = 0; i < loadedItems0.Count(); i++)
@@ -120,17 +119,16 @@ namespace mitaVo
 			var parameters0 = new System.Collections.Generic.Dictionary<string, string>();
 			parameters0.Add("autotype", _autoType.Replace("'","''"));
 			parameters0.Add("spinnertype", "make");
-			IEnumerable<cfAutoSearchSpinner_json> result0;
+			IEnumerable<cfAutoSearchSpinner_json> loadedItems0;
 			try
 			{
-				result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoSearchSpinner_json>>("cfautosearchspinnerapi", HttpMethod.Post, parameters0);
+				loadedItems0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoSearchSpinner_json>>("cfautosearchspinnerapi", HttpMethod.Post, parameters0);
 			}
 			catch (Exception)
 			{
 				_progDialog.Hide();
 				return;
 			}
-			var loadedItems0 = result0;
 			
 			makeSpinnerList = new List<cfAutoSearchSpinner>();
 			for (int i = 0; i < loadedItems0.Count(); i++)
@@ -155,17 +153,16 @@ namespace mitaVo
 			var parameters0 = new System.Collections.Generic.Dictionary<string, string>();
 			parameters0.Add("autotype", _autoType.Replace("'","''"));
 			parameters0.Add("spinnertype", "year");
-			IEnumerable<cfAutoSearchSpinner_json> result0;
+			IEnumerable<cfAutoSearchSpinner_json> loadedItems0;
 			try
 			{
-				result0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoSearchSpinner_json>>("cfautosearchspinnerapi", HttpMethod.Post, parameters0);
+				loadedItems0 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfAutoSearchSpinner_json>>("cfautosearchspinnerapi", HttpMethod.Post, parameters0);
 			}
 			catch (Exception)
 			{
 				_progDialog.Hide();
 				return;
 			}
-			var loadedItems0 = result0;
 			
 			yearSpinnerList = new List<cfAutoSearchSpinner>();
 			for (int i = 0; i < loadedItems0.Count(); i++)

@@ -67,8 +67,7 @@ namespace mitaVo
             {
                 this.autoDetailsViewList = classifiedAutoCarList._azureCarDetailList.Where(x => x.carno.ToString() == carno && x.auto_type == autoType).ToList();
 
-                seller_car_details carDt3D = new seller_car_details();
-                carDt3D = autoDetailsViewList[0];                
+                seller_car_details carDt3D = autoDetailsViewList[0];
                 getTblConfig(carDt3D.email);
             }
             else
@@ -220,8 +219,7 @@ namespace mitaVo
 
         private void displayOthers()
         {
-            seller_car_details carDt3D = new seller_car_details();
-            carDt3D = autoDetailsViewList[0];
+            seller_car_details carDt3D = autoDetailsViewList[0];
             new adBannerHandler();
 
             this.make = carDt3D.make;
@@ -504,8 +502,7 @@ namespace mitaVo
 
                         AlertDialog.Builder builder = new AlertDialog.Builder(this);
 
-                        View view = new View(this);
-                        view = LayoutInflater.Inflate(Resource.Layout.activityOnlineInquiry, null);
+                        View view = LayoutInflater.Inflate(Resource.Layout.activityOnlineInquiry, null);
 
                         LinearLayout ll = (LinearLayout)view.FindViewById(Resource.Id.linearlayoutinquiry);
 

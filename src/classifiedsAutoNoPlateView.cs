@@ -57,8 +57,7 @@ namespace mitaVo
             {
                 numberPlatesViewList = classifiedAutoNoPlateList._staticNumberPlatesList.Where(x => (x.id == id)).ToList();
 
-                t_trn_numberplate_classifieds numberplateDetails = new t_trn_numberplate_classifieds();
-                numberplateDetails = numberPlatesViewList[0];
+                t_trn_numberplate_classifieds numberplateDetails = numberPlatesViewList[0];
 
                 adBannerHandler adView = new adBannerHandler();
 
@@ -214,8 +213,7 @@ namespace mitaVo
         {
             numberPlatesViewList = classifiedAutoNoPlateList._staticNumberPlatesList.Where(x => (x.id == id)).ToList();
 
-            t_trn_numberplate_classifieds numberplateDetails = new t_trn_numberplate_classifieds();
-            numberplateDetails = numberPlatesViewList[0];
+            t_trn_numberplate_classifieds numberplateDetails = numberPlatesViewList[0];
 
             adBannerHandler adView = new adBannerHandler();
 
@@ -381,8 +379,7 @@ namespace mitaVo
                         trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
                         Android.App.AlertDialog.Builder dialog = new Android.App.AlertDialog.Builder(this);
 
-                        View layout = new View(this);
-                        layout = LayoutInflater.Inflate(Resource.Layout.insertTableTemp, null);
+                        View layout = LayoutInflater.Inflate(Resource.Layout.insertTableTemp, null);
 
                         LinearLayout linearLayoutA = layout.FindViewById<LinearLayout>(Resource.Id.linearLayout);
                         linearLayoutA.LayoutParameters.Width = (int)(((widthInDp / 100) * 80 * (displayDensity)) + 0.5f);

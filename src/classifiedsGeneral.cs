@@ -562,8 +562,7 @@ namespace mitaVo
             }
 
             //Handle more data loading
-            var castedResult = dataValues;
-            if (castedResult.Count() == 0)
+            if (dataValues.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;
             }

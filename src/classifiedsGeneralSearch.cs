@@ -189,18 +189,16 @@ namespace mitaVo
         {
             var parameters = new Dictionary<string, string> { { "generalType", generalType.Replace("'", "''") }, { "category", category.Replace("'", "''") } };
 
-            IEnumerable<cfGeneralSearchItems_json> jsonPropSpot;
+            IEnumerable<cfGeneralSearchItems_json> jsonPropSpotIE;
             try
             {
-                jsonPropSpot = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfGeneralSearchItems_json>>("cfgeneralsearchapi", HttpMethod.Post, parameters);
+                jsonPropSpotIE = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfGeneralSearchItems_json>>("cfgeneralsearchapi", HttpMethod.Post, parameters);
             }
             catch (Exception)
             {
                 _progDialog.Hide();
                 return;
             }
-
-            var jsonPropSpotIE = jsonPropSpot;
 
             this.searchItemsList = new List<cfGeneralSearchItems>();
 

@@ -43,9 +43,7 @@ namespace mitaVo
             if (cInt.isInetPerfect(this, Context.ConnectivityService))
             {
 	            propViewList = classifiedsGeneralList.staticGeneralList.Where(x => x.accomid.ToString() == accomid).ToList();
-	            seller_accom_details _propView = new seller_accom_details();
-	            
-	            _propView = propViewList[0];
+	            seller_accom_details _propView = propViewList[0];
 	            getTblConfig(_propView.email);
             }
             else
@@ -189,9 +187,7 @@ namespace mitaVo
             float displayDensity = Resources.DisplayMetrics.Density;
 			
 			propViewList = classifiedsGeneralList.staticGeneralList.Where(x => x.accomid.ToString() == accomid).ToList();
-	        seller_accom_details _propView = new seller_accom_details();
-	            
-	        _propView = propViewList[0];
+	        seller_accom_details _propView = propViewList[0];
 			
 			adBannerHandler adHandler = new adBannerHandler();
 			
@@ -299,8 +295,7 @@ namespace mitaVo
 				trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
 				
 				AlertDialog.Builder dialogBuilder = new AlertDialog.Builder(this);
-                View vGetReport = new View(this);
-	            vGetReport = LayoutInflater.Inflate(Resource.Layout.classifiedGeneralViewEnquiry, null);
+                View vGetReport = LayoutInflater.Inflate(Resource.Layout.classifiedGeneralViewEnquiry, null);
 	            
 	            LinearLayout loWidth = vGetReport.FindViewById<LinearLayout>(Resource.Id.loWidth);
 	            loWidth.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 80) + 0.5f);

@@ -99,15 +99,14 @@ namespace mitaVo
 				{ "isSale", isSale.Replace("'", "''")},
 			};
 
-			IEnumerable<cfPropSearchItems_json> searchItems_json;
+			IEnumerable<cfPropSearchItems_json> searchItems;
 			try {
-				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSearchItems_json>>("cfpropertiessearchapi", System.Net.Http.HttpMethod.Post, parameters);
+				searchItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSearchItems_json>>("cfpropertiessearchapi", System.Net.Http.HttpMethod.Post, parameters);
 			} catch (Exception) {
 				_progDialog.Hide();
 				new checkInternet().showMsgInternet(this);
 				return;
 			}
-			var searchItems = searchItems_json as IEnumerable<cfPropSearchItems_json>;
 
 			searchItemsList = new List<cfPropSearchItems>();
 			for (int i = 0; i < searchItems.Count(); i++){
@@ -136,15 +135,14 @@ namespace mitaVo
 				{ "propType", searchType.Replace("'", "''")},
 			};
 
-			IEnumerable<cfPropSpinnerItems_json> searchItems_json;
+			IEnumerable<cfPropSpinnerItems_json> searchItems;
 			try {
-				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+				searchItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
 			} catch (Exception) {
 				_progDialog.Hide();
 				new checkInternet().showMsgInternet(this);
 				return;
 			}
-			var searchItems = searchItems_json as IEnumerable<cfPropSpinnerItems_json>;
 
 			minPriceList = new List<cfPropSpinnerItems>();
 			for (int i = 0; i < searchItems.Count(); i++){
@@ -172,15 +170,14 @@ namespace mitaVo
 				{ "propType", searchType.Replace("'", "''")},
 			};
 
-			IEnumerable<cfPropSpinnerItems_json> searchItems_json;
+			IEnumerable<cfPropSpinnerItems_json> searchItems;
 			try {
-				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+				searchItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
 			} catch (Exception) {
 				_progDialog.Hide();
 				new checkInternet().showMsgInternet(this);
 				return;
 			}
-			var searchItems = searchItems_json as IEnumerable<cfPropSpinnerItems_json>;
 
 			maxPriceList = new List<cfPropSpinnerItems>();
 			for (int i = 0; i < searchItems.Count(); i++){
@@ -208,15 +205,14 @@ namespace mitaVo
 				{ "propType", searchType.Replace("'", "''")},
 			};
 
-			IEnumerable<cfPropSpinnerItems_json> searchItems_json;
+			IEnumerable<cfPropSpinnerItems_json> searchItems;
 			try {
-				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+				searchItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
 			} catch (Exception) {
 				_progDialog.Hide();
 				new checkInternet().showMsgInternet(this);
 				return;
 			}
-			var searchItems = searchItems_json as IEnumerable<cfPropSpinnerItems_json>;
 
 			bedroomsList = new List<cfPropSpinnerItems>();
 			for (int i = 0; i < searchItems.Count(); i++){
@@ -244,15 +240,14 @@ namespace mitaVo
 				{ "propType", searchType.Replace("'", "''")},
 			};
 
-			IEnumerable<cfPropSpinnerItems_json> searchItems_json;
+			IEnumerable<cfPropSpinnerItems_json> searchItems;
 			try {
-				searchItems_json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
+				searchItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<cfPropSpinnerItems_json>>("cfpropertiesspinnerapi", System.Net.Http.HttpMethod.Post, parameters);
 			} catch (Exception) {
 				_progDialog.Hide();
 				new checkInternet().showMsgInternet(this);
 				return;
 			}
-			var searchItems = searchItems_json as IEnumerable<cfPropSpinnerItems_json>;
 
 			locationList = new List<cfPropSpinnerItems>();
 			for (int i = 0; i < searchItems.Count(); i++){

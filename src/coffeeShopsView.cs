@@ -69,9 +69,7 @@ namespace mitaVo
 
 				coffeeShopsViewList= coffeeShopsDesign._azureList.Where(x=>(x.restrID.ToString()==cID && x.id==rID && x.IsVerified && x.IsMobClient==true)).ToList();
 
-				t_mas_cofee_shops tmcs = new t_mas_cofee_shops();
-
-				tmcs = coffeeShopsViewList[0];
+				t_mas_cofee_shops tmcs = coffeeShopsViewList[0];
 				int t=coffeeShopsDesign._azureList.Where (x => x.restrName == tmcs.restrName).Count ();
 
 				tvdefaultvotes.Text = t.ToString ();
@@ -231,8 +229,7 @@ namespace mitaVo
 				btnCall.Click += (object sender, EventArgs e)=>{
 
 					Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder (this);
-					View myview = new View(this);
-					myview = this.LayoutInflater.Inflate (Resource.Layout.ShareOption, null);
+					View myview = this.LayoutInflater.Inflate (Resource.Layout.ShareOption, null);
 
 
 					var llShare=myview.FindViewById<LinearLayout> (Resource.Id.llshare);
@@ -287,17 +284,16 @@ namespace mitaVo
 
 
 
-			IEnumerable<T_MAS_COFFEE_SHOPS_MENU_JSON> obj;
+			IEnumerable<T_MAS_COFFEE_SHOPS_MENU_JSON> temp;
 			try {
-			obj = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_COFFEE_SHOPS_MENU_JSON>>
+			temp = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_COFFEE_SHOPS_MENU_JSON>>
 			("eosamplemenuapi",
 					HttpMethod.Post, dictSampleMenu);
 			} catch (Exception) {
-				obj = new List<T_MAS_COFFEE_SHOPS_MENU_JSON> ();
+				temp = new List<T_MAS_COFFEE_SHOPS_MENU_JSON> ();
 			}
 			
 			
-			var temp = obj;
 		sampleMenuList = new List<T_MAS_COFFEE_SHOPS_MENU> ();
 
 		for(int i=0;i<temp.Count();i++){

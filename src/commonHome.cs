@@ -204,9 +204,7 @@ namespace mitaVo
             {
                 var parameters = new Dictionary<string, string>();
                 parameters.Add("section", sectionType.Replace("'", "''"));
-                IEnumerable<T_MAS_SUB_SECTIONS> values = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, parameters);
-
-                var result = values;
+                IEnumerable<T_MAS_SUB_SECTIONS> result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, parameters);
 
                 //Populate the list with the category names to be populated in the list
 

@@ -507,25 +507,24 @@ namespace mitaVo
 				Console.WriteLine(ex.ToString());
 				return;
 			}
-			IEnumerable<t_mas_casual_dining_sample_menu_json> tmr = response;
             // eoSampleMenu (eoType "casualdining") shows casualDiningView.sampleMenuList
             casualDiningView.sampleMenuList = new List<t_mas_casual_dining_sample_menu>();
-            for (int j = 0; j < tmr.Count(); j++)
+            for (int j = 0; j < response.Count(); j++)
             {
                 try
                 {
                     t_mas_casual_dining_sample_menu sampleMenuItem = new t_mas_casual_dining_sample_menu();
-                    sampleMenuItem.ID = tmr.ElementAt(j).ID;
-                    sampleMenuItem.restrID = tmr.ElementAt(j).restrID;
-                    sampleMenuItem.menuTitle = tmr.ElementAt(j).menuTitle;
-                    sampleMenuItem.menuName = tmr.ElementAt(j).menuName;
-                    sampleMenuItem.menuPrice = tmr.ElementAt(j).menuPrice;
-                    sampleMenuItem.priority = tmr.ElementAt(j).priority;
-                    sampleMenuItem.menuDesc = tmr.ElementAt(j).menuDesc;
-                    sampleMenuItem.menuSecDesc = tmr.ElementAt(j).menuSecDesc;
-                    sampleMenuItem.menuType = tmr.ElementAt(j).menuType;
-                    sampleMenuItem.menuTypePriority = tmr.ElementAt(j).menuTypePriority;
-                    sampleMenuItem.menuItemPriority = tmr.ElementAt(j).menuItemPriority;
+                    sampleMenuItem.ID = response.ElementAt(j).ID;
+                    sampleMenuItem.restrID = response.ElementAt(j).restrID;
+                    sampleMenuItem.menuTitle = response.ElementAt(j).menuTitle;
+                    sampleMenuItem.menuName = response.ElementAt(j).menuName;
+                    sampleMenuItem.menuPrice = response.ElementAt(j).menuPrice;
+                    sampleMenuItem.priority = response.ElementAt(j).priority;
+                    sampleMenuItem.menuDesc = response.ElementAt(j).menuDesc;
+                    sampleMenuItem.menuSecDesc = response.ElementAt(j).menuSecDesc;
+                    sampleMenuItem.menuType = response.ElementAt(j).menuType;
+                    sampleMenuItem.menuTypePriority = response.ElementAt(j).menuTypePriority;
+                    sampleMenuItem.menuItemPriority = response.ElementAt(j).menuItemPriority;
                     
                     casualDiningView.sampleMenuList.Add(sampleMenuItem);
                 }
@@ -653,8 +652,7 @@ namespace mitaVo
 
                 //Create a new alert dialog form to take user details
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
-                View view = new View(this);
-                view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
+                View view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
 
                 LinearLayout layout = view.FindViewById<LinearLayout>(Resource.Id.dlgreslayout);
                 layout.LayoutParameters.Width = (int)(((widthInPx/100)*80) + 0.5f);

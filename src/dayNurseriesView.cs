@@ -57,8 +57,7 @@ namespace mitaVo
 
                 daynursViewList = dayNurseries._daynurList.Where(x => x.contentID.ToString() == cID && x.IsVerified == true && x.isMobClient == true).ToList();
 
-                var tmr = new T_MAS_DAY_NURSERIES();
-                tmr = daynursViewList[0];
+                var tmr = daynursViewList[0];
                 adBannerHandler adh = new adBannerHandler();
                 txtDNName.Text = adh.stripADTxt(tmr.contentName);
                 txtDNNameLabel.Text = txtDNNameLabel.Text + " " + txtDNName.Text;
@@ -156,8 +155,7 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View checkout_dialog = new View(this);
-                            checkout_dialog = LayoutInflater.Inflate(Resource.Layout.AirlinesOnLineReserv, null);
+                            View checkout_dialog = LayoutInflater.Inflate(Resource.Layout.AirlinesOnLineReserv, null);
                            
 
                             LinearLayout ll = checkout_dialog.FindViewById<LinearLayout>(Resource.Id.linlayonlineenq);
@@ -306,8 +304,7 @@ namespace mitaVo
                     ImageView imgCheckout = FindViewById<ImageView>(Resource.Id.imgDayNurseries);
 
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    View checkout_dialog = new View(this);
-                    checkout_dialog = LayoutInflater.Inflate(Resource.Layout.ShareMenu, null);
+                    View checkout_dialog = LayoutInflater.Inflate(Resource.Layout.ShareMenu, null);
                     LinearLayout ll = checkout_dialog.FindViewById<LinearLayout>(Resource.Id.linlay1);
 
                     Button btnFacebook = checkout_dialog.FindViewById<Button>(Resource.Id.btnShareFB);
@@ -431,16 +428,15 @@ namespace mitaVo
             var parameters = new Dictionary<string, string>();
             parameters.Add("section", "DAY NURSERIES");
             parameters.Add("compid", cID);
-            IEnumerable<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON> menu;
+            IEnumerable<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON> results;
             try
             {
-                menu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+                results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
             }
             catch (Exception)
             {
-                menu = new List<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON>();
+                results = new List<T_MAS_DAY_NURSERIES_SERVICES_MENU_JSON>();
             }
-            var results = menu;
             sampleMenuList = new List<T_MAS_DAY_NURSERIES_SERVICES_MENU>();
             for (int i = 0; i < results.Count(); i++)
             {

@@ -92,8 +92,7 @@ namespace mitaVo
 				new checkInternet ().showMsgInternet (this);
 				return;
 			}
-			var resultone = resulttwo;
-			totalNoOfDeals = resultone.Count ().ToString ();
+			totalNoOfDeals = resulttwo.Count ().ToString ();
 
 			//hide progress dialog
 			_progDialog.Hide ();
@@ -198,10 +197,9 @@ namespace mitaVo
 
 			butnget.Click += delegate(object sender, EventArgs eventArgs) {
 				AlertDialog.Builder alert = new AlertDialog.Builder (this);
-				Android.Views.View vMese = new Android.Views.View (this);
 
 				// Inflate the layout
-				vMese =    LayoutInflater.Inflate(Resource.Layout.share,null);
+				Android.Views.View vMese =    LayoutInflater.Inflate(Resource.Layout.share,null);
 				LinearLayout ll = vMese.FindViewById<LinearLayout>(Resource.Id.llMain);
 				Button btnTwitter = vMese.FindViewById<Button>(Resource.Id.btnTwitter);
 				Button btnShareFB = vMese.FindViewById<Button>(Resource.Id.btnShareFB);

@@ -122,10 +122,10 @@ namespace mitaVo
 		async void getList()
 		{
 			Dictionary<string,string> methodParameters=new Dictionary<string, string>{{"category",this.cID},{"curLat",Convert.ToString(main._currentLatitude)},{"curLong",Convert.ToString(main._currentLongitude)}};
-			IEnumerable<t_mas_deals_json> dealsDataTable;
+			IEnumerable<t_mas_deals_json> result;
 			try
 			{
-				dealsDataTable=await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_deals_json>>("dealsapi", System.Net.Http.HttpMethod.Post, methodParameters);
+				result=await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_deals_json>>("dealsapi", System.Net.Http.HttpMethod.Post, methodParameters);
 			}
 			catch (Exception ex)
 			{
@@ -136,7 +136,6 @@ namespace mitaVo
 			dealsList=new List<t_mas_deals>();
 			try
 			{
-				IEnumerable<t_mas_deals_json> result=dealsDataTable;
 				for (int count=0;count<result.Count();count++)
 				{
 					t_mas_deals dealsClass=new t_mas_deals();
@@ -225,8 +224,7 @@ namespace mitaVo
 			if(dealsList.Count()==0)
 			{
 				Android.Widget.LinearLayout list_container=FindViewById<Android.Widget.LinearLayout>(Resource.Id.listContainer);
-				Android.Views.View listItems=new Android.Views.View (this);
-				listItems=LayoutInflater.Inflate(Resource.Layout.listlayout,null);
+				Android.Views.View listItems=LayoutInflater.Inflate(Resource.Layout.listlayout,null);
 				ImageView deals_background=listItems.FindViewById <ImageView>(Resource.Id.deals_background);
 				ImageView deals_background_title=listItems.FindViewById <ImageView>(Resource.Id.deals_background_title);
 				TextView deals_item=listItems.FindViewById <TextView>(Resource.Id.deals_item);
@@ -280,8 +278,7 @@ namespace mitaVo
 				string imageURL="",fileName="";
 				foreach(t_mas_deals item in dealsList)
 				{
-					Android.Views.View listItems=new Android.Views.View (this);
-					listItems=LayoutInflater.Inflate(Resource.Layout.listlayout,null);
+					Android.Views.View listItems=LayoutInflater.Inflate(Resource.Layout.listlayout,null);
 					ImageView deals_background=listItems.FindViewById <ImageView>(Resource.Id.deals_background);
 					ImageView deals_background_title=listItems.FindViewById <ImageView>(Resource.Id.deals_background_title);
 					TextView deals_item=listItems.FindViewById <TextView>(Resource.Id.deals_item);

@@ -68,8 +68,7 @@ namespace mitaVo
 
                 
                 ElectronicsViewList = (from x in digitalMediaList._generalazureList where x.contentID.ToString() == cID && x.IsVerified == true && x.IsMobClient == true && x.contentType == contype.ToString() select x).ToList();
-                T_MAS_DIGITAL_MEDIA_SERVICES tmr = new T_MAS_DIGITAL_MEDIA_SERVICES();
-                tmr = ElectronicsViewList[0];
+                T_MAS_DIGITAL_MEDIA_SERVICES tmr = ElectronicsViewList[0];
 
                 adBannerHandler objadtxt = new adBannerHandler();
                 txtRestName.Text = objadtxt.stripADTxt(tmr.contentName);
@@ -82,8 +81,7 @@ namespace mitaVo
                 txtwebsite.Text = tmr.contentWeb;
 
                 txtlocation.Text = objadtxt.stripTags(tmr.contentLocation);
-                String strOpenHrs = "";
-                strOpenHrs = objadtxt.castconvert(tmr.contentHours);
+                String strOpenHrs = objadtxt.castconvert(tmr.contentHours);
                 strOpenHrs = objadtxt.stripTags(strOpenHrs);
                 txtOpenHrs.Text = strOpenHrs;
 
@@ -197,9 +195,7 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View layout = new View(this);
-
-                            layout = LayoutInflater.Inflate(Resource.Layout.mailBox, null);
+                            View layout = LayoutInflater.Inflate(Resource.Layout.mailBox, null);
 
                             LinearLayout linOuter = layout.FindViewById<LinearLayout>(Resource.Id.linOuter);
                             ///Use of static dp
@@ -361,8 +357,7 @@ namespace mitaVo
                 theBtnShare.Click += (object e, EventArgs o) =>
                 {
                     AlertDialog.Builder shareBuilder = new AlertDialog.Builder(this);
-                    View shareLayout = new View(this);
-                    shareLayout = LayoutInflater.Inflate(Resource.Layout.shareDialog, null);
+                    View shareLayout = LayoutInflater.Inflate(Resource.Layout.shareDialog, null);
                     Button btnShareFacebook = shareLayout.FindViewById<Button>(Resource.Id.btnShareFacebook);
                     Button btnShareTwitter = shareLayout.FindViewById<Button>(Resource.Id.btnShareTwitter);
                     Button btnShareEmail = shareLayout.FindViewById<Button>(Resource.Id.btnShareEmail);
@@ -427,17 +422,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", contype.Replace("'", "''"));
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> result;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> tmp;
             try
             {
-                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
+                tmp = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", System.Net.Http.HttpMethod.Post, parameters);
             }
             catch (Exception)
             {
-                result = Enumerable.Empty<T_MAS_FURNITURES_MENU_JSON>();
+                tmp = Enumerable.Empty<T_MAS_FURNITURES_MENU_JSON>();
             }
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> tmp = result;
             sampleMenuList = new List<T_MAS_DIGITAL_MEDIA_SERVICES_MENU>();
             for (int i = 0; i < tmp.Count(); i++)
             {

@@ -59,10 +59,10 @@ namespace mitaVo
 			paramet.Add("mm", mm.Replace("'", "''"));
 			paramet.Add("mn", mn.Replace("'", "''"));
 
-			IEnumerable<Dubai_Exhibition_json> result;
+			IEnumerable<Dubai_Exhibition_json> parsedData;
 			try
 			{
-				result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_json>>("exhibitionapi", System.Net.Http.HttpMethod.Post, paramet);
+				parsedData = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_json>>("exhibitionapi", System.Net.Http.HttpMethod.Post, paramet);
 			}
 			catch (Exception ex)
 			{
@@ -70,7 +70,6 @@ namespace mitaVo
 				_progDialog.Hide();
 				return;
 			}
-			IEnumerable<Dubai_Exhibition_json> parsedData = result;
 
 			_showsList = new List<Dubai_Exhibition>();
 
@@ -140,10 +139,10 @@ namespace mitaVo
 			paramet.Add("mm", mm.Replace("'", "''"));
 			paramet.Add("mn", mn.Replace("'", "''"));
 
-			IEnumerable<Dubai_Exhibition_small_json> result;
+			IEnumerable<Dubai_Exhibition_small_json> parsedData;
 			try
 			{
-				result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_small_json>>("exhibitionlistapi", System.Net.Http.HttpMethod.Post, paramet);
+				parsedData = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<Dubai_Exhibition_small_json>>("exhibitionlistapi", System.Net.Http.HttpMethod.Post, paramet);
 			}
 			catch (Exception ex)
 			{
@@ -151,7 +150,6 @@ namespace mitaVo
 				_progDialog.Hide();
 				return;
 			}
-			IEnumerable<Dubai_Exhibition_small_json> parsedData = result;
 
 			_showsList = new List<Dubai_Exhibition>();
 
@@ -198,8 +196,7 @@ namespace mitaVo
 			{
 				foreach (var show in _showsList)
 				{
-					View p = new View(this);
-					p = LayoutInflater.Inflate(Resource.Layout.ListFreeExhibition, null);
+					View p = LayoutInflater.Inflate(Resource.Layout.ListFreeExhibition, null);
 					ImageView logoImg = p.FindViewById<ImageView>(Resource.Id.imgFreeExhibition);
 					TextView txtShow = p.FindViewById<TextView>(Resource.Id.txtFreeExhibitionDesc);
 					TextView txtShowDate = p.FindViewById<TextView>(Resource.Id.txtFreeExhibitionDate);

@@ -68,8 +68,7 @@ namespace mitaVo
                                  where readContent.id == evntID
                                  select readContent).ToList();
 
-                Dubai_Exhibition showsV = new Dubai_Exhibition();
-                showsV = showsViewList[0];
+                Dubai_Exhibition showsV = showsViewList[0];
 
                 adBannerHandler objadbannerhandler = new adBannerHandler();
 
@@ -306,8 +305,7 @@ namespace mitaVo
                 {
                     //Action Menu
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    View layout = new View(this);
-                    layout = this.LayoutInflater.Inflate(Resource.Layout.actionMenu, null);
+                    View layout = this.LayoutInflater.Inflate(Resource.Layout.actionMenu, null);
                     LinearLayout actionLayout = layout.FindViewById<LinearLayout>(Resource.Id.actionMenuBack);
 
                     Button shareBtn = layout.FindViewById<Button>(Resource.Id.shareBtn);

@@ -82,8 +82,7 @@ namespace mitaVo
 
                 eduViewList = educationInstitute._azureList.Where(x => x.cid.ToString() == cID && x.IsVerified && x.IsMobClient).ToList();
 
-                Education Edurow = new Education();
-                Edurow = eduViewList[0];
+                Education Edurow = eduViewList[0];
 
                 adBannerHandler adBanner = new adBannerHandler();
 
@@ -211,8 +210,7 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
                             AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                            View customView = new View(this);
-                            customView = this.LayoutInflater.Inflate(Resource.Layout.restEmail, null);
+                            View customView = this.LayoutInflater.Inflate(Resource.Layout.restEmail, null);
 
                             LinearLayout layoutCustomView = customView.FindViewById<LinearLayout>(Resource.Id.linearemail);
                             layoutCustomView.LayoutParameters.Width = (int)((widthInDpEmail / 100) * 80 + 0.5f);
@@ -368,8 +366,7 @@ namespace mitaVo
             shareBtn.Click += delegate
             {
                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                View customView = new View(this);
-                customView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                View customView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                 LinearLayout shareId = customView.FindViewById<LinearLayout>(Resource.Id.copyid);
                 Button fb = customView.FindViewById<Button>(Resource.Id.fbBtn);
                 Button twitter = customView.FindViewById<Button>(Resource.Id.twitBtn);
@@ -444,17 +441,16 @@ namespace mitaVo
                 {"contentType",conType.Replace("'", "''")},{ "contentID",cID}, };
 
 
-            IEnumerable<T_MAS_EDUCATION_SERVICES_MENU> items = new List<T_MAS_EDUCATION_SERVICES_MENU>();
+            IEnumerable<T_MAS_EDUCATION_SERVICES_MENU> itemslst = new List<T_MAS_EDUCATION_SERVICES_MENU>();
             try
             {
-                items = await splashActivity.MobileService
+                itemslst = await splashActivity.MobileService
                    .InvokeApiAsync<IEnumerable<T_MAS_EDUCATION_SERVICES_MENU>>("edumenuapi", System.Net.Http.HttpMethod.Post, parameters);
             }
             catch
             {
             }
 
-            IEnumerable<T_MAS_EDUCATION_SERVICES_MENU> itemslst = items;
 
             sampleMenuList = new List<T_MAS_EDUCATION_SERVICES_MENU>();
 

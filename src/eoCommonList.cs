@@ -89,10 +89,10 @@ namespace mitaVo
             parameters.Add("searchAlpha", eoCommonList.alpha.Replace("'", "''"));
             parameters.Add("resType", eoCommonList.resType.Replace("'", "''"));
 
-            IEnumerable<t_mas_eo_common_json> dr;
+            IEnumerable<t_mas_eo_common_json> dR;
             try
             {
-                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_json>>("eocommonapi", HttpMethod.Post, parameters);
+                dR = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_json>>("eocommonapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
@@ -100,7 +100,6 @@ namespace mitaVo
                 _progDialog.Hide();
                 return;
             }
-            IEnumerable<t_mas_eo_common_json> dR = dr;
 
 
             if (dR.Count() == 0)

@@ -491,17 +491,16 @@ namespace mitaVo
 			AppParameters.Add("section", "eocommon");
 			AppParameters.Add("compid", cID);
 
-			IEnumerable<t_mas_eo_common_menu_json> response;
+			IEnumerable<t_mas_eo_common_menu_json> tmr;
 			try
 			{
-				response = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
+				tmr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
 			}
 			catch (Exception ex)
 			{
 				Console.WriteLine(ex.ToString());
 				return;
 			}
-			IEnumerable<t_mas_eo_common_menu_json> tmr = response;
             sampleMenuList = new List<t_mas_eo_common_menu>();
             for (int j = 0; j < tmr.Count(); j++)
             {
@@ -644,8 +643,7 @@ namespace mitaVo
 
                 //Create a new alert dialog form to take user details
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
-                View view = new View(this);
-                view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
+                View view = LayoutInflater.Inflate(Resource.Layout.dlgRestReservation, null);
 
                 LinearLayout layout = view.FindViewById<LinearLayout>(Resource.Id.dlgreslayout);
                 layout.LayoutParameters.Width = (int)(((widthInPx/100)*80) + 0.5f);

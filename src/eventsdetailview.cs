@@ -65,7 +65,6 @@ namespace mitaVo
                 if (whattodo.Type != "SportsBar")
                 {
                     eventsViewList = events._azureList.Where(x => x.Event_Id.ToString() == cID).ToList();
-                    tEventsDetails = new tEvents();
                     tEventsDetails = eventsViewList[0];
                 }
 

@@ -69,10 +69,10 @@ namespace mitaVo
             };
 
 
-            IEnumerable<t_mas_shows_json> _osList;
+            IEnumerable<t_mas_shows_json> _olst;
             try
             {
-                _osList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_shows_json>>("showsapi", System.Net.Http.HttpMethod.Post, _objContentDetails);
+                _olst = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_shows_json>>("showsapi", System.Net.Http.HttpMethod.Post, _objContentDetails);
             }
             catch (Exception ex)
             {
@@ -81,7 +81,6 @@ namespace mitaVo
                 return;
             }
 
-            var _olst = _osList;
 			_showsList = new List<t_mas_shows>();
             for (int i = 0; i < _olst.Count(); i++)
             {
@@ -156,10 +155,10 @@ namespace mitaVo
                 {"mn",mn.Replace("'","''") }
             };
 
-            IEnumerable<t_mas_shows_small_json> _osList;
+            IEnumerable<t_mas_shows_small_json> _olst;
             try
             {
-                _osList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_shows_small_json>>("showslistapi", System.Net.Http.HttpMethod.Post, _objContentDetails);
+                _olst = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_shows_small_json>>("showslistapi", System.Net.Http.HttpMethod.Post, _objContentDetails);
             }
             catch (Exception ex)
             {
@@ -168,7 +167,6 @@ namespace mitaVo
                 return;
             }
 
-            var _olst = _osList;
 			_showsList = new List<t_mas_shows>();
             for (int i = 0; i < _olst.Count(); i++)
             {
@@ -220,8 +218,7 @@ namespace mitaVo
             {
                 foreach (var _obj in _showsList)
                 {
-                    View _view = new View(this);
-                    _view = LayoutInflater.Inflate(Resource.Layout.shows_items, null);
+                    View _view = LayoutInflater.Inflate(Resource.Layout.shows_items, null);
 
                     ImageView _imageView = _view.FindViewById<ImageView>(Resource.Id.imageView1);
 

@@ -67,8 +67,7 @@ namespace mitaVo
 
                 showsViewList = exhibitionEventsAll._azureList.Where(x => x.id == evntID).ToList();
 
-                t_mas_shows tmr = new t_mas_shows();
-                tmr = showsViewList[0];
+                t_mas_shows tmr = showsViewList[0];
                 adBannerHandler abh = new adBannerHandler();
                 string sgImage = tmr.ContentImageUrl;
                 if (sgImage == "")
@@ -295,8 +294,7 @@ namespace mitaVo
                 {
 
                     AlertDialog.Builder dlgMBV = new AlertDialog.Builder(this);
-                    View view = new View(this);
-                    view = this.LayoutInflater.Inflate(Resource.Layout.twitter_facebook, null);
+                    View view = this.LayoutInflater.Inflate(Resource.Layout.twitter_facebook, null);
                     LinearLayout lnTwitFb = view.FindViewById<LinearLayout>(Resource.Id.linearLayoutSocial);
                     Button btnFB = view.FindViewById<Button>(Resource.Id.btnFB);
                     Button btnTW = view.FindViewById<Button>(Resource.Id.btnTW);

@@ -58,8 +58,7 @@ namespace mitaVo
                 telNoTxt.SetTextColor(Constants.telNoBackColor);
                 TextView tipstxt = FindViewById<TextView>(Resource.Id.fastfoodTipstxt);
                 fastFoodsViewList = fastFoodsDesign._azureList.Where(x => x.restrID.ToString() == cID && x.id == rID && x.IsVerified == true && x.IsMobClient == true).ToList();
-                t_mas_fast_foods tmff = new t_mas_fast_foods();
-                tmff = fastFoodsViewList[0];
+                t_mas_fast_foods tmff = fastFoodsViewList[0];
 
                 int counter = (fastFoodsDesign._azureList.Where(x => x.restrName == tmff.restrName).Count());
                 restCountTxt.Text = counter.ToString();
@@ -71,8 +70,7 @@ namespace mitaVo
                 reservationTxt.Text = reservationTxt.Text + " " + titleFastFoodTxt.Text;
                 reservationTxt.SetTextColor(Constants.telNoBackColor);
                 telNoTxt.SetTextColor(Constants.telNoBackColor);
-                string xml = "";
-                xml = abh.castconvert(tmff.restHours);
+                string xml = abh.castconvert(tmff.restHours);
                 xml = abh.stripTags(xml);
                 timingTxt.Text = xml;
                 descTxt.Text = abh.stripTags(tmff.restDescription);
@@ -224,8 +222,7 @@ namespace mitaVo
                 {
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
 
-                    View exclusiveView = new View(this);
-                    exclusiveView = LayoutInflater.Inflate(Resource.Layout.app_exclusive_view, null);
+                    View exclusiveView = LayoutInflater.Inflate(Resource.Layout.app_exclusive_view, null);
                     LinearLayout exLayout = exclusiveView.FindViewById<LinearLayout>(Resource.Id.exDetailLayout);
                     Button exclLike = exclusiveView.FindViewById<Button>(Resource.Id.btnLike);
                     Button exclDislike = exclusiveView.FindViewById<Button>(Resource.Id.btnDislike);
@@ -273,16 +270,15 @@ namespace mitaVo
             queryParam.Add("section", "fastfood");
             queryParam.Add("compid", cID);
 
-            IEnumerable<T_MAS_FAST_FOODS_MENU_JSON> values;
+            IEnumerable<T_MAS_FAST_FOODS_MENU_JSON> jdata;
             try
             {
-                values = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FAST_FOODS_MENU_JSON>>("eosamplemenuapi", HttpMethod.Post, queryParam);
+                jdata = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FAST_FOODS_MENU_JSON>>("eosamplemenuapi", HttpMethod.Post, queryParam);
             }
             catch (Exception)
             {
-                values = Enumerable.Empty<T_MAS_FAST_FOODS_MENU_JSON>();
+                jdata = Enumerable.Empty<T_MAS_FAST_FOODS_MENU_JSON>();
             }
-            IEnumerable<T_MAS_FAST_FOODS_MENU_JSON> jdata = values;
 
             sampleMenuList = new List<T_MAS_FAST_FOODS_MENU>();
 

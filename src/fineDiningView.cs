@@ -79,8 +79,7 @@ namespace mitaVo
 
             fineDiningViewList = eoFineDining._azureList.Where(x => x.restrID.ToString() == cID && x.IsVerified == true && x.IsMobClient == true).ToList();
 
-            T_MAS_RESTAURANTS tmr = new T_MAS_RESTAURANTS();
-            tmr = fineDiningViewList[0];
+            T_MAS_RESTAURANTS tmr = fineDiningViewList[0];
 
             adBannerHandler adb = new adBannerHandler();
 
@@ -465,8 +464,7 @@ namespace mitaVo
                          trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
                         AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                         Android.Views.View layout = new Android.Views.View(this);
-                        layout = LayoutInflater.Inflate(Resource.Layout.eoreserve_popup, null);
+                         Android.Views.View layout = LayoutInflater.Inflate(Resource.Layout.eoreserve_popup, null);
 
                         LinearLayout l1 = layout.FindViewById<LinearLayout>(Resource.Id.myLinearLayout);
                         l1.LayoutParameters.Width = (int)(((widthInPx / 100) * 80 ) + 0.5f);
@@ -681,8 +679,7 @@ namespace mitaVo
             {
 
                 AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                Android.Views.View layout = new Android.Views.View(this);
-                layout = LayoutInflater.Inflate(Resource.Layout.eoShareView, null);
+                Android.Views.View layout = LayoutInflater.Inflate(Resource.Layout.eoShareView, null);
                 LinearLayout middle = layout.FindViewById<LinearLayout>(Resource.Id.middle);
                 Button btnFacebook = layout.FindViewById<Button>(Resource.Id.btnFacebook);
                 Button btnTwitter = layout.FindViewById<Button>(Resource.Id.btnTwitter);
@@ -742,16 +739,15 @@ namespace mitaVo
             parms.Add("section", "finedining");
             parms.Add("compid", cID);
             
-            IEnumerable<T_MAS_RESTAURANT_SAMPLE_MENU_JSON> _sampleMenus;
+            IEnumerable<T_MAS_RESTAURANT_SAMPLE_MENU_JSON> sampleMenus;
             try
             {
-                _sampleMenus = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_RESTAURANT_SAMPLE_MENU_JSON>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, parms);
+                sampleMenus = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_RESTAURANT_SAMPLE_MENU_JSON>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, parms);
             }
             catch (Exception)
             {
-                _sampleMenus = Enumerable.Empty<T_MAS_RESTAURANT_SAMPLE_MENU_JSON>();
+                sampleMenus = Enumerable.Empty<T_MAS_RESTAURANT_SAMPLE_MENU_JSON>();
             }
-            var sampleMenus = _sampleMenus;
 
 
             sampleMenuList = new List<T_MAS_RESTAURANT_SAMPLE_MENU>();

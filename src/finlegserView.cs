@@ -69,8 +69,7 @@ namespace mitaVo
                     x.IsVerified == true &&
                     x.IsMobClient == true && x.contentType == conType).ToList();
 
-                Financial_Legal_Services tmr = new Financial_Legal_Services();
-                tmr = finLegViewList[0];
+                Financial_Legal_Services tmr = finLegViewList[0];
                 adBannerHandler abhh = new adBannerHandler();
                 txtRestName.Text = abhh.stripADTxt(tmr.contentName);
                 txttelNo.Text = txttelNo.Text + " " + txtRestName.Text;
@@ -185,8 +184,7 @@ namespace mitaVo
                     {
                         trTime.SetBackgroundColor(Android.Graphics.Color.Transparent);
                         AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                        View dialogView = new View(this);
-                        dialogView = LayoutInflater.Inflate(Resource.Layout.DialogReservation, null);
+                        View dialogView = LayoutInflater.Inflate(Resource.Layout.DialogReservation, null);
                         LinearLayout ta;
                         EditText txtFirstName, txtPhone, txtEmail;
                         DatePicker myDatePicker;
@@ -386,8 +384,7 @@ txtFirstName.Text, txtRestName.Text, "", "");
 
 
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                    View dialogView = new View(this);
-                    dialogView = LayoutInflater.Inflate(Resource.Layout.dialog, null);
+                    View dialogView = LayoutInflater.Inflate(Resource.Layout.dialog, null);
                     LinearLayout layout;
                     layout = dialogView.FindViewById<LinearLayout>(Resource.Id.linDialog);
                     Button email, messag, facebook, twitter;

@@ -60,9 +60,8 @@ namespace mitaVo
 				TextView txtRestWebsite = FindViewById<TextView> (Resource.Id.txtRestWebsite);
 
 							
-				t_mas_common_Fuel tmr = new t_mas_common_Fuel();
 				
-				tmr = generalViewList [0];
+				t_mas_common_Fuel tmr = generalViewList [0];
 				
 				adBannerHandler ca = new adBannerHandler();
 				txtRestName.Text = ca.stripADTxt (tmr.contentName);
@@ -179,8 +178,7 @@ namespace mitaVo
 							trOnlineEnquiry.SetBackgroundColor (Android.Graphics.Color.Transparent);
 							
 							AlertDialog.Builder builder = new AlertDialog.Builder (this); 
-							View viewContent = new View (this);
-							viewContent = LayoutInflater.Inflate (Resource.Layout.RestrOnlineRsv, null);
+							View viewContent = LayoutInflater.Inflate (Resource.Layout.RestrOnlineRsv, null);
 
 							LinearLayout ll = viewContent.FindViewById<LinearLayout> (Resource.Id.llViewMenu);
 							ll.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);

@@ -69,8 +69,7 @@ namespace mitaVo
                 {
                     getTownshipMembers();
                     casualDiningViewList = new[] { casualDiningDesign._azureList, allRestaurantsList._azureList, commonRestaurantsList._azureList }.Where(l => l != null).SelectMany(l => l).Where(x => x.restrID.ToString() == generalOrderOnline.restrID && (x.IsVerified && x.IsMobClient || x.eoMainType == "CD")).ToList();
-                    t_mas_casual_dining restaurant = new t_mas_casual_dining();
-                    restaurant = casualDiningViewList[0];
+                    t_mas_casual_dining restaurant = casualDiningViewList[0];
                     statRestrName = restaurant.restrName;
                     statRestrID = generalOrderOnline.restrID;
                     statRestrEmail = restaurant.restEmail;
@@ -79,8 +78,7 @@ namespace mitaVo
                 else if (generalOrderOnline.restrType == "fastfood")
                 {
                     fastFoodsViewList = fastFoodsDesign._azureList.Where(x => x.restrID.ToString() == generalOrderOnline.restrID && x.IsVerified && x.IsMobClient).ToList();
-                    t_mas_fast_foods restaurant = new t_mas_fast_foods();
-                    restaurant = fastFoodsViewList[0];
+                    t_mas_fast_foods restaurant = fastFoodsViewList[0];
                     statRestrName = restaurant.restrName;
                     statRestrID = generalOrderOnline.restrID;
                     statRestrEmail = restaurant.restEmail;
@@ -89,8 +87,7 @@ namespace mitaVo
                 else if (generalOrderOnline.restrType == "coffeeshop")
                 {
                     coffeeShopsViewList = coffeeShopsDesign._azureList.Where(x => x.restrID.ToString() == generalOrderOnline.restrID && x.IsVerified && x.IsMobClient).ToList();
-                    t_mas_cofee_shops restaurant = new t_mas_cofee_shops();
-                    restaurant = coffeeShopsViewList[0];
+                    t_mas_cofee_shops restaurant = coffeeShopsViewList[0];
                     statRestrName = restaurant.restrName;
                     statRestrID = generalOrderOnline.restrID;
                     statRestrEmail = restaurant.restEmail;
@@ -100,8 +97,7 @@ namespace mitaVo
                 {
                     getTownshipMembers();
                     eoCommonViewList = eoCommonList._azureList.Where(x => x.restrID.ToString() == generalOrderOnline.restrID && x.IsVerified && x.IsMobClient && x.RESTYPE == eoCommonList.resType).ToList();
-                    t_mas_eo_common restaurant = new t_mas_eo_common();
-                    restaurant = eoCommonViewList[0];
+                    t_mas_eo_common restaurant = eoCommonViewList[0];
                     statRestrName = restaurant.restrName;
                     statRestrID = generalOrderOnline.restrID;
                     statRestrEmail = restaurant.restEmail;
@@ -270,8 +266,7 @@ namespace mitaVo
                             AlertDialog.Builder alert = new AlertDialog.Builder(this);
 
 
-                            View viewInflated = new View(this);
-                            viewInflated = LayoutInflater.Inflate(Resource.Layout.BookNowDetails, null);
+                            View viewInflated = LayoutInflater.Inflate(Resource.Layout.BookNowDetails, null);
                             editQuantity = viewInflated.FindViewById<EditText>(Resource.Id.editQuantity);
 
                             TextView txtQuantityCell = (TextView)totalTR.GetChildAt(0);
@@ -364,9 +359,8 @@ namespace mitaVo
 
                 //Booking Now
                 Button btnEdit = FindViewById<Button>(Resource.Id.btnSave);
-                View v = (View)btnEdit;
                 gradientBG grad = new gradientBG();
-                v.SetBackgroundDrawable(grad.getGradienBGCurved("#ef6103", "#dc0e28", grad.ToPBottom, 5));
+                btnEdit.SetBackgroundDrawable(grad.getGradienBGCurved("#ef6103", "#dc0e28", grad.ToPBottom, 5));
                 btnEdit.Click += (a, b) =>
                 {
                     try
@@ -374,8 +368,7 @@ namespace mitaVo
                         if (generalOrderOnline.isOrderOnline && generalOrderOnline.isRestReserved)
                         {
                             AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                            View viewInflated = new View(this);
-                            viewInflated = LayoutInflater.Inflate(Resource.Layout.ownerDetails, null);
+                            View viewInflated = LayoutInflater.Inflate(Resource.Layout.ownerDetails, null);
                             EditText txtUserName = viewInflated.FindViewById<EditText>(Resource.Id.txtUserName);
                             EditText txtPassword = viewInflated.FindViewById<EditText>(Resource.Id.txtPassword);
 
@@ -452,8 +445,7 @@ namespace mitaVo
                                 if (validUserName && validPassword && validLoginDetails)
                                 {
                                     AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                                    View viewInflated2 = new View(this);
-                                    viewInflated2 = LayoutInflater.Inflate(Resource.Layout.DeliveryMethod, null);
+                                    View viewInflated2 = LayoutInflater.Inflate(Resource.Layout.DeliveryMethod, null);
                                     RadioButton rbtnPickup = viewInflated2.FindViewById<RadioButton>(Resource.Id.rbtnPickup);
                                     RadioButton rbtnDelivery = viewInflated2.FindViewById<RadioButton>(Resource.Id.rbtnDelivery);
                                     rbtnDelivery.Checked = false;
@@ -579,8 +571,7 @@ namespace mitaVo
                         {
                             //Delivery Method
                             AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                            View viewInflated = new View(this);
-                            viewInflated = LayoutInflater.Inflate(Resource.Layout.DeliveryMethod, null);
+                            View viewInflated = LayoutInflater.Inflate(Resource.Layout.DeliveryMethod, null);
                             RadioButton rbtnPickup = viewInflated.FindViewById<RadioButton>(Resource.Id.rbtnPickup);
                             RadioButton rbtnDelivery = viewInflated.FindViewById<RadioButton>(Resource.Id.rbtnDelivery);
                             rbtnDelivery.Checked = false;
@@ -594,9 +585,8 @@ namespace mitaVo
                                 {
                                     //Delivery
                                     AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                                    View viewInflated2 = new View(this);
 
-                                    viewInflated2 = LayoutInflater.Inflate(Resource.Layout.Delivery, null);
+                                    View viewInflated2 = LayoutInflater.Inflate(Resource.Layout.Delivery, null);
                                     viewInflated2.FindViewById<LinearLayout>(Resource.Id.bookNowPopUpLayout).LayoutParameters.Width = (int)((((widthInPx / 100) * 80)) + 0.5f);
                                     
                                     EditText txtFirstName = viewInflated2.FindViewById<EditText>(Resource.Id.txtFirstName);
@@ -750,8 +740,7 @@ namespace mitaVo
                                 {
                                     //Pickup
                                     AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                                    View viewInflated2 = new View(this);
-                                    viewInflated2 = LayoutInflater.Inflate(Resource.Layout.Delivery, null);
+                                    View viewInflated2 = LayoutInflater.Inflate(Resource.Layout.Delivery, null);
                                     LinearLayout bookNowPopUpLayout = viewInflated2.FindViewById<LinearLayout>(Resource.Id.bookNowPopUpLayout);
                                     LinearLayout delAddress = viewInflated2.FindViewById<LinearLayout>(Resource.Id.delAddress); 
                                     bookNowPopUpLayout.LayoutParameters.Width = (int)((((widthInPx / 100) * 80)) + 0.5f);
@@ -918,15 +907,14 @@ namespace mitaVo
                 return;
             }
 
-            var json2 = itemJson;
             townshipMemberList = new List<t_mas_township_member_details>();
 
-            for (int i = 0; i < json2.Count(); i++)
+            for (int i = 0; i < itemJson.Count(); i++)
             {
                 //We are saving the township members in a list to use for loginDetails
                 try
                 {
-                    var item2 = json2.ElementAt(i);
+                    var item2 = itemJson.ElementAt(i);
                     t_mas_township_member_details dr = new t_mas_township_member_details();
                     dr.id = item2.id;
                     dr.areaName = item2.areaName;

@@ -61,10 +61,10 @@ namespace mitaVo
             parameters.Add("compid", restrID);
             parameters.Add("eoResType", restrType1.Replace("'", "''"));
 
-            IEnumerable<generalOrderItems_json> result;
+            IEnumerable<generalOrderItems_json> restrList;
             try
             {
-                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<generalOrderItems_json>>("eomenuapi", HttpMethod.Post, parameters);
+                restrList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<generalOrderItems_json>>("eomenuapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
@@ -72,7 +72,6 @@ namespace mitaVo
                 Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
                 return;
             }
-            IEnumerable<generalOrderItems_json> restrList = result;
             orderItemsList = new List<generalOrderItems>();
             for (int i = 0; i < restrList.Count(); i++)
             {

@@ -97,8 +97,7 @@ namespace mitaVo
                                        where eo.contentID.ToString() == cID && eo.IsVerified == true && eo.IsMobClient == true && eo.contentType == giftShopType.ToString()
                                        select eo).ToList();
 
-                    T_MAS_FLORISTS tmr = new T_MAS_FLORISTS();
-                    tmr = flowersViewList[0];
+                    T_MAS_FLORISTS tmr = flowersViewList[0];
                     adBannerHandler abh = new adBannerHandler();
                     txtGSName.Text = abh.stripADTxt(tmr.contentName);
                     txtContentHead.Text = txtContentHead.Text + " " + txtGSName.Text;
@@ -260,8 +259,7 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = new View(this);
-                        inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                         LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
                         Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
                         Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
@@ -302,8 +300,7 @@ namespace mitaVo
                                       where eo.contentID.ToString() == cID && eo.IsVerified == true && eo.IsMobClient == true && eo.contentType == giftShopType.ToString()
                                       select eo).ToList();
 
-                    T_MAS_PHONES tmr = new T_MAS_PHONES();
-                    tmr = phonesViewList[0];
+                    T_MAS_PHONES tmr = phonesViewList[0];
                     adBannerHandler abh = new adBannerHandler();
                     txtGSName.Text = abh.stripADTxt(tmr.contentName);
                     txtContentHead.Text = txtContentHead.Text + " " + txtGSName.Text;
@@ -466,8 +463,7 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = new View(this);
-                        inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                         LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
                         Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
                         Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
@@ -508,8 +504,7 @@ namespace mitaVo
                                         where eo.contentID.ToString() == cID && eo.IsVerified == true && eo.IsMobClient == true && eo.contentType == giftShopType.ToString()
                                         select eo).ToList();
 
-                    T_MAS_PERFUMES tmr = new T_MAS_PERFUMES();
-                    tmr = perfumesViewList[0];
+                    T_MAS_PERFUMES tmr = perfumesViewList[0];
                     adBannerHandler abh = new adBannerHandler();
                     txtGSName.Text = abh.stripADTxt(tmr.contentName);
                     txtContentHead.Text = txtContentHead.Text + " " + txtGSName.Text;
@@ -671,8 +666,7 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = new View(this);
-                        inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                         LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
                         Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
                         Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
@@ -713,8 +707,7 @@ namespace mitaVo
                                              where eo.contentID.ToString() == cID && eo.IsVerified == true && eo.IsMobClient == true && eo.contentType == giftShopType.ToString()
                                              select eo).ToList();
 
-                    T_MAS_CONFECTIONERY tmr = new T_MAS_CONFECTIONERY();
-                    tmr = confectionaryViewList[0];
+                    T_MAS_CONFECTIONERY tmr = confectionaryViewList[0];
                     adBannerHandler abh = new adBannerHandler();
                     txtGSName.Text = abh.stripADTxt(tmr.contentName);
                     txtContentHead.Text = txtContentHead.Text + " " + txtGSName.Text;
@@ -876,8 +869,7 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = new View(this);
-                        inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                         LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
                         Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
                         Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
@@ -918,8 +910,7 @@ namespace mitaVo
                                     where eo.contentID.ToString() == cID && eo.IsVerified == true && eo.IsMobClient == true && eo.contentType == giftShopType.ToString()
                                     select eo).ToList();
 
-                    T_MAS_TOYS tmr = new T_MAS_TOYS();
-                    tmr = toysViewList[0];
+                    T_MAS_TOYS tmr = toysViewList[0];
                     adBannerHandler abh = new adBannerHandler();
                     txtGSName.Text = abh.stripADTxt(tmr.contentName);
                     txtContentHead.Text = txtContentHead.Text + " " + txtGSName.Text;
@@ -1081,8 +1072,7 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = new View(this);
-                        inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                         LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
                         Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
                         Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
@@ -1123,8 +1113,7 @@ namespace mitaVo
                                     where eo.contentID.ToString() == cID && eo.IsVerified == true && eo.IsMobClient == true && eo.contentType == giftShopType.ToString()
                                     select eo).ToList();
 
-                    T_MAS_Gifts_pet tmr = new T_MAS_Gifts_pet();
-                    tmr = petsViewList[0];
+                    T_MAS_Gifts_pet tmr = petsViewList[0];
                     adBannerHandler abh = new adBannerHandler();
                     txtGSName.Text = abh.stripADTxt(tmr.contentName);
                     txtContentHead.Text = txtContentHead.Text + " " + txtGSName.Text;
@@ -1286,8 +1275,7 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = new View(this);
-                        inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                         LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
                         Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
                         Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
@@ -1328,8 +1316,7 @@ namespace mitaVo
                                         where eo.compID.ToString() == cID && eo.IsVerified == true && eo.IsMobClient == true
                                         select eo).ToList();
 
-                    shop_Jewellry tmr = new shop_Jewellry();
-                    tmr = jewellryViewList[0];
+                    shop_Jewellry tmr = jewellryViewList[0];
                     adBannerHandler abh = new adBannerHandler();
                     txtGSName.Text = abh.stripADTxt(tmr.shopJewelleryTitle);
                     txtContentHead.Text = txtContentHead.Text + " " + txtGSName.Text;
@@ -1491,8 +1478,7 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = new View(this);
-                        inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                         LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
                         Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
                         Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
@@ -1533,8 +1519,7 @@ namespace mitaVo
                                            where eo.contentID.ToString() == cID && eo.IsVerified == true && eo.IsMobClient == true && eo.contentType == giftShopType.ToString()
                                            select eo).ToList();
 
-                    T_MAS_GIFTS_COMMON tmr = new T_MAS_GIFTS_COMMON();
-                    tmr = commongiftsViewList[0];
+                    T_MAS_GIFTS_COMMON tmr = commongiftsViewList[0];
                     adBannerHandler abh = new adBannerHandler();
                     txtGSName.Text = abh.stripADTxt(tmr.contentName);
                     txtContentHead.Text = txtContentHead.Text + " " + txtGSName.Text;
@@ -1696,8 +1681,7 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = new View(this);
-                        inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
                         LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
                         Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
                         Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
@@ -1746,8 +1730,7 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            var inflater = new View(this);
-                            inflater = this.LayoutInflater.Inflate(Resource.Layout.emailAlertDialog, null);
+                            var inflater = this.LayoutInflater.Inflate(Resource.Layout.emailAlertDialog, null);
 
                             LinearLayout el = inflater.FindViewById<LinearLayout>(Resource.Id.emailLayout);
 
@@ -1948,17 +1931,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", giftShopType.Replace("'", "''"));
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items;
             try
             {
-                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             flosampleMenuList = new List<T_MAS_FLORISTS_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
             {
@@ -2031,17 +2013,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", giftShopType);
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items;
             try
             {
-                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             phonesampleMenuList = new List<T_MAS_Phones_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
             {
@@ -2116,17 +2097,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", giftShopType);
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items;
             try
             {
-                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             perfumesampleMenuList = new List<T_MAS_PERFUMES_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
             {
@@ -2200,17 +2180,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items;
             try
             {
-                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             consampleMenuList = new List<T_MAS_Confectionary_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
             {
@@ -2284,17 +2263,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items;
             try
             {
-                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             toyssampleMenuList = new List<T_MAS_Toys_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
             {
@@ -2367,17 +2345,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items;
             try
             {
-                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             commongiftssampleMenuList = new List<T_MAS_GIFTS_PRODUCTS_MENU>();
             for (int i = 0; i < items.Count(); i++)
             {
@@ -2450,17 +2427,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items;
             try
             {
-                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             jewsampleMenuList = new List<T_MAS_JEWELLERY_PRODUCT_MENU>();
             for (int i = 0; i < items.Count(); i++)
             {
@@ -2533,17 +2509,16 @@ namespace mitaVo
             parameters.Add("contype", giftShopType);
 
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> nearbyL;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items;
             try
             {
-                nearbyL = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                items = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> items = nearbyL;
             petsampleMenuList = new List<T_MAS_Gifts_pet_SERVICES_MENU>();
             for (int i = 0; i < items.Count(); i++)
             {

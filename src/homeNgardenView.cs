@@ -53,7 +53,6 @@ namespace mitaVo
            TableRow trWebsite;
            Home_Improvement_Service tmr;
            homeNgardenViewList = (from x in homeNgardenList._azureList where (x.id.ToString() == cID && x.IsVerified == true && x.IsMobClient==true) select x).ToList();
-             tmr = new Home_Improvement_Service();
              tmr = homeNgardenViewList[0];
                 #region Variable Declaration
                 TextView txtAreas, txtadd, txtRestName,lblPrice;
@@ -192,8 +191,7 @@ namespace mitaVo
                     {
                         trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
                         AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                        View view = new View(this);
-                        view = this.LayoutInflater.Inflate(Resource.Layout.smallform, null);
+                        View view = this.LayoutInflater.Inflate(Resource.Layout.smallform, null);
                         LinearLayout lnfrm = view.FindViewById<LinearLayout>(Resource.Id.linearLayoutOuterSF);
                         lnfrm.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
                         EditText txtFirstName = view.FindViewById<EditText>(Resource.Id.textContactNameSF);
@@ -321,8 +319,7 @@ namespace mitaVo
                 vchan.Click += (object e, EventArgs o) =>
                 {
                     AlertDialog.Builder builder1 = new AlertDialog.Builder(this);
-                    View shareView = new View(this);
-                    shareView = this.LayoutInflater.Inflate(Resource.Layout.sharelink, null);
+                    View shareView = this.LayoutInflater.Inflate(Resource.Layout.sharelink, null);
 
                     Button btnFb = shareView.FindViewById<Button>(Resource.Id.btnFbShr);
                     Button btntwtr = shareView.FindViewById<Button>(Resource.Id.btnTwitShr);
@@ -419,17 +416,16 @@ namespace mitaVo
             IDictionary<string, string> paraMeter = new Dictionary<string, string>();
             paraMeter.Add("contentType", conType.Replace("'", "''"));
             paraMeter.Add("contentID", serID);
-            IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> resMenuList;
+            IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> json;
             try
             {
-                resMenuList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", HttpMethod.Post, paraMeter);
+                json = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", HttpMethod.Post, paraMeter);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            var json = resMenuList;
             sampleMenuList = new List<t_mas_Home_Improvement_SERVICES_MENU>();
 
             for (int i = 0; i < json.Count(); i++)

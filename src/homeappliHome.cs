@@ -61,18 +61,16 @@ namespace mitaVo
 
 			};
 
-			IEnumerable<T_MAS_SUB_SECTIONS> dr;
+			IEnumerable<T_MAS_SUB_SECTIONS> info;
 			try
 			{
-				dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, data);
+				info = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, data);
 			}
 			catch (Exception)
 			{
 				_progDialog.Hide ();
 				return;
 			}
-
-			IEnumerable<T_MAS_SUB_SECTIONS> info = dr;
 
 			_contentName = new List<ElectcontentList> ();
 

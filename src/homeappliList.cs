@@ -86,14 +86,13 @@ namespace mitaVo
         #region getHomeApi
         private async void getList()
 		{
-			string contentType =   conType;
 			var contentData = new Dictionary<string, string>
 				{
 					{ "curlat", main._currentLatitude.ToString() },
 					{ "curlong", main._currentLongitude.ToString() },
 					{ "startno", listCount.startCount.ToString() },
 					{ "endno", listCount.endCount.ToString() },
-					{ "contentType", contentType.Replace("'", "''") },
+					{ "contentType", conType.Replace("'", "''") },
 					{ "searchArea", area.Replace("'", "''") },
 					{ "searchAlpha", alpha.Replace("'", "''") }
 				};

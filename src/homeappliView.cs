@@ -47,8 +47,7 @@ namespace mitaVo
             if (ci.isInetPerfect(this, "connectivity"))
             {
                 homeAppViewList = homeappliList._azureList.Where(x => x.contentId.ToString() == cID && x.IsVerified == true && x.IsMobClient == true).ToList();
-                var tmr = new home_appliances();
-                tmr = homeAppViewList[0];
+                var tmr = homeAppViewList[0];
                 var adminFunct = new adBannerHandler();
                 // Fills Textview
                 TextView txtRestName = FindViewById<TextView>(Resource.Id.homeDetailHeaderValue);
@@ -163,8 +162,7 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View view = new View(this);
-                            view = this.LayoutInflater.Inflate(Resource.Layout.reservationAlert, null);
+                            View view = this.LayoutInflater.Inflate(Resource.Layout.reservationAlert, null);
                             var scrollView = view.FindViewById<LinearLayout>(Resource.Id.ScrollView1);
                             var scrollwidth = (int)(((widthInPx / 100) * 80) + 0.5f);
                             scrollView.LayoutParameters.Width = scrollwidth;
@@ -272,8 +270,7 @@ namespace mitaVo
                 showDirection.Click += delegate
                 {
                     AlertDialog.Builder shareBuilder = new AlertDialog.Builder(this);
-                    View shareView = new View(this);
-                    shareView = this.LayoutInflater.Inflate(Resource.Layout.shareList, null);
+                    View shareView = this.LayoutInflater.Inflate(Resource.Layout.shareList, null);
                     // Share List
                     LinearLayout checkoutFooter = shareView.FindViewById<LinearLayout>(Resource.Id.checkoutFooter);
                     Button btnWhishList = shareView.FindViewById<Button>(Resource.Id.btnAdToWhishList);
@@ -359,17 +356,16 @@ namespace mitaVo
             Dictionary<string, string> param = new Dictionary<string, string>();
             param.Add("contentType", conType.Replace("'", "''"));
             param.Add("contentID", cID);
-            IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> results;
+            IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> response;
             try
             {
-                results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", HttpMethod.Post, param);
+                response = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", HttpMethod.Post, param);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> response = results;
             sampleMenuList = new List<t_mas_Home_Improvement_SERVICES_MENU>();
             for (int cnt = 0; cnt < response.Count(); cnt++)
             {

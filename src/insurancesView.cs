@@ -71,8 +71,7 @@ namespace mitaVo
 
                 insViewList = insurancesAll._insList.Where(x => (x.contentId.ToString() == cID) && (x.IsVerified == true && x.IsMobClient == true)).ToList();
 
-                var tmr = new Insurance_Services();
-                tmr = insViewList[0];
+                var tmr = insViewList[0];
                 adBannerHandler abh2 = new adBannerHandler();
 
                 txtInsName.Text = abh2.stripADTxt(tmr.contentName);
@@ -189,8 +188,7 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View v = new View(this);
-                            v = LayoutInflater.Inflate(Resource.Layout.onlineenquiry, null);
+                            View v = LayoutInflater.Inflate(Resource.Layout.onlineenquiry, null);
                             LinearLayout linearLayout = v.FindViewById<LinearLayout>(Resource.Id.linearLayout_Resdialog2);
                             linearLayout.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
@@ -365,8 +363,7 @@ namespace mitaVo
                 {
                     // To share outside  
                     AlertDialog.Builder builderShare = new AlertDialog.Builder(this);
-                    View vShare = new View(this);
-                    vShare = LayoutInflater.Inflate(Resource.Layout.share, null);
+                    View vShare = LayoutInflater.Inflate(Resource.Layout.share, null);
                     LinearLayout llShare = vShare.FindViewById<LinearLayout>(Resource.Id.popMainCalculator);
 
                     Button btnTwitter = vShare.FindViewById<Button>(Resource.Id.mButton);

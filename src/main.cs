@@ -327,8 +327,7 @@ namespace mitaVo
 				resumeService.backClass = this;
 
 				AlertDialog.Builder alert = new AlertDialog.Builder (this);
-				View layout = new View (this);
-				layout = LayoutInflater.Inflate (Resource.Layout.joinusForm, null);
+				View layout = LayoutInflater.Inflate (Resource.Layout.joinusForm, null);
 
 				LinearLayout layoutjoinus = layout.FindViewById<LinearLayout> (Resource.Id.layoutjoinus);
 				layoutjoinus.LayoutParameters.Width = (int)((widthInPx/100) * 80 + 0.5f);

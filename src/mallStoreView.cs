@@ -46,8 +46,7 @@ namespace mitaVo
 				TextView tvWebsite = FindViewById<TextView> (Resource.Id.tvWeb);
 				_mallStoreViewList = mallStoreCategoryList._azureStoreList.Where (x => x.id.ToString () == cID).ToList ();
 
-				t_trn_shopping_mall_stores tmr = new t_trn_shopping_mall_stores ();
-				tmr = _mallStoreViewList [0];
+				t_trn_shopping_mall_stores tmr = _mallStoreViewList [0];
 
 				var adb = new adBannerHandler ();
 				tvStoreName.Text = adb.stripADTxt (tmr.storeName);
@@ -194,8 +193,7 @@ namespace mitaVo
 				};
 				visitMain.Click += delegate {
 					AlertDialog.Builder builder = new AlertDialog.Builder(this);
-					View layout = new View(this);
-					layout = LayoutInflater.Inflate(Resource.Layout.updatereview, null);
+					View layout = LayoutInflater.Inflate(Resource.Layout.updatereview, null);
 					LinearLayout llRestAV = layout.FindViewById<LinearLayout>(Resource.Id.llRestAV);
 					Button btnAccessViaTime = layout.FindViewById<Button>(Resource.Id.btnAccessViaTime);
 					Button btnAccessViaKilometer = layout.FindViewById<Button>(Resource.Id.btnAccessViaKilometer);

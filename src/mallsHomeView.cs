@@ -138,8 +138,7 @@ namespace mitaVo
                 Dictionary<string, string> passParam = new Dictionary<string, string>()
                 { {"id",id  }  };
 
-                var _catData = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shopcategory>>("shoptestapi", System.Net.Http.HttpMethod.Post, passParam);
-                IEnumerable<shopcategory> _mallCategoryList = _catData;
+                var _mallCategoryList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shopcategory>>("shoptestapi", System.Net.Http.HttpMethod.Post, passParam);
 
                 chkapi = _mallCategoryList.Count();
                 _catlist = _azurecategoryList?.ToList<shopcategory>();
@@ -436,12 +435,12 @@ namespace mitaVo
 
         public double locLat
         {
-            get { var _value = _loclat; return _loclat; }
+            get { return _loclat; }
             set { _loclat = value; }
         }
         public double locLong
         {
-            get { var _value = _loclong; return _loclong; }
+            get { return _loclong; }
             set { _loclong = value; }
         }
     }

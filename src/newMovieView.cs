@@ -206,8 +206,7 @@ namespace mitaVo
             {
                 AlertDialog.Builder dialog = new AlertDialog.Builder(this);
 
-                View view = new View(this);
-                view = LayoutInflater.Inflate(Resource.Layout.moreOptions, null);
+                View view = LayoutInflater.Inflate(Resource.Layout.moreOptions, null);
                 LinearLayout linOptions = view.FindViewById<LinearLayout>(Resource.Id.linOptions);
                 Button btnDD = view.FindViewById<Button>(Resource.Id.linBtnDD);
                 Button btnRdeem = view.FindViewById<Button>(Resource.Id.linBtnRdeem);

@@ -245,9 +245,8 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
 
                             AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                            View v = new View(this);
 
-                            v = LayoutInflater.Inflate(Resource.Layout.onlineres, null);
+                            View v = LayoutInflater.Inflate(Resource.Layout.onlineres, null);
 
                             LinearLayout linint = v.FindViewById<LinearLayout>(Resource.Id.asd);
                             linint.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
@@ -464,9 +463,8 @@ namespace mitaVo
                 btnView.Click += delegate
                 {
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                    View v = new View(this);
 
-                    v = LayoutInflater.Inflate(Resource.Layout.shareDialog, null);
+                    View v = LayoutInflater.Inflate(Resource.Layout.shareDialog, null);
 
                     LinearLayout ly = v.FindViewById<LinearLayout>(Resource.Id.shareinSMS);
                     Button btnShareinSMS = v.FindViewById<Button>(Resource.Id.btnShareinSMS);
@@ -553,18 +551,16 @@ namespace mitaVo
             parameters.Add("contentid", cID);
             parameters.Add("contype", contype.Replace("'", "''"));
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> getMenu;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> list;
             try
             {
-                getMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                list = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> list = getMenu;
 
             sampleMenuList = new List<car_dealers_services_menu>();
             for (int g = 0; g < list.Count(); g++)
@@ -650,18 +646,16 @@ namespace mitaVo
             var parameters = new Dictionary<string, string>();
             parameters.Add("autotype", _autoType.Replace("'", "''"));
 
-            IEnumerable<t_trn_bcn_car_models_count_json> getMakeCount;
+            IEnumerable<t_trn_bcn_car_models_count_json> list;
             try
             {
-                getMakeCount = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_trn_bcn_car_models_count_json>>("automakecountapi", HttpMethod.Post, parameters);
+                list = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_trn_bcn_car_models_count_json>>("automakecountapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-
-            IEnumerable<t_trn_bcn_car_models_count_json> list = getMakeCount;
 
             makeCountList = new List<t_trn_bcn_car_models_count>();
             for (int g = 0; g < list.Count(); g++)

@@ -249,8 +249,7 @@ namespace mitaVo
                 btnMap.Click += delegate
                 {
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    View viewOptions = new View(this);
-                    viewOptions = LayoutInflater.Inflate(Resource.Layout.shareCall, null);
+                    View viewOptions = LayoutInflater.Inflate(Resource.Layout.shareCall, null);
                     LinearLayout mainLL = viewOptions.FindViewById<LinearLayout>(Resource.Id.mainLL);
 
                     Button btnFB = viewOptions.FindViewById<Button>(Resource.Id.btnShareFB);
@@ -339,8 +338,7 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View viewOptions = new View(this);
-                            viewOptions = LayoutInflater.Inflate(Resource.Layout.sendEmailReserve, null);
+                            View viewOptions = LayoutInflater.Inflate(Resource.Layout.sendEmailReserve, null);
 
                             LinearLayout mainLL = viewOptions.FindViewById<LinearLayout>(Resource.Id.llreserve);
                             mainLL.LayoutParameters.Width = (int)(actualWidth / 100 * 80 + 0.5f);
@@ -498,9 +496,8 @@ namespace mitaVo
                 parameters.Add("contentid", cID);
                 parameters.Add("contype", nightLifeType.Replace("'", "''"));
 
-                var allmenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_NIGHTCLUB_MENU>>("nightlifemenuapi", System.Net.Http.HttpMethod.Post, parameters);
+                var menulist = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_NIGHTCLUB_MENU>>("nightlifemenuapi", System.Net.Http.HttpMethod.Post, parameters);
 
-                IEnumerable<T_MAS_NIGHTCLUB_MENU> menulist = allmenu;
                 consampleMenuList = new List<T_MAS_NIGHTCLUB_MENU>();
 
                 for (int i = 0; i < menulist.Count(); i++)

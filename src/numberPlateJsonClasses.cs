@@ -137,8 +137,7 @@ namespace mitaVo
             {
                 propViewList = (from x in classifiedsPropertyList.staticPropList where x.accomid.ToString() == accomid select x).ToList();
 
-                seller_accom_details stat = new seller_accom_details();
-                stat = propViewList[0];
+                seller_accom_details stat = propViewList[0];
 
                 adBannerHandler adID = new adBannerHandler();
 
@@ -310,8 +309,7 @@ namespace mitaVo
 
             propViewList = (from x in classifiedsPropertyList.staticPropList where x.accomid.ToString() == accomid select x).ToList();
 
-            seller_accom_details stat = new seller_accom_details();
-            stat = propViewList[0];
+            seller_accom_details stat = propViewList[0];
 
             adBannerHandler adID = new adBannerHandler();
 
@@ -465,8 +463,7 @@ namespace mitaVo
 
                     AlertDialog.Builder messageBox = new AlertDialog.Builder(this);
 
-                    var viewMapster = new View(this);
-                    viewMapster = LayoutInflater.Inflate(Resource.Layout.onlineBooking, null);
+                    var viewMapster = LayoutInflater.Inflate(Resource.Layout.onlineBooking, null);
                     LinearLayout bookLayout = viewMapster.FindViewById<LinearLayout>(Resource.Id.bookLayout);
                     bookLayout.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
@@ -595,8 +592,7 @@ namespace mitaVo
             var propImageLoc = FindViewById<TableRow>(Resource.Id.propImageLoc); //table row in case we need to add more images.
 
 
-            var viewPropImage = new View(this);
-            viewPropImage = LayoutInflater.Inflate(Resource.Layout.classifiedPropertyImage, null);
+            var viewPropImage = LayoutInflater.Inflate(Resource.Layout.classifiedPropertyImage, null);
             var propImage = viewPropImage.FindViewById<ImageView>(Resource.Id.propImage);
             var txtImgSubURL = viewPropImage.FindViewById<TextView>(Resource.Id.txtImgSubURL);
 

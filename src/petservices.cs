@@ -85,17 +85,16 @@ namespace mitaVo
         {
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             s1.Add("section", sectionType.Replace("'", "''"));
-            IEnumerable<T_MAS_SUB_SECTIONS> dt;
+            IEnumerable<T_MAS_SUB_SECTIONS> yy;
             try
             {
-                dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, s1);
+                yy = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, s1);
             }
             catch (Exception)
             {
                 _progDialog.Hide();
                 return;
             }
-            var yy = dt;
 
             _contentName = new List<ElectcontentList>();
 

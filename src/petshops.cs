@@ -110,10 +110,10 @@ namespace mitaVo
             s1.Add("contype", giftShopType.ToString().Replace("'", "''"));
             s1.Add("searchArea", area.Replace("'", "''"));
             s1.Add("searchAlpha", alpha.Replace("'", "''"));
-            IEnumerable<T_MAS_Gifts_pet_SS> dr;
+            IEnumerable<T_MAS_Gifts_pet_SS> dt;
             try
             {
-                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_Gifts_pet_SS>>("petsapi", System.Net.Http.HttpMethod.Post, s1);
+                dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_Gifts_pet_SS>>("petsapi", System.Net.Http.HttpMethod.Post, s1);
             }
             catch (Exception ex)
             {
@@ -121,7 +121,6 @@ namespace mitaVo
                 _progDialog.Hide();
                 return;
             }
-            IEnumerable<T_MAS_Gifts_pet_SS> dt = dr;
             
             if (dt.Count() == 0)
             {

@@ -82,9 +82,7 @@ namespace mitaVo
 
                 adBannerHandler abHandler = new adBannerHandler();
 
-                T_MAS_Gifts_pet tmr = new T_MAS_Gifts_pet();
-
-                tmr = petsViewList[0];
+                T_MAS_Gifts_pet tmr = petsViewList[0];
 
                 txtGSName.Text = abHandler.stripADTxt(tmr.contentName);
                 txtGTelNo.Text = txtGTelNo.Text + " " + txtGSName.Text;
@@ -249,8 +247,7 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
                             Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
-                            View promptView2 = new View(this);
-                            promptView2 = this.LayoutInflater.Inflate(Resource.Layout.smallformdialog, null);
+                            View promptView2 = this.LayoutInflater.Inflate(Resource.Layout.smallformdialog, null);
 
                             LinearLayout llphotosOf = (LinearLayout)promptView2.FindViewById(Resource.Id.llphotosOf);
                             llphotosOf.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
@@ -404,8 +401,7 @@ namespace mitaVo
                 btnFeedback.Click += (object e, EventArgs o) =>
                 {
                     Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
-                    View promptView2 = new View(this);
-                    promptView2 = this.LayoutInflater.Inflate(Resource.Layout.detailFeedbackLayout, null);
+                    View promptView2 = this.LayoutInflater.Inflate(Resource.Layout.detailFeedbackLayout, null);
 
                     LinearLayout llsharephoto = (LinearLayout)promptView2.FindViewById(Resource.Id.llphotosOf);
 

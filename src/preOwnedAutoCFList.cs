@@ -115,10 +115,10 @@ namespace mitaVo
 			param.Add("autoType", autoType.Replace("'", "''"));
 			param.Add("searchMake", searchMake.Replace("'", "''"));	
 
-			IEnumerable<preOwned_class_list_json> dr;
+			IEnumerable<preOwned_class_list_json> socData;
 			try
 			{
-				dr = (await splashActivity.MobileService.InvokeApiAsync<IEnumerable<preOwned_class_list_json>>("preownedallcarsapi", HttpMethod.Post, param));
+				socData = (await splashActivity.MobileService.InvokeApiAsync<IEnumerable<preOwned_class_list_json>>("preownedallcarsapi", HttpMethod.Post, param));
 			}
 			catch (Exception)
 			{
@@ -126,8 +126,6 @@ namespace mitaVo
 				return;
 			}
 			
-			var socData = dr;
-
 			if(socData.Count() == 0)
 			{
 				listCount.enableAutoScrollLoad = false;

@@ -78,8 +78,7 @@ namespace mitaVo
                                        where x.carno.ToString() == carno && x.auto_type == autoType
                                        select x).ToList();
 
-                preOwned_class_list scd2 = new preOwned_class_list();
-                scd2 = autoDetailsViewList[0];
+                preOwned_class_list scd2 = autoDetailsViewList[0];
 
                 getPreownedDealerDetails(scd2.poCompID);
             }
@@ -239,8 +238,7 @@ namespace mitaVo
 
         private void displayOthers()
         {
-            preOwned_class_list scd = new preOwned_class_list();
-            scd = autoDetailsViewList[0];
+            preOwned_class_list scd = autoDetailsViewList[0];
 
             adBannerHandler adBannerHandlerObj = new adBannerHandler();
 
@@ -514,8 +512,7 @@ namespace mitaVo
                         AlertDialog.Builder dialogEnquiry = new AlertDialog.Builder(this);
 
 
-                        View layoutOnlineEnquiry = new View(this);
-                        layoutOnlineEnquiry = LayoutInflater.Inflate(Resource.Layout.online_enquiry, null);
+                        View layoutOnlineEnquiry = LayoutInflater.Inflate(Resource.Layout.online_enquiry, null);
 
                         LinearLayout linLayoutOnlineEnquiry = layoutOnlineEnquiry.FindViewById<LinearLayout>(Resource.Id.oeLinLayOnlineEnquiry);
                         linLayoutOnlineEnquiry.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);

@@ -81,8 +81,7 @@ namespace mitaVo
                 realEstateViewList = (from x in realEstateHome._azureList where x.REOrder.ToString() == cID && x.RETitle == comname select x).ToList();
 
 
-                RealEstate re = new RealEstate();
-                re = realEstateViewList[0];
+                RealEstate re = realEstateViewList[0];
 
 
 
@@ -248,8 +247,7 @@ namespace mitaVo
 
 
                             AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                            View view = new View(this);
-                            view = this.LayoutInflater.Inflate(Resource.Layout.onlineenquiry, null);
+                            View view = this.LayoutInflater.Inflate(Resource.Layout.onlineenquiry, null);
 
                             view.FindViewById<LinearLayout>(Resource.Id.onlineenquiry).LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
@@ -416,8 +414,7 @@ namespace mitaVo
                 {
 
                     AlertDialog.Builder alert = new AlertDialog.Builder(this);
-                    View view = new View(this);
-                    view = this.LayoutInflater.Inflate(Resource.Layout.locationservicemaillink, null);
+                    View view = this.LayoutInflater.Inflate(Resource.Layout.locationservicemaillink, null);
 
 
 
@@ -504,10 +501,10 @@ namespace mitaVo
                      {"compid",cID}
                         };
 
-            IEnumerable<t_mas_realestate_services_menu_json> sampleticket;
+            IEnumerable<t_mas_realestate_services_menu_json> result;
             try
             {
-                sampleticket = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_realestate_services_menu_json>>("realestatemenuapi", System.Net.Http.HttpMethod.Post, parameter);
+                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_realestate_services_menu_json>>("realestatemenuapi", System.Net.Http.HttpMethod.Post, parameter);
             }
             catch (Exception ex)
             {
@@ -516,7 +513,6 @@ namespace mitaVo
             }
 
 
-            IEnumerable<t_mas_realestate_services_menu_json> result = sampleticket;
             sampleMenuList = new List<t_mas_realestate_services_menu>();
             for (int i = 0; i < result.Count(); i++)
             {

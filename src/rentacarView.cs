@@ -53,7 +53,6 @@ namespace mitaVo
 				rentacarViewList = (from x in rentacarHome._rentList
 				                    where x.contentID.ToString () == cID && x.company_name == comname
 				                    select x).ToList ();
-				tmr = new Rent_a_Car ();
 				tmr = rentacarViewList [0];
 				adBannerHandler adb = new adBannerHandler ();
 
@@ -185,8 +184,7 @@ namespace mitaVo
 
 							trOnlineEnquiry.SetBackgroundColor (Color.Transparent);
 							AlertDialog.Builder builder = new AlertDialog.Builder (this);
-							View dialogView = new View (this);
-							dialogView = this.LayoutInflater.Inflate (Resource.Layout.onlineEnquiry, null);
+							View dialogView = this.LayoutInflater.Inflate (Resource.Layout.onlineEnquiry, null);
 							LinearLayout ll = dialogView.FindViewById<LinearLayout> (Resource.Id.customlayout);
 							ll.LayoutParameters.Width = (int)((widthInPx / 100 * 80) + 0.5f);
 

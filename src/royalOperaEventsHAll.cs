@@ -59,10 +59,10 @@ namespace mitaVo
             Dictionary<string, string> args = new Dictionary<string, string>();
             args.Add("mm", mm.Replace("'", "''"));
             args.Add("mn", mn.Replace("'", "''"));
-            IEnumerable<tEvents_opera_json> azureList;
+            IEnumerable<tEvents_opera_json> _mamrkLst;
             try
             {
-                azureList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tEvents_opera_json>>("operaviewapi", HttpMethod.Post, args);
+                _mamrkLst = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tEvents_opera_json>>("operaviewapi", HttpMethod.Post, args);
             }
             catch (Exception ex)
             {
@@ -71,7 +71,6 @@ namespace mitaVo
                 return;
             }
             {
-                IEnumerable<tEvents_opera_json> _mamrkLst = azureList;
                 _operaMonList = new List<tEvents_opera>();
                 for (int i = 0; i < _mamrkLst.Count(); i++)
                 {
@@ -147,8 +146,7 @@ namespace mitaVo
             {
                 foreach (tEvents_opera _mArray in _operaMonList)
                 {
-                    View _view = new View(this);
-                    _view = LayoutInflater.Inflate(Resource.Layout.operaHallListView, null);
+                    View _view = LayoutInflater.Inflate(Resource.Layout.operaHallListView, null);
                     ImageView _logoCerimonial = _view.FindViewById<ImageView>(Resource.Id.eventLogo);
                     TextView _name = _view.FindViewById<TextView>(Resource.Id.txtName);
                     TextView _date = _view.FindViewById<TextView>(Resource.Id.txtDate);

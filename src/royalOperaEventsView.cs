@@ -43,8 +43,7 @@ namespace mitaVo
                 TextView txtRohAbout = FindViewById<TextView>(Resource.Id.txtRohAbout);
                 TextView roInfoContent = FindViewById<TextView>(Resource.Id.roInfoContent);
                 operaEvnetsViewList = royalOperaEventsHAll._azureList.Where(x => x.id == evntID).ToList();
-                tEvents_opera _mArray = new tEvents_opera();
-                _mArray = operaEvnetsViewList[0];
+                tEvents_opera _mArray = operaEvnetsViewList[0];
                 adBannerHandler _tagHandler = new adBannerHandler();
                 string _loge = _mArray.Event_Logo;
                 if (_loge == "")
@@ -143,8 +142,7 @@ namespace mitaVo
                 operaDir.Click += (e, o) =>
                 {
                     Android.App.AlertDialog.Builder customerDialog = new Android.App.AlertDialog.Builder(this);
-                    View SMSlayout = new View(this);
-                    SMSlayout = this.LayoutInflater.Inflate(Resource.Layout.OperaHouseSocialMedia, null);
+                    View SMSlayout = this.LayoutInflater.Inflate(Resource.Layout.OperaHouseSocialMedia, null);
                     LinearLayout lineContainer = SMSlayout.FindViewById<LinearLayout>(Resource.Id.share);
                     Button opFBShare = SMSlayout.FindViewById<Button>(Resource.Id.opFBShare);
                     Button opTweetShare = SMSlayout.FindViewById<Button>(Resource.Id.opTweetShare);

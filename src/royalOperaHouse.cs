@@ -265,8 +265,7 @@ namespace mitaVo
                     {
 
                         AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                        View mView = new View(this);
-                        mView = this.LayoutInflater.Inflate(Resource.Layout.rac_social, null);
+                        View mView = this.LayoutInflater.Inflate(Resource.Layout.rac_social, null);
                         LinearLayout llMain = mView.FindViewById<LinearLayout>(Resource.Id.scrollView2);
                         Button btnCall = mView.FindViewById<Button>(Resource.Id.btnCall);
                         Button btnSms = mView.FindViewById<Button>(Resource.Id.btnSms);

@@ -362,8 +362,7 @@ namespace mitaVo
 
 			_mallViewList = shopMallList._azureList.Where(x => x.compid.ToString() == cID && x.IsVerified==true && x.IsMobClient==true).ToList();
 
-			shop_Malls tmr = new shop_Malls();
-			tmr = _mallViewList [0];
+			shop_Malls tmr = _mallViewList [0];
 
 			int mallSpinner = 1;
 			adBannerHandler abh = new adBannerHandler();
@@ -503,8 +502,7 @@ namespace mitaVo
 
 					shshare.Click += delegate {
 						var appShareSel = new AlertDialog.Builder (this);
-						View AppShareStoreLayout = new View (this);
-						AppShareStoreLayout = this.LayoutInflater.Inflate (Resource.Layout.ShareStoreDlog, null);
+						View AppShareStoreLayout = this.LayoutInflater.Inflate (Resource.Layout.ShareStoreDlog, null);
 						LinearLayout shareAppStoreLayout = AppShareStoreLayout.FindViewById<LinearLayout> (Resource.Id.sharestorelayout);
 						Button attachCoupon  = AppShareStoreLayout.FindViewById<Button> (Resource.Id.btnAttachCoupon);
 						Button attachOffers  = AppShareStoreLayout.FindViewById<Button> (Resource.Id.btnAttachCatalog);

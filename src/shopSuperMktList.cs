@@ -75,10 +75,10 @@ namespace mitaVo
                 {"searchArea", area.Replace("'", "''")},
                 {"searchAlpha", alpha.Replace("'", "''")},
             };
-            IEnumerable<shop_brandS> dr;
+            IEnumerable<shop_brandS> IquerytableResults;
             try
             {
-                dr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_brandS>>("shopsupermktapi", System.Net.Http.HttpMethod.Post, apiLifeParams);
+                IquerytableResults = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_brandS>>("shopsupermktapi", System.Net.Http.HttpMethod.Post, apiLifeParams);
             }
             catch (Exception err)
             {
@@ -87,7 +87,6 @@ namespace mitaVo
                 return;
             }
 
-            var IquerytableResults = dr;
             if (IquerytableResults.Count() == 0)
             {
                 listCount.enableAutoScrollLoad = false;

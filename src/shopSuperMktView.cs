@@ -59,7 +59,6 @@ namespace mitaVo
                 TextView txtwebsite = FindViewById<TextView>(Resource.Id.websitetext);
 
                 deptStoreViewList = (from x in shopSuperMktList._azureList where x.compid.ToString() == cID && x.isverified == true && x.ismobclient == true select x).ToList();
-                tmr = new shop_brand();
                 tmr = deptStoreViewList[0];
 
                 int checkfnDone = 1;
@@ -155,9 +154,7 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View view = new View(this);
-
-                            view = this.LayoutInflater.Inflate(Resource.Layout.ContactUs, null);
+                            View view = this.LayoutInflater.Inflate(Resource.Layout.ContactUs, null);
 
                             // make layout responsive
                             // the inflated layout should be 80% of total width
@@ -382,9 +379,7 @@ namespace mitaVo
                     btShare.Click += delegate
                     {
                         AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                        View view = new View(this);
-
-                        view = this.LayoutInflater.Inflate(Resource.Layout.Share_Home, null);
+                        View view = this.LayoutInflater.Inflate(Resource.Layout.Share_Home, null);
                         LinearLayout lay = view.FindViewById<LinearLayout>(Resource.Id.LinearLayout1);
 
                         Button btnSocial = view.FindViewById<Button>(Resource.Id.btnSocial);
@@ -459,17 +454,16 @@ namespace mitaVo
                 {"contype", conType.Replace("'","''")},
 
             };
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> isSampleMenu;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> isSampleMenu1;
             try
             {
-                isSampleMenu = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, sampleMenuData);
+                isSampleMenu1 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, sampleMenuData);
             }
             catch (Exception ex)
             {
                 Console.WriteLine(ex.ToString());
                 return;
             }
-            var isSampleMenu1 = isSampleMenu;
 
             consampleMenuList = new List<T_MAS_SuperMarket_SERVICES_MENU>();
             for (var i = 0; i < isSampleMenu1.Count(); i++)

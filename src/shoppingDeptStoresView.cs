@@ -69,8 +69,7 @@ namespace mitaVo
                 deptStoreViewList = shopDeptStore._azureList.Where(x => x.compID.ToString() == cID && x.IsVerified == true && x.IsMobClient == true).ToList();
 
                 //FOR FULLDETAILS FUNCTION
-                shop_DepartmentStores tmr = new shop_DepartmentStores();
-                tmr = deptStoreViewList[0];         
+                shop_DepartmentStores tmr = deptStoreViewList[0];
                 int itemlistvisible = 1;
 
                 adBannerHandler _adObject = new adBannerHandler();
@@ -220,8 +219,7 @@ namespace mitaVo
                                                                                  
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
                             var builder = new AlertDialog.Builder(this);
-                            View alertView = new View(this);
-                            alertView = LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
+                            View alertView = LayoutInflater.Inflate(Resource.Layout.OnlineEnquiry, null);
                             var linearLayout1 = alertView.FindViewById<LinearLayout>(Resource.Id.linearLayout1);
                             linearLayout1.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
 
@@ -379,8 +377,7 @@ namespace mitaVo
                 {
 
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    View alertView = new View(this);
-                    alertView = LayoutInflater.Inflate(Resource.Layout.sharepopup, null);
+                    View alertView = LayoutInflater.Inflate(Resource.Layout.sharepopup, null);
 
                     var linearLay = alertView.FindViewById<LinearLayout>(Resource.Id.sharelayout);
 
@@ -445,17 +442,16 @@ namespace mitaVo
 
             param.Add("contentid", cID);
             param.Add("contype", "DeptStore");
-            IEnumerable<T_MAS_MoreShopping_SERVICES_MENU> results;
+            IEnumerable<T_MAS_MoreShopping_SERVICES_MENU> query;
             try
             {
-                results = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_MoreShopping_SERVICES_MENU>>("shopmenuapi", HttpMethod.Post, param);
+                query = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_MoreShopping_SERVICES_MENU>>("shopmenuapi", HttpMethod.Post, param);
             }
             catch (Exception ex)
             {
                 Log.Warn("shoppingDeptStoresView", ex.Message);
-                results = Enumerable.Empty<T_MAS_MoreShopping_SERVICES_MENU>();
+                query = Enumerable.Empty<T_MAS_MoreShopping_SERVICES_MENU>();
             }
-            var query = results;
             consampleMenuList = new List<T_MAS_MoreShopping_SERVICES_MENU>();
             for (int i = 0; i < query.Count(); i++)
             {

@@ -53,10 +53,10 @@ namespace mitaVo
                 {"section", "Shopping Electronics"}
             };
 
-            IEnumerable<T_MAS_SUB_SECTIONS> dt;
+            IEnumerable<T_MAS_SUB_SECTIONS> IquerytableResultsHome;
             try
             {
-                dt = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, apiHomeParams);
+                IquerytableResultsHome = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, apiHomeParams);
             }
             catch (System.Exception)
             {
@@ -64,7 +64,6 @@ namespace mitaVo
                 return;
             }
 
-            var IquerytableResultsHome = dt;
 
             _contentName = new List<ElectcontentList>();
 

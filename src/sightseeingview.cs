@@ -65,8 +65,7 @@ namespace mitaVo
                 TextView tvWebsite = FindViewById<TextView>(Resource.Id.txtOnlineEnquiry);
 
                 SightSeeingViewList = TravelList._sightList.Where(x => x.ID.ToString() == cID).ToList();
-                Travel_Agent tmr = new Travel_Agent();
-                tmr = SightSeeingViewList[0];
+                Travel_Agent tmr = SightSeeingViewList[0];
 
                 adBannerHandler _adBannerHandler = new adBannerHandler();
                 txtRestName.Text = _adBannerHandler.stripADTxt(tmr.company_Name);
@@ -185,8 +184,7 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View viewlayout = new View(this);
-                            viewlayout = this.LayoutInflater.Inflate(Resource.Layout.onlineEnquiryForm, null);
+                            View viewlayout = this.LayoutInflater.Inflate(Resource.Layout.onlineEnquiryForm, null);
 
                             LinearLayout onlineEnquiryLyt = viewlayout.FindViewById<LinearLayout>(Resource.Id.onlineEnquiryLyt);
                             onlineEnquiryLyt.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
@@ -355,9 +353,8 @@ namespace mitaVo
                 //share click
                 btnMap.Click += (e, o) =>
                 {
-                    View layout = new View(this);
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    layout = this.LayoutInflater.Inflate(Resource.Layout.shareCheckinView, null);
+                    View layout = this.LayoutInflater.Inflate(Resource.Layout.shareCheckinView, null);
 
                     LinearLayout shareWhatSLyt = layout.FindViewById<LinearLayout>(Resource.Id.shareWhatSLyt);
                     Button btnTwitter = layout.FindViewById<Button>(Resource.Id.btnTwitter);
@@ -449,20 +446,18 @@ namespace mitaVo
                     }
                 };
 
-            IEnumerable<t_mas_Travel_agent_SERVICES_MENU_json> SampleMenuCheck;
+            IEnumerable<t_mas_Travel_agent_SERVICES_MENU_json> SampleMenuResult;
             try
             {
-                SampleMenuCheck = await splashActivity.MobileService
+                SampleMenuResult = await splashActivity.MobileService
                                 .InvokeApiAsync<IEnumerable<t_mas_Travel_agent_SERVICES_MENU_json>>
                                 ("samplemenuapiairlinetravelrent", HttpMethod.Post, para);
             }
             catch (System.Exception ex)
             {
                 Log.Error("sightseeingview", ex.Message);
-                SampleMenuCheck = new List<t_mas_Travel_agent_SERVICES_MENU_json>();
+                SampleMenuResult = new List<t_mas_Travel_agent_SERVICES_MENU_json>();
             }
-
-            var SampleMenuResult = SampleMenuCheck;
 
             sampleMenuList = new List<t_mas_Travel_agent_SERVICES_MENU>();
 

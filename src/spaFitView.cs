@@ -77,9 +77,7 @@ namespace mitaVo
                 spaViewList = spaFitList._azureList
                     .Where(x => x.contentID.ToString() == cID && x.IsVerified == true && x.isMobClient == true).ToList();
 
-                T_MAS_HAIR_BEAUTY tmr = new T_MAS_HAIR_BEAUTY();
-
-                tmr = spaViewList[0];
+                T_MAS_HAIR_BEAUTY tmr = spaViewList[0];
 
                 adBannerHandler ABh = new adBannerHandler();
 
@@ -217,9 +215,7 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            View v = new View(this);
-
-                            v = this.LayoutInflater.Inflate(Resource.Layout.onlineForm, null);
+                            View v = this.LayoutInflater.Inflate(Resource.Layout.onlineForm, null);
 
                             LinearLayout container = v.FindViewById<LinearLayout>(Resource.Id.linearOnlineForm);
                             container.LayoutParameters.Width = (int)((((widthInPx / 100) * 80)) + 0.5f);
@@ -388,9 +384,7 @@ namespace mitaVo
                 btnCheckoutform.Click += (e, o) =>
                 {
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    View v = new View(this);
-
-                    v = this.LayoutInflater.Inflate(Resource.Layout.checkoutForm, null);
+                    View v = this.LayoutInflater.Inflate(Resource.Layout.checkoutForm, null);
 
                     LinearLayout container = v.FindViewById<LinearLayout>(Resource.Id.CheckoutLiner);
 
@@ -474,10 +468,10 @@ namespace mitaVo
                 { { "section", "SPA" }, { "contentid", cID },
                   { "contype", type.Replace("'", "''") } };
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> restRestrAreasList;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> x;
             try
             {
-                restRestrAreasList = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                x = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
@@ -485,7 +479,6 @@ namespace mitaVo
                 return;
             }
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> x = restRestrAreasList;
 
             consampleMenuList = new List<T_MAS_SPA_MENU>();
 

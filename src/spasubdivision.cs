@@ -79,15 +79,14 @@ namespace mitaVo
 		private async void  getList (string sectionType)
 		{
 			var parameters = new Dictionary<string, string> { {"section", sectionType.Replace ("'", "''") } };
-			IEnumerable<T_MAS_SUB_SECTIONS> getResult;
+			IEnumerable<T_MAS_SUB_SECTIONS> result;
 			try {
-				getResult = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>> ("commonhomeapi", HttpMethod.Post, parameters);
+				result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>> ("commonhomeapi", HttpMethod.Post, parameters);
 			} catch (Exception ex) {
 				Console.WriteLine (ex.ToString ());
 				_progDialog.Hide ();
 				return;
 			}
-			var  result = getResult;
 			_contentName = new List<ElectcontentList> ();
 			ElectcontentList list;
 			for (int i = 0; i < result.Count (); i++) {

@@ -132,10 +132,10 @@ namespace mitaVo
                 {"filserver",splashActivity.fileServerURL}
             };
 
-            IEnumerable<T_MAS_THEME_NIGHTS_daySS> result;
+            IEnumerable<T_MAS_THEME_NIGHTS_daySS> themeNighDayItems;
             try
             {
-                result = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_THEME_NIGHTS_daySS>>("themenightday", HttpMethod.Post, parameters);
+                themeNighDayItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_THEME_NIGHTS_daySS>>("themenightday", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
@@ -143,7 +143,6 @@ namespace mitaVo
                 _progDialog.Hide();
                 return;
             }
-            var themeNighDayItems = result;
             if (themeNighDayItems.Count() == 0) { listCount.enableAutoScrollLoad = false; }
             else { listCount.enableAutoScrollLoad = true; }
             _themeNighDayList = new List<T_MAS_THEME_NIGHTS_day>();

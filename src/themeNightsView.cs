@@ -63,9 +63,7 @@ namespace mitaVo
 
                 themeNightsViewList = themeNightsDesign._azureList.Where(x => x.restrID.ToString() == cID && x.IsVerified == true && x.IsMobClient == true).ToList();
 
-                T_MAS_THEME_NIGHTS tmcs = new T_MAS_THEME_NIGHTS();
-
-                tmcs = themeNightsViewList[0];
+                T_MAS_THEME_NIGHTS tmcs = themeNightsViewList[0];
 
                 txtRestName.Text = theObja.stripADTxt(tmcs.restrName);
                 txtAddress.Text = theObja.stripTags(tmcs.restArea + ", " + tmcs.restLocation);
@@ -196,9 +194,7 @@ namespace mitaVo
                         {
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
                             AlertDialog.Builder builder;
-                            View view = new View(this);
-
-                            view = LayoutInflater.Inflate(Resource.Layout.theme_nights_reservation, null);
+                            View view = LayoutInflater.Inflate(Resource.Layout.theme_nights_reservation, null);
 
                             LinearLayout tblSaveCard = view.FindViewById<LinearLayout>(Resource.Id.trReserv);
                             tblSaveCard.LayoutParameters.Width = (int)(((widthInPx / 100) * 80) + 0.5f);
@@ -376,9 +372,7 @@ namespace mitaVo
                 btnShare.Click += delegate
                 {
                     AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                    View view = new View(this);
-
-                    view = LayoutInflater.Inflate(Resource.Layout.sharepopup, null);
+                    View view = LayoutInflater.Inflate(Resource.Layout.sharepopup, null);
 
                     LinearLayout tblsharepopup = view.FindViewById<LinearLayout>(Resource.Id.tblsharepopup);
 
