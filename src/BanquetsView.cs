@@ -268,15 +268,15 @@ namespace mitaVo
                 chkMenu(tl, txtRestName.Text);
 
                 DisplayMetrics metrics1 = this.Resources.DisplayMetrics;
-                int widthInDp1 = metrics1.WidthPixels;
-                int heightInDp1 = metrics1.HeightPixels;
+                int widthInPx1 = metrics1.WidthPixels;
+                int heightInPx1 = metrics1.HeightPixels;
 
                 float displayDensity1 = this.Resources.DisplayMetrics.Density;
                 TableLayout tll = FindViewById<TableLayout>(Resource.Id.tl);
                 TableRow trDistance = this.FindViewById<TableRow>(Resource.Id.trdistance);
                 Android.Views.View btnShareCheckout = FindViewById<Button>(Resource.Id.trShareCheckout);
                 Android.Views.View btnShowMap = FindViewById<Button>(Resource.Id.trMap);
-                int traWidth = widthInDp1 / 2 - 15;
+                int traWidth = widthInPx1 / 2 - 15;
 
                 //button background
                 gradientBG returnGradient = new gradientBG();

@@ -182,7 +182,7 @@ namespace mitaVo
 			}
 
 			string bannerpos = "LakBAN6";
-			bool isSpl = false;
+			bool isTablet = false;
 			WebView _addView = FindViewById<WebView> (Resource.Id.adWebView);
 			DisplayMetrics metrics = Resources.DisplayMetrics;
 			int width = metrics.WidthPixels;
@@ -190,13 +190,13 @@ namespace mitaVo
 			float densityDpi = this.Resources.DisplayMetrics.Density;
 			_addView.LayoutParameters.Height = (int)(90 * densityDpi + 0.5f);
 			if (densityDpi < 1.5 && width >= 700 && height >= 950) {
-				isSpl = true;
+				isTablet = true;
 				_addView.LayoutParameters.Height = 160;
 			}
 			var bsadbanner = new adBannerHandler ();
 			bsadbanner.getAdbannerlink (bannerpos);
 			var Url = adBannerHandler.bannerLinkURL;
-			if (isSpl) {
+			if (isTablet) {
 				bsadbanner.showTabAdBanner (this, _addView, bannerpos);
 			} else {
 				bsadbanner.showAdBanner (this, _addView, bannerpos);

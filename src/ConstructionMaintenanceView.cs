@@ -140,9 +140,9 @@ namespace mitaVo
 				txtRestDesc.Text=adBannerObj.stripTags(contentDescription);
 				
 			
-				string arrayhotel=Path.GetFileName(contentLogoImageURL);
+				string logoFileName=Path.GetFileName(contentLogoImageURL);
 				//declare the full path with images and foldername
-				string uri="/images/AppConstructionMaintenance/"+arrayhotel;
+				string uri="/images/AppConstructionMaintenance/"+logoFileName;
 				
 	  			var imgView=FindViewById<ImageView>(Resource.Id.restImg);
 				if(uri != "/images/AppConstructionMaintenance/"){	
@@ -403,8 +403,8 @@ namespace mitaVo
 				//check distance and show
 				//phone and distance holding rows
 				DisplayMetrics metrics1 = Resources.DisplayMetrics;
-            	int widthInDp1 = metrics1.WidthPixels;
-            	int heightInDp1 = metrics1.HeightPixels;
+            	int widthInPx1 = metrics1.WidthPixels;
+            	int heightInPx1 = metrics1.HeightPixels;
 				float displayDensity1 = Resources.DisplayMetrics.Density;
 				
 				TableLayout tlMainPage=FindViewById<TableLayout>(Resource.Id.tblReserve);
@@ -414,7 +414,7 @@ namespace mitaVo
 				
 				int reqWidth1;
             	
-            	reqWidth1=widthInDp1/2-15;
+            	reqWidth1=widthInPx1/2-15;
 				
 				gradientBG gBG=new gradientBG();
 				mnInBtn.SetBackgroundDrawable(gBG.getGradienBGCurved("#e5e5e5","#d4d4d4",gBG.ToPBottom,10));
@@ -557,27 +557,27 @@ namespace mitaVo
 			jsonParam.Add("contentType", conType.Replace("'","''"));
 			jsonParam.Add("contentID", cID);
 			//call async function					
-			IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> entm;
+			IEnumerable<t_mas_Home_Improvement_SERVICES_MENU> menuItems;
 			try{
-				entm = await splashActivity.MobileService
+				menuItems = await splashActivity.MobileService
 					.InvokeApiAsync<IEnumerable<t_mas_Home_Improvement_SERVICES_MENU>>("homemenuapi", System.Net.Http.HttpMethod.Post, jsonParam);
 			}catch(Exception){
-				entm = Enumerable.Empty<t_mas_Home_Improvement_SERVICES_MENU>();
+				menuItems = Enumerable.Empty<t_mas_Home_Improvement_SERVICES_MENU>();
 			}
 			
 			
 
 				
 					sampleMenuList=new List<t_mas_Home_Improvement_SERVICES_MENU>();
-					for (int i = 0; i < entm.Count(); i++){
+					for (int i = 0; i < menuItems.Count(); i++){
 						try{
 							t_mas_Home_Improvement_SERVICES_MENU itemMdata = new t_mas_Home_Improvement_SERVICES_MENU();
-							itemMdata.id=entm.ElementAt(i).id;
-							itemMdata.contentId=entm.ElementAt(i).contentId;
-							itemMdata.type=entm.ElementAt(i).type;
-							itemMdata.Services=entm.ElementAt(i).Services;
-							itemMdata.ServicePriority=entm.ElementAt(i).ServicePriority;
-							itemMdata.ServiceTitle=entm.ElementAt(i).ServiceTitle;
+							itemMdata.id=menuItems.ElementAt(i).id;
+							itemMdata.contentId=menuItems.ElementAt(i).contentId;
+							itemMdata.type=menuItems.ElementAt(i).type;
+							itemMdata.Services=menuItems.ElementAt(i).Services;
+							itemMdata.ServicePriority=menuItems.ElementAt(i).ServicePriority;
+							itemMdata.ServiceTitle=menuItems.ElementAt(i).ServiceTitle;
 					
 							sampleMenuList.Add(itemMdata);
 						}catch{

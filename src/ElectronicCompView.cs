@@ -404,32 +404,32 @@ namespace mitaVo
 			prms.Add("section","Electronics");
 			prms.Add("contentid",cID);
 			prms.Add("contype",contype.Replace("'", "''"));
-			IEnumerable<T_MAS_FURNITURES_MENU_JSON> v;
+			IEnumerable<T_MAS_FURNITURES_MENU_JSON> menuItems;
 			try {
-				v = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi",HttpMethod.Post,prms);
+				menuItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi",HttpMethod.Post,prms);
 			} catch (Exception ex) {
 				Log.Error("ElectronicCompView", ex.ToString());
-				v = Enumerable.Empty<T_MAS_FURNITURES_MENU_JSON>();
+				menuItems = Enumerable.Empty<T_MAS_FURNITURES_MENU_JSON>();
 			}
 			
 		
 			sampleMenuList = new List<t_mas_electronicsServices_menu>();
-			for (int i = 0; i < v.Count(); i++) {
+			for (int i = 0; i < menuItems.Count(); i++) {
 				try {
-					var wsbt = new t_mas_electronicsServices_menu();
-						wsbt.ID = v.ElementAt(i).ID;
-						wsbt.contentid = v.ElementAt(i).restrID;
-						wsbt.contentType = v.ElementAt(i).contype;
-						wsbt.serviceTitle = v.ElementAt(i).menuTitle;
-						wsbt.serviceName = v.ElementAt(i).menuName;
-						wsbt.servicePrice = v.ElementAt(i).menuPrice;
-						wsbt.priority = v.ElementAt(i).priority;
-						wsbt.serviceDesc = v.ElementAt(i).menuDesc;
-						wsbt.serviceSecDesc = v.ElementAt(i).menuSecDesc;
-						wsbt.serviceType = v.ElementAt(i).menuType;						
-						wsbt.serviceTypePriority = v.ElementAt(i).menuTypePriority;
-						wsbt.serviceitempriority = v.ElementAt(i).menuItemPriority;
-						sampleMenuList.Add(wsbt);
+					var menuItem = new t_mas_electronicsServices_menu();
+						menuItem.ID = menuItems.ElementAt(i).ID;
+						menuItem.contentid = menuItems.ElementAt(i).restrID;
+						menuItem.contentType = menuItems.ElementAt(i).contype;
+						menuItem.serviceTitle = menuItems.ElementAt(i).menuTitle;
+						menuItem.serviceName = menuItems.ElementAt(i).menuName;
+						menuItem.servicePrice = menuItems.ElementAt(i).menuPrice;
+						menuItem.priority = menuItems.ElementAt(i).priority;
+						menuItem.serviceDesc = menuItems.ElementAt(i).menuDesc;
+						menuItem.serviceSecDesc = menuItems.ElementAt(i).menuSecDesc;
+						menuItem.serviceType = menuItems.ElementAt(i).menuType;						
+						menuItem.serviceTypePriority = menuItems.ElementAt(i).menuTypePriority;
+						menuItem.serviceitempriority = menuItems.ElementAt(i).menuItemPriority;
+						sampleMenuList.Add(menuItem);
 				} catch {
 					break;
 				}

@@ -219,7 +219,7 @@ namespace mitaVo
 
 			adBannerHandler _ad = new adBannerHandler ();
 			_ad.getAdbannerlink (adPosition);
-			string _AdType = adBannerHandler.bannerLinkURL;
+			string _bannerUrl = adBannerHandler.bannerLinkURL;
 			if (_isTablet) {
 				_ad.showTabAdBanner (this, myWebView, adPosition);
 			} else {

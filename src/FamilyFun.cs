@@ -363,8 +363,8 @@ namespace mitaVo
                 layout_list.RemoveView(trauthor);
 
                 DisplayMetrics dm = Resources.DisplayMetrics;
-                int widthInDp1 = dm.WidthPixels;
-                int heightInDp1 = dm.HeightPixels;
+                int screenWidthPx = dm.WidthPixels;
+                int screenHeightPx = dm.HeightPixels;
                 float displayDensity1 = Resources.DisplayMetrics.Density;
 
 
@@ -375,7 +375,7 @@ namespace mitaVo
                 Button btCall =  FindViewById<Button>(Resource.Id.btnCall1);
                 Button m_button1 = FindViewById<Button>(Resource.Id.btnmap1);
 
-                int txtwid = widthInDp1 / 2 - 15;
+                int txtwid = screenWidthPx / 2 - 15;
                 gradientBG gb1 = new gradientBG();
                 btCall.SetBackgroundDrawable(gb1.getGradienBGCurved("#e5e5e5", "#d4d4d4", gb1.ToPBottom, 10));
                 m_button1.SetBackgroundDrawable(gb1.getGradienBGCurved("#e5e5e5", "#d4d4d4", gb1.ToPBottom, 10));
@@ -472,11 +472,11 @@ namespace mitaVo
             {
                 UrlImageViewHelper.ExtensionMethods.SetUrlDrawable(_bannerimg, splashActivity.fileServerURL + posterFULLPath);
                 DisplayMetrics dm1 = Resources.DisplayMetrics;
-                int widthInDp1 = dm1.WidthPixels;
-                int heightInDp1 = dm1.HeightPixels;
+                int screenWidthPx = dm1.WidthPixels;
+                int screenHeightPx = dm1.HeightPixels;
                 float displayDensity1 = Resources.DisplayMetrics.Density;
 
-                if (displayDensity1 < 1.5 && widthInDp1 >= 700 && heightInDp1 >= 950)
+                if (displayDensity1 < 1.5 && screenWidthPx >= 700 && screenHeightPx >= 950)
                 {
                     _bannerimg.LayoutParameters.Height = 400;
                     _bannerimg.SetScaleType(ImageView.ScaleType.CenterCrop);

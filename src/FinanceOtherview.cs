@@ -327,8 +327,8 @@ namespace mitaVo
 
 				//##### DISTANCE ########
 				Android.Util.DisplayMetrics metrics1 = Resources.DisplayMetrics;
-				int widthInDp1 = metrics1.WidthPixels;
-				int heightInDp1 = metrics1.HeightPixels;
+				int widthInPx1 = metrics1.WidthPixels;
+				int heightInPx1 = metrics1.HeightPixels;
 				float displayDensity1 = Resources.DisplayMetrics.Density;
 
 				TableLayout tl1 = FindViewById<TableLayout>(Resource.Id.tlUserDetailView);
@@ -336,7 +336,7 @@ namespace mitaVo
 
 				Button btnMap = FindViewById<Button>(Resource.Id.btnMap);
 				Button btnCheckout = FindViewById<Button>(Resource.Id.btnCheckout);
-				var btnWidth = (widthInDp1/2) - 15;
+				var btnWidth = (widthInPx1/2) - 15;
 
 				///drawables
 				gradientBG gbg = new gradientBG();

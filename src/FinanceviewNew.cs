@@ -295,7 +295,7 @@ namespace mitaVo
                         sc.shareinEmail(this, nameCheckout, imgCheckout);
                     };
 
-                    shareWhats.Click += (@if, @in) =>
+                    shareWhats.Click += (sender, args) =>
                     {
                         sc.shareinWhatssApp(this, nameCheckout);
                     };

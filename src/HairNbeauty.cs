@@ -180,13 +180,13 @@ namespace mitaVo
 
                             trwebsite.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
-                            Intent notifyIntent = new Intent();
-                            notifyIntent.SetClass(this, typeof(advtWebBrowser));
+                            Intent browserIntent = new Intent();
+                            browserIntent.SetClass(this, typeof(advtWebBrowser));
 
-                            notifyIntent.AddFlags(ActivityFlags.NewTask);
-                            notifyIntent.PutExtra("url", tmr.contentWebsite);
+                            browserIntent.AddFlags(ActivityFlags.NewTask);
+                            browserIntent.PutExtra("url", tmr.contentWebsite);
 
-                            this.StartActivity(notifyIntent);
+                            this.StartActivity(browserIntent);
                         }
                     };
                 }
@@ -332,8 +332,8 @@ namespace mitaVo
 
                 DisplayMetrics displaymetrics1 = this.Resources.DisplayMetrics;
 
-                int widthInDp4 = displaymetrics1.WidthPixels;
-                int heightInDp4 = displaymetrics1.HeightPixels;
+                int widthInPx4 = displaymetrics1.WidthPixels;
+                int heightInPx4 = displaymetrics1.HeightPixels;
                 var displayDensity4 = this.Resources.DisplayMetrics.Density;
 
                 TableLayout tl = FindViewById<TableLayout>(Resource.Id.tableLayout1);
@@ -343,7 +343,7 @@ namespace mitaVo
                 View btnMap = FindViewById<Button>(Resource.Id.btnMaps);
                 Button btnCheckoutform = FindViewById<Button>(Resource.Id.btnCheckoutform);
 
-                int resultWidth4 = ((widthInDp4) / 2) - 15;
+                int resultWidth4 = ((widthInPx4) / 2) - 15;
 
                 //Reference for gradient corner and background
                 gradientBG g1 = new gradientBG();
@@ -474,33 +474,33 @@ namespace mitaVo
                 { { "section", "hair and beauty" }, { "compid", cID },
                   { "contype", type } };
 
-            IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json> x;
+            IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json> menuItems;
             try
             {
-                x = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
+                menuItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_HAIR_BEAUTY_MENU_json>>("samplemenuapiairlinetravelrent", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
                 Log.Error("HairNbeautyView", ex.Message);
-                x = new List<T_MAS_HAIR_BEAUTY_MENU_json>();
+                menuItems = new List<T_MAS_HAIR_BEAUTY_MENU_json>();
             }
 
             sampleMenuList = new List<T_MAS_HAIR_BEAUTY_MENU>();
 
-            for (int i = 0; i < x.Count(); i++)
+            for (int i = 0; i < menuItems.Count(); i++)
             {
                 try
                 {
 
                     T_MAS_HAIR_BEAUTY_MENU menu1 = new T_MAS_HAIR_BEAUTY_MENU();
-                    menu1.ID = x.ElementAt(i).ID;
-                    menu1.contentID = x.ElementAt(i).contentID;
-                    menu1.Type = x.ElementAt(i).Type;
-                    menu1.services = x.ElementAt(i).services;
-                    menu1.servicePriority = x.ElementAt(i).servicePriority;
-                    menu1.serviceTitle = x.ElementAt(i).serviceTitle;
-                    menu1.ServicePrice = x.ElementAt(i).ServicePrice;
-                    menu1.serviceTitlepriority = x.ElementAt(i).serviceTitlepriority;
+                    menu1.ID = menuItems.ElementAt(i).ID;
+                    menu1.contentID = menuItems.ElementAt(i).contentID;
+                    menu1.Type = menuItems.ElementAt(i).Type;
+                    menu1.services = menuItems.ElementAt(i).services;
+                    menu1.servicePriority = menuItems.ElementAt(i).servicePriority;
+                    menu1.serviceTitle = menuItems.ElementAt(i).serviceTitle;
+                    menu1.ServicePrice = menuItems.ElementAt(i).ServicePrice;
+                    menu1.serviceTitlepriority = menuItems.ElementAt(i).serviceTitlepriority;
 
                     sampleMenuList.Add(menu1);
 
@@ -536,18 +536,18 @@ namespace mitaVo
 
                         trSampleMenu.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
-                        Intent notifyIntent = new Intent();
+                        Intent sampleMenuIntent = new Intent();
 
                         new loadingAsyncClass(this, "Loading..").Execute();
 
-                        notifyIntent.SetClass(this, typeof(eoSampleMenu));
-                        notifyIntent.AddFlags(ActivityFlags.NewTask);
+                        sampleMenuIntent.SetClass(this, typeof(eoSampleMenu));
+                        sampleMenuIntent.AddFlags(ActivityFlags.NewTask);
 
-                        notifyIntent.PutExtra("restrID", this.cID);
-                        notifyIntent.PutExtra("restrName", restrName);
-                        notifyIntent.PutExtra("eoType", "hair and beauty");
+                        sampleMenuIntent.PutExtra("restrID", this.cID);
+                        sampleMenuIntent.PutExtra("restrName", restrName);
+                        sampleMenuIntent.PutExtra("eoType", "hair and beauty");
 
-                        this.StartActivity(notifyIntent);
+                        this.StartActivity(sampleMenuIntent);
                     }
                 };
             }
@@ -571,11 +571,11 @@ namespace mitaVo
 
                 DisplayMetrics displaymetrics3 = this.Resources.DisplayMetrics;
 
-                int widthInDp3 = displaymetrics3.WidthPixels;
-                int heightInDp3 = displaymetrics3.HeightPixels;
+                int widthInPx3 = displaymetrics3.WidthPixels;
+                int heightInPx3 = displaymetrics3.HeightPixels;
                 var displayDensity3 = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensity3 < 1.5 && widthInDp3 >= 700 && heightInDp3 >= 950)
+                if (displayDensity3 < 1.5 && widthInPx3 >= 700 && heightInPx3 >= 950)
                 {
                     adBanner.LayoutParameters.Height = 400;
                     adBanner.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -598,13 +598,13 @@ namespace mitaVo
             {
                 adBanner.Click += (e, o) =>
                 {
-                    Intent notifyIntent = new Intent();
-                    notifyIntent.SetClass(this, typeof(advtWebBrowser));
+                    Intent browserIntent = new Intent();
+                    browserIntent.SetClass(this, typeof(advtWebBrowser));
 
-                    notifyIntent.AddFlags(ActivityFlags.NewTask);
-                    notifyIntent.PutExtra("url", bannerLinkURL);
+                    browserIntent.AddFlags(ActivityFlags.NewTask);
+                    browserIntent.PutExtra("url", bannerLinkURL);
 
-                    this.StartActivity(notifyIntent);
+                    this.StartActivity(browserIntent);
 
                 };
             }
@@ -637,18 +637,18 @@ namespace mitaVo
 
             new resumeService(this).onBack();
 
-            Intent notifyIntent = new Intent();
+            Intent listIntent = new Intent();
 
             listCount.startCount = 0;
             listCount.endCount = 0;
-            notifyIntent.SetClass(this, typeof(HairNbeauty_List));
-            notifyIntent.AddFlags(ActivityFlags.NewTask);
+            listIntent.SetClass(this, typeof(HairNbeauty_List));
+            listIntent.AddFlags(ActivityFlags.NewTask);
 
-            notifyIntent.PutExtra("searchArea", "");
-            notifyIntent.PutExtra("searchCuisine", "");
-            notifyIntent.PutExtra("searchAlpha", "");
+            listIntent.PutExtra("searchArea", "");
+            listIntent.PutExtra("searchCuisine", "");
+            listIntent.PutExtra("searchAlpha", "");
 
-            StartActivity(notifyIntent);
+            StartActivity(listIntent);
         }
     }
 

@@ -293,8 +293,8 @@ namespace mitaVo
                 chkMenu(tlRestView, txtRestName.Text);
 
                 DisplayMetrics dmD = Resources.DisplayMetrics;
-                int widthInDpD = dmD.WidthPixels;
-                int heightInDpD = dmD.HeightPixels;
+                int screenWidthPx = dmD.WidthPixels;
+                int screenHeightPx = dmD.HeightPixels;
                 float displayDensityD = this.Resources.DisplayMetrics.Density;
 
                 TableLayout tlD = FindViewById<TableLayout>(Resource.Id.tlRestView);
@@ -303,7 +303,7 @@ namespace mitaVo
                 View btnMap = FindViewById<Button>(Resource.Id.btnMap);
                 Button btnCheckOut = FindViewById<Button>(Resource.Id.btnCheckOut);
 
-                int bWidth = (widthInDpD / 2) - 15;
+                int bWidth = (screenWidthPx / 2) - 15;
 
                 gradientBG gd = new gradientBG();
                 btnMap.SetBackgroundDrawable(gd.getGradienBGCurved("#e5e5e5", "#d4d4d4", gd.ToPBottom, 10.0f));

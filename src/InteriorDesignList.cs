@@ -223,8 +223,8 @@ namespace mitaVo
 
 
             //get the advtbanner link
-            string notifyURL = "LakBAN9"; //static notification URL
-            bool tribanner = false;
+            string bannerID = "LakBAN9"; //static notification URL
+            bool isTablet = false;
             WebView webAdbanner = FindViewById<WebView>(Resource.Id.webviewAds);
             DisplayMetrics metrics = Resources.DisplayMetrics;
             int width = metrics.WidthPixels;
@@ -233,22 +233,22 @@ namespace mitaVo
             webAdbanner.LayoutParameters.Height = (int)(90 * (density) + 0.5f);
             if (density < 1.5 && width >= 700 && height >= 950)
             {
-                tribanner = true;
+                isTablet = true;
                 webAdbanner.LayoutParameters.Height = 160;
             }
 
 
             //lets call the Adbanner part here
             adBannerHandler AdBanhand = new adBannerHandler();
-            AdBanhand.getAdbannerlink(notifyURL);
+            AdBanhand.getAdbannerlink(bannerID);
             string bannerLink = adBannerHandler.bannerLinkURL;
-            if (tribanner) //TABLET
+            if (isTablet) //TABLET
             {
-                AdBanhand.showTabAdBanner(this, webAdbanner, notifyURL);
+                AdBanhand.showTabAdBanner(this, webAdbanner, bannerID);
             }
             else //MOBILE
             {
-                AdBanhand.showAdBanner(this, webAdbanner, notifyURL);
+                AdBanhand.showAdBanner(this, webAdbanner, bannerID);
             }
 
 

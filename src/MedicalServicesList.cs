@@ -274,7 +274,7 @@ namespace mitaVo
                 listView.SetSelection(listCount.startCount - 1);
             }
             string strAddID = "LakBAN4";
-            bool hiDensity = false;
+            bool isTablet = false;
             WebView _ad1View = FindViewById<WebView>
     (Resource.Id.adview1);
             var minfo = Resources.DisplayMetrics;
@@ -285,18 +285,18 @@ namespace mitaVo
 
             if ((density < 1.5) && (dpWidth >= 700) && (dpHeight >= 950))
             {
-                hiDensity = true;
+                isTablet = true;
                 _ad1View.LayoutParameters.Height = 160;
             }
             else
             {
-                hiDensity = false;
+                isTablet = false;
             }
             adBannerHandler ad1 = new adBannerHandler();
             ad1.getAdbannerlink(strAddID);
 
             string urlLink = adBannerHandler.bannerLinkURL;
-            if (hiDensity == true)
+            if (isTablet == true)
             {
                 ad1.showTabAdBanner(this, _ad1View, strAddID);
             }

@@ -194,7 +194,7 @@ namespace mitaVo
 				int sWidth = sMetrics.WidthPixels;
 				int sHeight = sMetrics.HeightPixels;
 				float sDensity = Resources.DisplayMetrics.Density;
-				TableLayout sc_fomContent= FindViewById<TableLayout> (Resource.Id.coreMuseumView);
+				TableLayout tblContent= FindViewById<TableLayout> (Resource.Id.coreMuseumView);
 				TableRow rowcheckIn= FindViewById<TableRow> (Resource.Id.contLlcheckIn);
 				Android.Views.View coreCheckIn =FindViewById<Button> (Resource.Id.checkButton);  
 
@@ -215,7 +215,7 @@ namespace mitaVo
 				calculateDistance cd=new calculateDistance(gt.loclat,gt.loclong); 
 				if (cd.intDistance() == 1111)
 				{
-					sc_fomContent.RemoveView(rowcheckIn);
+					tblContent.RemoveView(rowcheckIn);
 				}
 				else
 				{

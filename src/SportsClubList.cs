@@ -234,17 +234,17 @@ namespace mitaVo
 			
 			_contentName = new List<ScontentList> ();
 
-			foreach (sports _azureList in _GeneralList) {
+			foreach (sports club in _GeneralList) {
 				ScontentList list = new ScontentList ();
-				list.contentName = _azureList.contentName;
+				list.contentName = club.contentName;
 
-				list.contentID = Convert.ToString (_azureList.contentID);
-				list.cuisineName = _azureList.contentArea;
+				list.contentID = Convert.ToString (club.contentID);
+				list.cuisineName = club.contentArea;
 
-				list.restIcon = splashActivity.fileServerURL+_azureList.mobileLogo;
+				list.restIcon = splashActivity.fileServerURL+club.mobileLogo;
 				list.restComment = "lanmenix";
 
-				calculateDistance _distance = new calculateDistance (_azureList.locLat, _azureList.locLong);
+				calculateDistance _distance = new calculateDistance (club.locLat, club.locLong);
 				list.contentKms = _distance.strDistance ();
 				list.contentNoKms = _distance.intDistance ();
 				_contentName.Add (list);
@@ -266,9 +266,9 @@ namespace mitaVo
 			DisplayMetrics metrics = Resources.DisplayMetrics;
 			int width = metrics.WidthPixels;
 			int height = metrics.HeightPixels;
-			float yInches = Resources.DisplayMetrics.Density;
-			webviewImage.LayoutParameters.Height = (int)(90.0 * yInches + 0.5);
-			if (yInches < 1.5 && width >= 700 && height >= 950)  {
+			float density = Resources.DisplayMetrics.Density;
+			webviewImage.LayoutParameters.Height = (int)(90.0 * density + 0.5);
+			if (density < 1.5 && width >= 700 && height >= 950)  {
 				isTablet = true; 
 				webviewImage.LayoutParameters.Height = 160;
 			}

@@ -118,14 +118,14 @@ namespace mitaVo
 
 
 
-                string nd = System.IO.Path.GetFileName(tmr.contentImageURL);
-                string GenImghtv = "/images/AppSports/" + nd;
+                string imageName = System.IO.Path.GetFileName(tmr.contentImageURL);
+                string imagePath = "/images/AppSports/" + imageName;
                 ImageView imgGenDetail = FindViewById<ImageView>(Resource.Id.imgGenDetail);
-                if (GenImghtv != "/images/AppSports/")
+                if (imagePath != "/images/AppSports/")
                 {
-                    imgGenDetail.SetUrlDrawable(splashActivity.fileServerURL + GenImghtv);
+                    imgGenDetail.SetUrlDrawable(splashActivity.fileServerURL + imagePath);
                 }
-                else if (GenImghtv == "/images/AppSports/")
+                else if (imagePath == "/images/AppSports/")
                 {
                     imgGenDetail.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
                 }
@@ -184,11 +184,11 @@ namespace mitaVo
                         else if (e.Event.Action == MotionEventActions.Up)
                         {
                             trwebsite.SetBackgroundColor(Android.Graphics.Color.Transparent);
-                            Intent btnInd = new Intent();
-                            btnInd.SetClass(this, typeof(advtWebBrowser));
-                            btnInd.AddFlags(ActivityFlags.NewTask);
-                            btnInd.PutExtra("url", tmr.contentwebsite);
-                            StartActivity(btnInd);
+                            Intent browserIntent = new Intent();
+                            browserIntent.SetClass(this, typeof(advtWebBrowser));
+                            browserIntent.AddFlags(ActivityFlags.NewTask);
+                            browserIntent.PutExtra("url", tmr.contentwebsite);
+                            StartActivity(browserIntent);
                         }
                     };
                 }
@@ -244,18 +244,18 @@ namespace mitaVo
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
 
-                            var _tbler = LayoutInflater.Inflate(Resource.Layout.SportsGolfCheckoutTemplate, null);
+                            var teeTimeView = LayoutInflater.Inflate(Resource.Layout.SportsGolfCheckoutTemplate, null);
 
-                            LinearLayout lytfooterL = _tbler.FindViewById<LinearLayout>(Resource.Id.lytfooterL);
+                            LinearLayout lytfooterL = teeTimeView.FindViewById<LinearLayout>(Resource.Id.lytfooterL);
                             lytfooterL.LayoutParameters.Width = (int)(widthInPx / 100 * 80 + 0.5f);
 
-                            EditText txtFirstName = _tbler.FindViewById<EditText>(Resource.Id.txtFirstName);
-                            EditText txtPhone = _tbler.FindViewById<EditText>(Resource.Id.txtPhone);
-                            EditText txtEmail = _tbler.FindViewById<EditText>(Resource.Id.txtEmail);
-                            Spinner ddlTime = _tbler.FindViewById<Spinner>(Resource.Id.ddlTime);
+                            EditText txtFirstName = teeTimeView.FindViewById<EditText>(Resource.Id.txtFirstName);
+                            EditText txtPhone = teeTimeView.FindViewById<EditText>(Resource.Id.txtPhone);
+                            EditText txtEmail = teeTimeView.FindViewById<EditText>(Resource.Id.txtEmail);
+                            Spinner ddlTime = teeTimeView.FindViewById<Spinner>(Resource.Id.ddlTime);
 
-                            Spinner ddlTeeTimeDay = _tbler.FindViewById<Spinner>(Resource.Id.ddlTeeTimeDay);
-                            DatePicker dptee = _tbler.FindViewById<DatePicker>(Resource.Id.dptee);
+                            Spinner ddlTeeTimeDay = teeTimeView.FindViewById<Spinner>(Resource.Id.ddlTeeTimeDay);
+                            DatePicker dptee = teeTimeView.FindViewById<DatePicker>(Resource.Id.dptee);
 
 
                             string[] items = new string[] { "08:00 AM", "08:30 AM", "09:00 AM", "09:30 AM", "10:00 AM", "10:30 AM", "11:00 AM", "11:30 AM", "12:00 PM", "12:30 PM", "01:00 PM","01:30PM","02:00 PM","02:30 PM","03:00 PM","03:30 PM","04:00 PM","04:30 PM","05:00 PM","05:30 PM","06:00 PM","06:30 PM","07:00 PM","07:30 PM","08:00 PM","08:30 PM","09:00 PM" };
@@ -350,7 +350,7 @@ namespace mitaVo
 
                             builder.SetTitle("Reserve Tee Time");
 
-                            builder.SetView(_tbler);
+                            builder.SetView(teeTimeView);
 
                             dialog = builder.Create();
                             dialog.Show();
@@ -573,13 +573,13 @@ namespace mitaVo
 
         private void showAdBanner(string bannerPath, string bannerLinkURL)
         {
-            string adar = System.IO.Path.GetFileName(bannerPath);
-            string advhtv = "/images/AppSports/" + adar;// Define Download URL
+            string bannerImageName = System.IO.Path.GetFileName(bannerPath);
+            string bannerImagePath = "/images/AppSports/" + bannerImageName;// Define Download URL
 
             ImageView imgDLFP = FindViewById<ImageView>(Resource.Id.imgDL);
-            if (advhtv != "/images/AppSports/")
+            if (bannerImagePath != "/images/AppSports/")
             {
-                imgDLFP.SetUrlDrawable(splashActivity.fileServerURL + advhtv);
+                imgDLFP.SetUrlDrawable(splashActivity.fileServerURL + bannerImagePath);
 
                 //Check Display Metrics
                 DisplayMetrics metrics = Resources.DisplayMetrics;
@@ -599,7 +599,7 @@ namespace mitaVo
                     imgDLFP.SetScaleType(ImageView.ScaleType.CenterCrop);
                 }
             }
-            else if (advhtv == "/images/AppSports/")
+            else if (bannerImagePath == "/images/AppSports/")
             {
                 imgDLFP.LayoutParameters.Height = 0;
                 ImageView imgadbanner = FindViewById<ImageView>(Resource.Id.imgadbanner);
@@ -651,15 +651,15 @@ namespace mitaVo
 
             listCount.startCount = 0;
             listCount.endCount = 0;
-            Intent btnhpv = new Intent();
+            Intent intent = new Intent();
 
             SportsClubList.area = "";
             SportsClubList.alpha = "";
             SportsClubList.contype = contype;
             SportsClubList.Heading = contype;
-            btnhpv.SetClass(this, typeof(SportsClubList));
-            btnhpv.AddFlags(ActivityFlags.NewTask);
-            StartActivity(btnhpv);
+            intent.SetClass(this, typeof(SportsClubList));
+            intent.AddFlags(ActivityFlags.NewTask);
+            StartActivity(intent);
         }
 
     }

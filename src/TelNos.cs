@@ -137,10 +137,10 @@ namespace mitaVo
             DisplayMetrics metrics1 = Resources.DisplayMetrics;
             int width1 = metrics1.WidthPixels;
             int height = metrics1.HeightPixels;
-            float densityDpi = Resources.DisplayMetrics.Density;
+            float density = Resources.DisplayMetrics.Density;
             // now we are good to set the width/height of the adbanner.
-            adBanner.LayoutParameters.Height = (int)(90 * densityDpi + 0.5f);
-            if (densityDpi < 1.5 && width1 >= 700 && height >= 950)
+            adBanner.LayoutParameters.Height = (int)(90 * density + 0.5f);
+            if (density < 1.5 && width1 >= 700 && height >= 950)
             {
                 ext = true;
                 adBanner.LayoutParameters.Height = 160;

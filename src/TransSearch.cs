@@ -214,42 +214,42 @@ namespace mitaVo
             {
                 if (searchField == "area")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "Area - All"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
                 }
                 else if (searchField == "alpha")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "A - Z"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
@@ -259,42 +259,42 @@ namespace mitaVo
             {
                 if (searchField == "area")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "Area - All"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
                 }
                 else if (searchField == "alpha")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "A - Z"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
@@ -304,42 +304,42 @@ namespace mitaVo
             {
                 if (searchField == "area")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "Area - All"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
                 }
                 else if (searchField == "alpha")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "A - Z"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
@@ -349,42 +349,42 @@ namespace mitaVo
             {
                 if (searchField == "area")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "Area - All"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
                 }
                 else if (searchField == "alpha")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "A - Z"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
@@ -394,42 +394,42 @@ namespace mitaVo
             {
                 if (searchField == "area")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "Area - All"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
                 }
                 else if (searchField == "alpha")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "A - Z"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
@@ -439,42 +439,42 @@ namespace mitaVo
             {
                 if (searchField == "area")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "Area - All"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
                 }
                 else if (searchField == "alpha")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "A - Z"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
@@ -484,42 +484,42 @@ namespace mitaVo
             {
                 if (searchField == "area")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "Area - All"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 
                 }
                 else if (searchField == "alpha")
                 {
-                    var view = new eoSearchList()
+                    var searchEntry = new eoSearchList()
                     {
                         contentName = "A - Z"
                     };
-                    _contentList.Add(view);
+                    _contentList.Add(searchEntry);
 
 
                     foreach (var transRowInfo in searchList)
                     {
-                        view = new eoSearchList()
+                        searchEntry = new eoSearchList()
                         {
                             contentName = transRowInfo.searchItem
 
                         };
-                        _contentList.Add(view);
+                        _contentList.Add(searchEntry);
 
                     }
 

@@ -169,8 +169,8 @@ namespace mitaVo
 		{
 
 
-			checkInternet abc = new checkInternet ();
-			if (abc.isInetPerfect (this, "connectivity"))
+			checkInternet ci = new checkInternet ();
+			if (ci.isInetPerfect (this, "connectivity"))
 			{
 				if (_locationManager.IsProviderEnabled (_locationProvider))
 				{
@@ -225,9 +225,9 @@ namespace mitaVo
 		{
 			base.OnCreate ();
 
-			checkInternet accText = new checkInternet ();
+			checkInternet ci = new checkInternet ();
 
-			if (accText.isInetPerfect (this, "connectivity"))
+			if (ci.isInetPerfect (this, "connectivity"))
 			{
 				try
 				{
@@ -353,8 +353,8 @@ namespace mitaVo
 
 			try
 			{
-				checkInternet abc = new checkInternet ();
-				if (abc.isInetPerfect (this, "connectivity"))
+				checkInternet ci = new checkInternet ();
+				if (ci.isInetPerfect (this, "connectivity"))
 				{
                     updateGeoFenceList();
 				}

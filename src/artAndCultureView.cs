@@ -114,8 +114,8 @@ namespace mitaVo
 					tablelayout.RemoveView (wv);
 					tablelayout.RemoveView (Trwh);
 				}
-				string temp34 = tmr.Tel_no;
-				if (temp34 == "" || temp34 == "NULL") {
+				string telNo = tmr.Tel_no;
+				if (telNo == "" || telNo == "NULL") {
 					var Trph = FindViewById<TableRow> (Resource.Id.Trphone);
 					var trc = FindViewById<View> (Resource.Id.pv);
 					tablelayout.RemoveView (trc);

@@ -338,10 +338,10 @@ namespace mitaVo
 
 					} else {
 						resumeService.backClass = this;
-						String nTndiMap = (FindViewById<TextView> (Resource.Id.adtessadetails)).Text;
+						String mapName = (FindViewById<TextView> (Resource.Id.adtessadetails)).Text;
 						mapView.nlati = tmr.locLat;
 						mapView.nlongi = tmr.locLong;
-						mapView.mapName = nTndiMap;
+						mapView.mapName = mapName;
 						this.StartActivity (typeof(mapView));
 					}
 				};

@@ -241,12 +241,12 @@ namespace mitaVo
             int ddWidth = deviceResolution.WidthPixels;
             int ddHeight = deviceResolution.HeightPixels;
 
-            var getDeviceDensity = this.Resources.DisplayMetrics.Density;
-            ad.LayoutParameters.Height = (int)((90 * getDeviceDensity) + 0.5f);
+            var density = this.Resources.DisplayMetrics.Density;
+            ad.LayoutParameters.Height = (int)((90 * density) + 0.5f);
 
             extrawidth = false;
 
-            if ((getDeviceDensity < 1.5) && (ddWidth >= 700) && (ddHeight >= 950))
+            if ((density < 1.5) && (ddWidth >= 700) && (ddHeight >= 950))
             {
                 extrawidth = true;
                 ad.LayoutParameters.Height = 160;

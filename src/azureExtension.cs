@@ -22,10 +22,10 @@ namespace ExtensionMethods
 
                     while (updates.Count < qr.TotalCount)
                     {
-                        var t = await (query.Skip(updates.Count).Take(bufferSize).ToListAsync());
-                        if (t.Count == 0)
+                        var batch = await (query.Skip(updates.Count).Take(bufferSize).ToListAsync());
+                        if (batch.Count == 0)
                             break;
-                        updates.AddRange(t);
+                        updates.AddRange(batch);
                     }
                     return updates;
                 }

@@ -282,7 +282,7 @@ namespace mitaVo
             }
 
             string bType = "LakBAN17";
-            bool isSspecial = false;
+            bool isTabScreen = false;
 
 
             WebView _adBanner = FindViewById<WebView>(Resource.Id.webViewAdBanner);
@@ -294,7 +294,7 @@ namespace mitaVo
 
             if (density < 1.5 && width >= 700 && height >= 950)
             {
-                isSspecial = true;
+                isTabScreen = true;
                 _adBanner.LayoutParameters.Height = 160;
             }
 
@@ -304,7 +304,7 @@ namespace mitaVo
             ABH.getAdbannerlink(bType);
             string linkIntent = adBannerHandler.bannerLinkURL;
 
-            if (isSspecial == true)
+            if (isTabScreen == true)
             {
                 ABH.showTabAdBanner(this, _adBanner, bType);
             }

@@ -27,7 +27,7 @@ namespace mitaVo
 		public checkAppUpdates(Context _context)
 		{
 			context = _context;
-			Activity packageName = (Activity)context;
+			Activity activity = (Activity)context;
 
             checkInternet ci = new checkInternet();
 

@@ -46,18 +46,18 @@ namespace mitaVo
 		async void bgCheckInternet(Context _pgName, string _connectService) {
 			try
 			{
-				var ffvc = (ConnectivityManager)_pgName.GetSystemService(_connectService);
+				var connectivityManager = (ConnectivityManager)_pgName.GetSystemService(_connectService);
 
 
-				var networkInfoMobile = ffvc.GetNetworkInfo(ConnectivityType.Mobile).GetState();
-				var networkInfoWifi = ffvc.GetNetworkInfo(ConnectivityType.Wifi).GetState();
+				var networkInfoMobile = connectivityManager.GetNetworkInfo(ConnectivityType.Mobile).GetState();
+				var networkInfoWifi = connectivityManager.GetNetworkInfo(ConnectivityType.Wifi).GetState();
 
 				if (networkInfoMobile != NetworkInfo.State.Connected && networkInfoWifi == NetworkInfo.State.Connected)
 				{
 
 					if ((((Android.Net.Wifi.WifiManager)_pgName.GetSystemService("wifi")).ConnectionInfo.Rssi + 100) * 2 > 10)
 					{
-						NetworkInfo ni = ffvc.ActiveNetworkInfo;
+						NetworkInfo ni = connectivityManager.ActiveNetworkInfo;
 						if (ni != null && ni.IsConnected)
 						{
 							HttpWebRequest request = (HttpWebRequest)WebRequest.Create(new System.Uri("http://www.google.com"));
@@ -130,7 +130,7 @@ namespace mitaVo
 
 		public bool isInternetAvailable(Context pgName, string connectService)//isInternetAvailable Function
 		{
-			bool badd = false;
+			bool isAvailable = false;
 
 			//using model app service
 			if (serviceValue)
@@ -148,17 +148,17 @@ namespace mitaVo
 							Android.Util.Log.Info("iMsg", response.StatusCode.ToString());
 							if (response == null || response.StatusCode != HttpStatusCode.OK)
 							{
-								badd = false;
+								isAvailable = false;
 							}
 							else
 							{
-								badd = true;
+								isAvailable = true;
 							}
 						}
 					}
 					else
 					{
-						badd = false;
+						isAvailable = false;
 					}
 				}
 				catch (System.Exception ee)
@@ -169,9 +169,9 @@ namespace mitaVo
 			}
 
 			else {
-				badd = serviceValue;
+				isAvailable = serviceValue;
 			}
-			return badd;
+			return isAvailable;
 		}
 		
 		public void showMsg(Context pgName, string alertMessage)

@@ -129,8 +129,8 @@ namespace mitaVo
             _progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 
 
-            resumeService reserve = new resumeService(this);
-            reserve.onCreate();
+            resumeService resume = new resumeService(this);
+            resume.onCreate();
 
             checkInternet checkIT = new checkInternet();
             if (checkIT.isInetPerfect(this, "connectivity") == true)
@@ -139,7 +139,7 @@ namespace mitaVo
 
                 seller_accom_details stat = propViewList[0];
 
-                adBannerHandler adID = new adBannerHandler();
+                adBannerHandler adHandler = new adBannerHandler();
 
                 getTblConfig(stat.email);
             }
@@ -153,29 +153,29 @@ namespace mitaVo
         public override void OnBackPressed()
         {
             base.OnBackPressed();
-            resumeService reserve = new resumeService(this);
-            reserve.onBack();
+            resumeService resume = new resumeService(this);
+            resume.onBack();
         }
         protected override void OnResume()
         {
             base.OnResume();
-            resumeService reserve = new resumeService(this);
-            reserve.onResume();
+            resumeService resume = new resumeService(this);
+            resume.onResume();
 
         }
 
         protected override void OnPause()
         {
             base.OnPause();
-            resumeService reserve = new resumeService(this);
-            reserve.onPause();
+            resumeService resume = new resumeService(this);
+            resume.onPause();
         }
 
         protected override void OnStop()
         {
             base.OnStop();
-            resumeService reserve = new resumeService(this);
-            reserve.onStop();
+            resumeService resume = new resumeService(this);
+            resume.onStop();
         }
         private async void getTblConfig(string email)
         {
@@ -311,7 +311,7 @@ namespace mitaVo
 
             seller_accom_details stat = propViewList[0];
 
-            adBannerHandler adID = new adBannerHandler();
+            adBannerHandler adHandler = new adBannerHandler();
 
 
             displayPropertyOtherImages(stat.propImage1URL);
@@ -445,7 +445,7 @@ namespace mitaVo
 
 
 
-            txtDescription.SetText(adID.stripTags(stat.description), TextView.BufferType.Normal);
+            txtDescription.SetText(adHandler.stripTags(stat.description), TextView.BufferType.Normal);
 
 
 
@@ -463,15 +463,15 @@ namespace mitaVo
 
                     AlertDialog.Builder messageBox = new AlertDialog.Builder(this);
 
-                    var viewMapster = LayoutInflater.Inflate(Resource.Layout.onlineBooking, null);
-                    LinearLayout bookLayout = viewMapster.FindViewById<LinearLayout>(Resource.Id.bookLayout);
+                    var enquiryView = LayoutInflater.Inflate(Resource.Layout.onlineBooking, null);
+                    LinearLayout bookLayout = enquiryView.FindViewById<LinearLayout>(Resource.Id.bookLayout);
                     bookLayout.LayoutParameters.Width = (int)((widthInPx / 100) * 80 + 0.5f);
 
-                    var txtFirstName = viewMapster.FindViewById<EditText>(Resource.Id.txtFirstName);
-                    var txtLastName = viewMapster.FindViewById<EditText>(Resource.Id.txtLastName);
-                    var txtPhone = viewMapster.FindViewById<EditText>(Resource.Id.txtPhone);
-                    var txtEmail = viewMapster.FindViewById<EditText>(Resource.Id.txtEmail);
-                    var txtDetails = viewMapster.FindViewById<EditText>(Resource.Id.txtDetails);
+                    var txtFirstName = enquiryView.FindViewById<EditText>(Resource.Id.txtFirstName);
+                    var txtLastName = enquiryView.FindViewById<EditText>(Resource.Id.txtLastName);
+                    var txtPhone = enquiryView.FindViewById<EditText>(Resource.Id.txtPhone);
+                    var txtEmail = enquiryView.FindViewById<EditText>(Resource.Id.txtEmail);
+                    var txtDetails = enquiryView.FindViewById<EditText>(Resource.Id.txtDetails);
 
                     txtFirstName.LayoutParameters.Width = (int)(widthInPx / 100 * 70 + 0.5f);
                     txtLastName.LayoutParameters.Width = (int)(widthInPx / 100 * 70 + 0.5f);
@@ -566,7 +566,7 @@ namespace mitaVo
                     });
                     // Create and show the AlertDialog:
                     messageBox.SetTitle("ONLINE ENQUIRY");
-                    messageBox.SetView(viewMapster);
+                    messageBox.SetView(enquiryView);
                     dialog = messageBox.Create();
                     dialog.Show();
 
@@ -607,11 +607,11 @@ namespace mitaVo
 
             propImage.Click += (object sender, System.EventArgs e) =>
             {
-                                 var print = new Intent();
-                                 print.SetClass(this, typeof(customPropertyImageView)); // do not use string 
-                                 print.AddFlags(ActivityFlags.NewTask); // always call this when launching a new activity
-                                 print.PutExtra("imageurl", txtImgSubURL.Text);
-                                 this.StartActivity(print);
+                                 var imageIntent = new Intent();
+                                 imageIntent.SetClass(this, typeof(customPropertyImageView)); // do not use string 
+                                 imageIntent.AddFlags(ActivityFlags.NewTask); // always call this when launching a new activity
+                                 imageIntent.PutExtra("imageurl", txtImgSubURL.Text);
+                                 this.StartActivity(imageIntent);
             }; // propImage.click
 
         }

@@ -67,8 +67,8 @@ namespace mitaVo
             {
                 this.autoDetailsViewList = classifiedAutoCarList._azureCarDetailList.Where(x => x.carno.ToString() == carno && x.auto_type == autoType).ToList();
 
-                seller_car_details carDt3D = autoDetailsViewList[0];
-                getTblConfig(carDt3D.email);
+                seller_car_details carDetails = autoDetailsViewList[0];
+                getTblConfig(carDetails.email);
             }
             else
             {
@@ -219,23 +219,23 @@ namespace mitaVo
 
         private void displayOthers()
         {
-            seller_car_details carDt3D = autoDetailsViewList[0];
+            seller_car_details carDetails = autoDetailsViewList[0];
             new adBannerHandler();
 
-            this.make = carDt3D.make;
-            this.model = carDt3D.model;
-            this.type = carDt3D.type;
-            this.color = carDt3D.color;
-            this.year = Convert.ToString(carDt3D.year);
-            this.engine = carDt3D.engine;
-            this.price = Convert.ToString(carDt3D.price);
-            this.kilometer = carDt3D.kilometer;
-            this.description = carDt3D.description;
-            this.carImage = carDt3D.car_photo;
-            this.location = carDt3D.location;
-            this.email = carDt3D.email;
-            this.telNo = getTelNo(email, carDt3D.telNo);
-            this.mobileNo = getMobileNo(email, carDt3D.mobileNo);
+            this.make = carDetails.make;
+            this.model = carDetails.model;
+            this.type = carDetails.type;
+            this.color = carDetails.color;
+            this.year = Convert.ToString(carDetails.year);
+            this.engine = carDetails.engine;
+            this.price = Convert.ToString(carDetails.price);
+            this.kilometer = carDetails.kilometer;
+            this.description = carDetails.description;
+            this.carImage = carDetails.car_photo;
+            this.location = carDetails.location;
+            this.email = carDetails.email;
+            this.telNo = getTelNo(email, carDetails.telNo);
+            this.mobileNo = getMobileNo(email, carDetails.mobileNo);
 
             tblConfigList = new List<tblConfig>();
             tblConfigList = classifiedsAutoCarView.staticTblConfigList;

@@ -722,18 +722,18 @@ namespace mitaVo
                 adBanner.LayoutParameters.Height = 160;
             }
 
-            adBannerHandler adbannerclickTEST = new adBannerHandler();
-            adbannerclickTEST.getAdbannerlink(bannerLinkID);
+            adBannerHandler bannerHandler = new adBannerHandler();
+            bannerHandler.getAdbannerlink(bannerLinkID);
             var bannerlink = adBannerHandler.bannerLinkURL;
 
             //Set Ad Banner
             if (isTabDevice)
             {
-                adbannerclickTEST.showTabAdBanner(this, adBanner, bannerLinkID);
+                bannerHandler.showTabAdBanner(this, adBanner, bannerLinkID);
             }
             else
             {
-                adbannerclickTEST.showAdBanner(this, adBanner, bannerLinkID);
+                bannerHandler.showAdBanner(this, adBanner, bannerLinkID);
             }
 
             //Close progress dialog

@@ -43,44 +43,44 @@ namespace mitaVo
             if (_isOnline)
             {
                 LinearLayout layout = FindViewById<LinearLayout>(Resource.Id.relativelayout);
-                TextView noItems = FindViewById<TextView>(Resource.Id.gridSearchFor);
+                TextView txtSearchFor = FindViewById<TextView>(Resource.Id.gridSearchFor);
 
                 if (generalType == "pets")
                 {
                     if (category == "Bird")
                     {
                         this.Title = "Search Birds";
-                        noItems.SetText("View Birds", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Birds", TextView.BufferType.Normal);
                     }
                     else if (category == "Dog")
                     {
                         this.Title = "Search Dogs";
-                        noItems.SetText("View Dogs", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Dogs", TextView.BufferType.Normal);
                     }
                     else if (category == "Cat")
                     {
                         this.Title = "Search Cats";
-                        noItems.SetText("View Cats", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Cats", TextView.BufferType.Normal);
                     }
                     else if (category == "Rabbit")
                     {
                         this.Title = "Search Rabbits";
-                        noItems.SetText("View Rabbits", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Rabbits", TextView.BufferType.Normal);
                     }
                     else if (category == "Hamster")
                     {
                         this.Title = "Search Hamsters";
-                        noItems.SetText("View Hampsters", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Hampsters", TextView.BufferType.Normal);
                     }
                     else if (category == "Fish")
                     {
                         this.Title = "Search Fishes";
-                        noItems.SetText("View Fishes", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Fishes", TextView.BufferType.Normal);
                     }
                     else if (category == "Pet_Supplies")
                     {
                         this.Title = "Search Pet Supplies";
-                        noItems.SetText("View Pet Supplies", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Pet Supplies", TextView.BufferType.Normal);
                     }
                 }
                 else if (generalType == "ser")
@@ -88,12 +88,12 @@ namespace mitaVo
                     if (category == "Household")
                     {
                         this.Title = "Search Household Services";
-                        noItems.SetText("View Household Services", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Household Services", TextView.BufferType.Normal);
                     }
                     else if (category == "Health")
                     {
                         this.Title = "Search Health & Beauty";
-                        noItems.SetText("View Health & Beauty", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Health & Beauty", TextView.BufferType.Normal);
                     }
                 }
                 else if (generalType == "sal")
@@ -101,52 +101,52 @@ namespace mitaVo
                     if (category == "Electronics")
                     {
                         this.Title = "Search Electronics";
-                        noItems.SetText("View Electronics", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Electronics", TextView.BufferType.Normal);
                     }
                     else if (category == "Furniture")
                     {
                         this.Title = "Search Furnitures";
-                        noItems.SetText("View Furnitures", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Furnitures", TextView.BufferType.Normal);
                     }
                     else if (category == "Household")
                     {
                         this.Title = "Search Households";
-                        noItems.SetText("View Households", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Households", TextView.BufferType.Normal);
                     }
                     else if (category == "Baby/Kids Item")
                     {
                         this.Title = "Search Baby/Kids Items";
-                        noItems.SetText("View Baby/Kids Items", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Baby/Kids Items", TextView.BufferType.Normal);
                     }
                     else if (category == "Computer")
                     {
                         this.Title = "Search Computers";
-                        noItems.SetText("View Computers", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Computers", TextView.BufferType.Normal);
                     }
                     else if (category == "Mobile")
                     {
                         this.Title = "Search Mobiles";
-                        noItems.SetText("View Mobiles", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Mobiles", TextView.BufferType.Normal);
                     }
                     else if (category == "CDs/DVDs")
                     {
                         this.Title = "Search CDs/DVDs";
-                        noItems.SetText("View CDs/DVDs", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View CDs/DVDs", TextView.BufferType.Normal);
                     }
                     else if (category == "Books")
                     {
                         this.Title = "Search Books";
-                        noItems.SetText("View Books", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Books", TextView.BufferType.Normal);
                     }
                     else if (category == "Clothing")
                     {
                         this.Title = "Search Clothing";
-                        noItems.SetText("View Clothing", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View Clothing", TextView.BufferType.Normal);
                     }
                     else if (category == "General")
                     {
                         this.Title = "Search General";
-                        noItems.SetText("View General", TextView.BufferType.Normal);
+                        txtSearchFor.SetText("View General", TextView.BufferType.Normal);
                     }
                 }
 
@@ -249,13 +249,13 @@ namespace mitaVo
         {
             var item = listAdapterGeneralGrid.GetItemAtPosition(e.Position);
 
-            Android.Content.Intent activity = new Android.Content.Intent();
-            activity.SetClass(this, typeof(classifiedsGeneralList));
-            activity.AddFlags(Android.Content.ActivityFlags.NewTask);
-            activity.PutExtra("generalType", generalType);
-            activity.PutExtra("category", category);
-            activity.PutExtra("title", item.contentID);
-            this.StartActivity(activity);
+            Android.Content.Intent intent = new Android.Content.Intent();
+            intent.SetClass(this, typeof(classifiedsGeneralList));
+            intent.AddFlags(Android.Content.ActivityFlags.NewTask);
+            intent.PutExtra("generalType", generalType);
+            intent.PutExtra("category", category);
+            intent.PutExtra("title", item.contentID);
+            this.StartActivity(intent);
         }
     }
 }

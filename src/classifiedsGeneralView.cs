@@ -85,10 +85,10 @@ namespace mitaVo
                                     };
 
             //invoke the custom api with our parameter dictionary and HTTP POST
-            IEnumerable<tblConfig_json> _accomTable;
+            IEnumerable<tblConfig_json> configRows;
             try
             {
-                _accomTable = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno",
+                configRows = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tblConfig_json>>("cfgettelno",
                                                System.Net.Http.HttpMethod.Post,
                                                parameters);
             }
@@ -100,51 +100,51 @@ namespace mitaVo
             }
             tblConfigList = new List<tblConfig>();
 
-            for (var index = 0; index < _accomTable.Count(); index++)
+            for (var index = 0; index < configRows.Count(); index++)
             {
                 try
                 {
-                    tblConfig _classifiedsList = new tblConfig();
+                    tblConfig configRow = new tblConfig();
 
-                    _classifiedsList.id = _accomTable.ElementAt(index).id;
-                    _classifiedsList.Username = _accomTable.ElementAt(index).Username;
-                    _classifiedsList.Password = _accomTable.ElementAt(index).Password;
-                    _classifiedsList.bProtect = _accomTable.ElementAt(index).bProtect;
-                    _classifiedsList.sCalendarEventsPage = _accomTable.ElementAt(index).sCalendarEventsPage;
-                    _classifiedsList.bShowCalendar = _accomTable.ElementAt(index).bShowCalendar;
-                    _classifiedsList.bEventsPopUp = _accomTable.ElementAt(index).bEventsPopUp;
-                    _classifiedsList.bUpcomingEvents = _accomTable.ElementAt(index).bUpcomingEvents;
-                    _classifiedsList.intUpcomingEvents = _accomTable.ElementAt(index).intUpcomingEvents;
-                    _classifiedsList.bYearlyEvents = _accomTable.ElementAt(index).bYearlyEvents;
-                    _classifiedsList.bWeekColumn = _accomTable.ElementAt(index).bWeekColumn;
-                    _classifiedsList.sWeekType = _accomTable.ElementAt(index).sWeekType;
-                    _classifiedsList.bHTMLText = _accomTable.ElementAt(index).bHTMLText;
-                    _classifiedsList.bStripHTML = _accomTable.ElementAt(index).bStripHTML;
-                    _classifiedsList.bEventDelete = _accomTable.ElementAt(index).bEventDelete;
-                    _classifiedsList.bEventEditorName = _accomTable.ElementAt(index).bEventEditorName;
-                    _classifiedsList.bEmailer = _accomTable.ElementAt(index).bEmailer;
-                    _classifiedsList.intEmailDays = _accomTable.ElementAt(index).intEmailDays;
-                    _classifiedsList.sFrom = _accomTable.ElementAt(index).sFrom;
-                    _classifiedsList.sAdministratorsEmail = _accomTable.ElementAt(index).sAdministratorsEmail;
-                    _classifiedsList.sMailRecipient = _accomTable.ElementAt(index).sMailRecipient;
-                    _classifiedsList.sMailRecipientBCC = _accomTable.ElementAt(index).sMailRecipientBCC;
-                    _classifiedsList.sMailObject = _accomTable.ElementAt(index).sMailObject;
-                    _classifiedsList.sMailServerAddress = _accomTable.ElementAt(index).sMailServerAddress;
-                    _classifiedsList.sFormat = _accomTable.ElementAt(index).sFormat;
-                    _classifiedsList.sEventTitleBGColor = _accomTable.ElementAt(index).sEventTitleBGColor;
-                    _classifiedsList.sEventTitleForeColor = _accomTable.ElementAt(index).sEventTitleForeColor;
-                    _classifiedsList.sEventWindowBGColor = _accomTable.ElementAt(index).sEventWindowBGColor;
-                    _classifiedsList.email = _accomTable.ElementAt(index).email;
-                    _classifiedsList.fname = _accomTable.ElementAt(index).fname;
-                    _classifiedsList.lname = _accomTable.ElementAt(index).lname;
-                    _classifiedsList.address = _accomTable.ElementAt(index).address;
-                    _classifiedsList.phone = _accomTable.ElementAt(index).phone;
-                    _classifiedsList.join_date = _accomTable.ElementAt(index).join_date;
-                    _classifiedsList.flag = _accomTable.ElementAt(index).flag;
-                    _classifiedsList.mobile = _accomTable.ElementAt(index).mobile;
-                    _classifiedsList.fax = _accomTable.ElementAt(index).fax;
+                    configRow.id = configRows.ElementAt(index).id;
+                    configRow.Username = configRows.ElementAt(index).Username;
+                    configRow.Password = configRows.ElementAt(index).Password;
+                    configRow.bProtect = configRows.ElementAt(index).bProtect;
+                    configRow.sCalendarEventsPage = configRows.ElementAt(index).sCalendarEventsPage;
+                    configRow.bShowCalendar = configRows.ElementAt(index).bShowCalendar;
+                    configRow.bEventsPopUp = configRows.ElementAt(index).bEventsPopUp;
+                    configRow.bUpcomingEvents = configRows.ElementAt(index).bUpcomingEvents;
+                    configRow.intUpcomingEvents = configRows.ElementAt(index).intUpcomingEvents;
+                    configRow.bYearlyEvents = configRows.ElementAt(index).bYearlyEvents;
+                    configRow.bWeekColumn = configRows.ElementAt(index).bWeekColumn;
+                    configRow.sWeekType = configRows.ElementAt(index).sWeekType;
+                    configRow.bHTMLText = configRows.ElementAt(index).bHTMLText;
+                    configRow.bStripHTML = configRows.ElementAt(index).bStripHTML;
+                    configRow.bEventDelete = configRows.ElementAt(index).bEventDelete;
+                    configRow.bEventEditorName = configRows.ElementAt(index).bEventEditorName;
+                    configRow.bEmailer = configRows.ElementAt(index).bEmailer;
+                    configRow.intEmailDays = configRows.ElementAt(index).intEmailDays;
+                    configRow.sFrom = configRows.ElementAt(index).sFrom;
+                    configRow.sAdministratorsEmail = configRows.ElementAt(index).sAdministratorsEmail;
+                    configRow.sMailRecipient = configRows.ElementAt(index).sMailRecipient;
+                    configRow.sMailRecipientBCC = configRows.ElementAt(index).sMailRecipientBCC;
+                    configRow.sMailObject = configRows.ElementAt(index).sMailObject;
+                    configRow.sMailServerAddress = configRows.ElementAt(index).sMailServerAddress;
+                    configRow.sFormat = configRows.ElementAt(index).sFormat;
+                    configRow.sEventTitleBGColor = configRows.ElementAt(index).sEventTitleBGColor;
+                    configRow.sEventTitleForeColor = configRows.ElementAt(index).sEventTitleForeColor;
+                    configRow.sEventWindowBGColor = configRows.ElementAt(index).sEventWindowBGColor;
+                    configRow.email = configRows.ElementAt(index).email;
+                    configRow.fname = configRows.ElementAt(index).fname;
+                    configRow.lname = configRows.ElementAt(index).lname;
+                    configRow.address = configRows.ElementAt(index).address;
+                    configRow.phone = configRows.ElementAt(index).phone;
+                    configRow.join_date = configRows.ElementAt(index).join_date;
+                    configRow.flag = configRows.ElementAt(index).flag;
+                    configRow.mobile = configRows.ElementAt(index).mobile;
+                    configRow.fax = configRows.ElementAt(index).fax;
 
-                    this.tblConfigList.Add(_classifiedsList);
+                    this.tblConfigList.Add(configRow);
                 }
                 catch
                 {
@@ -295,16 +295,16 @@ namespace mitaVo
 				trOnlineEnquiry.SetBackgroundColor(Color.Transparent);
 				
 				AlertDialog.Builder dialogBuilder = new AlertDialog.Builder(this);
-                View vGetReport = LayoutInflater.Inflate(Resource.Layout.classifiedGeneralViewEnquiry, null);
+                View enquiryView = LayoutInflater.Inflate(Resource.Layout.classifiedGeneralViewEnquiry, null);
 	            
-	            LinearLayout loWidth = vGetReport.FindViewById<LinearLayout>(Resource.Id.loWidth);
+	            LinearLayout loWidth = enquiryView.FindViewById<LinearLayout>(Resource.Id.loWidth);
 	            loWidth.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 80) + 0.5f);
 	            
-				EditText txtFirstName = vGetReport.FindViewById<EditText>(Resource.Id.txtFirstName);
-				EditText txtLastName = vGetReport.FindViewById<EditText>(Resource.Id.txtLastName);
-				EditText txtPhone = vGetReport.FindViewById<EditText>(Resource.Id.txtPhone);
-				EditText txtEmail = vGetReport.FindViewById<EditText>(Resource.Id.txtEmail);
-				EditText txtDetails = vGetReport.FindViewById<EditText>(Resource.Id.txtDetails);
+				EditText txtFirstName = enquiryView.FindViewById<EditText>(Resource.Id.txtFirstName);
+				EditText txtLastName = enquiryView.FindViewById<EditText>(Resource.Id.txtLastName);
+				EditText txtPhone = enquiryView.FindViewById<EditText>(Resource.Id.txtPhone);
+				EditText txtEmail = enquiryView.FindViewById<EditText>(Resource.Id.txtEmail);
+				EditText txtDetails = enquiryView.FindViewById<EditText>(Resource.Id.txtDetails);
 				
 				txtFirstName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 70) + 0.5f);
 	            txtLastName.LayoutParameters.Width = (int)(System.Convert.ToInt32(widthInPx/100 * 70) + 0.5f);
@@ -385,7 +385,7 @@ namespace mitaVo
 				
 				
 				dialogBuilder.SetTitle("ONLINE ENQUIRY");
-				dialogBuilder.SetView(vGetReport);
+				dialogBuilder.SetView(enquiryView);
                 dialog = dialogBuilder.Create();
                 dialog.Show();	
 				

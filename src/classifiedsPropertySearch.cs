@@ -338,53 +338,53 @@ namespace mitaVo
 			ddlBedrooms = FindViewById<Spinner>(Resource.Id.ddlAccomNoBedrooms);
 			ddlLocation = FindViewById<Spinner>(Resource.Id.ddlAccomLocation);
 
-			var minPrice_lv = new List<spinnerAccomList>();
+			var spinnerItems = new List<spinnerAccomList>();
 			foreach (cfPropSpinnerItems min in minPriceList){
 				var min_lv = new spinnerAccomList();
 				min_lv.contentName = min.listDesc;
 				min_lv.contentID = System.Convert.ToString(min.listCode);
 				min_lv.isAccom = true;
 
-				minPrice_lv.Add(min_lv);
+				spinnerItems.Add(min_lv);
 			}
-			listAdapterMinPriceSpinner = new customClassifiedsAccomSpinner(this, minPrice_lv);
+			listAdapterMinPriceSpinner = new customClassifiedsAccomSpinner(this, spinnerItems);
 			ddlMinimumPrice.Adapter = listAdapterMinPriceSpinner;
 			ddlMinimumPrice.Prompt = "Minimum Price";
 			ddlMinimumPrice.ItemSelected += new EventHandler<Android.Widget.AdapterView.ItemSelectedEventArgs>(ddlMinPrice_ItemClick);
 
-			minPrice_lv = new List<spinnerAccomList>();
+			spinnerItems = new List<spinnerAccomList>();
 			foreach (cfPropSpinnerItems max in maxPriceList){
 				var max_lv = new spinnerAccomList();
 				max_lv.contentName = max.listDesc;
 				max_lv.contentID = System.Convert.ToString(max.listCode);
 				max_lv.isAccom = true;
 
-				minPrice_lv.Add(max_lv);
+				spinnerItems.Add(max_lv);
 			}
-			listAdapterMaxPriceSpinner = new customClassifiedsAccomSpinner(this, minPrice_lv);
+			listAdapterMaxPriceSpinner = new customClassifiedsAccomSpinner(this, spinnerItems);
 			ddlMaximumPrice.Adapter = listAdapterMaxPriceSpinner;
 			ddlMaximumPrice.Prompt = "Maximum Price";
 			ddlMaximumPrice.ItemSelected += new EventHandler<Android.Widget.AdapterView.ItemSelectedEventArgs>(ddlMaxPrice_ItemClick);
 
-			minPrice_lv = new List<spinnerAccomList>();
+			spinnerItems = new List<spinnerAccomList>();
 			foreach (cfPropSpinnerItems bed in bedroomsList){
 				var bed_lv = new spinnerAccomList();
 				bed_lv.contentName = bed.listDesc;
 				bed_lv.contentID = bed.listCode;
 				bed_lv.isAccom = true;
 
-				minPrice_lv.Add(bed_lv);
+				spinnerItems.Add(bed_lv);
 			}
-			listAdapterBedroomSpinner = new customClassifiedsAccomSpinner(this, minPrice_lv);
+			listAdapterBedroomSpinner = new customClassifiedsAccomSpinner(this, spinnerItems);
 			ddlBedrooms.Adapter = listAdapterBedroomSpinner;
 			ddlBedrooms.Prompt = "No. of Bedrooms";
 			ddlBedrooms.ItemSelected += new EventHandler<Android.Widget.AdapterView.ItemSelectedEventArgs>(ddlBedroom_ItemClick);
 
-			minPrice_lv = new List<spinnerAccomList>();
+			spinnerItems = new List<spinnerAccomList>();
 			var loc_lv = new spinnerAccomList();
 			loc_lv.contentName = "No Preference";
 			loc_lv.contentID = "";
-			minPrice_lv.Add(loc_lv);
+			spinnerItems.Add(loc_lv);
 
 			foreach (cfPropSpinnerItems loc in locationList){
 
@@ -393,9 +393,9 @@ namespace mitaVo
 				loc_lv.contentID = loc.listCode;
 				loc_lv.isAccom = true;
 
-				minPrice_lv.Add(loc_lv);
+				spinnerItems.Add(loc_lv);
 			}
-			listAdapterLocationSpinner = new customClassifiedsAccomSpinner(this, minPrice_lv);
+			listAdapterLocationSpinner = new customClassifiedsAccomSpinner(this, spinnerItems);
 			ddlLocation.Adapter = listAdapterLocationSpinner;
 			ddlLocation.Prompt = "Location/Area";
 			ddlLocation.ItemSelected += new EventHandler<Android.Widget.AdapterView.ItemSelectedEventArgs>(ddlLocation_ItemClick);

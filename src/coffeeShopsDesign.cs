@@ -280,8 +280,8 @@ namespace mitaVo
 
 		void listView_Scroll(object sender, AbsListView.ScrollEventArgs e)
 		{
-			var firstVisibleItem = e.View.LastVisiblePosition + 1;
-			if ((firstVisibleItem == listCount.endCount)&&(listCount.enableAutoScrollLoad))
+			var lastVisibleItem = e.View.LastVisiblePosition + 1;
+			if ((lastVisibleItem == listCount.endCount)&&(listCount.enableAutoScrollLoad))
 			{
 				_progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				listCount.startCount = listCount.endCount+1;

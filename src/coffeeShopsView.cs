@@ -82,10 +82,10 @@ namespace mitaVo
 				tvphone.SetTextColor (Constants.telNoBackColor);
 				tvdistance.SetTextColor (Constants.telNoBackColor);
 				tvWebsite.Text=tmcs.restwebsite;
-				string strnericHr="";
-				strnericHr=adBanner.castconvert(tmcs.restHours);
-				strnericHr=adBanner.stripTags(strnericHr);
-				tvHours.Text=strnericHr;
+				string strHours="";
+				strHours=adBanner.castconvert(tmcs.restHours);
+				strHours=adBanner.stripTags(strHours);
+				tvHours.Text=strHours;
 
 				Android.Text.ISpanned htmlSpa = Android.Text.Html.FromHtml(tmcs.restDescription);
 				tvVote.TextFormatted=htmlSpa;

@@ -235,7 +235,7 @@ namespace mitaVo
 
                 bannerID = result.ElementAt(0).topbannerid;
 
-                var IsAddSupported = false;
+                var isTabScreen = false;
                 var wv = this.FindViewById<WebView>(Resource.Id.webView_Bootom);
                 int tempHeight = 90;
 
@@ -248,12 +248,12 @@ namespace mitaVo
                 //for tab  width = 800;height = 1298
                 if ((ydensity < 1.5) && (width >= 700) && (height >= 950))
                 {
-                    IsAddSupported = true;
+                    isTabScreen = true;
                     wv.LayoutParameters.Height = 160;
                 }
                 adBannerHandler ab = new adBannerHandler();
                 ab.getAdbannerlink(bannerID);
-                if (IsAddSupported)
+                if (isTabScreen)
                     ab.showTabAdBanner(this, wv, bannerID);
                 else
                     ab.showAdBanner(this, wv, bannerID);

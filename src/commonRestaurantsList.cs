@@ -237,7 +237,7 @@ namespace mitaVo
 
             var banHandle = new adBannerHandler();
             banHandle.getAdbannerlink(eObookName);
-            string consolRes = adBannerHandler.bannerLinkURL;
+            string bannerLink = adBannerHandler.bannerLinkURL;
             if (isTab)
             {
                 banHandle.showTabAdBanner(this, browser, eObookName);
@@ -390,9 +390,9 @@ namespace mitaVo
                     {"searchEOType",searchEOType.Replace("'","''").ToString()}
                 };
 
-                var reviewItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<commonRestaurantsListItem>>("commonrestaurantsapi", HttpMethod.Post, parameters2);
+                var restaurantItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<commonRestaurantsListItem>>("commonrestaurantsapi", HttpMethod.Post, parameters2);
 
-                if (reviewItems.Count() == 0)
+                if (restaurantItems.Count() == 0)
                 {
                     listCount.enableAutoScrollLoad = false;
                 }
@@ -409,44 +409,44 @@ namespace mitaVo
                     try
                     {
                         t_mas_casual_dining restItem = new t_mas_casual_dining();
-                        restItem.restrID = Convert.ToDouble(reviewItems.ElementAt(j).restrid);
-                        restItem.restrName = (reviewItems.ElementAt(j).restrName);
-                        restItem.restCuisine = (reviewItems.ElementAt(j).restcuisine);
-                        restItem.restArea = (reviewItems.ElementAt(j).restarea);
-                        restItem.restLocation = (reviewItems.ElementAt(j).restlocation);
-                        restItem.restDescription = (reviewItems.ElementAt(j).restdescription);
-                        restItem.Tel_no = (reviewItems.ElementAt(j).tel_no);
-                        restItem.restEmail = (reviewItems.ElementAt(j).restemail);
+                        restItem.restrID = Convert.ToDouble(restaurantItems.ElementAt(j).restrid);
+                        restItem.restrName = (restaurantItems.ElementAt(j).restrName);
+                        restItem.restCuisine = (restaurantItems.ElementAt(j).restcuisine);
+                        restItem.restArea = (restaurantItems.ElementAt(j).restarea);
+                        restItem.restLocation = (restaurantItems.ElementAt(j).restlocation);
+                        restItem.restDescription = (restaurantItems.ElementAt(j).restdescription);
+                        restItem.Tel_no = (restaurantItems.ElementAt(j).tel_no);
+                        restItem.restEmail = (restaurantItems.ElementAt(j).restemail);
 
-                        restItem.restHours = (reviewItems.ElementAt(j).resthours);
-                        restItem.apprestImageURL = (reviewItems.ElementAt(j).apprestimageurl);
-                        restItem.bannerImage = (reviewItems.ElementAt(j).bannerimage);
-                        restItem.bannerLinkURL = (reviewItems.ElementAt(j).bannerlinkurl);
+                        restItem.restHours = (restaurantItems.ElementAt(j).resthours);
+                        restItem.apprestImageURL = (restaurantItems.ElementAt(j).apprestimageurl);
+                        restItem.bannerImage = (restaurantItems.ElementAt(j).bannerimage);
+                        restItem.bannerLinkURL = (restaurantItems.ElementAt(j).bannerlinkurl);
 
-                        restItem.OrderOnline = (reviewItems.ElementAt(j).orderonline);
-                        restItem.appviewimage = (reviewItems.ElementAt(j).appviewimage);
-                        restItem.locLat = (reviewItems.ElementAt(j).loclat);
-                        restItem.locLong = (reviewItems.ElementAt(j).loclong);
-                        restItem.bar = (reviewItems.ElementAt(j).bar);
-                        restItem.restReservedName = (reviewItems.ElementAt(j).restreservedname);
+                        restItem.OrderOnline = (restaurantItems.ElementAt(j).orderonline);
+                        restItem.appviewimage = (restaurantItems.ElementAt(j).appviewimage);
+                        restItem.locLat = (restaurantItems.ElementAt(j).loclat);
+                        restItem.locLong = (restaurantItems.ElementAt(j).loclong);
+                        restItem.bar = (restaurantItems.ElementAt(j).bar);
+                        restItem.restReservedName = (restaurantItems.ElementAt(j).restreservedname);
 
-                        restItem.isrestreserved = (reviewItems.ElementAt(j).isrestreserved);
+                        restItem.isrestreserved = (restaurantItems.ElementAt(j).isrestreserved);
 
-                        restItem.breakfast = (reviewItems.ElementAt(j).breakfast);
-                        restItem.outsidedinning = (reviewItems.ElementAt(j).outsidedinning);
-                        restItem.Veg = (reviewItems.ElementAt(j).veg);
-                        restItem.Wine = (reviewItems.ElementAt(j).wine);
-                        restItem.bookessential = (reviewItems.ElementAt(j).bookessential);
-                        restItem.Latehrs = (reviewItems.ElementAt(j).latehrs);
-                        restItem.SundayOpen = (reviewItems.ElementAt(j).sundayopen);
-                        restItem.TheatreAva = (reviewItems.ElementAt(j).theatreava);
-                        restItem.PriDinAVa = (reviewItems.ElementAt(j).pridinava);
-                        restItem.ACAva = (reviewItems.ElementAt(j).acava);
-                        restItem.UnderAVa = (reviewItems.ElementAt(j).underava);
-                        restItem.interestview = (reviewItems.ElementAt(j).interestview);
-                        restItem.eoMainType = (reviewItems.ElementAt(j).eoMainType);
-                        restItem.eoType = (reviewItems.ElementAt(j).eoType);
-                        restItem.price = (reviewItems.ElementAt(j).price);
+                        restItem.breakfast = (restaurantItems.ElementAt(j).breakfast);
+                        restItem.outsidedinning = (restaurantItems.ElementAt(j).outsidedinning);
+                        restItem.Veg = (restaurantItems.ElementAt(j).veg);
+                        restItem.Wine = (restaurantItems.ElementAt(j).wine);
+                        restItem.bookessential = (restaurantItems.ElementAt(j).bookessential);
+                        restItem.Latehrs = (restaurantItems.ElementAt(j).latehrs);
+                        restItem.SundayOpen = (restaurantItems.ElementAt(j).sundayopen);
+                        restItem.TheatreAva = (restaurantItems.ElementAt(j).theatreava);
+                        restItem.PriDinAVa = (restaurantItems.ElementAt(j).pridinava);
+                        restItem.ACAva = (restaurantItems.ElementAt(j).acava);
+                        restItem.UnderAVa = (restaurantItems.ElementAt(j).underava);
+                        restItem.interestview = (restaurantItems.ElementAt(j).interestview);
+                        restItem.eoMainType = (restaurantItems.ElementAt(j).eoMainType);
+                        restItem.eoType = (restaurantItems.ElementAt(j).eoType);
+                        restItem.price = (restaurantItems.ElementAt(j).price);
 
                         _casualDiningList.Add(restItem);
                     }

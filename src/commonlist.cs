@@ -254,8 +254,8 @@ namespace mitaVo
             }
 
             #region bannerAds
-            string sac = "Fina1";
-            var blnVar = false;
+            string bannerID = "Fina1";
+            var isTablet = false;
             WebView webView1 = FindViewById<WebView>(Resource.Id.webviewImage);
             DisplayMetrics displayMetrics = Resources.DisplayMetrics;
             int width = displayMetrics.WidthPixels;
@@ -264,20 +264,20 @@ namespace mitaVo
             webView1.LayoutParameters.Height = (int)(90 * sd + 0.5f);
             if (sd < 1.5 && width >= 700 && height >= 950)
             {
-                blnVar = true;
+                isTablet = true;
                 webView1.LayoutParameters.Height = 160;
             }
 
             adBannerHandler adban = new adBannerHandler();
-            adban.getAdbannerlink(sac);
+            adban.getAdbannerlink(bannerID);
             String bannerLinkURL = adBannerHandler.bannerLinkURL;
-            if (blnVar)
+            if (isTablet)
             {
-                adban.showTabAdBanner(this, webView1, sac);
+                adban.showTabAdBanner(this, webView1, bannerID);
             }
             else
             {
-                adban.showAdBanner(this, webView1, sac);
+                adban.showAdBanner(this, webView1, bannerID);
             }
             #endregion
             _progDialog.Hide();
@@ -299,8 +299,8 @@ namespace mitaVo
         void listView_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             _progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
-            var selindex = listAdapter.GetItemAtPosition(e.Position);
-            if (selindex.contentID == "1" && selindex.cuisineName == "AD")
+            var selectedItem = listAdapter.GetItemAtPosition(e.Position);
+            if (selectedItem.contentID == "1" && selectedItem.cuisineName == "AD")
             {
                 Intent familychild = new Intent();
                 familychild.SetClass(this, typeof(commonHome));
@@ -313,7 +313,7 @@ namespace mitaVo
                 Intent detail = new Intent();
                 detail.SetClass(this, typeof(FamilyFun));
                 detail.AddFlags(ActivityFlags.NewTask);
-                detail.PutExtra("contentID", selindex.contentID);
+                detail.PutExtra("contentID", selectedItem.contentID);
                 detail.PutExtra("eoType", "Family Fun");
                 StartActivity(detail);
             }

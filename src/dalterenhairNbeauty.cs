@@ -121,44 +121,44 @@ namespace mitaVo
                 try
                 {
 
-                    T_MAS_HAIR_BEAUTY T_MAS_EATING = new T_MAS_HAIR_BEAUTY();
-                    T_MAS_EATING.id = dr.ElementAt(i).id;
-                    T_MAS_EATING.contentID = dr.ElementAt(i).contentID;
-                    T_MAS_EATING.contentType = dr.ElementAt(i).contentType;
-                    T_MAS_EATING.contentName = dr.ElementAt(i).contentName;
-                    T_MAS_EATING.isMale = dr.ElementAt(i).isMale;
-                    T_MAS_EATING.isFemale = dr.ElementAt(i).isFemale;
-                    T_MAS_EATING.contentDescription = dr.ElementAt(i).contentDescription;
-                    T_MAS_EATING.isKids = dr.ElementAt(i).isKids;
-                    T_MAS_EATING.contentImageURL = dr.ElementAt(i).contentImageURL;
-                    T_MAS_EATING.contentLogoImageURL = dr.ElementAt(i).contentLogoImageURL;
-                    T_MAS_EATING.contentHours = dr.ElementAt(i).contentHours;
-                    T_MAS_EATING.contentDeals = dr.ElementAt(i).contentDeals;
-                    T_MAS_EATING.contentEmail = dr.ElementAt(i).contentEmail;
-                    T_MAS_EATING.contentAltEmail = dr.ElementAt(i).contentAltEmail;
-                    T_MAS_EATING.contentTelno = dr.ElementAt(i).contentTelno;
-                    T_MAS_EATING.contentTelno2 = dr.ElementAt(i).contentTelno2;
-                    T_MAS_EATING.contentFaxno = dr.ElementAt(i).contentFaxno;
-                    T_MAS_EATING.contentLocation = dr.ElementAt(i).contentLocation;
-                    T_MAS_EATING.contentarea = dr.ElementAt(i).contentarea;
-                    T_MAS_EATING.contentGMapIframe = dr.ElementAt(i).contentGMapIframe;
-                    T_MAS_EATING.contentWebsite = dr.ElementAt(i).contentWebsite;
-                    T_MAS_EATING.priority_no = dr.ElementAt(i).priority_no;
-                    T_MAS_EATING.IsVerified = dr.ElementAt(i).IsVerified;
-                    T_MAS_EATING.IsClient = dr.ElementAt(i).IsClient;
-                    T_MAS_EATING.bannerImage = dr.ElementAt(i).bannerImage;
-                    T_MAS_EATING.sideImage = dr.ElementAt(i).sideImage;
-                    T_MAS_EATING.bannerLinkURL = dr.ElementAt(i).bannerLinkURL;
-                    T_MAS_EATING.isMobClient = dr.ElementAt(i).isMobClient;
-                    T_MAS_EATING.Mob_PriorityNo = dr.ElementAt(i).Mob_PriorityNo;
-                    T_MAS_EATING.AppContentImageURL = dr.ElementAt(i).AppContentImageURL;
-                    T_MAS_EATING.loclat = dr.ElementAt(i).loclat;
-                    T_MAS_EATING.loclong = dr.ElementAt(i).loclong;
-                    T_MAS_EATING.appcontentHours = dr.ElementAt(i).appcontentHours;
-                    T_MAS_EATING.appcontentlogoimageurl = dr.ElementAt(i).appcontentlogoimageurl;
-                    T_MAS_EATING.Type = dr.ElementAt(i).Type;
+                    T_MAS_HAIR_BEAUTY hairBeautyItem = new T_MAS_HAIR_BEAUTY();
+                    hairBeautyItem.id = dr.ElementAt(i).id;
+                    hairBeautyItem.contentID = dr.ElementAt(i).contentID;
+                    hairBeautyItem.contentType = dr.ElementAt(i).contentType;
+                    hairBeautyItem.contentName = dr.ElementAt(i).contentName;
+                    hairBeautyItem.isMale = dr.ElementAt(i).isMale;
+                    hairBeautyItem.isFemale = dr.ElementAt(i).isFemale;
+                    hairBeautyItem.contentDescription = dr.ElementAt(i).contentDescription;
+                    hairBeautyItem.isKids = dr.ElementAt(i).isKids;
+                    hairBeautyItem.contentImageURL = dr.ElementAt(i).contentImageURL;
+                    hairBeautyItem.contentLogoImageURL = dr.ElementAt(i).contentLogoImageURL;
+                    hairBeautyItem.contentHours = dr.ElementAt(i).contentHours;
+                    hairBeautyItem.contentDeals = dr.ElementAt(i).contentDeals;
+                    hairBeautyItem.contentEmail = dr.ElementAt(i).contentEmail;
+                    hairBeautyItem.contentAltEmail = dr.ElementAt(i).contentAltEmail;
+                    hairBeautyItem.contentTelno = dr.ElementAt(i).contentTelno;
+                    hairBeautyItem.contentTelno2 = dr.ElementAt(i).contentTelno2;
+                    hairBeautyItem.contentFaxno = dr.ElementAt(i).contentFaxno;
+                    hairBeautyItem.contentLocation = dr.ElementAt(i).contentLocation;
+                    hairBeautyItem.contentarea = dr.ElementAt(i).contentarea;
+                    hairBeautyItem.contentGMapIframe = dr.ElementAt(i).contentGMapIframe;
+                    hairBeautyItem.contentWebsite = dr.ElementAt(i).contentWebsite;
+                    hairBeautyItem.priority_no = dr.ElementAt(i).priority_no;
+                    hairBeautyItem.IsVerified = dr.ElementAt(i).IsVerified;
+                    hairBeautyItem.IsClient = dr.ElementAt(i).IsClient;
+                    hairBeautyItem.bannerImage = dr.ElementAt(i).bannerImage;
+                    hairBeautyItem.sideImage = dr.ElementAt(i).sideImage;
+                    hairBeautyItem.bannerLinkURL = dr.ElementAt(i).bannerLinkURL;
+                    hairBeautyItem.isMobClient = dr.ElementAt(i).isMobClient;
+                    hairBeautyItem.Mob_PriorityNo = dr.ElementAt(i).Mob_PriorityNo;
+                    hairBeautyItem.AppContentImageURL = dr.ElementAt(i).AppContentImageURL;
+                    hairBeautyItem.loclat = dr.ElementAt(i).loclat;
+                    hairBeautyItem.loclong = dr.ElementAt(i).loclong;
+                    hairBeautyItem.appcontentHours = dr.ElementAt(i).appcontentHours;
+                    hairBeautyItem.appcontentlogoimageurl = dr.ElementAt(i).appcontentlogoimageurl;
+                    hairBeautyItem.Type = dr.ElementAt(i).Type;
 
-                    _HairNButyList.Add(T_MAS_EATING);
+                    _HairNButyList.Add(hairBeautyItem);
 
                 }
                 catch (Exception exa)
@@ -224,13 +224,13 @@ namespace mitaVo
             webviewImage = FindViewById<WebView>(Resource.Id.adbanner);
 
             DisplayMetrics metrics = Resources.DisplayMetrics;
-            int height = metrics.WidthPixels;
-            int width = metrics.HeightPixels;
+            int width = metrics.WidthPixels;
+            int height = metrics.HeightPixels;
             float factor = Resources.DisplayMetrics.Density;
             webviewImage.LayoutParameters.Height = (int)(90 * factor + 0.5f);
             if (factor < 1.5)
             {
-                if (height >= 700 && width >= 950)
+                if (width >= 700 && height >= 950)
                 {
                     isDevice = true;
                     webviewImage.LayoutParameters.Height = 160;
@@ -252,18 +252,18 @@ namespace mitaVo
 
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
-            btnArea.LayoutParameters.Width = height / 100 * 33;
+            btnArea.LayoutParameters.Width = width / 100 * 33;
             btnArea.Click -= btnArea_Click;
             btnArea.Click += btnArea_Click;
 
             Button btnShow = FindViewById<Button>(Resource.Id.btnTotal);
-            btnShow.LayoutParameters.Width = height / 100 * 33;
+            btnShow.LayoutParameters.Width = width / 100 * 33;
             btnShow.Click -= btnShow_Click;
             btnShow.Click += btnShow_Click;
 
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
-            btnAlpha.LayoutParameters.Width = height / 100 * 28;
+            btnAlpha.LayoutParameters.Width = width / 100 * 28;
             btnAlpha.Click -= btnAlpha_Click;
             btnAlpha.Click += btnAlpha_Click;
 

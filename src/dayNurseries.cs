@@ -153,17 +153,17 @@ namespace mitaVo
 
             _contentName = new List<dayNurseryContentList>();
             foreach(var row in _daynurseryList) {
-                var eatbox = new dayNurseryContentList();
-                eatbox.dnCntName = row.contentName;
-                eatbox.dnCntID = Convert.ToString(row.contentID);
-                eatbox.dnAreas = row.contentarea;
-                eatbox.dnIcon = splashActivity.fileServerURL + row.AppContentImageURL;
+                var listItem = new dayNurseryContentList();
+                listItem.dnCntName = row.contentName;
+                listItem.dnCntID = Convert.ToString(row.contentID);
+                listItem.dnAreas = row.contentarea;
+                listItem.dnIcon = splashActivity.fileServerURL + row.AppContentImageURL;
 
                 //for cals the distance
                 calculateDistance myCals = new calculateDistance(row.loclat, row.loclong);
-                eatbox.contentKms = myCals.strDistance();
-                eatbox.contentNoKms = myCals.intDistance();
-                _contentName.Add(eatbox);
+                listItem.contentKms = myCals.strDistance();
+                listItem.contentNoKms = myCals.intDistance();
+                _contentName.Add(listItem);
             }
 
             // Instantiate our adapter and set it as the ListView's adapter.

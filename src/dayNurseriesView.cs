@@ -82,9 +82,9 @@ namespace mitaVo
 
                 var disMetrics = this.Resources.DisplayMetrics;
                 int widthInPx = disMetrics.WidthPixels;
-                int DpIinPixel = disMetrics.HeightPixels;
+                int heightInPx = disMetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInPx >= 700 && DpIinPixel >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     NewsPic.LayoutParameters.Height = 400;
                     NewsPic.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -271,15 +271,15 @@ namespace mitaVo
                 chkMenu(tlMain, txtDNName.Text);
 
                 var disMetrics1 = this.Resources.DisplayMetrics;
-                int widthInDp1 = disMetrics1.WidthPixels;
-                int heightInDp1 = disMetrics1.HeightPixels;
+                int screenWidthPx = disMetrics1.WidthPixels;
+                int screenHeightPx = disMetrics1.HeightPixels;
                 float displayDensity1 = this.Resources.DisplayMetrics.Density;
 
                 TableLayout tlmain = FindViewById<TableLayout>(Resource.Id.tlMain);
                 TableRow trbtnmap = FindViewById<TableRow>(Resource.Id.lvmap);
                 View btnmap = FindViewById<Button>(Resource.Id.btnMap);
                 Button btnshare = FindViewById<Button>(Resource.Id.btnShare);
-                int btnWidth = (widthInDp1 / 2) - 15;
+                int btnWidth = (screenWidthPx / 2) - 15;
                 gradientBG tmp = new gradientBG();
                 btnmap.SetBackgroundDrawable(tmp.getGradienBGCurved("#e5e5e5", "#d4d4d4", tmp.ToPBottom, 10));
                 btnshare.SetBackgroundDrawable(tmp.getGradienBGCurved("#e5e5e5", "#d4d4d4", tmp.ToPBottom, 10));
@@ -368,9 +368,9 @@ namespace mitaVo
                 imgADNursery.SetUrlDrawable(splashActivity.fileServerURL + subphotpath);
                 var disMetrics = this.Resources.DisplayMetrics;
                 int widthInPx = disMetrics.WidthPixels; 
-                int DpIinPixel = disMetrics.HeightPixels;
+                int heightInPx = disMetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;               
-                if (displayDensity < 1.5 && widthInPx >= 700 && DpIinPixel >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     imgADNursery.LayoutParameters.Height = 400;
                     imgADNursery.SetScaleType(ImageView.ScaleType.CenterCrop);

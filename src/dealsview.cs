@@ -211,7 +211,7 @@ namespace mitaVo
 			}
 			var webViewHelper = new adBannerHandler();
 			webViewHelper.getAdbannerlink(adspaceName);
-			string builder = adBannerHandler.bannerLinkURL;
+			string bannerLink = adBannerHandler.bannerLinkURL;
 			if(isTab)
 			{
 				webViewHelper.showTabAdBanner(this, adbannerWebView, adspaceName);

@@ -25,7 +25,7 @@ namespace mitaVo
     public class digitalMediaView : Activity
     {
         private Android.App.ProgressDialog _progDialog;
-        private List<T_MAS_DIGITAL_MEDIA_SERVICES> ElectronicsViewList;
+        private List<T_MAS_DIGITAL_MEDIA_SERVICES> digitalMediaViewList;
         public static string Heading;
         public static List<T_MAS_DIGITAL_MEDIA_SERVICES_MENU> sampleMenuList;
 
@@ -67,8 +67,8 @@ namespace mitaVo
                 TextView txtwebsite = FindViewById<TextView>(Resource.Id.txtwebsite);
 
                 
-                ElectronicsViewList = (from x in digitalMediaList._generalazureList where x.contentID.ToString() == cID && x.IsVerified == true && x.IsMobClient == true && x.contentType == contype.ToString() select x).ToList();
-                T_MAS_DIGITAL_MEDIA_SERVICES tmr = ElectronicsViewList[0];
+                digitalMediaViewList = (from x in digitalMediaList._generalazureList where x.contentID.ToString() == cID && x.IsVerified == true && x.IsMobClient == true && x.contentType == contype.ToString() select x).ToList();
+                T_MAS_DIGITAL_MEDIA_SERVICES tmr = digitalMediaViewList[0];
 
                 adBannerHandler objadtxt = new adBannerHandler();
                 txtRestName.Text = objadtxt.stripADTxt(tmr.contentName);

@@ -77,51 +77,51 @@ namespace mitaVo
 			{
 				try
 				{
-					Dubai_Exhibition list = new Dubai_Exhibition();
-					list.id = parsedData.ElementAt(i).id;
-					list.ContentId = parsedData.ElementAt(i).ContentId;
-					list.ContentName = parsedData.ElementAt(i).ContentName;
-					list.ContentVenue = parsedData.ElementAt(i).ContentVenue;
-					list.contentArea = parsedData.ElementAt(i).contentArea;
-					list.contentLocation = parsedData.ElementAt(i).contentLocation;
-					list.contentShortDesc = parsedData.ElementAt(i).contentShortDesc;
-					list.ContentDescription = parsedData.ElementAt(i).ContentDescription;
-					list.ContentStart_Date = parsedData.ElementAt(i).ContentStart_Date;
-					list.ContentEnd_Date = parsedData.ElementAt(i).ContentEnd_Date;
-					list.contentMonth = parsedData.ElementAt(i).contentMonth;
-					list.ContentTime = parsedData.ElementAt(i).ContentTime;
-					list.ContentType = parsedData.ElementAt(i).ContentType;
-					list.ContentCategory = parsedData.ElementAt(i).ContentCategory;
-					list.ContentEntry = parsedData.ElementAt(i).ContentEntry;
-					list.ContentContact = parsedData.ElementAt(i).ContentContact;
-					list.contentTelNo = parsedData.ElementAt(i).contentTelNo;
-					list.contentFaxNo = parsedData.ElementAt(i).contentFaxNo;
-					list.contact_email = parsedData.ElementAt(i).contact_email;
-					list.contact_alt_email = parsedData.ElementAt(i).contact_alt_email;
-					list.gmapIframe = parsedData.ElementAt(i).gmapIframe;
-					list.ContentWebsite = parsedData.ElementAt(i).ContentWebsite;
-					list.contentLogoImageURL = parsedData.ElementAt(i).contentLogoImageURL;
-					list.ContentImageUrl = parsedData.ElementAt(i).ContentImageUrl;
-					list.menu = parsedData.ElementAt(i).menu;
-					list.deals = parsedData.ElementAt(i).deals;
-					list.Flag = parsedData.ElementAt(i).Flag;
-					list.isVerified = parsedData.ElementAt(i).isVerified;
-					list.isClient = parsedData.ElementAt(i).isClient;
-					list.Venue = parsedData.ElementAt(i).Venue;
-					list.Duration = parsedData.ElementAt(i).Duration;
-					list.Audience = parsedData.ElementAt(i).Audience;
-					list.Admission = parsedData.ElementAt(i).Admission;
-					list.showDate = parsedData.ElementAt(i).showDate;
-					list.OrganizerName = parsedData.ElementAt(i).OrganizerName;
-					list.locLat = parsedData.ElementAt(i).locLat;
-					list.loclong = parsedData.ElementAt(i).loclong;
-					list.contentbookingurl = parsedData.ElementAt(i).contentbookingurl;
-					list.contenttraileriframe = parsedData.ElementAt(i).contenttraileriframe;
-					list.contentrating = parsedData.ElementAt(i).contentrating;
-					list.contentreviewrating = parsedData.ElementAt(i).contentreviewrating;
-					list.bookingURL = parsedData.ElementAt(i).bookingURL;
+					Dubai_Exhibition exhibition = new Dubai_Exhibition();
+					exhibition.id = parsedData.ElementAt(i).id;
+					exhibition.ContentId = parsedData.ElementAt(i).ContentId;
+					exhibition.ContentName = parsedData.ElementAt(i).ContentName;
+					exhibition.ContentVenue = parsedData.ElementAt(i).ContentVenue;
+					exhibition.contentArea = parsedData.ElementAt(i).contentArea;
+					exhibition.contentLocation = parsedData.ElementAt(i).contentLocation;
+					exhibition.contentShortDesc = parsedData.ElementAt(i).contentShortDesc;
+					exhibition.ContentDescription = parsedData.ElementAt(i).ContentDescription;
+					exhibition.ContentStart_Date = parsedData.ElementAt(i).ContentStart_Date;
+					exhibition.ContentEnd_Date = parsedData.ElementAt(i).ContentEnd_Date;
+					exhibition.contentMonth = parsedData.ElementAt(i).contentMonth;
+					exhibition.ContentTime = parsedData.ElementAt(i).ContentTime;
+					exhibition.ContentType = parsedData.ElementAt(i).ContentType;
+					exhibition.ContentCategory = parsedData.ElementAt(i).ContentCategory;
+					exhibition.ContentEntry = parsedData.ElementAt(i).ContentEntry;
+					exhibition.ContentContact = parsedData.ElementAt(i).ContentContact;
+					exhibition.contentTelNo = parsedData.ElementAt(i).contentTelNo;
+					exhibition.contentFaxNo = parsedData.ElementAt(i).contentFaxNo;
+					exhibition.contact_email = parsedData.ElementAt(i).contact_email;
+					exhibition.contact_alt_email = parsedData.ElementAt(i).contact_alt_email;
+					exhibition.gmapIframe = parsedData.ElementAt(i).gmapIframe;
+					exhibition.ContentWebsite = parsedData.ElementAt(i).ContentWebsite;
+					exhibition.contentLogoImageURL = parsedData.ElementAt(i).contentLogoImageURL;
+					exhibition.ContentImageUrl = parsedData.ElementAt(i).ContentImageUrl;
+					exhibition.menu = parsedData.ElementAt(i).menu;
+					exhibition.deals = parsedData.ElementAt(i).deals;
+					exhibition.Flag = parsedData.ElementAt(i).Flag;
+					exhibition.isVerified = parsedData.ElementAt(i).isVerified;
+					exhibition.isClient = parsedData.ElementAt(i).isClient;
+					exhibition.Venue = parsedData.ElementAt(i).Venue;
+					exhibition.Duration = parsedData.ElementAt(i).Duration;
+					exhibition.Audience = parsedData.ElementAt(i).Audience;
+					exhibition.Admission = parsedData.ElementAt(i).Admission;
+					exhibition.showDate = parsedData.ElementAt(i).showDate;
+					exhibition.OrganizerName = parsedData.ElementAt(i).OrganizerName;
+					exhibition.locLat = parsedData.ElementAt(i).locLat;
+					exhibition.loclong = parsedData.ElementAt(i).loclong;
+					exhibition.contentbookingurl = parsedData.ElementAt(i).contentbookingurl;
+					exhibition.contenttraileriframe = parsedData.ElementAt(i).contenttraileriframe;
+					exhibition.contentrating = parsedData.ElementAt(i).contentrating;
+					exhibition.contentreviewrating = parsedData.ElementAt(i).contentreviewrating;
+					exhibition.bookingURL = parsedData.ElementAt(i).bookingURL;
 
-					_showsList.Add(list);
+					_showsList.Add(exhibition);
 				}
 				catch (Exception ex)
 				{
@@ -157,13 +157,13 @@ namespace mitaVo
 			{
 				try
 				{
-					Dubai_Exhibition list = new Dubai_Exhibition();
-					list.id = parsedData.ElementAt(i).id;
-					list.ContentName = parsedData.ElementAt(i).ContentName;
-					list.ContentImageUrl = parsedData.ElementAt(i).ContentImageUrl;
-					list.ContentStart_Date = parsedData.ElementAt(i).ContentStart_Date;
+					Dubai_Exhibition exhibition = new Dubai_Exhibition();
+					exhibition.id = parsedData.ElementAt(i).id;
+					exhibition.ContentName = parsedData.ElementAt(i).ContentName;
+					exhibition.ContentImageUrl = parsedData.ElementAt(i).ContentImageUrl;
+					exhibition.ContentStart_Date = parsedData.ElementAt(i).ContentStart_Date;
 
-					_showsList.Add(list);
+					_showsList.Add(exhibition);
 				}
 				catch (Exception ex)
 				{
@@ -182,7 +182,7 @@ namespace mitaVo
 			DisplayMetrics dm = Resources.DisplayMetrics;
 			int width = dm.WidthPixels;
 			int height = dm.HeightPixels;
-			float paddingDip = Resources.DisplayMetrics.Density;
+			float density = Resources.DisplayMetrics.Density;
 
 			string imgurl = "";
 			if (_azureList.Count() == 0)
@@ -220,7 +220,7 @@ namespace mitaVo
 					}
 
 					//Validation for Asus Zen Fonepad and Samsung Galaxy Tab2 10.1
-					if ((paddingDip < 1.5) && (width >= 700) && (height >= 950))
+					if ((density < 1.5) && (width >= 700) && (height >= 950))
 					{
 						logoImg.LayoutParameters.Height = 400;
 						logoImg.SetScaleType(ImageView.ScaleType.CenterCrop);

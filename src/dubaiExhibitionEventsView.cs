@@ -40,7 +40,7 @@ namespace mitaVo
             {
                 ImageView logoImage = FindViewById<ImageView>(Resource.Id.viewLogo);
                 TextView headerText = FindViewById<TextView>(Resource.Id.viewHTitle);
-                TextView oText = FindViewById<TextView>(Resource.Id.viewFdate);
+                TextView dateText = FindViewById<TextView>(Resource.Id.viewFdate);
                 TextView cntntime = FindViewById<TextView>(Resource.Id.viewFtime);
                 TextView venue = FindViewById<TextView>(Resource.Id.viewFVenue);
                 TextView organiser = FindViewById<TextView>(Resource.Id.viewForgname);
@@ -101,7 +101,7 @@ namespace mitaVo
                 }
 
                 headerText.Text = objadbannerhandler.stripTags(showsV.ContentName);
-                oText.Text = objadbannerhandler.stripTags(showsV.showDate);
+                dateText.Text = objadbannerhandler.stripTags(showsV.showDate);
                 cntntime.Text = objadbannerhandler.stripTags(showsV.ContentTime);
                 eventdesc.Text = objadbannerhandler.stripTags(showsV.ContentDescription);
                 admissiontext.Text = objadbannerhandler.stripTags(showsV.ContentEntry);
@@ -270,14 +270,14 @@ namespace mitaVo
                 Button btnLookAround = FindViewById<Button>(Resource.Id.btnLook_dubaiExhi);
                 Button btnLook = FindViewById<Button>(Resource.Id.btn1_dubaiExhi);
 
-                int screenWidth = width / 2 - 15;
+                int btnWidth = width / 2 - 15;
 
                 gradientBG gradient = new gradientBG();
                 btnLookAround.SetBackgroundDrawable(gradient.getGradienBGCurved("#e5e5e5", "#d4d4d4", gradient.ToPBottom, 10));
                 btnLook.SetBackgroundDrawable(gradient.getGradienBGCurved("#e5e5e5", "#d4d4d4", gradient.ToPBottom, 10));
 
-                btnLook.LayoutParameters.Width = screenWidth;
-                btnLookAround.LayoutParameters.Width = screenWidth;
+                btnLook.LayoutParameters.Width = btnWidth;
+                btnLookAround.LayoutParameters.Width = btnWidth;
                 calculateDistance cd = new calculateDistance(showsV.locLat, showsV.loclong);
 
                 btnLook.Click += (sender, e) =>

@@ -494,11 +494,11 @@ namespace mitaVo
 			bool bannerWithTab = false;
 			WebView admob_banner = FindViewById<WebView> (Resource.Id.banner);
 			DisplayMetrics metrics = this.Resources.DisplayMetrics;
-			int imgWidth = metrics.WidthPixels;
-			int imgHeight = metrics.HeightPixels;
+			int screenWidth = metrics.WidthPixels;
+			int screenHeight = metrics.HeightPixels;
 			float density = this.Resources.DisplayMetrics.Density; 
 			admob_banner.LayoutParameters.Height = (int)((90) * density + 0.5f);
-			if (density < 1.5 && imgWidth >= 700 && imgHeight >= 950) {
+			if (density < 1.5 && screenWidth >= 700 && screenHeight >= 950) {
 				bannerWithTab = true;
 				admob_banner.LayoutParameters.Height = 160;
 			}

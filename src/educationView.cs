@@ -71,8 +71,8 @@ namespace mitaVo
             {
                 TextView txtEduName = FindViewById<TextView>(Resource.Id.tvcName);
                 TextView heading_txtEduName = FindViewById<TextView>(Resource.Id.headingEduName);
-                TextView phone = FindViewById<TextView>(Resource.Id.txtestDetail);
-                TextView latlon = FindViewById<TextView>(Resource.Id.latlonDetail);
+                TextView txtLocation = FindViewById<TextView>(Resource.Id.txtestDetail);
+                TextView txtHours = FindViewById<TextView>(Resource.Id.latlonDetail);
                 TextView descHead = FindViewById<TextView>(Resource.Id.resdescHead);
                 TableRow trOnlineEnquiry = FindViewById<TableRow>(Resource.Id.trOnlineEnquiry);
 
@@ -100,10 +100,10 @@ namespace mitaVo
                 web.Text = Edurow.contentwebsite;
 
                 //For Location
-                phone.Text = adBanner.stripTags(Edurow.contentLocation);
+                txtLocation.Text = adBanner.stripTags(Edurow.contentLocation);
 
                 //For Time
-                latlon.Text = adBanner.stripTags(Edurow.contentHours);
+                txtHours.Text = adBanner.stripTags(Edurow.contentHours);
 
                 //For Description
                 descHead.Text = adBanner.stripTags(Edurow.contentDescription);
@@ -192,7 +192,7 @@ namespace mitaVo
 
                 TableLayout tllEmail = FindViewById<TableLayout>(Resource.Id.tllmain);
                 DisplayMetrics displayMetricsEmail = Resources.DisplayMetrics;
-                int widthInDpEmail = displayMetricsEmail.WidthPixels;
+                int widthInPxEmail = displayMetricsEmail.WidthPixels;
                 float displayDensityEmail = Resources.DisplayMetrics.Density;
 
                 string dbEmail = Edurow.contentEmail;
@@ -213,7 +213,7 @@ namespace mitaVo
                             View customView = this.LayoutInflater.Inflate(Resource.Layout.restEmail, null);
 
                             LinearLayout layoutCustomView = customView.FindViewById<LinearLayout>(Resource.Id.linearemail);
-                            layoutCustomView.LayoutParameters.Width = (int)((widthInDpEmail / 100) * 80 + 0.5f);
+                            layoutCustomView.LayoutParameters.Width = (int)((widthInPxEmail / 100) * 80 + 0.5f);
 
                             EditText txtFirstName = customView.FindViewById<EditText>(Resource.Id.txtFirstName);
                             EditText txtPhone = customView.FindViewById<EditText>(Resource.Id.txtPhone);
@@ -340,27 +340,27 @@ namespace mitaVo
             View shareBtn = FindViewById<Button>(Resource.Id.btnware);
             Button mapBtn = FindViewById<Button>(Resource.Id.btnMap);
 
-            int ddd = ((wid / 2) - 15);
+            int btnWidth = ((wid / 2) - 15);
 
             gradientBG gradient = new gradientBG();
             shareBtn.SetBackgroundDrawable(gradient.getGradienBGCurved("#e5e5e5", "#d4d4d4", gradient.ToPBottom, 10));
             mapBtn.SetBackgroundDrawable(gradient.getGradienBGCurved("#e5e5e5", "#d4d4d4", gradient.ToPBottom, 10));
 
-            mapBtn.LayoutParameters.Width = ddd;
-            shareBtn.LayoutParameters.Width = ddd;
+            mapBtn.LayoutParameters.Width = btnWidth;
+            shareBtn.LayoutParameters.Width = btnWidth;
 
-            string name = System.Convert.ToString(locLat);
-            string name2 = System.Convert.ToString(locLon);
+            string latText = System.Convert.ToString(locLat);
+            string lonText = System.Convert.ToString(locLon);
 
-            calculateDistance female = new calculateDistance(locLat, locLon);
-            if (female.intDistance() == 1111)
+            calculateDistance cd = new calculateDistance(locLat, locLon);
+            if (cd.intDistance() == 1111)
             {
                 trDisMap.RemoveView(trDist);
             }
             else
             {
                 TextView distLatlon = FindViewById<TextView>(Resource.Id.latlonDist);
-                distLatlon.SetText(female.strDistance(), TextView.BufferType.Normal);
+                distLatlon.SetText(cd.strDistance(), TextView.BufferType.Normal);
             }
 
             shareBtn.Click += delegate
@@ -401,7 +401,7 @@ namespace mitaVo
 
             mapBtn.Click += delegate
             {
-                if (!female.availMap())
+                if (!cd.availMap())
                 {
                     new AlertDialog.Builder(this).SetPositiveButton("OK", (o, ac) =>
                     {

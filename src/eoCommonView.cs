@@ -491,10 +491,10 @@ namespace mitaVo
 			AppParameters.Add("section", "eocommon");
 			AppParameters.Add("compid", cID);
 
-			IEnumerable<t_mas_eo_common_menu_json> tmr;
+			IEnumerable<t_mas_eo_common_menu_json> menuItems;
 			try
 			{
-				tmr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
+				menuItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<t_mas_eo_common_menu_json>>("eosamplemenuapi", System.Net.Http.HttpMethod.Post, AppParameters);
 			}
 			catch (Exception ex)
 			{
@@ -502,22 +502,22 @@ namespace mitaVo
 				return;
 			}
             sampleMenuList = new List<t_mas_eo_common_menu>();
-            for (int j = 0; j < tmr.Count(); j++)
+            for (int j = 0; j < menuItems.Count(); j++)
             {
                 try
                 {
                     t_mas_eo_common_menu sampleMenuItem = new t_mas_eo_common_menu();
-                    sampleMenuItem.ID = tmr.ElementAt(j).ID;
-                    sampleMenuItem.restrID = tmr.ElementAt(j).restrID;
-                    sampleMenuItem.menuTitle = tmr.ElementAt(j).menuTitle;
-                    sampleMenuItem.menuName = tmr.ElementAt(j).menuName;
-                    sampleMenuItem.menuPrice = tmr.ElementAt(j).menuPrice;
-                    sampleMenuItem.priority = tmr.ElementAt(j).priority;
-                    sampleMenuItem.menuDesc = tmr.ElementAt(j).menuDesc;
-                    sampleMenuItem.menuSecDesc = tmr.ElementAt(j).menuSecDesc;
-                    sampleMenuItem.menuType = tmr.ElementAt(j).menuType;
-                    sampleMenuItem.menuTypePriority = tmr.ElementAt(j).menuTypePriority;
-                    sampleMenuItem.menuItemPriority = tmr.ElementAt(j).menuItemPriority;
+                    sampleMenuItem.ID = menuItems.ElementAt(j).ID;
+                    sampleMenuItem.restrID = menuItems.ElementAt(j).restrID;
+                    sampleMenuItem.menuTitle = menuItems.ElementAt(j).menuTitle;
+                    sampleMenuItem.menuName = menuItems.ElementAt(j).menuName;
+                    sampleMenuItem.menuPrice = menuItems.ElementAt(j).menuPrice;
+                    sampleMenuItem.priority = menuItems.ElementAt(j).priority;
+                    sampleMenuItem.menuDesc = menuItems.ElementAt(j).menuDesc;
+                    sampleMenuItem.menuSecDesc = menuItems.ElementAt(j).menuSecDesc;
+                    sampleMenuItem.menuType = menuItems.ElementAt(j).menuType;
+                    sampleMenuItem.menuTypePriority = menuItems.ElementAt(j).menuTypePriority;
+                    sampleMenuItem.menuItemPriority = menuItems.ElementAt(j).menuItemPriority;
                     
                     sampleMenuList.Add(sampleMenuItem);
                 }

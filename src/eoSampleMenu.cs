@@ -692,15 +692,15 @@ namespace mitaVo
                             parent.AddView(lytItemType);
 
                             TableLayout rowItemType = new TableLayout(this);
-                            foreach (allMenu Photo in allMenuList)
+                            foreach (allMenu menuItem in allMenuList)
                             {
-                                if (Photo.menutitle == item.menutitle && Photo.menuType == type.menuType)
+                                if (menuItem.menutitle == item.menutitle && menuItem.menuType == type.menuType)
                                 {
                                     TableRow tr = new TableRow(this);
                                     TextView lytItem = new TextView(this);
                                     lytItem.SetTextColor(Color.Black);
                                     lytItem.SetPadding(10, 5, 0, 5);
-                                    lytItem.Text = clearText(System.Convert.ToString(Photo.menuname));
+                                    lytItem.Text = clearText(System.Convert.ToString(menuItem.menuname));
                                     lytItem.SetWidth(width / 100 * 70);
                                     lytItem.SetTextSize(ComplexUnitType.Dip, 14);
                                     lytItem.SetTypeface(Typeface.Serif, TypefaceStyle.Normal);
@@ -708,7 +708,7 @@ namespace mitaVo
                                     TextView lytPrice = new TextView(this);
                                     lytPrice.SetTextColor(Color.Black);
                                     lytPrice.SetPadding(10, 5, 0, 5);
-                                    lytPrice.Text = clearTextWCurrency(Convert.ToString(Photo.menuprice));
+                                    lytPrice.Text = clearTextWCurrency(Convert.ToString(menuItem.menuprice));
                                     lytPrice.SetWidth(width / 100 * 30);
                                     lytPrice.SetTextSize(ComplexUnitType.Dip, 12);
                                     lytPrice.SetTypeface(Typeface.Serif, TypefaceStyle.Normal);
@@ -746,15 +746,15 @@ namespace mitaVo
                     parent.AddView(lytItemType);
 
                     TableLayout rowItemType = new TableLayout(this);
-                    foreach (allMenu Photo in allMenuList)
+                    foreach (allMenu menuItem in allMenuList)
                     {
-                        if (Photo.menutitle == item.menutitle)
+                        if (menuItem.menutitle == item.menutitle)
                         {
                             TableRow tr = new TableRow(this);
                             TextView lytItem = new TextView(this);
                             lytItem.SetTextColor(Color.Black);
                             lytItem.SetPadding(10, 5, 0, 5);
-                            lytItem.Text = clearText(System.Convert.ToString(Photo.menuname));
+                            lytItem.Text = clearText(System.Convert.ToString(menuItem.menuname));
                             lytItem.SetWidth(width / 100 * 70);
                             lytItem.SetTextSize(ComplexUnitType.Dip, 14);
                             lytItem.SetTypeface(Typeface.Serif, TypefaceStyle.Normal);
@@ -762,7 +762,7 @@ namespace mitaVo
                             TextView lytPrice = new TextView(this);
                             lytPrice.SetTextColor(Color.Black);
                             lytPrice.SetPadding(10, 5, 0, 5);
-                            lytPrice.Text = clearTextWCurrency(Convert.ToString(Photo.menuprice));
+                            lytPrice.Text = clearTextWCurrency(Convert.ToString(menuItem.menuprice));
                             lytPrice.SetWidth(width / 100 * 30);
                             lytPrice.SetTextSize(ComplexUnitType.Dip, 12);
                             lytPrice.SetTypeface(Typeface.Serif, TypefaceStyle.Normal);

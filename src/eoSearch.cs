@@ -258,14 +258,14 @@ namespace mitaVo
 
             try
             {
-                var t1 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<search_json>>("searchapi", HttpMethod.Post, parm);
+                var searchResults = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<search_json>>("searchapi", HttpMethod.Post, parm);
 
                 searchList = new List<search>();
                 
-                for (int i = 0; i < t1.Count(); i++)
+                for (int i = 0; i < searchResults.Count(); i++)
                 {
                     search ds = new search();
-                    ds.searchItem = t1.ElementAt(i).searchItem;
+                    ds.searchItem = searchResults.ElementAt(i).searchItem;
                     searchList.Add(ds);
                 }
 

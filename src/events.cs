@@ -44,9 +44,9 @@ namespace mitaVo
             resumeService rs = new resumeService(this);
             rs.onCreate();
 
-            LinearLayout psh = FindViewById<LinearLayout>(Resource.Id.mainLayout);
-            TableLayout mdh = FindViewById<TableLayout>(Resource.Id.dataTable);
-            psh.RemoveView(mdh);
+            LinearLayout mainLayout = FindViewById<LinearLayout>(Resource.Id.mainLayout);
+            TableLayout dataTable = FindViewById<TableLayout>(Resource.Id.dataTable);
+            mainLayout.RemoveView(dataTable);
 
             checkInternet inetPerfect = new checkInternet();
             if (inetPerfect.isInetPerfect(this, "connectivity") == false)
@@ -151,42 +151,42 @@ namespace mitaVo
             {
                 try
                 {
-                    tEvents tEventsList = new tEvents();
+                    tEvents eventItem = new tEvents();
 
-                    tEventsList.id = tEventsS.ElementAt(i).id;
-                    tEventsList.Event_Id = tEventsS.ElementAt(i).Event_Id;
-                    tEventsList.Date_Added = tEventsS.ElementAt(i).Date_Added;
-                    tEventsList.Start_date = tEventsS.ElementAt(i).Start_date;
-                    tEventsList.End_Date = tEventsS.ElementAt(i).End_Date;
-                    tEventsList.Event_Title_short = tEventsS.ElementAt(i).Event_Title_short;
-                    tEventsList.Event_Title = tEventsS.ElementAt(i).Event_Title;
-                    tEventsList.EventSDetails = tEventsS.ElementAt(i).EventSDetails;
-                    tEventsList.Event_Details = tEventsS.ElementAt(i).Event_Details;
-                    tEventsList.Flag = tEventsS.ElementAt(i).Flag;
-                    tEventsList.adflag = tEventsS.ElementAt(i).adflag;
-                    tEventsList.Comments = tEventsS.ElementAt(i).Comments;
-                    tEventsList.PostedDate = tEventsS.ElementAt(i).PostedDate;
-                    tEventsList.Event_Logo = tEventsS.ElementAt(i).Event_Logo;
-                    tEventsList.Contact = tEventsS.ElementAt(i).Contact;
-                    tEventsList.FullDesc = tEventsS.ElementAt(i).FullDesc;
-                    tEventsList.Deals = tEventsS.ElementAt(i).Deals;
-                    tEventsList.hours = tEventsS.ElementAt(i).hours;
-                    tEventsList.Location = tEventsS.ElementAt(i).Location;
-                    tEventsList.Contact_Email = tEventsS.ElementAt(i).Contact_Email;
-                    tEventsList.GMapIframe = tEventsS.ElementAt(i).GMapIframe;
-                    tEventsList.Contact_Alt_Email = tEventsS.ElementAt(i).Contact_Alt_Email;
-                    tEventsList.Menu = tEventsS.ElementAt(i).Menu;
-                    tEventsList.IsVerified = tEventsS.ElementAt(i).IsVerified;
-                    tEventsList.IsClient = tEventsS.ElementAt(i).IsClient;
-                    tEventsList.ContentEmail = tEventsS.ElementAt(i).ContentEmail;
-                    tEventsList.ContentTelNo = tEventsS.ElementAt(i).ContentTelNo;
-                    tEventsList.ContentTelNo2 = tEventsS.ElementAt(i).ContentTelNo2;
-                    tEventsList.ContentFaxNo = tEventsS.ElementAt(i).ContentFaxNo;
-                    tEventsList.locLat = tEventsS.ElementAt(i).locLat;
-                    tEventsList.locLong = tEventsS.ElementAt(i).locLong;
-                    tEventsList.contentarea = tEventsS.ElementAt(i).contentarea;
-                    tEventsList.contentweb = tEventsS.ElementAt(i).contentweb;
-                    _eventsList.Add(tEventsList);
+                    eventItem.id = tEventsS.ElementAt(i).id;
+                    eventItem.Event_Id = tEventsS.ElementAt(i).Event_Id;
+                    eventItem.Date_Added = tEventsS.ElementAt(i).Date_Added;
+                    eventItem.Start_date = tEventsS.ElementAt(i).Start_date;
+                    eventItem.End_Date = tEventsS.ElementAt(i).End_Date;
+                    eventItem.Event_Title_short = tEventsS.ElementAt(i).Event_Title_short;
+                    eventItem.Event_Title = tEventsS.ElementAt(i).Event_Title;
+                    eventItem.EventSDetails = tEventsS.ElementAt(i).EventSDetails;
+                    eventItem.Event_Details = tEventsS.ElementAt(i).Event_Details;
+                    eventItem.Flag = tEventsS.ElementAt(i).Flag;
+                    eventItem.adflag = tEventsS.ElementAt(i).adflag;
+                    eventItem.Comments = tEventsS.ElementAt(i).Comments;
+                    eventItem.PostedDate = tEventsS.ElementAt(i).PostedDate;
+                    eventItem.Event_Logo = tEventsS.ElementAt(i).Event_Logo;
+                    eventItem.Contact = tEventsS.ElementAt(i).Contact;
+                    eventItem.FullDesc = tEventsS.ElementAt(i).FullDesc;
+                    eventItem.Deals = tEventsS.ElementAt(i).Deals;
+                    eventItem.hours = tEventsS.ElementAt(i).hours;
+                    eventItem.Location = tEventsS.ElementAt(i).Location;
+                    eventItem.Contact_Email = tEventsS.ElementAt(i).Contact_Email;
+                    eventItem.GMapIframe = tEventsS.ElementAt(i).GMapIframe;
+                    eventItem.Contact_Alt_Email = tEventsS.ElementAt(i).Contact_Alt_Email;
+                    eventItem.Menu = tEventsS.ElementAt(i).Menu;
+                    eventItem.IsVerified = tEventsS.ElementAt(i).IsVerified;
+                    eventItem.IsClient = tEventsS.ElementAt(i).IsClient;
+                    eventItem.ContentEmail = tEventsS.ElementAt(i).ContentEmail;
+                    eventItem.ContentTelNo = tEventsS.ElementAt(i).ContentTelNo;
+                    eventItem.ContentTelNo2 = tEventsS.ElementAt(i).ContentTelNo2;
+                    eventItem.ContentFaxNo = tEventsS.ElementAt(i).ContentFaxNo;
+                    eventItem.locLat = tEventsS.ElementAt(i).locLat;
+                    eventItem.locLong = tEventsS.ElementAt(i).locLong;
+                    eventItem.contentarea = tEventsS.ElementAt(i).contentarea;
+                    eventItem.contentweb = tEventsS.ElementAt(i).contentweb;
+                    _eventsList.Add(eventItem);
                 }
                 catch (Exception e)
                 {
@@ -352,14 +352,14 @@ namespace mitaVo
 
             _eventsList = _azureList;
             _contentName = new List<contentList>();
-            foreach (tEvents phob in _eventsList)
+            foreach (tEvents eventItem in _eventsList)
             {
                 contentList _restName = new contentList();
-                _restName.contentName = phob.Event_Title_short;
-                _restName.contentID = Convert.ToString(phob.Event_Id);
+                _restName.contentName = eventItem.Event_Title_short;
+                _restName.contentID = Convert.ToString(eventItem.Event_Id);
                 
 
-                _restName.cuisineName = phob.Event_Title;
+                _restName.cuisineName = eventItem.Event_Title;
                 _restName.restIcon = splashActivity.fileServerURL  + "/images/seemuscat-trans-logo-p1.png";
                 _restName.restComment = "seemuscat";
                 _contentName.Add(_restName);

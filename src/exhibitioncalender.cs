@@ -50,10 +50,10 @@ namespace mitaVo
 			var aug = FindViewById<ImageButton> (Resource.Id.augustbtn);
 			aug.SetUrlDrawable (fileServerURL + "AttAug.png");
 			var fullExhibitionCalText = FindViewById<Button> (Resource.Id.fullExhibitionCalendar);
-			var sepsts = DateTime.Now.Year.ToString ();
-			var novsts = (DateTime.Now.AddYears (1)).Year.ToString ();
+			var thisYear = DateTime.Now.Year.ToString ();
+			var nextYear = (DateTime.Now.AddYears (1)).Year.ToString ();
 			var febnys = DateTime.DaysInMonth((DateTime.Now.AddYears (1)).Year,2).ToString();
-			fullExhibitionCalText.SetText("See Full Season " + sepsts + " / " + novsts, Android.Widget.TextView.BufferType.Normal);
+			fullExhibitionCalText.SetText("See Full Season " + thisYear + " / " + nextYear, Android.Widget.TextView.BufferType.Normal);
 
 			sep.Click+= delegate 
 			{
@@ -61,8 +61,8 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				intent.PutExtra ("mm", "09/01/" + sepsts);
-				intent.PutExtra ("mn", "09/30/" + sepsts);
+				intent.PutExtra ("mm", "09/01/" + thisYear);
+				intent.PutExtra ("mn", "09/30/" + thisYear);
 				intent.PutExtra ("txtMonth","September");
 				StartActivity (intent);
 				_progDialog.Hide ();
@@ -73,8 +73,8 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				intent.PutExtra ("mm", "10/01/" + sepsts);
-				intent.PutExtra ("mn", "10/31/" + sepsts);
+				intent.PutExtra ("mm", "10/01/" + thisYear);
+				intent.PutExtra ("mn", "10/31/" + thisYear);
 				intent.PutExtra ("txtMonth", "October");
 				StartActivity (intent);
 				_progDialog.Hide ();
@@ -85,8 +85,8 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				intent.PutExtra ("mm", "11/01/" + sepsts);
-				intent.PutExtra ("mn", "11/30/" + sepsts);
+				intent.PutExtra ("mm", "11/01/" + thisYear);
+				intent.PutExtra ("mn", "11/30/" + thisYear);
 				intent.PutExtra ("txtMonth", "November");
 				StartActivity (intent);
 				_progDialog.Hide ();
@@ -97,8 +97,8 @@ namespace mitaVo
 				_progDialog = ProgressDialog.Show (this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
-				intent.PutExtra ("mm", "12/01/" + sepsts);
-				intent.PutExtra ("mn", "12/31/" + sepsts);
+				intent.PutExtra ("mm", "12/01/" + thisYear);
+				intent.PutExtra ("mn", "12/31/" + thisYear);
 				intent.PutExtra ("txtMonth", "December");
 				StartActivity (intent);
 				_progDialog.Hide ();
@@ -110,11 +110,11 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-					intent.PutExtra ("mm", "01/01/" + sepsts);
-					intent.PutExtra ("mn", "01/31/" + sepsts);
+					intent.PutExtra ("mm", "01/01/" + thisYear);
+					intent.PutExtra ("mn", "01/31/" + thisYear);
 				} else {
-					intent.PutExtra ("mm", "01/01/" + novsts);
-					intent.PutExtra ("mn", "01/31/" + novsts);
+					intent.PutExtra ("mm", "01/01/" + nextYear);
+					intent.PutExtra ("mn", "01/31/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "January");
 				StartActivity (intent);
@@ -127,13 +127,13 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-					febnys = DateTime.DaysInMonth(Convert.ToInt16(sepsts),2).ToString();
-					intent.PutExtra ("mm", "02/01/" + sepsts);
-					intent.PutExtra ("mn", "02/" + febnys + "/" + sepsts);
+					febnys = DateTime.DaysInMonth(Convert.ToInt16(thisYear),2).ToString();
+					intent.PutExtra ("mm", "02/01/" + thisYear);
+					intent.PutExtra ("mn", "02/" + febnys + "/" + thisYear);
 				} else {
-					febnys = DateTime.DaysInMonth(Convert.ToInt16(novsts),2).ToString();
-					intent.PutExtra ("mm", "02/01/" + novsts);
-					intent.PutExtra ("mn", "02/" + febnys + "/" + novsts);
+					febnys = DateTime.DaysInMonth(Convert.ToInt16(nextYear),2).ToString();
+					intent.PutExtra ("mm", "02/01/" + nextYear);
+					intent.PutExtra ("mn", "02/" + febnys + "/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "February");
 				StartActivity (intent);
@@ -146,11 +146,11 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-					intent.PutExtra ("mm", "03/01/" + sepsts);
-					intent.PutExtra ("mn", "03/31/" + sepsts);
+					intent.PutExtra ("mm", "03/01/" + thisYear);
+					intent.PutExtra ("mn", "03/31/" + thisYear);
 				} else {
-					intent.PutExtra ("mm", "03/01/" + novsts);
-					intent.PutExtra ("mn", "03/31/" + novsts);
+					intent.PutExtra ("mm", "03/01/" + nextYear);
+					intent.PutExtra ("mn", "03/31/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "March");
 				StartActivity (intent);
@@ -163,11 +163,11 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-					intent.PutExtra ("mm", "04/01/" + sepsts);
-					intent.PutExtra ("mn", "04/30/" + sepsts);
+					intent.PutExtra ("mm", "04/01/" + thisYear);
+					intent.PutExtra ("mn", "04/30/" + thisYear);
 				} else {
-					intent.PutExtra ("mm", "04/01/" + novsts);
-					intent.PutExtra ("mn", "04/30/" + novsts);
+					intent.PutExtra ("mm", "04/01/" + nextYear);
+					intent.PutExtra ("mn", "04/30/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "April");
 				StartActivity (intent);
@@ -180,11 +180,11 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-					intent.PutExtra ("mm", "05/01/" + sepsts);
-					intent.PutExtra ("mn", "05/31/" + sepsts);
+					intent.PutExtra ("mm", "05/01/" + thisYear);
+					intent.PutExtra ("mn", "05/31/" + thisYear);
 				} else {
-					intent.PutExtra ("mm", "05/01/" + novsts);
-					intent.PutExtra ("mn", "05/31/" + novsts);
+					intent.PutExtra ("mm", "05/01/" + nextYear);
+					intent.PutExtra ("mn", "05/31/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "May");
 				StartActivity (intent);
@@ -197,11 +197,11 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-					intent.PutExtra ("mm", "06/01/" + sepsts);
-					intent.PutExtra ("mn", "06/30/" + sepsts);
+					intent.PutExtra ("mm", "06/01/" + thisYear);
+					intent.PutExtra ("mn", "06/30/" + thisYear);
 				} else {
-					intent.PutExtra ("mm", "06/01/" + novsts);
-					intent.PutExtra ("mn", "06/30/" + novsts);
+					intent.PutExtra ("mm", "06/01/" + nextYear);
+					intent.PutExtra ("mn", "06/30/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "June");
 				StartActivity (intent);
@@ -214,11 +214,11 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-					intent.PutExtra ("mm", "07/01/" + sepsts);
-					intent.PutExtra ("mn", "07/31/" + sepsts);
+					intent.PutExtra ("mm", "07/01/" + thisYear);
+					intent.PutExtra ("mn", "07/31/" + thisYear);
 				} else {
-					intent.PutExtra ("mm", "07/01/" + novsts);
-					intent.PutExtra ("mn", "07/31/" + novsts);
+					intent.PutExtra ("mm", "07/01/" + nextYear);
+					intent.PutExtra ("mn", "07/31/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "July");
 				StartActivity (intent);
@@ -231,11 +231,11 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-					intent.PutExtra ("mm", "08/01/" + sepsts);
-					intent.PutExtra ("mn", "08/31/" + sepsts);
+					intent.PutExtra ("mm", "08/01/" + thisYear);
+					intent.PutExtra ("mn", "08/31/" + thisYear);
 				} else {
-					intent.PutExtra ("mm", "08/01/" + novsts);
-					intent.PutExtra ("mn", "08/31/" + novsts);
+					intent.PutExtra ("mm", "08/01/" + nextYear);
+					intent.PutExtra ("mn", "08/31/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "August");
 				StartActivity (intent);
@@ -249,11 +249,11 @@ namespace mitaVo
 				intent.SetClass (this, typeof(exhibitionEventsAll));
 				intent.AddFlags (ActivityFlags.NewTask);
 				if (DateTime.Now.Month < 9) {
-				intent.PutExtra ("mm", "01/01/" + sepsts);
-					intent.PutExtra ("mn", "12/31/" + sepsts);
+				intent.PutExtra ("mm", "01/01/" + thisYear);
+					intent.PutExtra ("mn", "12/31/" + thisYear);
 				} else {
-				intent.PutExtra ("mm", "09/01/" + sepsts);
-					intent.PutExtra ("mn", "05/31/" + novsts);
+				intent.PutExtra ("mm", "09/01/" + thisYear);
+					intent.PutExtra ("mn", "05/31/" + nextYear);
 				}
 				intent.PutExtra ("txtMonth", "full");
 				StartActivity (intent);

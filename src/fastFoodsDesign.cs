@@ -309,9 +309,9 @@ namespace mitaVo
 
         private void listView_Scroll(object sender, AbsListView.ScrollEventArgs e)
         {
-            int firstVisibleItem = e.View.LastVisiblePosition + 1;
+            int lastVisibleCount = e.View.LastVisiblePosition + 1;
 
-            if (firstVisibleItem == listCount.endCount && listCount.enableAutoScrollLoad == true)
+            if (lastVisibleCount == listCount.endCount && listCount.enableAutoScrollLoad == true)
             {
 
                 _progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);

@@ -70,9 +70,9 @@ namespace mitaVo
                 reservationTxt.Text = reservationTxt.Text + " " + titleFastFoodTxt.Text;
                 reservationTxt.SetTextColor(Constants.telNoBackColor);
                 telNoTxt.SetTextColor(Constants.telNoBackColor);
-                string xml = abh.castconvert(tmff.restHours);
-                xml = abh.stripTags(xml);
-                timingTxt.Text = xml;
+                string openHrs = abh.castconvert(tmff.restHours);
+                openHrs = abh.stripTags(openHrs);
+                timingTxt.Text = openHrs;
                 descTxt.Text = abh.stripTags(tmff.restDescription);
 
                 string path = System.IO.Path.GetFileName(tmff.restImageURL);
@@ -121,13 +121,13 @@ namespace mitaVo
                 TableRow trDeals = FindViewById<TableRow>(Resource.Id.getDeal);
                 TableRow trExclusive = FindViewById<TableRow>(Resource.Id.fastfoodExcusive);
                 TableRow trbookSpaTable = FindViewById<TableRow>(Resource.Id.fastfoodOrderOnLine);
-                TableRow train = FindViewById<TableRow>(Resource.Id.fRaiseTable);
+                TableRow trRaise = FindViewById<TableRow>(Resource.Id.fRaiseTable);
                 TableLayout adv = FindViewById<TableLayout>(Resource.Id.fastfoodDealsAdv);
                 TableRow trAdv = FindViewById<TableRow>(Resource.Id.fastfoodTableRowAdv);
                 TableRow trview_photos_aboutus = FindViewById<TableRow>(Resource.Id.view_photos_aboutus);
 
                 tl.RemoveView(trbookTable);
-                tl.RemoveView(train);
+                tl.RemoveView(trRaise);
 
                 TableRow trwebsite = FindViewById<TableRow>(Resource.Id.fastfoodWebsiteTableRow);
                 if (websitebl.Text == "" || websitebl.Text == null)
@@ -178,13 +178,13 @@ namespace mitaVo
                 Button btnlike = FindViewById<Button>(Resource.Id.btnLike);
                 Button btndislike = FindViewById<Button>(Resource.Id.btnDislike);
 
-                int screenWidth = (width / 2) - 15;
+                int btnWidth = (width / 2) - 15;
                 gradientBG gBG = new gradientBG();
                 btnlike.SetBackgroundDrawable(gBG.getGradienBGCurved("#e5e5e5", "#d4d4d4", gBG.ToPBottom, 10));
                 btndislike.SetBackgroundDrawable(gBG.getGradienBGCurved("#e5e5e5", "#d4d4d4", gBG.ToPBottom, 10));
 
-                btndislike.LayoutParameters.Width = screenWidth;
-                btnlike.LayoutParameters.Width = screenWidth;
+                btndislike.LayoutParameters.Width = btnWidth;
+                btnlike.LayoutParameters.Width = btnWidth;
 
                 calculateDistance cd = new calculateDistance(tmff.loclat, tmff.loclong);
                 if (cd.intDistance() == 1111)

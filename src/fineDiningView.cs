@@ -105,15 +105,15 @@ namespace mitaVo
             string restImageURL = Path.GetFileName(tmr.restImageURL);
             string restImagePath = "/images/AppFineDining/" + restImageURL;
 
-            ImageView splashDisplay = FindViewById<ImageView>(Resource.Id.RestaurantListImageView);
+            ImageView imgRestaurant = FindViewById<ImageView>(Resource.Id.RestaurantListImageView);
 
             if (restImagePath != "/images/AppFineDining/")
             {
-                splashDisplay.SetUrlDrawable(splashActivity.fileServerURL+restImagePath);
+                imgRestaurant.SetUrlDrawable(splashActivity.fileServerURL+restImagePath);
             }
             else if (restImagePath == "/images/AppFineDining/")
             {
-                splashDisplay.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
+                imgRestaurant.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
             }
 
 
@@ -124,15 +124,15 @@ namespace mitaVo
             if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
             {
                 //nexus 7 2 gen
-                splashDisplay.LayoutParameters.Height = 400;
-                splashDisplay.SetScaleType(ImageView.ScaleType.CenterCrop);
+                imgRestaurant.LayoutParameters.Height = 400;
+                imgRestaurant.SetScaleType(ImageView.ScaleType.CenterCrop);
                 txtrestPrice.Text = adb.stripTags(tmr.Tel_no);
                 
             } 
             else 
             {
-                splashDisplay.SetMaxHeight(200);
-                splashDisplay.SetScaleType(ImageView.ScaleType.CenterCrop);
+                imgRestaurant.SetMaxHeight(200);
+                imgRestaurant.SetScaleType(ImageView.ScaleType.CenterCrop);
             }
 
             showAdBanner(tmr.bannerImage, tmr.bannerLinkURL);
@@ -632,16 +632,16 @@ namespace mitaVo
             TableLayout myTableLayout = FindViewById<TableLayout>(Resource.Id.mytablelayout);
             
             TableRow tableRowDistance = FindViewById<TableRow>(Resource.Id.tableRow1);
-            Android.Views.View btnHour = FindViewById<Button>(Resource.Id.btnLocation);
+            Android.Views.View btnShare = FindViewById<Button>(Resource.Id.btnLocation);
             Button btnMap = FindViewById<Button>(Resource.Id.btnNotify);
             int btnWidth = widthInPx / 2 - 15;
 
             gradientBG gBG = new gradientBG();
-            btnHour.SetBackgroundDrawable(gBG.getGradienBGCurved("#" + "e5e5e5", "#" + "d4d4d4", gBG.ToPBottom, 10f));
+            btnShare.SetBackgroundDrawable(gBG.getGradienBGCurved("#" + "e5e5e5", "#" + "d4d4d4", gBG.ToPBottom, 10f));
             btnMap.SetBackgroundDrawable(gBG.getGradienBGCurved("#" + "e5e5e5", "#" + "d4d4d4", gBG.ToPBottom, 10f));
 
             btnMap.LayoutParameters.Width = btnWidth;
-            btnHour.LayoutParameters.Width = btnWidth;
+            btnShare.LayoutParameters.Width = btnWidth;
 
 
             calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -675,7 +675,7 @@ namespace mitaVo
                 StartActivity(typeof(mapView));
             };
 
-            btnHour.Click += delegate
+            btnShare.Click += delegate
             {
 
                 AlertDialog.Builder builder = new AlertDialog.Builder(this);

@@ -123,8 +123,8 @@ namespace mitaVo
             actionBarHandler actBar = new actionBarHandler(this);
 
             //appCommonService resumeService
-            resumeService crApplication = new resumeService(this);
-            crApplication.onCreate();
+            resumeService appresume = new resumeService(this);
+            appresume.onCreate();
 
             if (area == "" || area == "Area - All" || area == null)
             { btnAreaText = "Area"; area = ""; }
@@ -378,11 +378,11 @@ namespace mitaVo
         void listView_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             _progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
-            var contentName = listAdapter.GetItemAtPosition(e.Position);
+            var item = listAdapter.GetItemAtPosition(e.Position);
             Intent appArguments = new Intent();
             appArguments.SetClass(this, typeof(finlegserView));
             appArguments.AddFlags(ActivityFlags.NewTask);
-            appArguments.PutExtra("contentID", contentName.contentID);
+            appArguments.PutExtra("contentID", item.contentID);
             appArguments.PutExtra("passcontentType", conType);
             appArguments.PutExtra("Heading", Heading);
             this.StartActivity(appArguments);
@@ -394,8 +394,8 @@ namespace mitaVo
             base.OnBackPressed();
 
             /* Start of Service */
-            resumeService crApplication = new resumeService(this);
-            crApplication.onBack();
+            resumeService appresume = new resumeService(this);
+            appresume.onBack();
             /* End of Service */
             Intent appArguments = new Intent();
             appArguments.SetClass(this, typeof(commonHome));

@@ -430,10 +430,10 @@ txtFirstName.Text, txtRestName.Text, "", "");
         }
         private async void insertReservation(string conType, string restid, string restName, string restEmail,string cusFirstName, string cusEmail, string cusPhone, string resDate, string resTime) 
         {
-            GeneralReservation.General_RESERVATION objUPN1 = new GeneralReservation.General_RESERVATION { ContentHead = conType, ContentID = restid,ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
+            GeneralReservation.General_RESERVATION reservation = new GeneralReservation.General_RESERVATION { ContentHead = conType, ContentID = restid,ContentName = restName, ContentEmail = restEmail, cusFirstName = cusFirstName, cusEmail = cusEmail, cusPhone = cusPhone, resDate = resDate, resTime = resTime };
             try
             {
-                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(objUPN1);
+                await splashActivity.MobileService.GetTable<GeneralReservation.General_RESERVATION>().InsertAsync(reservation);
             }
             catch (Exception ex)
             {

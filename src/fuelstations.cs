@@ -152,40 +152,40 @@ namespace mitaVo
             {
                 try
                 {
-                    t_mas_common_Fuel _gList = new t_mas_common_Fuel();
-                    _gList.ID = items.ElementAt(i).ID;
-                    _gList.contentID = items.ElementAt(i).contentID;
-                    _gList.contentType = items.ElementAt(i).contentType;
-                    _gList.contentName = items.ElementAt(i).contentName;
-                    _gList.contentDescription = items.ElementAt(i).contentDescription;
-                    _gList.contentImageURL = items.ElementAt(i).contentImageURL;
-                    _gList.contentLogoImageURL = items.ElementAt(i).contentLogoImageURL;
-                    _gList.contentHours = items.ElementAt(i).contentHours;
-                    _gList.contentDeals = items.ElementAt(i).contentDeals;
-                    _gList.contentEmail = items.ElementAt(i).contentEmail;
-                    _gList.contentAltEmail = items.ElementAt(i).contentAltEmail;
-                    _gList.contentTelNo = items.ElementAt(i).contentTelNo;
-                    _gList.contentTelNo2 = items.ElementAt(i).contentTelNo2;
-                    _gList.contentFaxNo = items.ElementAt(i).contentFaxNo;
-                    _gList.contentVenue = items.ElementAt(i).contentVenue;
-                    _gList.contentLocation = items.ElementAt(i).contentLocation;
-                    _gList.contentArea = items.ElementAt(i).contentArea;
-                    _gList.contentGMapIframe = items.ElementAt(i).contentGMapIframe;
-                    _gList.priorityNo = items.ElementAt(i).priorityNo;
-                    _gList.IsVerified = items.ElementAt(i).IsVerified;
-                    _gList.IsClient = items.ElementAt(i).IsClient;
-                    _gList.sideimage = items.ElementAt(i).sideimage;
-                    _gList.bannerimage = items.ElementAt(i).bannerimage;
-                    _gList.bannerlinkURL = items.ElementAt(i).bannerlinkURL;
-                    _gList.contentWeb = items.ElementAt(i).contentWeb;
-                    _gList.IsMobClient = items.ElementAt(i).IsMobClient;
-                    _gList.Mob_priorityNo = items.ElementAt(i).Mob_priorityNo;
-                    _gList.appcontentImageURL = items.ElementAt(i).appcontentImageURL;
-                    _gList.appcontentHours = items.ElementAt(i).appcontentHours;
-                    _gList.locLat = items.ElementAt(i).locLat;
-                    _gList.locLong = items.ElementAt(i).locLong;
+                    t_mas_common_Fuel fuelItem = new t_mas_common_Fuel();
+                    fuelItem.ID = items.ElementAt(i).ID;
+                    fuelItem.contentID = items.ElementAt(i).contentID;
+                    fuelItem.contentType = items.ElementAt(i).contentType;
+                    fuelItem.contentName = items.ElementAt(i).contentName;
+                    fuelItem.contentDescription = items.ElementAt(i).contentDescription;
+                    fuelItem.contentImageURL = items.ElementAt(i).contentImageURL;
+                    fuelItem.contentLogoImageURL = items.ElementAt(i).contentLogoImageURL;
+                    fuelItem.contentHours = items.ElementAt(i).contentHours;
+                    fuelItem.contentDeals = items.ElementAt(i).contentDeals;
+                    fuelItem.contentEmail = items.ElementAt(i).contentEmail;
+                    fuelItem.contentAltEmail = items.ElementAt(i).contentAltEmail;
+                    fuelItem.contentTelNo = items.ElementAt(i).contentTelNo;
+                    fuelItem.contentTelNo2 = items.ElementAt(i).contentTelNo2;
+                    fuelItem.contentFaxNo = items.ElementAt(i).contentFaxNo;
+                    fuelItem.contentVenue = items.ElementAt(i).contentVenue;
+                    fuelItem.contentLocation = items.ElementAt(i).contentLocation;
+                    fuelItem.contentArea = items.ElementAt(i).contentArea;
+                    fuelItem.contentGMapIframe = items.ElementAt(i).contentGMapIframe;
+                    fuelItem.priorityNo = items.ElementAt(i).priorityNo;
+                    fuelItem.IsVerified = items.ElementAt(i).IsVerified;
+                    fuelItem.IsClient = items.ElementAt(i).IsClient;
+                    fuelItem.sideimage = items.ElementAt(i).sideimage;
+                    fuelItem.bannerimage = items.ElementAt(i).bannerimage;
+                    fuelItem.bannerlinkURL = items.ElementAt(i).bannerlinkURL;
+                    fuelItem.contentWeb = items.ElementAt(i).contentWeb;
+                    fuelItem.IsMobClient = items.ElementAt(i).IsMobClient;
+                    fuelItem.Mob_priorityNo = items.ElementAt(i).Mob_priorityNo;
+                    fuelItem.appcontentImageURL = items.ElementAt(i).appcontentImageURL;
+                    fuelItem.appcontentHours = items.ElementAt(i).appcontentHours;
+                    fuelItem.locLat = items.ElementAt(i).locLat;
+                    fuelItem.locLong = items.ElementAt(i).locLong;
 
-                    _generalList.Add(_gList);
+                    _generalList.Add(fuelItem);
                 }
                 catch (System.Exception ex)
                 {
@@ -220,14 +220,14 @@ namespace mitaVo
                 _generalList = _generalazureList;
                 hbcontentList _cFill;
                 _contentName = new List<hbcontentList>();
-                foreach (t_mas_common_Fuel cNTempFill in _generalList)
+                foreach (t_mas_common_Fuel fuelItem in _generalList)
                 {
                     _cFill = new hbcontentList();{
-                    _cFill.contentName = cNTempFill.contentName;
-                    _cFill.contentID = Convert.ToString(cNTempFill.contentID);
-                    _cFill.cuisineName = cNTempFill.contentArea;                
-                    _cFill.restIcon = splashActivity.fileServerURL + cNTempFill.appcontentImageURL;
-                    calculateDistance csd = new calculateDistance(cNTempFill.locLat, cNTempFill.locLong);
+                    _cFill.contentName = fuelItem.contentName;
+                    _cFill.contentID = Convert.ToString(fuelItem.contentID);
+                    _cFill.cuisineName = fuelItem.contentArea;                
+                    _cFill.restIcon = splashActivity.fileServerURL + fuelItem.appcontentImageURL;
+                    calculateDistance csd = new calculateDistance(fuelItem.locLat, fuelItem.locLong);
 
           
                     _cFill.contentKms = csd.strDistance();
@@ -269,17 +269,17 @@ namespace mitaVo
                 adView.LayoutParameters.Height = 160;
             }
 
-            adBannerHandler orm = new adBannerHandler();
-            orm.getAdbannerlink(bannername);
-            var islinkURL2 = adBannerHandler.bannerLinkURL;
+            adBannerHandler adHandler = new adBannerHandler();
+            adHandler.getAdbannerlink(bannername);
+            var bannerLink = adBannerHandler.bannerLinkURL;
 
             if (tabs)
             { 
-                orm.showTabAdBanner(this, adView, bannername);
+                adHandler.showTabAdBanner(this, adView, bannername);
             }
             else
             {
-                orm.showAdBanner(this, adView, bannername);
+                adHandler.showAdBanner(this, adView, bannername);
             }
 
      

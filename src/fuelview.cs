@@ -72,10 +72,10 @@ namespace mitaVo
 				txtRestWebsite.Text = tmr.contentWeb;
 				txtOpenStatus.Text = ca.stripTags (tmr.contentLocation);
 							
-				string ooo = "";
-				ooo = ca.castconvert(tmr.contentHours);
-				ooo = ca.stripTags (ooo);
-				txtOpenTime.Text = ooo;
+				string openHours = "";
+				openHours = ca.castconvert(tmr.contentHours);
+				openHours = ca.stripTags (openHours);
+				txtOpenTime.Text = openHours;
 				txtOfferPromotion.Text = ca.stripTags (tmr.contentDescription);
 
 				string imgPath = System.IO.Path.GetFileName (tmr.contentImageURL);

@@ -358,10 +358,10 @@ namespace mitaVo
                 txtSubTotal.Text = "Subtotal: " + splashActivity.localCurrency + " " + total.ToString("c", currencyInfo);
 
                 //Booking Now
-                Button btnEdit = FindViewById<Button>(Resource.Id.btnSave);
+                Button btnBookNow = FindViewById<Button>(Resource.Id.btnSave);
                 gradientBG grad = new gradientBG();
-                btnEdit.SetBackgroundDrawable(grad.getGradienBGCurved("#ef6103", "#dc0e28", grad.ToPBottom, 5));
-                btnEdit.Click += (a, b) =>
+                btnBookNow.SetBackgroundDrawable(grad.getGradienBGCurved("#ef6103", "#dc0e28", grad.ToPBottom, 5));
+                btnBookNow.Click += (a, b) =>
                 {
                     try
                     {

@@ -1057,7 +1057,7 @@ namespace mitaVo
 			}
 
 			/* WEBVIEW TO DISPLAY AD */
-			string url = "SASGF2";
+			string bannerID = "SASGF2";
 			bool enableTabView = false;
 			var webView = FindViewById<WebView>(Resource.Id.webView1);
 			DisplayMetrics di = Resources.DisplayMetrics;
@@ -1074,15 +1074,15 @@ namespace mitaVo
 			/* ##########TAB - END############# */
 			/* ad banner start */
 			var _ad = new adBannerHandler();
-			_ad.getAdbannerlink(url);
+			_ad.getAdbannerlink(bannerID);
 			string _adMobLink = adBannerHandler.bannerLinkURL;
 			if (enableTabView)
 			{
-				_ad.showTabAdBanner(this, webView, url);
+				_ad.showTabAdBanner(this, webView, bannerID);
 			}
 			else
 			{
-				_ad.showAdBanner(this, webView, url);
+				_ad.showAdBanner(this, webView, bannerID);
 			}
 			/* ad banner end */
 

@@ -208,12 +208,12 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInPx / 2) - 15;
+                    int btnWidth = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
-                    btnDistance.LayoutParameters.Width = btnMargin;
-                    btnGetDirection.LayoutParameters.Width = btnMargin;
+                    btnDistance.LayoutParameters.Width = btnWidth;
+                    btnGetDirection.LayoutParameters.Width = btnWidth;
 
                     //compute distance between current location and the contact location
                     calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -259,12 +259,12 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
-                        LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
-                        Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
-                        Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
-                        Button btnEmail = inflater.FindViewById<Button>(Resource.Id.btnShareEmail);
-                        Button btnWhatssApp = inflater.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
+                        var dialogView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        LinearLayout llMain = dialogView.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
+                        Button btnFb = dialogView.FindViewById<Button>(Resource.Id.btnShareFB);
+                        Button btnTwitter = dialogView.FindViewById<Button>(Resource.Id.btnShareTwitter);
+                        Button btnEmail = dialogView.FindViewById<Button>(Resource.Id.btnShareEmail);
+                        Button btnWhatssApp = dialogView.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
 
                         //share parameter
                         ImageView imgCheckout = this.FindViewById<ImageView>(Resource.Id.imgCommon);
@@ -288,7 +288,7 @@ namespace mitaVo
                         {
                             sc.shareinWhatssApp(this, nameCheckout);
                         };
-                        alert2.SetView(inflater);
+                        alert2.SetView(dialogView);
                         alert2.Show();
                         //Social code ends here here
                     };
@@ -411,12 +411,12 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInPx / 2) - 15;
+                    int btnWidth = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
-                    btnDistance.LayoutParameters.Width = btnMargin;
-                    btnGetDirection.LayoutParameters.Width = btnMargin;
+                    btnDistance.LayoutParameters.Width = btnWidth;
+                    btnGetDirection.LayoutParameters.Width = btnWidth;
 
                     //compute distance between current location and the contact location
                     calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -463,12 +463,12 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
-                        LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
-                        Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
-                        Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
-                        Button btnEmail = inflater.FindViewById<Button>(Resource.Id.btnShareEmail);
-                        Button btnWhatssApp = inflater.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
+                        var dialogView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        LinearLayout llMain = dialogView.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
+                        Button btnFb = dialogView.FindViewById<Button>(Resource.Id.btnShareFB);
+                        Button btnTwitter = dialogView.FindViewById<Button>(Resource.Id.btnShareTwitter);
+                        Button btnEmail = dialogView.FindViewById<Button>(Resource.Id.btnShareEmail);
+                        Button btnWhatssApp = dialogView.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
 
                         //share parameter
                         ImageView imgCheckout = this.FindViewById<ImageView>(Resource.Id.imgCommon);
@@ -492,7 +492,7 @@ namespace mitaVo
                         {
                             sc.shareinWhatssApp(this, nameCheckout);
                         };
-                        alert2.SetView(inflater);
+                        alert2.SetView(dialogView);
                         alert2.Show();
                         //Social code ends here here
                     };
@@ -615,12 +615,12 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInPx / 2) - 15;
+                    int btnWidth = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
-                    btnDistance.LayoutParameters.Width = btnMargin;
-                    btnGetDirection.LayoutParameters.Width = btnMargin;
+                    btnDistance.LayoutParameters.Width = btnWidth;
+                    btnGetDirection.LayoutParameters.Width = btnWidth;
 
                     //compute distance between current location and the contact location
                     calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -666,12 +666,12 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
-                        LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
-                        Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
-                        Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
-                        Button btnEmail = inflater.FindViewById<Button>(Resource.Id.btnShareEmail);
-                        Button btnWhatssApp = inflater.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
+                        var dialogView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        LinearLayout llMain = dialogView.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
+                        Button btnFb = dialogView.FindViewById<Button>(Resource.Id.btnShareFB);
+                        Button btnTwitter = dialogView.FindViewById<Button>(Resource.Id.btnShareTwitter);
+                        Button btnEmail = dialogView.FindViewById<Button>(Resource.Id.btnShareEmail);
+                        Button btnWhatssApp = dialogView.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
 
                         //share parameter
                         ImageView imgCheckout = this.FindViewById<ImageView>(Resource.Id.imgCommon);
@@ -695,7 +695,7 @@ namespace mitaVo
                         {
                             sc.shareinWhatssApp(this, nameCheckout);
                         };
-                        alert2.SetView(inflater);
+                        alert2.SetView(dialogView);
                         alert2.Show();
                         //Social code ends here here
                     };
@@ -818,12 +818,12 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInPx / 2) - 15;
+                    int btnWidth = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
-                    btnDistance.LayoutParameters.Width = btnMargin;
-                    btnGetDirection.LayoutParameters.Width = btnMargin;
+                    btnDistance.LayoutParameters.Width = btnWidth;
+                    btnGetDirection.LayoutParameters.Width = btnWidth;
 
                     //compute distance between current location and the contact location
                     calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -869,12 +869,12 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
-                        LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
-                        Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
-                        Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
-                        Button btnEmail = inflater.FindViewById<Button>(Resource.Id.btnShareEmail);
-                        Button btnWhatssApp = inflater.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
+                        var dialogView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        LinearLayout llMain = dialogView.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
+                        Button btnFb = dialogView.FindViewById<Button>(Resource.Id.btnShareFB);
+                        Button btnTwitter = dialogView.FindViewById<Button>(Resource.Id.btnShareTwitter);
+                        Button btnEmail = dialogView.FindViewById<Button>(Resource.Id.btnShareEmail);
+                        Button btnWhatssApp = dialogView.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
 
                         //share parameter
                         ImageView imgCheckout = this.FindViewById<ImageView>(Resource.Id.imgCommon);
@@ -898,7 +898,7 @@ namespace mitaVo
                         {
                             sc.shareinWhatssApp(this, nameCheckout);
                         };
-                        alert2.SetView(inflater);
+                        alert2.SetView(dialogView);
                         alert2.Show();
                         //Social code ends here here
                     };
@@ -1021,12 +1021,12 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInPx / 2) - 15;
+                    int btnWidth = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
-                    btnDistance.LayoutParameters.Width = btnMargin;
-                    btnGetDirection.LayoutParameters.Width = btnMargin;
+                    btnDistance.LayoutParameters.Width = btnWidth;
+                    btnGetDirection.LayoutParameters.Width = btnWidth;
 
                     //compute distance between current location and the contact location
                     calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -1072,12 +1072,12 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
-                        LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
-                        Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
-                        Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
-                        Button btnEmail = inflater.FindViewById<Button>(Resource.Id.btnShareEmail);
-                        Button btnWhatssApp = inflater.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
+                        var dialogView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        LinearLayout llMain = dialogView.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
+                        Button btnFb = dialogView.FindViewById<Button>(Resource.Id.btnShareFB);
+                        Button btnTwitter = dialogView.FindViewById<Button>(Resource.Id.btnShareTwitter);
+                        Button btnEmail = dialogView.FindViewById<Button>(Resource.Id.btnShareEmail);
+                        Button btnWhatssApp = dialogView.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
 
                         //share parameter
                         ImageView imgCheckout = this.FindViewById<ImageView>(Resource.Id.imgCommon);
@@ -1101,7 +1101,7 @@ namespace mitaVo
                         {
                             sc.shareinWhatssApp(this, nameCheckout);
                         };
-                        alert2.SetView(inflater);
+                        alert2.SetView(dialogView);
                         alert2.Show();
                         //Social code ends here here
                     };
@@ -1224,12 +1224,12 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInPx / 2) - 15;
+                    int btnWidth = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
-                    btnDistance.LayoutParameters.Width = btnMargin;
-                    btnGetDirection.LayoutParameters.Width = btnMargin;
+                    btnDistance.LayoutParameters.Width = btnWidth;
+                    btnGetDirection.LayoutParameters.Width = btnWidth;
 
                     //compute distance between current location and the contact location
                     calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -1275,12 +1275,12 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
-                        LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
-                        Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
-                        Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
-                        Button btnEmail = inflater.FindViewById<Button>(Resource.Id.btnShareEmail);
-                        Button btnWhatssApp = inflater.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
+                        var dialogView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        LinearLayout llMain = dialogView.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
+                        Button btnFb = dialogView.FindViewById<Button>(Resource.Id.btnShareFB);
+                        Button btnTwitter = dialogView.FindViewById<Button>(Resource.Id.btnShareTwitter);
+                        Button btnEmail = dialogView.FindViewById<Button>(Resource.Id.btnShareEmail);
+                        Button btnWhatssApp = dialogView.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
 
                         //share parameter
                         ImageView imgCheckout = this.FindViewById<ImageView>(Resource.Id.imgCommon);
@@ -1304,7 +1304,7 @@ namespace mitaVo
                         {
                             sc.shareinWhatssApp(this, nameCheckout);
                         };
-                        alert2.SetView(inflater);
+                        alert2.SetView(dialogView);
                         alert2.Show();
                         //Social code ends here here
                     };
@@ -1427,12 +1427,12 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInPx / 2) - 15;
+                    int btnWidth = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
-                    btnDistance.LayoutParameters.Width = btnMargin;
-                    btnGetDirection.LayoutParameters.Width = btnMargin;
+                    btnDistance.LayoutParameters.Width = btnWidth;
+                    btnGetDirection.LayoutParameters.Width = btnWidth;
 
                     //compute distance between current location and the contact location
                     calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -1478,12 +1478,12 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
-                        LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
-                        Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
-                        Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
-                        Button btnEmail = inflater.FindViewById<Button>(Resource.Id.btnShareEmail);
-                        Button btnWhatssApp = inflater.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
+                        var dialogView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        LinearLayout llMain = dialogView.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
+                        Button btnFb = dialogView.FindViewById<Button>(Resource.Id.btnShareFB);
+                        Button btnTwitter = dialogView.FindViewById<Button>(Resource.Id.btnShareTwitter);
+                        Button btnEmail = dialogView.FindViewById<Button>(Resource.Id.btnShareEmail);
+                        Button btnWhatssApp = dialogView.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
 
                         //share parameter
                         ImageView imgCheckout = this.FindViewById<ImageView>(Resource.Id.imgCommon);
@@ -1507,7 +1507,7 @@ namespace mitaVo
                         {
                             sc.shareinWhatssApp(this, nameCheckout);
                         };
-                        alert2.SetView(inflater);
+                        alert2.SetView(dialogView);
                         alert2.Show();
                         //Social code ends here here
                     };
@@ -1630,12 +1630,12 @@ namespace mitaVo
                     Button btnGetDirection = FindViewById<Button>(Resource.Id.btnGiftsGetDirection);
                     Button btnDistance = FindViewById<Button>(Resource.Id.btnGiftsDistance);
 
-                    int btnMargin = (widthInPx / 2) - 15;
+                    int btnWidth = (widthInPx / 2) - 15;
                     gradientBG g = new gradientBG();
                     btnGetDirection.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
                     btnDistance.SetBackgroundDrawable(g.getGradienBGCurved("#e5e5e5", "#d4d4d4", g.ToPBottom, 10));
-                    btnDistance.LayoutParameters.Width = btnMargin;
-                    btnGetDirection.LayoutParameters.Width = btnMargin;
+                    btnDistance.LayoutParameters.Width = btnWidth;
+                    btnGetDirection.LayoutParameters.Width = btnWidth;
 
                     //compute distance between current location and the contact location
                     calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
@@ -1681,12 +1681,12 @@ namespace mitaVo
                     btnGetDirection.Click += delegate
                     {
                         AlertDialog.Builder alert2 = new AlertDialog.Builder(this);
-                        var inflater = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
-                        LinearLayout llMain = inflater.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
-                        Button btnFb = inflater.FindViewById<Button>(Resource.Id.btnShareFB);
-                        Button btnTwitter = inflater.FindViewById<Button>(Resource.Id.btnShareTwitter);
-                        Button btnEmail = inflater.FindViewById<Button>(Resource.Id.btnShareEmail);
-                        Button btnWhatssApp = inflater.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
+                        var dialogView = this.LayoutInflater.Inflate(Resource.Layout.shareLayout, null);
+                        LinearLayout llMain = dialogView.FindViewById<LinearLayout>(Resource.Id.llEventCalendarLayout);
+                        Button btnFb = dialogView.FindViewById<Button>(Resource.Id.btnShareFB);
+                        Button btnTwitter = dialogView.FindViewById<Button>(Resource.Id.btnShareTwitter);
+                        Button btnEmail = dialogView.FindViewById<Button>(Resource.Id.btnShareEmail);
+                        Button btnWhatssApp = dialogView.FindViewById<Button>(Resource.Id.btnShareWhatssApp);
 
                         //share parameter
                         ImageView imgCheckout = this.FindViewById<ImageView>(Resource.Id.imgCommon);
@@ -1710,7 +1710,7 @@ namespace mitaVo
                         {
                             sc.shareinWhatssApp(this, nameCheckout);
                         };
-                        alert2.SetView(inflater);
+                        alert2.SetView(dialogView);
                         alert2.Show();
                         //Social code ends here here
                     };
@@ -1730,19 +1730,19 @@ namespace mitaVo
                             trOnlineEnquiry.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
                             AlertDialog.Builder builder = new AlertDialog.Builder(this);
-                            var inflater = this.LayoutInflater.Inflate(Resource.Layout.emailAlertDialog, null);
+                            var dialogView = this.LayoutInflater.Inflate(Resource.Layout.emailAlertDialog, null);
 
-                            LinearLayout el = inflater.FindViewById<LinearLayout>(Resource.Id.emailLayout);
+                            LinearLayout el = dialogView.FindViewById<LinearLayout>(Resource.Id.emailLayout);
 
                             int wit = (int)(((widthInPx / 100) * 80) + 0.5f);
                             el.LayoutParameters.Width = wit;
 
-                            EditText txtFirstName = inflater.FindViewById<EditText>(Resource.Id.txtFirstName);
-                            EditText txtPhone = inflater.FindViewById<EditText>(Resource.Id.txtPhone);
-                            EditText txtEmail = inflater.FindViewById<EditText>(Resource.Id.txtEmail);
-                            Spinner ddlday = inflater.FindViewById<Spinner>(Resource.Id.ddlOLRDay);
-                            EditText txtcomments = inflater.FindViewById<EditText>(Resource.Id.txtComments);
-                            Spinner ddlTime = inflater.FindViewById<Spinner>(Resource.Id.ddlOLRTo);
+                            EditText txtFirstName = dialogView.FindViewById<EditText>(Resource.Id.txtFirstName);
+                            EditText txtPhone = dialogView.FindViewById<EditText>(Resource.Id.txtPhone);
+                            EditText txtEmail = dialogView.FindViewById<EditText>(Resource.Id.txtEmail);
+                            Spinner ddlday = dialogView.FindViewById<Spinner>(Resource.Id.ddlOLRDay);
+                            EditText txtcomments = dialogView.FindViewById<EditText>(Resource.Id.txtComments);
+                            Spinner ddlTime = dialogView.FindViewById<Spinner>(Resource.Id.ddlOLRTo);
 
 
 
@@ -1843,7 +1843,7 @@ namespace mitaVo
 
                             });
                             builder.SetTitle("ONLINE ENQUIRY");
-                            builder.SetView(inflater);
+                            builder.SetView(dialogView);
                             dialog = builder.Create();
                             dialog.Show();
                         }
@@ -1885,11 +1885,11 @@ namespace mitaVo
                 banner.SetUrlDrawable(splashActivity.fileServerURL + serverImgurl);
 
                 Android.Util.DisplayMetrics dm = this.Resources.DisplayMetrics;
-                int widthInDpbanner = dm.WidthPixels;
-                int heightInDpbanner = dm.HeightPixels;
+                int widthInPxbanner = dm.WidthPixels;
+                int heightInPxbanner = dm.HeightPixels;
                 float displayDensitybanner = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensitybanner < 1.5 && widthInDpbanner >= 700 && heightInDpbanner >= 950)
+                if (displayDensitybanner < 1.5 && widthInPxbanner >= 700 && heightInPxbanner >= 950)
                 {
                     banner.LayoutParameters.Height = 400;
                     banner.SetScaleType(ImageView.ScaleType.CenterCrop);

@@ -154,18 +154,18 @@ namespace mitaVo
 					allData.contentName = "Area - All";
 					_contentList.Add (allData);
 					foreach (search newData in searchList) {
-						eoSearchList newMusicData = new eoSearchList ();
-						newMusicData.contentName = newData.searchItem;
-						_contentList.Add (newMusicData);
+						eoSearchList searchEntry = new eoSearchList ();
+						searchEntry.contentName = newData.searchItem;
+						_contentList.Add (searchEntry);
 					}
 				} else if (searchField == "alpha") {
 					eoSearchList allData = new eoSearchList ();
 					allData.contentName = "A - Z";
 					_contentList.Add (allData);
 					foreach (search newData in searchList) {
-						eoSearchList newMusicData = new eoSearchList ();
-						newMusicData.contentName = newData.searchItem;
-						_contentList.Add (newMusicData);
+						eoSearchList searchEntry = new eoSearchList ();
+						searchEntry.contentName = newData.searchItem;
+						_contentList.Add (searchEntry);
 					}
 				}
 			} else {
@@ -174,9 +174,9 @@ namespace mitaVo
 					allData.contentName = "A - Z";
 					_contentList.Add (allData);
 					foreach (search newData in searchList) {
-						eoSearchList newMusicData = new eoSearchList ();
-						newMusicData.contentName = newData.searchItem;
-						_contentList.Add (newMusicData);
+						eoSearchList searchEntry = new eoSearchList ();
+						searchEntry.contentName = newData.searchItem;
+						_contentList.Add (searchEntry);
 					}
 				}
 			}

@@ -147,18 +147,18 @@ namespace mitaVo
 
             _homeNGardenList = new List<Home_Improvement_Service>();
 
-            int barCount = result.Count();
+            int itemCount = result.Count();
 
-            if (barCount > listCount.incCount)
+            if (itemCount > listCount.incCount)
             {
-                barCount = listCount.incCount;
+                itemCount = listCount.incCount;
             }
             else
             {
-                barCount = result.Count();
+                itemCount = result.Count();
             }
 
-            for (int i = 0; i < barCount; i++)
+            for (int i = 0; i < itemCount; i++)
             {
 
 
@@ -237,21 +237,21 @@ namespace mitaVo
             _contentName = new List<furcontentList>();
 
 
-            foreach (Home_Improvement_Service listHotel in _homeNGardenList)
+            foreach (Home_Improvement_Service service in _homeNGardenList)
             {
 
                 furcontentList _furContent = new furcontentList();
-                _furContent.contentName = listHotel.contentName;
-                _furContent.contentID = listHotel.contentId;
-                _furContent.contentrowID = listHotel.id;
+                _furContent.contentName = service.contentName;
+                _furContent.contentID = service.contentId;
+                _furContent.contentrowID = service.id;
 
-                _furContent.cuisineName = listHotel.contentArea;
-                _furContent.restIcon = splashActivity.fileServerURL + listHotel.appContentLogoImageURL;
+                _furContent.cuisineName = service.contentArea;
+                _furContent.restIcon = splashActivity.fileServerURL + service.appContentLogoImageURL;
                 _furContent.restComment = "lanmenix";
 
           
 
-                calculateDistance _kms = new calculateDistance(listHotel.locLat, listHotel.locLong);
+                calculateDistance _kms = new calculateDistance(service.locLat, service.locLong);
                 _furContent.contentKms = _kms.strDistance();
                 _furContent.contentNoKms  = _kms.intDistance();
 
@@ -388,14 +388,14 @@ namespace mitaVo
         {
             _progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
 
-            furcontentList photographerDetails = listAdapter.GetItemAtPosition(e.Position);
+            furcontentList selectedItem = listAdapter.GetItemAtPosition(e.Position);
 
 
             Intent toDetailView = new Intent();
             toDetailView.SetClass(this, typeof(homeNgardenView));
             toDetailView.AddFlags(ActivityFlags.NewTask);
-            toDetailView.PutExtra("servieID", photographerDetails.contentID);
-            toDetailView.PutExtra("contentID", photographerDetails.contentrowID);
+            toDetailView.PutExtra("servieID", selectedItem.contentID);
+            toDetailView.PutExtra("contentID", selectedItem.contentrowID);
             toDetailView.PutExtra("passcontentType",conType);
             toDetailView.PutExtra("Heading", Heading);
 

@@ -223,11 +223,11 @@ namespace mitaVo
                                      "<tr><td align='left' style='font-weight:bold;'>Day:&nbsp;</td><td align='left'>" + ddlday.SelectedItem.ToString() + "</td></tr>" +
                                      "<tr><td align='left' style='font-weight:bold;'>Comments:&nbsp;</td><td align='left'>" + Android.Text.TextUtils.HtmlEncode(txtcomments.Text) + "</td></tr>" +
                                   "</table>";
-                                string strRadios = "";
+                                string strErrorMsg = "";
 
                                 if (txtFirstName.Text.Length == 0)
                                 {
-                                    strRadios += "Name is required\r\n";
+                                    strErrorMsg += "Name is required\r\n";
                                 }
                                 else
                                 {
@@ -236,7 +236,7 @@ namespace mitaVo
 
                                 if (txtPhone.Text.Length == 0)
                                 {
-                                    strRadios += "Phone is required\r\n";
+                                    strErrorMsg += "Phone is required\r\n";
                                 }
                                 else
                                 {
@@ -249,7 +249,7 @@ namespace mitaVo
                                     if (emailRegex.Match(txtEmail.Text.ToString()).Success == false)
                                     {
                                         validEmail = false;
-                                        strRadios += "Invalid Email Address\r\n";
+                                        strErrorMsg += "Invalid Email Address\r\n";
                                     }
                                     else
                                     {
@@ -259,7 +259,7 @@ namespace mitaVo
                                 }
                                 else
                                 {
-                                    strRadios += "Email is required\r\n";
+                                    strErrorMsg += "Email is required\r\n";
                                 }
                                 if (validFirstName && validPhone && validEmail)
                                 {
@@ -273,7 +273,7 @@ namespace mitaVo
                                 {
                                     AlertDialog.Builder builderAlert = new AlertDialog.Builder(this);
                                     builderAlert.SetPositiveButton("OK", (okSender, okArgs) => { dialog.Show(); });
-                                    builderAlert.SetMessage(strRadios + "\r\nUnable to send.").Show();
+                                    builderAlert.SetMessage(strErrorMsg + "\r\nUnable to send.").Show();
                                     dialog.Show();
                                 }
 
@@ -295,15 +295,15 @@ namespace mitaVo
 
                 TableLayout tlshare = FindViewById<TableLayout>(Resource.Id.tableInfo);
                 TableRow trshare = FindViewById<TableRow>(Resource.Id.tableRowSc);
-                View vchan = FindViewById<Button>(Resource.Id.btnRedeem);
+                View btnShare = FindViewById<Button>(Resource.Id.btnRedeem);
                 Button btnChkIn = FindViewById<Button>(Resource.Id.checkBtn);
 
                 int scWidtha = scWidth / 2 - 15;
                 gradientBG gbg = new gradientBG();
-                vchan.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10f));
+                btnShare.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10f));
                 btnChkIn.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10f));
                 btnChkIn.LayoutParameters.Width = scWidtha;
-                vchan.LayoutParameters.Width = scWidtha;
+                btnShare.LayoutParameters.Width = scWidtha;
 
                 calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
                 if (cd.intDistance() == 1111)
@@ -316,7 +316,7 @@ namespace mitaVo
                         txtdistance.SetText(cd.strDistance(), TextView.BufferType.Normal);
                 }
 
-                vchan.Click += (object e, EventArgs o) =>
+                btnShare.Click += (object e, EventArgs o) =>
                 {
                     AlertDialog.Builder builder1 = new AlertDialog.Builder(this);
                     View shareView = this.LayoutInflater.Inflate(Resource.Layout.sharelink, null);

@@ -117,14 +117,14 @@ namespace mitaVo
             webviewImage = FindViewById<WebView>(Resource.Id.adbanner);
 
             DisplayMetrics metrics = Resources.DisplayMetrics;
-            int height = metrics.WidthPixels;
-            int width = metrics.HeightPixels;
+            int width = metrics.WidthPixels;
+            int height = metrics.HeightPixels;
             float factor = Resources.DisplayMetrics.Density;
             webviewImage.LayoutParameters.Height = (int)(90 * factor + 0.5f);
 
             if (factor < 1.5)
             {
-                if (height >= 700 && width >= 950)
+                if (width >= 700 && height >= 950)
                 {
                     isDevice = true;
                     webviewImage.LayoutParameters.Height = 160;

@@ -97,17 +97,17 @@ namespace mitaVo
 					{ "searchAlpha", alpha.Replace("'", "''") }
 				};
 
-			string segmentName = "";
+			string apiName = "";
 			if (isFrom == "Shopping Elecronics") {
-				segmentName = "shoppingelectronicsapi";
+				apiName = "shoppingelectronicsapi";
 			} else {
-				segmentName = "homeappapi";
+				apiName = "homeappapi";
 			}
 
 			IEnumerable<home_appliances> list;
 			try
 			{
-				list = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<home_appliances>>(segmentName, HttpMethod.Post, contentData);
+				list = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<home_appliances>>(apiName, HttpMethod.Post, contentData);
 			}
 			catch (Exception ex)
 			{

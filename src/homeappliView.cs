@@ -48,7 +48,7 @@ namespace mitaVo
             {
                 homeAppViewList = homeappliList._azureList.Where(x => x.contentId.ToString() == cID && x.IsVerified == true && x.IsMobClient == true).ToList();
                 var tmr = homeAppViewList[0];
-                var adminFunct = new adBannerHandler();
+                var adHandler = new adBannerHandler();
                 // Fills Textview
                 TextView txtRestName = FindViewById<TextView>(Resource.Id.homeDetailHeaderValue);
                 TextView txtRestTelNo = FindViewById<TextView>(Resource.Id.homeDetailPhoneNo);
@@ -59,19 +59,19 @@ namespace mitaVo
                 TextView txtPhoneLabel = FindViewById<TextView>(Resource.Id.dchDetailPhoneLabel);
                 TextView txtWebsite = FindViewById<TextView>(Resource.Id.dchDetailWebsite);
 
-                txtRestName.Text = adminFunct.stripADTxt(tmr.contentName);
+                txtRestName.Text = adHandler.stripADTxt(tmr.contentName);
                 txtRestTelNo.Text = txtRestTelNo.Text + " " + txtRestName.Text;
                 txtRestTelNo.SetTextColor(Constants.telNoBackColor);
                 txtPhoneLabel.SetTextColor(Constants.telNoBackColor);
-                txtRestArea.Text = adminFunct.stripTags(tmr.contentArea);
+                txtRestArea.Text = adHandler.stripTags(tmr.contentArea);
                 txtWebsite.Text = tmr.contentwebsite;
-                txtRestAddress.Text = adminFunct.stripTags(tmr.contentLocation);
+                txtRestAddress.Text = adHandler.stripTags(tmr.contentLocation);
                 // Opening Hours
-                string callSplCnt = "";
-                callSplCnt = adminFunct.castconvert(tmr.contentHours);
-                callSplCnt = adminFunct.stripTags(callSplCnt);
-                txtRestTime.Text = callSplCnt;
-                txtRestInfo.Text = adminFunct.stripTags(tmr.contentDescription);
+                string strHours = "";
+                strHours = adHandler.castconvert(tmr.contentHours);
+                strHours = adHandler.stripTags(strHours);
+                txtRestTime.Text = strHours;
+                txtRestInfo.Text = adHandler.stripTags(tmr.contentDescription);
 
                 string restLogoImage = System.IO.Path.GetFileName(tmr.contentLogoImageURL);
                 string imagePathRestLogo = "/images/AppHomeAppliance/" + restLogoImage;
@@ -245,16 +245,16 @@ namespace mitaVo
                 // Distance
                 var displayMetrics2 = Resources.DisplayMetrics;
                  widthInPx = displayMetrics2.WidthPixels;
-                int heightInDp2 = displayMetrics2.HeightPixels;
+                int heightInPx2 = displayMetrics2.HeightPixels;
                  displayDensity = Resources.DisplayMetrics.Density;
                 TableLayout tl2 = FindViewById<TableLayout>(Resource.Id.homeDetailTableLayout);
                 TableRow tmrDistance = FindViewById<TableRow>(Resource.Id.TmrDistance);
                 Android.Views.View showDirection = FindViewById<Button>(Resource.Id.btnShowDirection);
                 Button btnNavigate = FindViewById<Button>(Resource.Id.btnNavigate);
                 var bottombtnWidth = (widthInPx / 2) - 15;
-                var clickButton = new gradientBG();
-                showDirection.SetBackgroundDrawable(clickButton.getGradienBGCurved("#e5e5e5", "#d4d4d4", clickButton.ToPBottom, 10));
-                btnNavigate.SetBackgroundDrawable(clickButton.getGradienBGCurved("#e5e5e5", "#d4d4d4", clickButton.ToPBottom, 10));
+                var gbg = new gradientBG();
+                showDirection.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
+                btnNavigate.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
                 btnNavigate.LayoutParameters.Width = bottombtnWidth;
                 showDirection.LayoutParameters.Width =  bottombtnWidth;
                 var cd = new calculateDistance(tmr.loclat, tmr.loclong);

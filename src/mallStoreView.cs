@@ -165,20 +165,20 @@ namespace mitaVo
 				//also we need to check if distance can be calculated. if not then we need to remove that view from the layout
 				float dens = Resources.DisplayMetrics.Density;
 
-				calculateDistance db = new calculateDistance(tmr.locLat,tmr.locLong);	
-				if(db.intDistance() == 1111)
+				calculateDistance cd = new calculateDistance(tmr.locLat,tmr.locLong);	
+				if(cd.intDistance() == 1111)
 				{
 					tblBtn.RemoveView(trPost);
 				}
 				else
 				{
-					TextView demo = FindViewById<TextView>(Resource.Id.tvDist);
-					demo.SetText(db.strDistance(), Android.Widget.TextView.BufferType.Normal);
+					TextView tvDistance = FindViewById<TextView>(Resource.Id.tvDist);
+					tvDistance.SetText(cd.strDistance(), Android.Widget.TextView.BufferType.Normal);
 				}
 
 				//map
 				visitStore.Click += delegate {
-					if (!db.availMap())
+					if (!cd.availMap())
 					{
 						new AlertDialog.Builder(this).SetPositiveButton("OK", (senderAlert, args) => { return; }).SetMessage("Sorry! Map currently not available.").Show();
 					}

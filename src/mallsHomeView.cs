@@ -69,7 +69,7 @@ namespace mitaVo
                 adBannerHandler _adBannerHandler = new adBannerHandler();
                 _adBannerHandler.getAdbannerlink(_stringBanner);
 
-                string _getUserEmail = adBannerHandler.bannerLinkURL;
+                string _bannerLinkURL = adBannerHandler.bannerLinkURL;
                 if (_largeScreenAdBannerFlag)
                 {
                     _adBannerHandler.showTabAdBanner(this, webViewAdBanner, _stringBanner);

@@ -290,10 +290,10 @@ namespace mitaVo
             dict.Add("curlong", main._currentLongitude.ToString());
             dict.Add("movieid", movieID.Replace("'", "''"));
 
-            IEnumerable<availableCinemas> getListQueryStr;
+            IEnumerable<availableCinemas> cinemas;
             try
             {
-                getListQueryStr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableCinemas>>("availablecinemasapi", HttpMethod.Post, dict);
+                cinemas = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableCinemas>>("availablecinemasapi", HttpMethod.Post, dict);
             }
             catch (Exception e)
             {
@@ -302,7 +302,7 @@ namespace mitaVo
                 return;
             }
 
-            foreach (var p in getListQueryStr)
+            foreach (var p in cinemas)
             {
                 availCinemasList.Add(p);
             }
@@ -317,10 +317,10 @@ namespace mitaVo
             Dictionary<string, string> dict = new Dictionary<string, string>();
             dict.Add("movieid", movieID.Replace("'", "''"));
 
-            IEnumerable<availableCinemaScreens> getListQueryStr;
+            IEnumerable<availableCinemaScreens> cinemaScreens;
             try
             {
-                getListQueryStr = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableCinemaScreens>>("availablecinemascreensapi", HttpMethod.Post, dict);
+                cinemaScreens = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<availableCinemaScreens>>("availablecinemascreensapi", HttpMethod.Post, dict);
             }
             catch (Exception e)
             {
@@ -329,7 +329,7 @@ namespace mitaVo
                 return;
             }
 
-            foreach (var p in getListQueryStr)
+            foreach (var p in cinemaScreens)
             {
                 availCinemaScreensList.Add(p);
             }

@@ -126,9 +126,9 @@ namespace mitaVo
 
                 DisplayMetrics xmetrics = this.Resources.DisplayMetrics;
                 int widthInPx = xmetrics.WidthPixels;
-                int heightInDpx = xmetrics.HeightPixels;
+                int heightInPx = xmetrics.HeightPixels;
                 float displayDensity = this.Resources.DisplayMetrics.Density;
-                if (displayDensity < 1.5 && widthInPx >= 700 && heightInDpx >= 950)
+                if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
                     //apply for N5
                     imgBig.LayoutParameters.Height = 400;
@@ -758,13 +758,13 @@ namespace mitaVo
                 imgban.SetUrlDrawable(splashActivity.fileServerURL + sampleURLpreview);
 
                 DisplayMetrics metrics = this.Resources.DisplayMetrics;
-                int widthInDp1 = metrics.WidthPixels;
-                int heightInDp1 = metrics.HeightPixels;
+                int widthInPx1 = metrics.WidthPixels;
+                int heightInPx1 = metrics.HeightPixels;
 
                 float displayDensity = this.Resources.DisplayMetrics.Density;
 
                 //Making sure it is N5
-                if (displayDensity < 1.5 && widthInDp1 >= 700 && heightInDp1 >= 950)
+                if (displayDensity < 1.5 && widthInPx1 >= 700 && heightInPx1 >= 950)
                 {
                     //apply for N5
                     imgban.LayoutParameters.Height = 400;

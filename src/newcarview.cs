@@ -206,16 +206,16 @@ namespace mitaVo{
     		}
 		    _contentName = new List<contentList>();
 			
-			foreach(car_dealers bas in _GeneralList)
+			foreach(car_dealers carDealer in _GeneralList)
 			{
     			contentList _pfContent = new contentList();
-    			_pfContent.contentName = bas.make;
-    			_pfContent.contentID = Convert.ToString(bas.ID);
-    			_pfContent.cuisineName = bas.dealer;
-    			_pfContent.restIcon = splashActivity.fileServerURL+bas.mobileLogo;
+    			_pfContent.contentName = carDealer.make;
+    			_pfContent.contentID = Convert.ToString(carDealer.ID);
+    			_pfContent.cuisineName = carDealer.dealer;
+    			_pfContent.restIcon = splashActivity.fileServerURL+carDealer.mobileLogo;
     			_pfContent.restComment = "lanmenix";
     			
-				calculateDistance myloc = new calculateDistance(bas.locLat,bas.locLong);
+				calculateDistance myloc = new calculateDistance(carDealer.locLat,carDealer.locLong);
     			_pfContent.contentKms = myloc.strDistance();
     			_pfContent.contentNoKms = myloc.intDistance();
     			
@@ -320,15 +320,15 @@ namespace mitaVo{
 			_progDialog = ProgressDialog.Show(this, activitySpinner._loadingTitle, activitySpinner._loadingText, true);
     		var item = listAdapter.GetItemAtPosition(e.Position);
 			//creating new intent
-			Intent faq = new Intent();
+			Intent detailIntent = new Intent();
 			//connecting to new screen
-			faq.SetClass (this, typeof(newcardetailview));
-	   		faq.AddFlags(ActivityFlags.NewTask);
-	    	faq.PutExtra("contentID",item.contentID);
-	    	faq.PutExtra("contenttype",contype);
-	    	faq.PutExtra("make",item.contentName);
-	    	faq.PutExtra("Heading",Heading);
-	    	this.StartActivity(faq);
+			detailIntent.SetClass (this, typeof(newcardetailview));
+	   		detailIntent.AddFlags(ActivityFlags.NewTask);
+	    	detailIntent.PutExtra("contentID",item.contentID);
+	    	detailIntent.PutExtra("contenttype",contype);
+	    	detailIntent.PutExtra("make",item.contentName);
+	    	detailIntent.PutExtra("Heading",Heading);
+	    	this.StartActivity(detailIntent);
 			_progDialog.Hide();
     	}
 		public override void OnBackPressed()

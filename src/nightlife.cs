@@ -25,7 +25,7 @@ namespace mitaVo
 
     private string _contact;
 
-    private string _fulldesc;
+    private string _restCuisine;
 
     private string _hours;
 
@@ -141,15 +141,15 @@ namespace mitaVo
     {
         get
         {
-            if (string.IsNullOrEmpty(this._fulldesc))
+            if (string.IsNullOrEmpty(this._restCuisine))
             {
                 return "";
             }
-            return this._fulldesc;
+            return this._restCuisine;
         }
         set
         {
-             this._fulldesc = value;
+             this._restCuisine = value;
         }
     }
     public string restHours

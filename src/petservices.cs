@@ -85,10 +85,10 @@ namespace mitaVo
         {
             Dictionary<string, string> s1 = new Dictionary<string, string>();
             s1.Add("section", sectionType.Replace("'", "''"));
-            IEnumerable<T_MAS_SUB_SECTIONS> yy;
+            IEnumerable<T_MAS_SUB_SECTIONS> subSections;
             try
             {
-                yy = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, s1);
+                subSections = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_SUB_SECTIONS>>("commonhomeapi", System.Net.Http.HttpMethod.Post, s1);
             }
             catch (Exception)
             {
@@ -98,18 +98,18 @@ namespace mitaVo
 
             _contentName = new List<ElectcontentList>();
 
-            for (int i = 0; i < yy.Count(); i++)
+            for (int i = 0; i < subSections.Count(); i++)
             {
                 try
                 {
                     ElectcontentList _items = new ElectcontentList();
-                    _items.contentName = yy.ElementAt(i).subsectiontype;
-                    _items.contentID = yy.ElementAt(i).mob_priorityno.ToString();
-                    _items.subsecType = yy.ElementAt(i).subseckeyword;
-                    _items.restIcon = splashActivity.fileServerURL + yy.ElementAt(i).mobrestimageurl;
+                    _items.contentName = subSections.ElementAt(i).subsectiontype;
+                    _items.contentID = subSections.ElementAt(i).mob_priorityno.ToString();
+                    _items.subsecType = subSections.ElementAt(i).subseckeyword;
+                    _items.restIcon = splashActivity.fileServerURL + subSections.ElementAt(i).mobrestimageurl;
                     _items.restComment = "lanmenix";
-                    _items.isurl = yy.ElementAt(i).isurl;
-                    _items.url = yy.ElementAt(i).url;
+                    _items.isurl = subSections.ElementAt(i).isurl;
+                    _items.url = subSections.ElementAt(i).url;
 
                     _contentName.Add(_items);
 
@@ -126,13 +126,13 @@ namespace mitaVo
             listView.Adapter = listAdapter;
             listView.ItemClick += listView_ItemClick;
 
-            if (!yy.Any())
+            if (!subSections.Any())
             {
                 _progDialog.Hide();
                 return;
             }
 
-            bannerID = yy.ElementAt(0).topbannerid;
+            bannerID = subSections.ElementAt(0).topbannerid;
 
             bool isTab = false;
 

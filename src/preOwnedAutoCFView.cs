@@ -307,9 +307,9 @@ namespace mitaVo
 
 
 
-            ImageView labic = FindViewById<ImageView>(Resource.Id.azicCarImagePreview);
-            labic.LayoutParameters.Height = (int)(((heightInPx / 100) * 20 * displayDensity) + 0.5f);
-            labic.SetScaleType(ImageView.ScaleType.FitXy);
+            ImageView imgCarPreview = FindViewById<ImageView>(Resource.Id.azicCarImagePreview);
+            imgCarPreview.LayoutParameters.Height = (int)(((heightInPx / 100) * 20 * displayDensity) + 0.5f);
+            imgCarPreview.SetScaleType(ImageView.ScaleType.FitXy);
 
 
             if (carImage == "")
@@ -318,9 +318,9 @@ namespace mitaVo
                 if (!chkValidURL(carImage))
                     carImage = splashActivity.fileServerURL + "/classifiedsImages/" + carImage;
 
-            labic.SetUrlDrawable(carImage);
+            imgCarPreview.SetUrlDrawable(carImage);
 
-            ImageView ivwhatsonpord2spon = FindViewById<ImageView>(Resource.Id.azivSponsor);
+            ImageView ivSponsor = FindViewById<ImageView>(Resource.Id.azivSponsor);
 
             if (preownedDealerDetailList.Count > 0)
                 sponImage = preownedDealerDetailList[0].mobileLogo ?? "";
@@ -333,19 +333,19 @@ namespace mitaVo
                 sponImage = splashActivity.fileServerURL + sponImage;
 
 
-            ivwhatsonpord2spon.SetUrlDrawable(sponImage);
+            ivSponsor.SetUrlDrawable(sponImage);
 
 
             if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
             {
-                labic.LayoutParameters.Height = 400;
+                imgCarPreview.LayoutParameters.Height = 400;
 
-                labic.SetScaleType(ImageView.ScaleType.CenterCrop);
+                imgCarPreview.SetScaleType(ImageView.ScaleType.CenterCrop);
             }
             else
             {
-                labic.SetMaxHeight(200);
-                labic.SetScaleType(ImageView.ScaleType.CenterCrop);
+                imgCarPreview.SetMaxHeight(200);
+                imgCarPreview.SetScaleType(ImageView.ScaleType.CenterCrop);
             }
 
 

@@ -181,13 +181,13 @@ namespace mitaVo
         {
             contentList item = listAdapter.GetItemAtPosition(e.Position);
 
-            Intent dealOffersView = new Intent();
-            dealOffersView.SetClass(this, typeof(preOwnedAutoCFList));
-            dealOffersView.AddFlags(ActivityFlags.NewTask);
-            dealOffersView.PutExtra("autoType", "ca");
-            dealOffersView.PutExtra("searchMake", item.contentName);
-            dealOffersView.PutExtra("poCompID", item.contentID);
-            StartActivity(dealOffersView);
+            Intent autoListIntent = new Intent();
+            autoListIntent.SetClass(this, typeof(preOwnedAutoCFList));
+            autoListIntent.AddFlags(ActivityFlags.NewTask);
+            autoListIntent.PutExtra("autoType", "ca");
+            autoListIntent.PutExtra("searchMake", item.contentName);
+            autoListIntent.PutExtra("poCompID", item.contentID);
+            StartActivity(autoListIntent);
         }
 
         public override void OnBackPressed()

@@ -316,8 +316,8 @@ namespace mitaVo
             }
             else if (!string.IsNullOrEmpty(_azureNo))
             {
-                Intent call115 = new Intent(Intent.ActionView, Android.Net.Uri.Parse("tel:" + _azureNo));
-                StartActivity(call115);
+                Intent callIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("tel:" + _azureNo));
+                StartActivity(callIntent);
             }
             else
             {

@@ -101,11 +101,11 @@ namespace mitaVo
 
                 txtLandmark1.Text = adBn.stripTags(re.RELocation);
 
-                string ratingtxtlocal = "";
-                ratingtxtlocal = adBn.castconvert(re.contentHours);
-                ratingtxtlocal = adBn.stripTags(ratingtxtlocal);
+                string hoursText = "";
+                hoursText = adBn.castconvert(re.contentHours);
+                hoursText = adBn.stripTags(hoursText);
 
-                txtRestTime.Text = ratingtxtlocal;
+                txtRestTime.Text = hoursText;
          
 
               
@@ -380,8 +380,8 @@ namespace mitaVo
                 Button btnEmail = FindViewById<Button>(Resource.Id.btnEmail);
 
 
-                int widthInDp1 = metrics.WidthPixels;
-                int btnwidth = ((widthInDp1) / 2) - 15;
+                int widthInPx1 = metrics.WidthPixels;
+                int btnwidth = ((widthInPx1) / 2) - 15;
 
                 gradientBG _gradientbgobj = new gradientBG();
                var btnMapGradientBG = _gradientbgobj.getGradienBGCurved("#e5e5e5", "#d4d4d4", _gradientbgobj.ToPBottom, 10);

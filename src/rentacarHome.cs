@@ -181,14 +181,14 @@ namespace mitaVo {
                 is10 = true;
                 _adWebView.LayoutParameters.Height = 160;
             }
-            adBannerHandler adview = new adBannerHandler();
-            adview.getAdbannerlink(adTypeName);
+            adBannerHandler adHandler = new adBannerHandler();
+            adHandler.getAdbannerlink(adTypeName);
             string adLink = adBannerHandler.bannerLinkURL;
             if (is10) {
-                adview.showTabAdBanner(this, _adWebView, adTypeName);
+                adHandler.showTabAdBanner(this, _adWebView, adTypeName);
             }
             else {
-                adview.showAdBanner(this, _adWebView, adTypeName);
+                adHandler.showAdBanner(this, _adWebView, adTypeName);
             }
 
             Button btnArea = FindViewById<Button>(Resource.Id.btnRentArea);

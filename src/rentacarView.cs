@@ -137,11 +137,11 @@ namespace mitaVo
 						} else if (e.Event.Action == MotionEventActions.Up) {
 							trwebsite.SetBackgroundColor (Color.Transparent);
 
-							Intent aboutIntent = new Intent ();
-							aboutIntent.SetClass (this, typeof(advtWebBrowser));
-							aboutIntent.AddFlags (ActivityFlags.NewTask);
-							aboutIntent.PutExtra ("url", tmr.web);
-							StartActivity (aboutIntent);
+							Intent browserIntent = new Intent ();
+							browserIntent.SetClass (this, typeof(advtWebBrowser));
+							browserIntent.AddFlags (ActivityFlags.NewTask);
+							browserIntent.PutExtra ("url", tmr.web);
+							StartActivity (browserIntent);
 
 						}
 					};
@@ -158,11 +158,11 @@ namespace mitaVo
 						} else if (e.Event.Action == MotionEventActions.Up) {
 							troffers.SetBackgroundColor (Color.Transparent);
 
-							Intent aboutIntent = new Intent ();
-							aboutIntent.SetClass (this, typeof(advtWebBrowser));
-							aboutIntent.AddFlags (ActivityFlags.NewTask);
-							aboutIntent.PutExtra ("url", tmr.Reservation);
-							StartActivity (aboutIntent);
+							Intent browserIntent = new Intent ();
+							browserIntent.SetClass (this, typeof(advtWebBrowser));
+							browserIntent.AddFlags (ActivityFlags.NewTask);
+							browserIntent.PutExtra ("url", tmr.Reservation);
+							StartActivity (browserIntent);
 
 						}
 					};
@@ -402,11 +402,11 @@ namespace mitaVo
 
 				btnBook.Click += delegate {
 					
-					Intent aboutIntent = new Intent ();
-					aboutIntent.SetClass (this, typeof(advtWebBrowser));
-					aboutIntent.AddFlags (ActivityFlags.NewTask);
-					aboutIntent.PutExtra ("url", tmr.Reservation);
-					StartActivity (aboutIntent);
+					Intent browserIntent = new Intent ();
+					browserIntent.SetClass (this, typeof(advtWebBrowser));
+					browserIntent.AddFlags (ActivityFlags.NewTask);
+					browserIntent.PutExtra ("url", tmr.Reservation);
+					StartActivity (browserIntent);
 				};
 
 				btnCall.Click += delegate {
@@ -571,11 +571,11 @@ namespace mitaVo
 			//Banner ad click.
 			if (!string.IsNullOrEmpty (bannerLinkURL)) {
 				imaAdBanner.Click += (e, o) => {
-					Intent aboutIntent = new Intent ();
-					aboutIntent.SetClass (this, typeof(advtWebBrowser));
-					aboutIntent.AddFlags (ActivityFlags.NewTask);
-					aboutIntent.PutExtra ("url", bannerLinkURL);
-					StartActivity (aboutIntent);
+					Intent browserIntent = new Intent ();
+					browserIntent.SetClass (this, typeof(advtWebBrowser));
+					browserIntent.AddFlags (ActivityFlags.NewTask);
+					browserIntent.PutExtra ("url", bannerLinkURL);
+					StartActivity (browserIntent);
 				};
 			}
 		}

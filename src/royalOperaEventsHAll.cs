@@ -59,10 +59,10 @@ namespace mitaVo
             Dictionary<string, string> args = new Dictionary<string, string>();
             args.Add("mm", mm.Replace("'", "''"));
             args.Add("mn", mn.Replace("'", "''"));
-            IEnumerable<tEvents_opera_json> _mamrkLst;
+            IEnumerable<tEvents_opera_json> _operaEventsJson;
             try
             {
-                _mamrkLst = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tEvents_opera_json>>("operaviewapi", HttpMethod.Post, args);
+                _operaEventsJson = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<tEvents_opera_json>>("operaviewapi", HttpMethod.Post, args);
             }
             catch (Exception ex)
             {
@@ -72,47 +72,47 @@ namespace mitaVo
             }
             {
                 _operaMonList = new List<tEvents_opera>();
-                for (int i = 0; i < _mamrkLst.Count(); i++)
+                for (int i = 0; i < _operaEventsJson.Count(); i++)
                 {
                     try
                     {
-                        tEvents_opera _azurePath = new tEvents_opera
+                        tEvents_opera _operaEvent = new tEvents_opera
                         {
-                            id = _mamrkLst.ElementAt(i).id,
-                            Event_Id = _mamrkLst.ElementAt(i).Event_Id,
-                            Date_Added = _mamrkLst.ElementAt(i).Date_Added,
-                            Start_date = _mamrkLst.ElementAt(i).Start_date,
-                            End_Date = _mamrkLst.ElementAt(i).End_Date,
-                            Event_Title_short = _mamrkLst.ElementAt(i).Event_Title_short,
-                            Event_Title = _mamrkLst.ElementAt(i).Event_Title,
-                            EventSDetails = _mamrkLst.ElementAt(i).EventSDetails,
-                            Event_Details = _mamrkLst.ElementAt(i).Event_Details,
-                            Flag = _mamrkLst.ElementAt(i).Flag,
-                            adflag = _mamrkLst.ElementAt(i).adflag,
-                            Comments = _mamrkLst.ElementAt(i).Comments,
-                            PostedDate = _mamrkLst.ElementAt(i).PostedDate,
-                            Event_Logo = _mamrkLst.ElementAt(i).Event_Logo,
-                            Contact = _mamrkLst.ElementAt(i).Contact,
-                            FullDesc = _mamrkLst.ElementAt(i).FullDesc,
-                            Deals = _mamrkLst.ElementAt(i).Deals,
-                            hours = _mamrkLst.ElementAt(i).hours,
-                            Location = _mamrkLst.ElementAt(i).Location,
-                            Contact_Email = _mamrkLst.ElementAt(i).Contact_Email,
-                            GMapIframe = _mamrkLst.ElementAt(i).GMapIframe,
-                            Contact_Alt_Email = _mamrkLst.ElementAt(i).Contact_Alt_Email,
-                            Menu = _mamrkLst.ElementAt(i).Menu,
-                            IsVerified = _mamrkLst.ElementAt(i).IsVerified,
-                            IsClient = _mamrkLst.ElementAt(i).IsClient,
-                            ContentEmail = _mamrkLst.ElementAt(i).ContentEmail,
-                            ContentTelNo = _mamrkLst.ElementAt(i).ContentTelNo,
-                            ContentTelNo2 = _mamrkLst.ElementAt(i).ContentTelNo2,
-                            ContentFaxNo = _mamrkLst.ElementAt(i).ContentFaxNo,
-                            locLat = _mamrkLst.ElementAt(i).locLat,
-                            locLong = _mamrkLst.ElementAt(i).locLong,
-                            contentarea = _mamrkLst.ElementAt(i).contentarea,
-                            contentweb = _mamrkLst.ElementAt(i).contentweb,
+                            id = _operaEventsJson.ElementAt(i).id,
+                            Event_Id = _operaEventsJson.ElementAt(i).Event_Id,
+                            Date_Added = _operaEventsJson.ElementAt(i).Date_Added,
+                            Start_date = _operaEventsJson.ElementAt(i).Start_date,
+                            End_Date = _operaEventsJson.ElementAt(i).End_Date,
+                            Event_Title_short = _operaEventsJson.ElementAt(i).Event_Title_short,
+                            Event_Title = _operaEventsJson.ElementAt(i).Event_Title,
+                            EventSDetails = _operaEventsJson.ElementAt(i).EventSDetails,
+                            Event_Details = _operaEventsJson.ElementAt(i).Event_Details,
+                            Flag = _operaEventsJson.ElementAt(i).Flag,
+                            adflag = _operaEventsJson.ElementAt(i).adflag,
+                            Comments = _operaEventsJson.ElementAt(i).Comments,
+                            PostedDate = _operaEventsJson.ElementAt(i).PostedDate,
+                            Event_Logo = _operaEventsJson.ElementAt(i).Event_Logo,
+                            Contact = _operaEventsJson.ElementAt(i).Contact,
+                            FullDesc = _operaEventsJson.ElementAt(i).FullDesc,
+                            Deals = _operaEventsJson.ElementAt(i).Deals,
+                            hours = _operaEventsJson.ElementAt(i).hours,
+                            Location = _operaEventsJson.ElementAt(i).Location,
+                            Contact_Email = _operaEventsJson.ElementAt(i).Contact_Email,
+                            GMapIframe = _operaEventsJson.ElementAt(i).GMapIframe,
+                            Contact_Alt_Email = _operaEventsJson.ElementAt(i).Contact_Alt_Email,
+                            Menu = _operaEventsJson.ElementAt(i).Menu,
+                            IsVerified = _operaEventsJson.ElementAt(i).IsVerified,
+                            IsClient = _operaEventsJson.ElementAt(i).IsClient,
+                            ContentEmail = _operaEventsJson.ElementAt(i).ContentEmail,
+                            ContentTelNo = _operaEventsJson.ElementAt(i).ContentTelNo,
+                            ContentTelNo2 = _operaEventsJson.ElementAt(i).ContentTelNo2,
+                            ContentFaxNo = _operaEventsJson.ElementAt(i).ContentFaxNo,
+                            locLat = _operaEventsJson.ElementAt(i).locLat,
+                            locLong = _operaEventsJson.ElementAt(i).locLong,
+                            contentarea = _operaEventsJson.ElementAt(i).contentarea,
+                            contentweb = _operaEventsJson.ElementAt(i).contentweb,
                         };
-                        _operaMonList.Add(_azurePath);
+                        _operaMonList.Add(_operaEvent);
                     }
                     catch (Exception ex)
                     {
@@ -152,53 +152,53 @@ namespace mitaVo
                     TextView _date = _view.FindViewById<TextView>(Resource.Id.txtDate);
                     TextView txtEvntID = _view.FindViewById<TextView>(Resource.Id.txteid);
                     string _cDate;
-                    string _illmenation = _mArray.Start_date.ToString("MM");
+                    string _monthNumber = _mArray.Start_date.ToString("MM");
                     _cDate = _mArray.Start_date.ToString("dd/MM/yyyy");
-                    if (_illmenation == "01")
+                    if (_monthNumber == "01")
                     {
                         tmonth = "January";
                     }
-                    else if (_illmenation == "02")
+                    else if (_monthNumber == "02")
                     {
                         tmonth = "February";
                     }
-                    else if (_illmenation == "03")
+                    else if (_monthNumber == "03")
                     {
                         tmonth = "March";
                     }
-                    else if (_illmenation == "04")
+                    else if (_monthNumber == "04")
                     {
                         tmonth = "April";
                     }
-                    else if (_illmenation == "05")
+                    else if (_monthNumber == "05")
                     {
                         tmonth = "May";
                     }
-                    else if (_illmenation == "06")
+                    else if (_monthNumber == "06")
                     {
                         tmonth = "June";
                     }
-                    else if (_illmenation == "07")
+                    else if (_monthNumber == "07")
                     {
                         tmonth = "July";
                     }
-                    else if (_illmenation == "08")
+                    else if (_monthNumber == "08")
                     {
                         tmonth = "August";
                     }
-                    else if (_illmenation == "09")
+                    else if (_monthNumber == "09")
                     {
                         tmonth = "September";
                     }
-                    else if (_illmenation == "10")
+                    else if (_monthNumber == "10")
                     {
                         tmonth = "October";
                     }
-                    else if (_illmenation == "11")
+                    else if (_monthNumber == "11")
                     {
                         tmonth = "November";
                     }
-                    else if (_illmenation == "12")
+                    else if (_monthNumber == "12")
                     {
                         tmonth = "December";
                     }

@@ -43,9 +43,9 @@ namespace mitaVo
                 TextView txtRohAbout = FindViewById<TextView>(Resource.Id.txtRohAbout);
                 TextView roInfoContent = FindViewById<TextView>(Resource.Id.roInfoContent);
                 operaEvnetsViewList = royalOperaEventsHAll._azureList.Where(x => x.id == evntID).ToList();
-                tEvents_opera _mArray = operaEvnetsViewList[0];
+                tEvents_opera operaEvent = operaEvnetsViewList[0];
                 adBannerHandler _tagHandler = new adBannerHandler();
-                string _loge = _mArray.Event_Logo;
+                string _loge = operaEvent.Event_Logo;
                 if (_loge == "")
                 {
                     imgViewLogo.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
@@ -62,25 +62,25 @@ namespace mitaVo
                 {
                     imgViewLogo.LayoutParameters.Height = 400;
                     imgViewLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
-                    roInfoContent.Text = _tagHandler.stripTags(_mArray.Contact);
+                    roInfoContent.Text = _tagHandler.stripTags(operaEvent.Contact);
                 }
                 else
                 {
                     imgViewLogo.SetMaxHeight(200);
                     imgViewLogo.SetScaleType(ImageView.ScaleType.CenterCrop);
                 }
-                txtRohTitle.Text = _tagHandler.stripTags(_mArray.Event_Title_short);
-                DateTime startDate = _mArray.Start_date;
+                txtRohTitle.Text = _tagHandler.stripTags(operaEvent.Event_Title_short);
+                DateTime startDate = operaEvent.Start_date;
                 string resStrtDate = System.Convert.ToString(startDate.Date.ToString("dd"));
                 string resStrtMonth = System.Convert.ToString(startDate.Date.ToString("MMM"));
                 string resStrtYear = System.Convert.ToString(startDate.Date.ToString("yyyy"));
                 txtRohDateTpoe.Text = resStrtDate + "/" + resStrtMonth + "/" + resStrtYear;
-                txtRohDesc.Text = _tagHandler.stripTags(_mArray.EventSDetails);
-                txtRohDescMain.Text = _tagHandler.stripTags(_mArray.Event_Details);
+                txtRohDesc.Text = _tagHandler.stripTags(operaEvent.EventSDetails);
+                txtRohDescMain.Text = _tagHandler.stripTags(operaEvent.Event_Details);
                 TableLayout trBlock = FindViewById<TableLayout>(Resource.Id.tableHead);
                 TableRow trBookNow = FindViewById<TableRow>(Resource.Id.Bookrow);
                 TableRow trPhone = FindViewById<TableRow>(Resource.Id.phonerow);
-                if (_mArray.Contact == "")
+                if (operaEvent.Contact == "")
                 {
                     trBlock.RemoveView(trPhone);
                 }
@@ -96,7 +96,7 @@ namespace mitaVo
                         else if (e.Event.Action == MotionEventActions.Up)
                         {
                             trPhone.SetBackgroundColor(Constants.callBackColor);
-                            Android.Net.Uri number = Android.Net.Uri.Parse("tel:" + _mArray.Contact);
+                            Android.Net.Uri number = Android.Net.Uri.Parse("tel:" + operaEvent.Contact);
                             Android.Content.Intent callIntent = new Android.Content.Intent(Android.Content.Intent.ActionView, number);
                             StartActivity(callIntent);
                         }
@@ -123,7 +123,7 @@ namespace mitaVo
                 operaShare.SetBackgroundDrawable(gBg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gBg.ToPBottom, 10));
                 operaShare.LayoutParameters.Width = halfScreen;
                 operaDir.LayoutParameters.Width = halfScreen;
-                calculateDistance cd = new calculateDistance(_mArray.locLat, _mArray.locLong);
+                calculateDistance cd = new calculateDistance(operaEvent.locLat, operaEvent.locLong);
                 operaShare.Click += (e, o) =>
                 {
                     if (cd.intDistance() == 1111)
@@ -133,8 +133,8 @@ namespace mitaVo
                     else
                     {
                         string mapName = FindViewById<TextView>(Resource.Id.txtRohTitle).Text;
-                        mapView.nlati = _mArray.locLat;
-                        mapView.nlongi = _mArray.locLong;
+                        mapView.nlati = operaEvent.locLat;
+                        mapView.nlongi = operaEvent.locLong;
                         mapView.mapName = mapName;
                         StartActivity(typeof(mapView));
                     }
@@ -149,7 +149,7 @@ namespace mitaVo
                     Button emailShare = SMSlayout.FindViewById<Button>(Resource.Id.emailShare);
                     Button whatssAppShare = SMSlayout.FindViewById<Button>(Resource.Id.whatssAppShare);
                     ImageView imgCheckout = FindViewById<ImageView>(Resource.Id.imgViewLogo);
-                    string nameCheckout = _mArray.Event_Title_short;
+                    string nameCheckout = operaEvent.Event_Title_short;
                     shareController sc = new shareController();
                     opFBShare.Click += (fbSender, fbArgs) =>
                     {

@@ -192,7 +192,7 @@ namespace mitaVo
 
             /* BANNER */
             string key = "eosearch";
-            bool excecptionm = false;
+            bool isTabDevice = false;
             WebView wvBanner = FindViewById<WebView>(Resource.Id.wvBottomBanner);
             DisplayMetrics metricsm = Resources.DisplayMetrics;
             int widthm = metricsm.WidthPixels;
@@ -201,13 +201,13 @@ namespace mitaVo
             wvBanner.LayoutParameters.Height = (int)(90 * denstym + 0.5f);
              if (denstym < 1.5 && widthm >= 700 && heightm >= 950)
             {
-                excecptionm = true;
+                isTabDevice = true;
                 wvBanner.LayoutParameters.Height = 160;
             }
             adBannerHandler abhm = new adBannerHandler();
             abhm.getAdbannerlink(key);
             string bannerLinkURLm = adBannerHandler.bannerLinkURL;
-            if (excecptionm)
+            if (isTabDevice)
             {
                 abhm.showTabAdBanner(this,wvBanner, key);
             }

@@ -106,10 +106,10 @@ namespace mitaVo
         private async void getList()
         {
             Dictionary<string, string> parameters = new Dictionary<string, string>() { { "cid", cID }, { "section", filterType.Replace("'", "''") } };
-            IEnumerable<shop_CommonCategory> checkMemCount;
+            IEnumerable<shop_CommonCategory> categories;
             try
             {
-                checkMemCount = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_CommonCategory>>("shopcommoncategoryapi", System.Net.Http.HttpMethod.Post, parameters);
+                categories = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<shop_CommonCategory>>("shopcommoncategoryapi", System.Net.Http.HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
@@ -117,7 +117,7 @@ namespace mitaVo
                 _progDialog.Hide();
                 return;
             }
-            if (checkMemCount.Count() == 0)
+            if (categories.Count() == 0)
                 listCount.enableAutoScrollLoad = false;
             else
             {
@@ -125,46 +125,46 @@ namespace mitaVo
             }
 
             commonList = new List<shop_CommonCategory>();
-            checkMemCount = checkMemCount.Skip((listCount.startCount > 0 && _azureList != null) ? _azureList.Count : 0).ToList();
+            categories = categories.Skip((listCount.startCount > 0 && _azureList != null) ? _azureList.Count : 0).ToList();
             for (int i = 0; i < listCount.incCount; i++)
             {
                 try
                 {
                     shop_CommonCategory cc = new shop_CommonCategory();
-                    cc.ID = checkMemCount.ElementAt(i).ID;
-                    cc.compId = checkMemCount.ElementAt(i).compId;
-                    cc.ShopTitle = checkMemCount.ElementAt(i).ShopTitle;
-                    cc.ShopLogo = checkMemCount.ElementAt(i).ShopLogo;
-                    cc.shopdesc = checkMemCount.ElementAt(i).shopdesc;
-                    cc.shopcontact = checkMemCount.ElementAt(i).shopcontact;
-                    cc.shopfulldesc = checkMemCount.ElementAt(i).shopfulldesc;
-                    cc.hours = checkMemCount.ElementAt(i).hours;
-                    cc.deals = checkMemCount.ElementAt(i).deals;
-                    cc.Location = checkMemCount.ElementAt(i).Location;
-                    cc.shoparea = checkMemCount.ElementAt(i).shoparea;
-                    cc.contenttelno = checkMemCount.ElementAt(i).contenttelno;
-                    cc.contentfaxno = checkMemCount.ElementAt(i).contentfaxno;
-                    cc.shopemail = checkMemCount.ElementAt(i).shopemail;
-                    cc.shopaltemail = checkMemCount.ElementAt(i).shopaltemail;
-                    cc.shopGmapframe = checkMemCount.ElementAt(i).shopGmapframe;
-                    cc.IsClient = checkMemCount.ElementAt(i).IsClient;
-                    cc.IsVerified = checkMemCount.ElementAt(i).IsVerified;
-                    cc.priorityno = checkMemCount.ElementAt(i).priorityno;
-                    cc.sideadImage = checkMemCount.ElementAt(i).sideadImage;
-                    cc.adimage = checkMemCount.ElementAt(i).adimage;
-                    cc.IsMobClient = checkMemCount.ElementAt(i).IsMobClient;
-                    cc.Mob_priorityno = checkMemCount.ElementAt(i).Mob_priorityno;
-                    cc.appRestImageurl = checkMemCount.ElementAt(i).appRestImageurl;
-                    cc.locLat = checkMemCount.ElementAt(i).locLat;
-                    cc.locLong = checkMemCount.ElementAt(i).locLong;
+                    cc.ID = categories.ElementAt(i).ID;
+                    cc.compId = categories.ElementAt(i).compId;
+                    cc.ShopTitle = categories.ElementAt(i).ShopTitle;
+                    cc.ShopLogo = categories.ElementAt(i).ShopLogo;
+                    cc.shopdesc = categories.ElementAt(i).shopdesc;
+                    cc.shopcontact = categories.ElementAt(i).shopcontact;
+                    cc.shopfulldesc = categories.ElementAt(i).shopfulldesc;
+                    cc.hours = categories.ElementAt(i).hours;
+                    cc.deals = categories.ElementAt(i).deals;
+                    cc.Location = categories.ElementAt(i).Location;
+                    cc.shoparea = categories.ElementAt(i).shoparea;
+                    cc.contenttelno = categories.ElementAt(i).contenttelno;
+                    cc.contentfaxno = categories.ElementAt(i).contentfaxno;
+                    cc.shopemail = categories.ElementAt(i).shopemail;
+                    cc.shopaltemail = categories.ElementAt(i).shopaltemail;
+                    cc.shopGmapframe = categories.ElementAt(i).shopGmapframe;
+                    cc.IsClient = categories.ElementAt(i).IsClient;
+                    cc.IsVerified = categories.ElementAt(i).IsVerified;
+                    cc.priorityno = categories.ElementAt(i).priorityno;
+                    cc.sideadImage = categories.ElementAt(i).sideadImage;
+                    cc.adimage = categories.ElementAt(i).adimage;
+                    cc.IsMobClient = categories.ElementAt(i).IsMobClient;
+                    cc.Mob_priorityno = categories.ElementAt(i).Mob_priorityno;
+                    cc.appRestImageurl = categories.ElementAt(i).appRestImageurl;
+                    cc.locLat = categories.ElementAt(i).locLat;
+                    cc.locLong = categories.ElementAt(i).locLong;
 
-                    cc.shopkeyword = checkMemCount.ElementAt(i).shopkeyword;
-                    cc.shopdescription = checkMemCount.ElementAt(i).shopdescription;
-                    cc.shopweb = checkMemCount.ElementAt(i).shopweb;
-                    cc.postalcode = checkMemCount.ElementAt(i).postalcode;
+                    cc.shopkeyword = categories.ElementAt(i).shopkeyword;
+                    cc.shopdescription = categories.ElementAt(i).shopdescription;
+                    cc.shopweb = categories.ElementAt(i).shopweb;
+                    cc.postalcode = categories.ElementAt(i).postalcode;
 
 
-                    cc.bannerlinkurl = checkMemCount.ElementAt(i).bannerlinkurl;
+                    cc.bannerlinkurl = categories.ElementAt(i).bannerlinkurl;
 
                     commonList.Add(cc);
                 }
@@ -221,7 +221,7 @@ namespace mitaVo
             if (listCount.enableAutoScrollLoad)
                 listView.SetSelection(listCount.startCount - 1);
             //ADD BANNER        
-            string adBannerCode = "BAN9"; bool adBannerDisable = false;
+            string adBannerCode = "BAN9"; bool isTablet = false;
             WebView content_ad = FindViewById<WebView>(Resource.Id.content_ad);
             var metrics = Resources.DisplayMetrics;
             var widthInPx = metrics.WidthPixels;
@@ -232,14 +232,14 @@ namespace mitaVo
             {
                 if (widthInPx >= 700 && heightInPx >= 950)
                 {
-                    adBannerDisable = true;
+                    isTablet = true;
                     content_ad.LayoutParameters.Height = 160;
                 }
             }
             adBannerHandler adhandler = new adBannerHandler();
             adhandler.getAdbannerlink(adBannerCode);
             var URLBanner = adBannerHandler.bannerLinkURL;
-            if (adBannerDisable)            
+            if (isTablet)            
                 adhandler.showTabAdBanner(this, content_ad, adBannerCode);
             else         
                 adhandler.showAdBanner(this, content_ad, adBannerCode);

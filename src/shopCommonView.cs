@@ -79,26 +79,26 @@ namespace mitaVo
                 //image
                 var strlogo1 = System.IO.Path.GetFileName(tmr.ShopLogo);
                 var photourl = "/images/AppShopImages/" + strlogo1;
-                ImageView imgTravel = FindViewById<ImageView>(Resource.Id.imgShopDeatil9);
+                ImageView imgShop = FindViewById<ImageView>(Resource.Id.imgShopDeatil9);
                 if (photourl != "/images/AppShopImages/")
-                    imgTravel.SetUrlDrawable(splashActivity.fileServerURL + photourl);
+                    imgShop.SetUrlDrawable(splashActivity.fileServerURL + photourl);
                 else if (photourl == "/images/AppShopImages/")
-                    imgTravel.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
+                    imgShop.SetUrlDrawable(splashActivity.fileServerURL + "/images/appdetailviewicon.png");
                 DisplayMetrics outMetrics = Resources.DisplayMetrics;
                 int widthInPx = outMetrics.WidthPixels;
                 int heightInPx = outMetrics.HeightPixels;
                 float displayDensity = Resources.DisplayMetrics.Density;
                 if (displayDensity < 1.5 && widthInPx >= 700 && heightInPx >= 950)
                 {
-                    imgTravel.LayoutParameters.Height = 400;
-                    imgTravel.SetScaleType(ImageView.ScaleType.CenterCrop);
+                    imgShop.LayoutParameters.Height = 400;
+                    imgShop.SetScaleType(ImageView.ScaleType.CenterCrop);
                     txtPhoneInfo.Text = ah1.stripTags(tmr.contenttelno);
 
                 }
                 else
                 {
-                    imgTravel.SetMaxHeight(200);
-                    imgTravel.SetScaleType(ImageView.ScaleType.CenterCrop);
+                    imgShop.SetMaxHeight(200);
+                    imgShop.SetScaleType(ImageView.ScaleType.CenterCrop);
                 }
 
                 TableRow trPhone = FindViewById<TableRow>(Resource.Id.trPhone);
@@ -447,10 +447,10 @@ namespace mitaVo
                 {"contype", filterType.Replace("'","''")},
 
             };
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> isSampleMenu1;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> menuItems;
             try
             {
-                isSampleMenu1 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, sampleMenuData);
+                menuItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, sampleMenuData);
             }
             catch (Exception ex)
             {
@@ -459,25 +459,25 @@ namespace mitaVo
             }
 
             consampleMenuList = new List<T_MAS_SuperMarket_SERVICES_MENU>();
-            for (var i = 0; i < isSampleMenu1.Count(); i++)
+            for (var i = 0; i < menuItems.Count(); i++)
             {
                 try
                 {
                     var addSampleMenu = new T_MAS_SuperMarket_SERVICES_MENU();
-                    addSampleMenu.ID = isSampleMenu1.ElementAt(i).ID;
-                    addSampleMenu.contentid = isSampleMenu1.ElementAt(i).restrID;
-                    addSampleMenu.contentType = isSampleMenu1.ElementAt(i).contype;
+                    addSampleMenu.ID = menuItems.ElementAt(i).ID;
+                    addSampleMenu.contentid = menuItems.ElementAt(i).restrID;
+                    addSampleMenu.contentType = menuItems.ElementAt(i).contype;
 
-                    addSampleMenu.serviceTitle = isSampleMenu1.ElementAt(i).menuTitle;
-                    addSampleMenu.serviceName = isSampleMenu1.ElementAt(i).menuName;
-                    addSampleMenu.servicePrice = isSampleMenu1.ElementAt(i).menuPrice;
-                    addSampleMenu.priority = isSampleMenu1.ElementAt(i).priority;
+                    addSampleMenu.serviceTitle = menuItems.ElementAt(i).menuTitle;
+                    addSampleMenu.serviceName = menuItems.ElementAt(i).menuName;
+                    addSampleMenu.servicePrice = menuItems.ElementAt(i).menuPrice;
+                    addSampleMenu.priority = menuItems.ElementAt(i).priority;
                      
-                    addSampleMenu.serviceDesc = isSampleMenu1.ElementAt(i).menuDesc;
-                    addSampleMenu.serviceSecDesc = isSampleMenu1.ElementAt(i).menuSecDesc;
-                    addSampleMenu.serviceType = isSampleMenu1.ElementAt(i).menuType;
-                    addSampleMenu.serviceTypePriority = isSampleMenu1.ElementAt(i).menuTypePriority;
-                    addSampleMenu.serviceitempriority = isSampleMenu1.ElementAt(i).menuItemPriority;
+                    addSampleMenu.serviceDesc = menuItems.ElementAt(i).menuDesc;
+                    addSampleMenu.serviceSecDesc = menuItems.ElementAt(i).menuSecDesc;
+                    addSampleMenu.serviceType = menuItems.ElementAt(i).menuType;
+                    addSampleMenu.serviceTypePriority = menuItems.ElementAt(i).menuTypePriority;
+                    addSampleMenu.serviceitempriority = menuItems.ElementAt(i).menuItemPriority;
 
                     consampleMenuList.Add(addSampleMenu);
                 }

@@ -358,7 +358,7 @@ namespace mitaVo
             {
                 _listView.SetSelection(listCount.startCount - 1);
             }
-            String areaBu = "BAN7";
+            String bannerID = "BAN7";
             Boolean isTabDevice = false;
             //Show Bottom Banner Area
             Android.Webkit.WebView adWebView = FindViewById<Android.Webkit.WebView>(Resource.Id.wvBottomAreaAdv);
@@ -379,17 +379,17 @@ namespace mitaVo
                 adWebView.LayoutParameters.Height = 160;
             }
             adBannerHandler abh = new adBannerHandler();
-            abh.getAdbannerlink(areaBu);
+            abh.getAdbannerlink(bannerID);
             var bannerlinkurl = adBannerHandler.bannerLinkURL;
 
             if (isTabDevice)
             {
-                abh.showTabAdBanner(this, adWebView, areaBu);
+                abh.showTabAdBanner(this, adWebView, bannerID);
 
             }
             else
             {
-                abh.showAdBanner(this, adWebView, areaBu);
+                abh.showAdBanner(this, adWebView, bannerID);
             }
 
 

@@ -103,40 +103,40 @@ namespace mitaVo
                
                 try
                 {
-                    shop_brand azureServiceTaskList = new shop_brand();
+                    shop_brand shopItem = new shop_brand();
                     
-                    azureServiceTaskList.id = IquerytableResults.ElementAt(recordCount).id;
-                    azureServiceTaskList.compid = IquerytableResults.ElementAt(recordCount).compid;
-                    azureServiceTaskList.shopBrandShoptitle = IquerytableResults.ElementAt(recordCount).shopBrandShoptitle;
-                    azureServiceTaskList.shopBrandShoplogo = IquerytableResults.ElementAt(recordCount).shopBrandShoplogo;
-                    azureServiceTaskList.appshopBrandShoplogo = IquerytableResults.ElementAt(recordCount).appshopBrandShoplogo;
-                    azureServiceTaskList.shopBrandShopdesc = IquerytableResults.ElementAt(recordCount).shopBrandShopdesc;
-                    azureServiceTaskList.shopBrandShopcontact = IquerytableResults.ElementAt(recordCount).shopBrandShopcontact;
-                    azureServiceTaskList.shopBrandShopfulldesc = IquerytableResults.ElementAt(recordCount).shopBrandShopfulldesc;
-                    azureServiceTaskList.hours = IquerytableResults.ElementAt(recordCount).hours;
-                    azureServiceTaskList.deals = IquerytableResults.ElementAt(recordCount).deals;
-                    azureServiceTaskList.location = IquerytableResults.ElementAt(recordCount).location;
-                    azureServiceTaskList.shoparea = IquerytableResults.ElementAt(recordCount).shoparea;
-                    azureServiceTaskList.contenttelno = IquerytableResults.ElementAt(recordCount).contenttelno;
-                    azureServiceTaskList.contentfaxno = IquerytableResults.ElementAt(recordCount).contentfaxno;
-                    azureServiceTaskList.shopemail = IquerytableResults.ElementAt(recordCount).shopemail;
-                    azureServiceTaskList.shopaltemail = IquerytableResults.ElementAt(recordCount).shopaltemail;
-                    azureServiceTaskList.shopgmapframe = IquerytableResults.ElementAt(recordCount).shopgmapframe;
-                    azureServiceTaskList.isclient = IquerytableResults.ElementAt(recordCount).isclient;
-                    azureServiceTaskList.isverified = IquerytableResults.ElementAt(recordCount).isverified;
-                    azureServiceTaskList.priorityno = IquerytableResults.ElementAt(recordCount).priorityno;
-                    azureServiceTaskList.sideadimage = IquerytableResults.ElementAt(recordCount).sideadimage;
-                    azureServiceTaskList.adimage = IquerytableResults.ElementAt(recordCount).adimage;
-                    azureServiceTaskList.ismobclient = IquerytableResults.ElementAt(recordCount).ismobclient;
-                    azureServiceTaskList.mob_priorityno = IquerytableResults.ElementAt(recordCount).mob_priorityno;
-                    azureServiceTaskList.loclat = IquerytableResults.ElementAt(recordCount).loclat;
-                    azureServiceTaskList.loclong = IquerytableResults.ElementAt(recordCount).loclong;
-                    azureServiceTaskList.shopkeyword = IquerytableResults.ElementAt(recordCount).shopkeyword;
-                    azureServiceTaskList.shopdescription = IquerytableResults.ElementAt(recordCount).shopdescription;
-                    azureServiceTaskList.shopweb = IquerytableResults.ElementAt(recordCount).shopweb;
-                    azureServiceTaskList.postalcode = IquerytableResults.ElementAt(recordCount).postalcode;
-                    azureServiceTaskList.bannerlinkurl = IquerytableResults.ElementAt(recordCount).bannerlinkurl;
-                    _superMarketList.Add(azureServiceTaskList);
+                    shopItem.id = IquerytableResults.ElementAt(recordCount).id;
+                    shopItem.compid = IquerytableResults.ElementAt(recordCount).compid;
+                    shopItem.shopBrandShoptitle = IquerytableResults.ElementAt(recordCount).shopBrandShoptitle;
+                    shopItem.shopBrandShoplogo = IquerytableResults.ElementAt(recordCount).shopBrandShoplogo;
+                    shopItem.appshopBrandShoplogo = IquerytableResults.ElementAt(recordCount).appshopBrandShoplogo;
+                    shopItem.shopBrandShopdesc = IquerytableResults.ElementAt(recordCount).shopBrandShopdesc;
+                    shopItem.shopBrandShopcontact = IquerytableResults.ElementAt(recordCount).shopBrandShopcontact;
+                    shopItem.shopBrandShopfulldesc = IquerytableResults.ElementAt(recordCount).shopBrandShopfulldesc;
+                    shopItem.hours = IquerytableResults.ElementAt(recordCount).hours;
+                    shopItem.deals = IquerytableResults.ElementAt(recordCount).deals;
+                    shopItem.location = IquerytableResults.ElementAt(recordCount).location;
+                    shopItem.shoparea = IquerytableResults.ElementAt(recordCount).shoparea;
+                    shopItem.contenttelno = IquerytableResults.ElementAt(recordCount).contenttelno;
+                    shopItem.contentfaxno = IquerytableResults.ElementAt(recordCount).contentfaxno;
+                    shopItem.shopemail = IquerytableResults.ElementAt(recordCount).shopemail;
+                    shopItem.shopaltemail = IquerytableResults.ElementAt(recordCount).shopaltemail;
+                    shopItem.shopgmapframe = IquerytableResults.ElementAt(recordCount).shopgmapframe;
+                    shopItem.isclient = IquerytableResults.ElementAt(recordCount).isclient;
+                    shopItem.isverified = IquerytableResults.ElementAt(recordCount).isverified;
+                    shopItem.priorityno = IquerytableResults.ElementAt(recordCount).priorityno;
+                    shopItem.sideadimage = IquerytableResults.ElementAt(recordCount).sideadimage;
+                    shopItem.adimage = IquerytableResults.ElementAt(recordCount).adimage;
+                    shopItem.ismobclient = IquerytableResults.ElementAt(recordCount).ismobclient;
+                    shopItem.mob_priorityno = IquerytableResults.ElementAt(recordCount).mob_priorityno;
+                    shopItem.loclat = IquerytableResults.ElementAt(recordCount).loclat;
+                    shopItem.loclong = IquerytableResults.ElementAt(recordCount).loclong;
+                    shopItem.shopkeyword = IquerytableResults.ElementAt(recordCount).shopkeyword;
+                    shopItem.shopdescription = IquerytableResults.ElementAt(recordCount).shopdescription;
+                    shopItem.shopweb = IquerytableResults.ElementAt(recordCount).shopweb;
+                    shopItem.postalcode = IquerytableResults.ElementAt(recordCount).postalcode;
+                    shopItem.bannerlinkurl = IquerytableResults.ElementAt(recordCount).bannerlinkurl;
+                    _superMarketList.Add(shopItem);
 
                 }
                 catch (Exception err)

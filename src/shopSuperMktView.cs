@@ -347,8 +347,8 @@ namespace mitaVo
 
                     DisplayMetrics outMetrics1 = Resources.DisplayMetrics;
 
-                    int widthInDp1 = outMetrics1.WidthPixels;
-                    int heightInDp1 = outMetrics1.HeightPixels;
+                    int widthInPx1 = outMetrics1.WidthPixels;
+                    int heightInPx1 = outMetrics1.HeightPixels;
                     float displayDensity1 = Resources.DisplayMetrics.Density;
 
                     TableLayout tl = FindViewById<TableLayout>(Resource.Id.groupShopDetail);
@@ -454,10 +454,10 @@ namespace mitaVo
                 {"contype", conType.Replace("'","''")},
 
             };
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> isSampleMenu1;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> sampleMenuItems;
             try
             {
-                isSampleMenu1 = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, sampleMenuData);
+                sampleMenuItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, sampleMenuData);
             }
             catch (Exception ex)
             {
@@ -466,25 +466,25 @@ namespace mitaVo
             }
 
             consampleMenuList = new List<T_MAS_SuperMarket_SERVICES_MENU>();
-            for (var i = 0; i < isSampleMenu1.Count(); i++)
+            for (var i = 0; i < sampleMenuItems.Count(); i++)
             {
                 try
                 {
                     var addSampleMenu = new T_MAS_SuperMarket_SERVICES_MENU();
-                    addSampleMenu.ID = isSampleMenu1.ElementAt(i).ID;
-                    addSampleMenu.contentid = isSampleMenu1.ElementAt(i).restrID;
-                    addSampleMenu.contentType = isSampleMenu1.ElementAt(i).contype;
+                    addSampleMenu.ID = sampleMenuItems.ElementAt(i).ID;
+                    addSampleMenu.contentid = sampleMenuItems.ElementAt(i).restrID;
+                    addSampleMenu.contentType = sampleMenuItems.ElementAt(i).contype;
 
-                    addSampleMenu.serviceTitle = isSampleMenu1.ElementAt(i).menuTitle;
-                    addSampleMenu.serviceName = isSampleMenu1.ElementAt(i).menuName;
-                    addSampleMenu.servicePrice = isSampleMenu1.ElementAt(i).menuPrice;
-                    addSampleMenu.priority = isSampleMenu1.ElementAt(i).priority;
+                    addSampleMenu.serviceTitle = sampleMenuItems.ElementAt(i).menuTitle;
+                    addSampleMenu.serviceName = sampleMenuItems.ElementAt(i).menuName;
+                    addSampleMenu.servicePrice = sampleMenuItems.ElementAt(i).menuPrice;
+                    addSampleMenu.priority = sampleMenuItems.ElementAt(i).priority;
                      
-                    addSampleMenu.serviceDesc = isSampleMenu1.ElementAt(i).menuDesc;
-                    addSampleMenu.serviceSecDesc = isSampleMenu1.ElementAt(i).menuSecDesc;
-                    addSampleMenu.serviceType = isSampleMenu1.ElementAt(i).menuType;
-                    addSampleMenu.serviceTypePriority = isSampleMenu1.ElementAt(i).menuTypePriority;
-                    addSampleMenu.serviceitempriority = isSampleMenu1.ElementAt(i).menuItemPriority;
+                    addSampleMenu.serviceDesc = sampleMenuItems.ElementAt(i).menuDesc;
+                    addSampleMenu.serviceSecDesc = sampleMenuItems.ElementAt(i).menuSecDesc;
+                    addSampleMenu.serviceType = sampleMenuItems.ElementAt(i).menuType;
+                    addSampleMenu.serviceTypePriority = sampleMenuItems.ElementAt(i).menuTypePriority;
+                    addSampleMenu.serviceitempriority = sampleMenuItems.ElementAt(i).menuItemPriority;
 
                     consampleMenuList.Add(addSampleMenu);
                 }

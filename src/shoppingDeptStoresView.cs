@@ -80,12 +80,12 @@ namespace mitaVo
                 txtPhone.SetTextColor(Constants.telNoBackColor);
                 txtEmail.SetTextColor(Constants.telNoBackColor);
                 txtweb.Text = tmr.shopweb;
-                string extt = "";
+                string hoursText = "";
 
-                extt = _adObject.castconvert(tmr.hours);
-                extt = _adObject.stripTags(extt);
+                hoursText = _adObject.castconvert(tmr.hours);
+                hoursText = _adObject.stripTags(hoursText);
 
-                descTime.Text = extt;
+                descTime.Text = hoursText;
                               
 
                 txtdescs.Text = _adObject.stripTags(tmr.shopDepartmentStore);
@@ -325,7 +325,7 @@ namespace mitaVo
                 checkMenu(tablePhone, txtRestName.Text);
 
                 var trGallery = FindViewById<TableLayout>(Resource.Id.tableGallery);
-                var trHotel = FindViewById<TableLayout>(Resource.Id.tabphone);
+                var tlDetails = FindViewById<TableLayout>(Resource.Id.tabphone);
                 var btnFullDetails = FindViewById<Button>(Resource.Id.btnFullDetails);
                 Button btnMap = FindViewById<Button>(Resource.Id.btnMap);
 
@@ -338,7 +338,7 @@ namespace mitaVo
                 calculateDistance cd = new calculateDistance(tmr.locLat, tmr.locLong);
                 if (cd.intDistance() == 1111)
                 {
-                    trHotel.RemoveView(trBanner);
+                    tlDetails.RemoveView(trBanner);
 
                 }
                 else
@@ -350,9 +350,9 @@ namespace mitaVo
                 //map event
                 btnMap.Click += delegate
                 {
-                    TextView mapBtn = this.FindViewById<TextView>(Resource.Id.txtRestName);
+                    TextView txtName = this.FindViewById<TextView>(Resource.Id.txtRestName);
 
-                    String mapName = mapBtn.Text;
+                    String mapName = txtName.Text;
                     if (!cd.availMap())
                     {
                         AlertDialog.Builder dialog = new AlertDialog.Builder(this);
@@ -457,20 +457,20 @@ namespace mitaVo
             {
                 try
                 {
-                    T_MAS_MoreShopping_SERVICES_MENU gksmenuitmobj = new T_MAS_MoreShopping_SERVICES_MENU();
-                    gksmenuitmobj.ID = query.ElementAt(i).ID;
-                    gksmenuitmobj.contentid = query.ElementAt(i).contentid;
-                    gksmenuitmobj.contentType = query.ElementAt(i).contentType;
-                    gksmenuitmobj.serviceTitle = query.ElementAt(i).serviceTitle;
-                    gksmenuitmobj.serviceName = query.ElementAt(i).serviceName;
-                    gksmenuitmobj.servicePrice = query.ElementAt(i).servicePrice;
-                    gksmenuitmobj.priority = query.ElementAt(i).priority;
-                    gksmenuitmobj.serviceDesc = query.ElementAt(i).serviceDesc;
-                    gksmenuitmobj.serviceSecDesc = query.ElementAt(i).serviceSecDesc;
-                    gksmenuitmobj.Type = query.ElementAt(i).Type;
-                    gksmenuitmobj.serviceTypePriority = query.ElementAt(i).serviceTypePriority;
-                    gksmenuitmobj.serviceitempriority = query.ElementAt(i).serviceitempriority;
-                    consampleMenuList.Add(gksmenuitmobj);
+                    T_MAS_MoreShopping_SERVICES_MENU menuItem = new T_MAS_MoreShopping_SERVICES_MENU();
+                    menuItem.ID = query.ElementAt(i).ID;
+                    menuItem.contentid = query.ElementAt(i).contentid;
+                    menuItem.contentType = query.ElementAt(i).contentType;
+                    menuItem.serviceTitle = query.ElementAt(i).serviceTitle;
+                    menuItem.serviceName = query.ElementAt(i).serviceName;
+                    menuItem.servicePrice = query.ElementAt(i).servicePrice;
+                    menuItem.priority = query.ElementAt(i).priority;
+                    menuItem.serviceDesc = query.ElementAt(i).serviceDesc;
+                    menuItem.serviceSecDesc = query.ElementAt(i).serviceSecDesc;
+                    menuItem.Type = query.ElementAt(i).Type;
+                    menuItem.serviceTypePriority = query.ElementAt(i).serviceTypePriority;
+                    menuItem.serviceitempriority = query.ElementAt(i).serviceitempriority;
+                    consampleMenuList.Add(menuItem);
 
                 }
                 catch

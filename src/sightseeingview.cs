@@ -59,7 +59,7 @@ namespace mitaVo
                 TextView tvLocation = FindViewById<TextView>(Resource.Id.txtLocation);
                 TextView tvTime = FindViewById<TextView>(Resource.Id.txtTime);
                 TextView tvDesc = FindViewById<TextView>(Resource.Id.txtDescription);
-                TextView tvOnlineEnquiry = FindViewById<TextView>(Resource.Id.txtCuisines);
+                TextView tvCallName = FindViewById<TextView>(Resource.Id.txtCuisines);
                 TextView tvphone = FindViewById<TextView>(Resource.Id.txtPhone);
                 TextView tvArea = FindViewById<TextView>(Resource.Id.txtWebsite);
                 TextView tvWebsite = FindViewById<TextView>(Resource.Id.txtOnlineEnquiry);
@@ -69,9 +69,9 @@ namespace mitaVo
 
                 adBannerHandler _adBannerHandler = new adBannerHandler();
                 txtRestName.Text = _adBannerHandler.stripADTxt(tmr.company_Name);
-                tvOnlineEnquiry.Text = tvOnlineEnquiry.Text + " " + txtRestName.Text;
+                tvCallName.Text = tvCallName.Text + " " + txtRestName.Text;
 
-                tvOnlineEnquiry.SetTextColor(Constants.telNoBackColor);
+                tvCallName.SetTextColor(Constants.telNoBackColor);
                 tvphone.SetTextColor(Constants.telNoBackColor);
 
                 tvArea.Text = _adBannerHandler.stripTags(tmr.contentArea);
@@ -303,8 +303,8 @@ namespace mitaVo
 
                 //start - get distance
                 DisplayMetrics metrics1 = Resources.DisplayMetrics;
-                int widthInDp1 = metrics1.WidthPixels;
-                int heightInDp1 = metrics1.HeightPixels;
+                int widthInPx1 = metrics1.WidthPixels;
+                int heightInPx1 = metrics1.HeightPixels;
                 float displayDensity1 = Resources.DisplayMetrics.Density;
 
                 TableLayout hotad = FindViewById<TableLayout>(Resource.Id.hotadTbl);
@@ -313,7 +313,7 @@ namespace mitaVo
                 Button btnMap = ((Button)FindViewById(Resource.Id.btnMap));
                 Button btnContactEmail = ((Button)FindViewById(Resource.Id.btnContactEmail));
 
-                int widthforbtn = (widthInDp1 / 2) - 15;
+                int widthforbtn = (widthInPx1 / 2) - 15;
                 gradientBG gbg = new gradientBG();
                 btnMap.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
                 btnContactEmail.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));

@@ -200,10 +200,10 @@ namespace mitaVo
 			DisplayMetrics metrics = this.Resources.DisplayMetrics;
 			int width = metrics.WidthPixels;
 			int height = metrics.HeightPixels;
-			float desCount = this.Resources.DisplayMetrics.Density;
-			webView.LayoutParameters.Height = (int)((90 * desCount) + 0.5f);
+			float density = this.Resources.DisplayMetrics.Density;
+			webView.LayoutParameters.Height = (int)((90 * density) + 0.5f);
 			
-			if(desCount<1.5 && width>=700 && height>=950)
+			if(density<1.5 && width>=700 && height>=950)
 			{
 				_tabScreen=true;
 				webView.LayoutParameters.Height = 160;
@@ -495,10 +495,10 @@ namespace mitaVo
 			DisplayMetrics metrics = this.Resources.DisplayMetrics;
 			int width = metrics.WidthPixels;
 			int height = metrics.HeightPixels;
-			float desCount = this.Resources.DisplayMetrics.Density;
-			webView.LayoutParameters.Height = (int)((90 * desCount) + 0.5f);
+			float density = this.Resources.DisplayMetrics.Density;
+			webView.LayoutParameters.Height = (int)((90 * density) + 0.5f);
 			
-			if(desCount<1.5 && width>=700 && height>=950)
+			if(density<1.5 && width>=700 && height>=950)
 			{
 				_tabScreen=true;
 				webView.LayoutParameters.Height = 160;

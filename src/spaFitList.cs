@@ -219,21 +219,21 @@ namespace mitaVo
 
             //ADVRIATISMENT BANNER
             string bannerId = "spa1";
-            bool isDevice = false;
+            bool isTablet = false;
 
             WebView webviewImage;
             webviewImage = FindViewById<WebView>(Resource.Id.adbanner);
 
             DisplayMetrics metrics = Resources.DisplayMetrics;
-            int height = metrics.WidthPixels;
-            int width = metrics.HeightPixels;
+            int width = metrics.WidthPixels;
+            int height = metrics.HeightPixels;
             float factor = Resources.DisplayMetrics.Density;
             webviewImage.LayoutParameters.Height = (int)(90 * factor + 0.5f);
             if (factor < 1.5)
             {
-                if (height >= 700 && width >= 950)
+                if (width >= 700 && height >= 950)
                 {
-                    isDevice = true;
+                    isTablet = true;
                     webviewImage.LayoutParameters.Height = 160;
                 }
             }
@@ -241,7 +241,7 @@ namespace mitaVo
             adBannerHandler ad = new adBannerHandler();
             ad.getAdbannerlink(bannerId);
 
-            if (isDevice == true)
+            if (isTablet == true)
             {
                 ad.showTabAdBanner(this, webviewImage, bannerId);
             }
@@ -252,7 +252,7 @@ namespace mitaVo
 
             Button btnArea = FindViewById<Button>(Resource.Id.btnArea);
             btnArea.SetText(btnAreaText, TextView.BufferType.Normal);
-            btnArea.LayoutParameters.Width = height / 100 * 33;
+            btnArea.LayoutParameters.Width = width / 100 * 33;
             if (!_btnHandlersSet) btnArea.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;
@@ -264,7 +264,7 @@ namespace mitaVo
             };
 
             Button btnShow = FindViewById<Button>(Resource.Id.btnTotal);
-            btnShow.LayoutParameters.Width = height / 100 * 33;
+            btnShow.LayoutParameters.Width = width / 100 * 33;
             if (!_btnHandlersSet) btnShow.Click += (object sender, EventArgs e) =>
             {
                 listCount.startCount = 0;
@@ -286,7 +286,7 @@ namespace mitaVo
 
             Button btnAlpha = FindViewById<Button>(Resource.Id.btnAlpha);
             btnAlpha.SetText(btnAlphaText, TextView.BufferType.Normal);
-            btnAlpha.LayoutParameters.Width = height / 100 * 28;
+            btnAlpha.LayoutParameters.Width = width / 100 * 28;
             if (!_btnHandlersSet) btnAlpha.Click += (object sender, EventArgs e) =>
             {
                 listCount.enableAutoScrollLoad = false;

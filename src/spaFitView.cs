@@ -178,13 +178,13 @@ namespace mitaVo
 
                             trwebsite.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
-                            Intent notifyIntent = new Intent();
-                            notifyIntent.SetClass(this, typeof(advtWebBrowser));
+                            Intent browserIntent = new Intent();
+                            browserIntent.SetClass(this, typeof(advtWebBrowser));
 
-                            notifyIntent.AddFlags(ActivityFlags.NewTask);
-                            notifyIntent.PutExtra("url", tmr.contentWebsite);
+                            browserIntent.AddFlags(ActivityFlags.NewTask);
+                            browserIntent.PutExtra("url", tmr.contentWebsite);
 
-                            this.StartActivity(notifyIntent);
+                            this.StartActivity(browserIntent);
                         }
                     };
                 }
@@ -328,7 +328,7 @@ namespace mitaVo
 
                 DisplayMetrics displaymetrics1 = this.Resources.DisplayMetrics;
 
-                int widthInDp4 = displaymetrics1.WidthPixels;
+                int widthInPx4 = displaymetrics1.WidthPixels;
 
                 TableLayout tl = FindViewById<TableLayout>(Resource.Id.tableLayout1);
 
@@ -337,7 +337,7 @@ namespace mitaVo
                 View btnMap = FindViewById<Button>(Resource.Id.btnMaps);
                 Button btnCheckoutform = FindViewById<Button>(Resource.Id.btnCheckoutform);
 
-                int resultWidth4 = ((widthInDp4) / 2) - 15;
+                int resultWidth4 = ((widthInPx4) / 2) - 15;
 
                 //Reference for gradient corner and background
                 gradientBG g1 = new gradientBG();
@@ -468,10 +468,10 @@ namespace mitaVo
                 { { "section", "SPA" }, { "contentid", cID },
                   { "contype", type.Replace("'", "''") } };
 
-            IEnumerable<T_MAS_FURNITURES_MENU_JSON> x;
+            IEnumerable<T_MAS_FURNITURES_MENU_JSON> menuItems;
             try
             {
-                x = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
+                menuItems = await splashActivity.MobileService.InvokeApiAsync<IEnumerable<T_MAS_FURNITURES_MENU_JSON>>("generalservicesapi", HttpMethod.Post, parameters);
             }
             catch (Exception ex)
             {
@@ -482,19 +482,19 @@ namespace mitaVo
 
             consampleMenuList = new List<T_MAS_SPA_MENU>();
 
-            for (int i = 0; i < x.Count(); i++)
+            for (int i = 0; i < menuItems.Count(); i++)
             {
                 try
                 {
 
                     T_MAS_SPA_MENU menu1 = new T_MAS_SPA_MENU();
-                    menu1.contentid = x.ElementAt(i).restrID;
-                    menu1.Type = x.ElementAt(i).menuType;
-                    menu1.serviceTitle = x.ElementAt(i).menuTitle;
-                    menu1.serviceName = x.ElementAt(i).menuName;
-                    menu1.servicePrice = x.ElementAt(i).menuPrice;
-                    menu1.priority = x.ElementAt(i).priority;
-                    menu1.serviceitempriority = x.ElementAt(i).menuItemPriority;
+                    menu1.contentid = menuItems.ElementAt(i).restrID;
+                    menu1.Type = menuItems.ElementAt(i).menuType;
+                    menu1.serviceTitle = menuItems.ElementAt(i).menuTitle;
+                    menu1.serviceName = menuItems.ElementAt(i).menuName;
+                    menu1.servicePrice = menuItems.ElementAt(i).menuPrice;
+                    menu1.priority = menuItems.ElementAt(i).priority;
+                    menu1.serviceitempriority = menuItems.ElementAt(i).menuItemPriority;
 
                     consampleMenuList.Add(menu1);
 
@@ -530,18 +530,18 @@ namespace mitaVo
 
                         trSampleMenu.SetBackgroundColor(Android.Graphics.Color.Transparent);
 
-                        Intent notifyIntent = new Intent();
+                        Intent intent = new Intent();
 
                         new loadingAsyncClass(this, "Loading..").Execute();
 
-                        notifyIntent.SetClass(this, typeof(menuProdServices));
-                        notifyIntent.AddFlags(ActivityFlags.NewTask);
+                        intent.SetClass(this, typeof(menuProdServices));
+                        intent.AddFlags(ActivityFlags.NewTask);
 
-                        notifyIntent.PutExtra("restrID", this.cID);
-                        notifyIntent.PutExtra("restrName", restrName);
-                        notifyIntent.PutExtra("eoType", "SPA");
+                        intent.PutExtra("restrID", this.cID);
+                        intent.PutExtra("restrName", restrName);
+                        intent.PutExtra("eoType", "SPA");
 
-                        this.StartActivity(notifyIntent);
+                        this.StartActivity(intent);
                     }
                 };
             }
@@ -565,11 +565,11 @@ namespace mitaVo
 
                 DisplayMetrics displaymetrics3 = this.Resources.DisplayMetrics;
 
-                int widthInDp3 = displaymetrics3.WidthPixels;
-                int heightInDp3 = displaymetrics3.HeightPixels;
+                int widthInPx3 = displaymetrics3.WidthPixels;
+                int heightInPx3 = displaymetrics3.HeightPixels;
                 var displayDensity3 = this.Resources.DisplayMetrics.Density;
 
-                if (displayDensity3 < 1.5 && widthInDp3 >= 700 && heightInDp3 >= 950)
+                if (displayDensity3 < 1.5 && widthInPx3 >= 700 && heightInPx3 >= 950)
                 {
                     adBanner.LayoutParameters.Height = 400;
                     adBanner.SetScaleType(ImageView.ScaleType.CenterCrop);
@@ -592,13 +592,13 @@ namespace mitaVo
             {
                 adBanner.Click += (e, o) =>
                 {
-                    Intent notifyIntent = new Intent();
-                    notifyIntent.SetClass(this, typeof(advtWebBrowser));
+                    Intent browserIntent = new Intent();
+                    browserIntent.SetClass(this, typeof(advtWebBrowser));
 
-                    notifyIntent.AddFlags(ActivityFlags.NewTask);
-                    notifyIntent.PutExtra("url", bannerLinkURL);
+                    browserIntent.AddFlags(ActivityFlags.NewTask);
+                    browserIntent.PutExtra("url", bannerLinkURL);
 
-                    this.StartActivity(notifyIntent);
+                    this.StartActivity(browserIntent);
 
                 };
             }
@@ -631,20 +631,20 @@ namespace mitaVo
 
             new resumeService(this).onBack();
 
-            Intent notifyIntent = new Intent();
+            Intent intent = new Intent();
 
             listCount.startCount = 0;
             listCount.endCount = 0;
-            notifyIntent.SetClass(this, typeof(spaFitList));
-            notifyIntent.AddFlags(ActivityFlags.NewTask);
+            intent.SetClass(this, typeof(spaFitList));
+            intent.AddFlags(ActivityFlags.NewTask);
 
-            notifyIntent.PutExtra("searchArea", "");
-            notifyIntent.PutExtra("searchCuisine", "");
-            notifyIntent.PutExtra("searchAlpha", "");
-            notifyIntent.PutExtra("Type", type);
-            notifyIntent.PutExtra("Heading", Heading);
+            intent.PutExtra("searchArea", "");
+            intent.PutExtra("searchCuisine", "");
+            intent.PutExtra("searchAlpha", "");
+            intent.PutExtra("Type", type);
+            intent.PutExtra("Heading", Heading);
 
-            StartActivity(notifyIntent);
+            StartActivity(intent);
         }
     }
 }

@@ -121,9 +121,9 @@ namespace mitaVo
 			DisplayMetrics metrics = Resources.DisplayMetrics;
 			int width = metrics.WidthPixels;
 			int height = metrics.HeightPixels;
-			float yInches = Resources.DisplayMetrics.Density;
-			webviewImage.LayoutParameters.Height = (int)(90.0 * yInches + 0.5);
-			if (yInches < 1.5 && width >= 700 && height >= 950)  {
+			float density = Resources.DisplayMetrics.Density;
+			webviewImage.LayoutParameters.Height = (int)(90.0 * density + 0.5);
+			if (density < 1.5 && width >= 700 && height >= 950)  {
 				isTablet = true; 
 				webviewImage.LayoutParameters.Height = 160;
 			}

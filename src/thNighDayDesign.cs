@@ -196,14 +196,14 @@ namespace mitaVo
             bool tabMode = false;
             WebView bannerAds = FindViewById<WebView>(Resource.Id.horizaontalBanner);
 
-            var bannerdpi = Resources.DisplayMetrics;
-            int screenDensityWidth = bannerdpi.WidthPixels;
-            int screenDensityHeight = bannerdpi.HeightPixels;
+            var metrics = Resources.DisplayMetrics;
+            int screenWidthPx = metrics.WidthPixels;
+            int screenHeightPx = metrics.HeightPixels;
 
             float dpi = this.Resources.DisplayMetrics.Density;
             bannerAds.LayoutParameters.Height = (int)(90 * dpi + 0.5f);
 
-            if ((dpi < 1.5) && (screenDensityWidth >= 700 && screenDensityHeight >= 950))
+            if ((dpi < 1.5) && (screenWidthPx >= 700 && screenHeightPx >= 950))
             {
                 tabMode = true;
                 bannerAds.LayoutParameters.Height = 160;

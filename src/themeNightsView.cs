@@ -44,7 +44,7 @@ namespace mitaVo
             checkInternet ci = new checkInternet();
             if (ci.isInetPerfect(this, "connectivity")==true)
             {
-                adBannerHandler theObja = new adBannerHandler();
+                adBannerHandler adHandler = new adBannerHandler();
 
                 TextView txtRestName = FindViewById<TextView>(Resource.Id.lblRestName);
                 TextView txtAddress = FindViewById<TextView>(Resource.Id.lblAddress);
@@ -65,8 +65,8 @@ namespace mitaVo
 
                 T_MAS_THEME_NIGHTS tmcs = themeNightsViewList[0];
 
-                txtRestName.Text = theObja.stripADTxt(tmcs.restrName);
-                txtAddress.Text = theObja.stripTags(tmcs.restArea + ", " + tmcs.restLocation);
+                txtRestName.Text = adHandler.stripADTxt(tmcs.restrName);
+                txtAddress.Text = adHandler.stripTags(tmcs.restArea + ", " + tmcs.restLocation);
                 txtDistance.Text = tmcs.restArea;
                 txtPhone.Text = txtPhone.Text + " " + txtRestName.Text;
                 txtPhoneNo.SetTextColor(Constants.telNoBackColor);
@@ -74,16 +74,16 @@ namespace mitaVo
                 txtWebsite.Text = tmcs.restwebsite;
 
                 var strOpenHours = "";
-                strOpenHours = theObja.castconvert(tmcs.restHours);
-                strOpenHours = theObja.stripTags(strOpenHours);
+                strOpenHours = adHandler.castconvert(tmcs.restHours);
+                strOpenHours = adHandler.stripTags(strOpenHours);
                 txtHoursOpen.Text = strOpenHours;
-                txtDescription.Text = theObja.stripTags(tmcs.restDescription);
+                txtDescription.Text = adHandler.stripTags(tmcs.restDescription);
                 txtCuisine.Text = tmcs.restCuisine;
                 txtNightDay.Text = themeNightsDesign.dayname;
                 txtPrice.Text = tmcs.nightprice;
 
-                string id = System.IO.Path.GetFileName(tmcs.restImageURL);
-                string fileName = "/images/AppThemeNight/" + id;
+                string imageName = System.IO.Path.GetFileName(tmcs.restImageURL);
+                string fileName = "/images/AppThemeNight/" + imageName;
 
                 ImageView icon = FindViewById<ImageView>(Resource.Id.imgRestImage);
                 if (fileName != "/images/AppThemeNight/")
@@ -104,7 +104,7 @@ namespace mitaVo
                 {
                     icon.LayoutParameters.Height = 400;
                     icon.SetScaleType(ImageView.ScaleType.CenterCrop);
-                    txtPhone.Text = theObja.stripTags(tmcs.Tel_no);
+                    txtPhone.Text = adHandler.stripTags(tmcs.Tel_no);
                 }
                 else
                 {
@@ -326,15 +326,15 @@ namespace mitaVo
 
                 TableLayout mainLayout = FindViewById<TableLayout>(Resource.Id.tableSeeDetails);
                 TableRow trMapLoc = FindViewById<TableRow>(Resource.Id.trMapLoc);
-                Android.Views.View divMapLoc = FindViewById<Button>(Resource.Id.btnGetDirection);
+                Android.Views.View btnDirection = FindViewById<Button>(Resource.Id.btnGetDirection);
                 Button btnShare = FindViewById<Button>(Resource.Id.btnShare);
 
-                int halfImageWidth = widthInPx / 2 - 15;
+                int buttonWidth = widthInPx / 2 - 15;
                 gradientBG gbg = new gradientBG();
-                divMapLoc.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
+                btnDirection.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
                 btnShare.SetBackgroundDrawable(gbg.getGradienBGCurved("#e5e5e5", "#d4d4d4", gbg.ToPBottom, 10));
-                btnShare.LayoutParameters.Width = halfImageWidth;
-                divMapLoc.LayoutParameters.Width = halfImageWidth;
+                btnShare.LayoutParameters.Width = buttonWidth;
+                btnDirection.LayoutParameters.Width = buttonWidth;
 
                 calculateDistance cd = new calculateDistance(tmcs.locLat, tmcs.locLong);
 
@@ -349,7 +349,7 @@ namespace mitaVo
                     tv.SetText(cd.strDistance(), TextView.BufferType.Normal);
                 }
 
-                divMapLoc.Click += delegate
+                btnDirection.Click += delegate
                 {
                     if (cd.availMap() == false)
                     {
@@ -539,8 +539,8 @@ namespace mitaVo
 
         private void showAdBanner(string bannerPath, string bannerLinkURL)
         {
-            string id1 = System.IO.Path.GetFileName(bannerPath);
-            string fileName1 = "/images/AppThemeNight/" + id1;
+            string bannerImageName = System.IO.Path.GetFileName(bannerPath);
+            string fileName1 = "/images/AppThemeNight/" + bannerImageName;
 
             ImageView iconBanner = FindViewById<ImageView>(Resource.Id.imgBanner);
 
