@@ -312,7 +312,7 @@ namespace mitaVo
             var item = listAdapter.GetItemAtPosition(e.Position);
             Intent cnt = new Intent();
             if (conType == "Forts" || conType == "Places")
-            { }
+            { _progDialog.Hide(); return; }
             else
             {
                 cnt.SetClass(this, typeof(MuseumView));
