@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -462,13 +463,13 @@ namespace mitaVo
             }
         }
 
-        public int getcount(string id)
+        public async Task<int> getcount(string id)
         {
-            getMallCategory(id);
+            await getMallCategory(id);
             return count;
         }
 
-        public async void getMallCategory(string id)
+        public async Task getMallCategory(string id)
         {
             try
             {
