@@ -62,7 +62,7 @@ namespace Android.StandIn
 
 		/// <summary>Waits until nothing is queued or running, or the bounded wait passes.</summary>
 		/// <summary>Waits until nothing is queued or running on the UI thread and no AsyncTask is working, or the bounded wait passes;
-		/// background work that keeps going once the UI thread is calm (a task that sleeps) is waited for one second at most.</summary>
+		/// background work that keeps going once the UI thread is calm (a task that sleeps) is waited for three seconds at most.</summary>
 		public void WaitIdle (int maxMs, bool withBackground = true)
 		{
 			var end = DateTime.Now.AddMilliseconds (maxMs);
@@ -71,7 +71,7 @@ namespace Android.StandIn
 			while (DateTime.Now < end) {
 				if (Calm && calmSince == DateTime.MaxValue) calmSince = DateTime.Now;
 				if (!Calm) calmSince = DateTime.MaxValue;
-				bool done = Calm && (!withBackground || Device.Background == 0 || DateTime.Now - calmSince > TimeSpan.FromSeconds (1));
+				bool done = Calm && (!withBackground || Device.Background == 0 || DateTime.Now - calmSince > TimeSpan.FromSeconds (3));
 				if (done) { if (++calm >= 3) return; } else calm = 0;
 				System.Threading.Thread.Sleep (10);
 			}
